@@ -1,0 +1,27 @@
+using Pelnerix.OMG.Bundle;
+using com.pelnerix.omg.data;
+using UnityEngine;
+
+namespace Assets.Code.Game.Datas.Customisation
+{
+    /// <summary>
+    /// The customisation asset allowing to create a new Trophy for use in game.
+    /// </summary>
+    public class TrophyCustomisation : Customisation
+    {
+        /// <summary>
+        /// As for pedestals, an empty sprite path marks a default trophy.
+        /// </summary>
+        [Tooltip("Keep this empty for default pedestals.")]
+        [SerializeField] protected SpritePath m_spritePath;
+        public SpritePath spritePath => m_spritePath;
+
+        [SerializeField] protected SpritePath m_previewSpritePath;
+        public SpritePath previewSpritePath => m_previewSpritePath;
+
+        public override CustomisationType GetCustomType()
+        {
+            return CustomisationType.Trophy;
+        }
+    }
+}

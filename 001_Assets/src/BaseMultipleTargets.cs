@@ -1,0 +1,8 @@
+using UnityEngine;
+
+using TAC;
+
+public abstract class BaseMultipleTargets : IBaseMultipleTargets
+{
+    public abstract ScriptContext[] GetContexts(IScriptContext context);
+}

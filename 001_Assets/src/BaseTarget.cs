@@ -1,0 +1,7 @@
+using UnityEngine;
+
+using TAC;
+
+public abstract class BaseTarget : IBaseTarget
+{
+}

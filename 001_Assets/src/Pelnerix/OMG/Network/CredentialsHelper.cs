@@ -1,0 +1,47 @@
+using System.Security.Cryptography;
+using Pelnerix.Spin.Sessions.PelnerixAuthProtocol;
+using Google.ProtocolBuffers;
+using UnityEngine;
+
+namespace Pelnerix.OMG.Network
+{
+	public static class CredentialsHelper
+	{
+		public static ClientSpecs GetClientSpecs()
+		{
+			var specs = ClientSpecs.CreateBuilder()
+				.SetClientType(ClientSpecs.Types.ClientType.PELNERIX_GAMES)
+				.SetDevice(Application.isMobilePlatform
+					? ClientSpecs.Types.Device.PHONE
+					: ClientSpecs.Types.Device.COMPUTER);
+			switch(Application.platform)
+			{
+			case RuntimePlatform.Android:
+				specs.SetOs(ClientSpecs.Types.OS.ANDROID);
+				break;
+			case RuntimePlatform.IPhonePlayer:
+				specs.SetOs(ClientSpecs.Types.OS.IOS);
+				break;
+			case RuntimePlatform.LinuxPlayer:
+				specs.SetOs(ClientSpecs.Types.OS.LINUX);
+				break;
+			case RuntimePlatform.OSXEditor:
+			case RuntimePlatform.OSXPlayer:
+			case RuntimePlatform.OSXDashboardPlayer:
+				specs.SetOs(ClientSpecs.Types.OS.MAC);
+				break;
+			case RuntimePlatform.WindowsPlayer:
+			case RuntimePlatform.WindowsEditor:
+				specs.SetOs(ClientSpecs.Types.OS.WINDOWS);
+				break;
+			case RuntimePlatform.WSAPlayerX86:
+			case RuntimePlatform.WSAPlayerX64:
+			case RuntimePlatform.WSAPlayerARM:
+			case RuntimePlatform.WP8Player:
+				specs.SetOs(ClientSpecs.Types.OS.WINDOWS_PHONE);
+				break;
+			}
+			return specs.Build();
+		}
+	}
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Prefab menu. deprecated
+/// </summary>
+public class PrefabMenu : UnityEngine.MonoBehaviour
+{
+}

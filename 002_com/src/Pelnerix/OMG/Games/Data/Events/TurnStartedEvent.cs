@@ -1,0 +1,175 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+using Pelnerix.OMG.Games.Events;
+
+using Google.ProtocolBuffers;
+
+namespace Pelnerix.OMG.Games.Data.Events {
+	/// <summary>
+	/// Start-of-turn event; same slot layout as the turn-end event plus the turn duration in Int3.
+	/// </summary>
+	public class TurnStartedEvent : GameEvent, WithConcernedFighter, WithRootId
+	{
+		int m_rootId;
+		int m_concernedFighter;
+		int m_turnDurationMs;
+		readonly int? m_relatedCardInstance;
+		readonly int? m_relatedTradingCard;
+		readonly int? m_triggerer;
+		IList<GameEvent> m_triggeredEvents;
+		
+		/// <summary>
+		/// Any of the three required slots missing throws ArgumentException, checked in order, so
+		/// only the first missing one is reported.
+		/// </summary>
+		public TurnStartedEvent(GameEventData proto)
+		{
+			if (!proto.HasInt1)
+			{
+				throw new ArgumentException("rootId should be set");
+			}
+			m_rootId = proto.Int1;
+			if (!proto.HasInt2)
+			{
+				throw new ArgumentException("concernedFighter should be set");
+			}
+			m_concernedFighter = proto.Int2;
+			if (!proto.HasInt3)
+			{
+				throw new ArgumentException("turnDurationMs should be set");
+			}
+			// Duration is in milliseconds, e.g. 90000 for a 90 second turn; it is stored
+			// unchecked, so zero or negative values pass through.
+			m_turnDurationMs = proto.Int3;
+			// Optional references stay null when absent so consumers can tell "not sent" apart
+			// from zero.
+			if (proto.HasRelatedTradingCardId)
+			{
+				m_relatedTradingCard = proto.RelatedTradingCardId;
+			}
+			else
+			{
+				m_relatedTradingCard = null;
+			}
+			if (proto.HasRelatedCardInstance)
+			{
+				m_relatedCardInstance = proto.RelatedCardInstance;
+			}
+			else
+			{
+				m_relatedCardInstance = null;
+			}
+			if (proto.HasTriggerer)
+			{
+				m_triggerer = proto.Triggerer;
+			}
+			else
+			{
+				m_triggerer = null;
+			}
+			// Nested events are converted recursively; an empty proto list gives an empty list.
+			m_triggeredEvents = proto.TriggeredEventsList
+				.Select(GameEventFactory.FromProto)
+				.ToList();
+		}
+		
+		/// <summary>
+		/// Built this way the triggerer is always null and TriggeredEvents is null unless a list is
+		/// supplied.
+		/// </summary>
+		public TurnStartedEvent(int rootId, int concernedFighter, int turnDurationMs, IList<GameEvent> triggeredEvents = null, int? relatedCardInstance = null, int? relatedTradingCard = null)
+		{
+			m_rootId = rootId;
+			m_concernedFighter = concernedFighter;
+			m_turnDurationMs = turnDurationMs;
+			m_triggeredEvents = triggeredEvents;
+			m_relatedCardInstance = relatedCardInstance;
+			m_relatedTradingCard = relatedTradingCard;
+		}
+
+		public int RootId
+		{
+			get
+			{
+				return m_rootId;
+			}
+			set
+			{
+				m_rootId = value;
+			}
+		}
+
+		public int ConcernedFighter
+		{
+			get
+			{
+				return m_concernedFighter;
+			}
+			set
+			{
+				m_concernedFighter = value;
+			}
+		}
+
+		public int TurnDurationMs
+		{
+			get
+			{
+				return m_turnDurationMs;
+			}
+			set
+			{
+				m_turnDurationMs = value;
+			}
+		}
+
+		public int? RelatedCardInstance
+		{
+			get
+			{
+				return m_relatedCardInstance;
+			}
+		}
+
+
+		public int? RelatedTradingCard
+		{
+			get
+			{
+				return m_relatedTradingCard;
+			}
+		}
+
+        public int? Triggerer
+		{
+			get
+			{
+				return m_triggerer;
+			}
+		}
+
+		public IList<GameEvent> TriggeredEvents
+		{
+			get
+			{
+				return m_triggeredEvents;
+			}
+			set
+			{
+				m_triggeredEvents = value;
+			}
+		}
+
+
+		public GameEventData.Types.EventType EventType
+		{
+			get
+			{
+				return GameEventData.Types.EventType.TURN_STARTED;
+			}
+		}
+
+	}
+}
