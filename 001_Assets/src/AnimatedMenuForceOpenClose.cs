@@ -1,7 +1,6 @@
 using System.Collections;
 using UnityEngine;
 
-using Pelnerix.Utilities;
 
 /// <summary>
 /// Keeps the menu hidden from Awake, then opens it once the game is ready or after a fixed delay.

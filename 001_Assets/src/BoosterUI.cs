@@ -4,7 +4,7 @@ using Assets.Code.Core.Extensions;
 using Assets.Code.Game.Shop;
 using Assets.Code.Game.UI.Shop;
 using Pelnerix.Framework.i18n;
-using Pelnerix.OMG.Games.ShopPublicProtocol;
+using static Pelnerix.OMG.Games.ShopPublicProtocol;
 using com.pelnerix.omg.data;
 using Pelnerix.Framework.Helpers.Extensions;
 using UnityEngine;

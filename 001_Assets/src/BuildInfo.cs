@@ -1,4 +1,4 @@
-using Pelnerix.Spin.ProxyProtocol;
+using static Pelnerix.Spin.ProxyProtocol;
 using System.IO;
 using System.Collections;
 using UnityEngine;

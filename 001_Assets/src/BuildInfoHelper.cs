@@ -1,4 +1,4 @@
-using Pelnerix.Spin.ProxyProtocol;
+using static Pelnerix.Spin.ProxyProtocol;
 using System.Text.RegularExpressions;
 using com.pelnerix.omg.bundle;
 

@@ -1,10 +1,9 @@
 #region
 
 using System;
-using  Pelnerix.Utilities;
-using Pelnerix.OMG.Games.Common.Location.Types;
+using static Pelnerix.OMG.Games.Common.Location.Types;
 using Pelnerix.OMG.Games.Data.Events;
-using Pelnerix.OMG.Games.Events.GameEventData.Types;
+using static Pelnerix.OMG.Games.Events.GameEventData.Types;
 using Assets.Code.Game.Main;
 using com.pelnerix.omg.data;
 

@@ -1,6 +1,5 @@
 using Assets.Code.Game.Datas.Cards;
 using Assets.Code.Game.Main;
-using Assets.Code.Game.UI.Common;
 using Pelnerix.Framework.Helpers;
 using Pelnerix.Framework.Helpers.Extensions;
 using Pelnerix.Framework;

@@ -3,9 +3,9 @@
 using System.Collections.Generic;
 using System.Linq;
 using com.pelnerix.omg.data;
-using Pelnerix.OMG.Games.GamesPlayingPublicProtocol;
+using static Pelnerix.OMG.Games.GamesPlayingPublicProtocol;
 using Pelnerix.OMG.Network;
-using Pelnerix.OMG.Player.PlayerPublicProtocol;
+using static Pelnerix.OMG.Player.PlayerPublicProtocol;
 using Assets.Code.Core.Extensions;
 using Assets.Code.Game.Main;
 using UnityEngine;

@@ -3,7 +3,6 @@ using Assets.Code.Core.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Pelnerix.AUI.Tweens;
 using com.pelnerix.omg.data;
 using UnityEngine;
 using UnityEngine.Events;

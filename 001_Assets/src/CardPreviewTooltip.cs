@@ -1,6 +1,5 @@
 using System.Collections;
 using Assets.Code.Game.Main;
-using Assets.Code.Game.Main.Cards.FrontControlAction;
 using UnityEngine;
 
 /// <summary>

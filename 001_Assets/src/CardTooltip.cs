@@ -1,7 +1,6 @@
 using System.Collections;
 using Assets.Code.Core.Extensions;
 using Assets.Code.Game.Main;
-using Assets.Code.Game.Main.Cards.FrontControlAction;
 using UnityEngine;
 
 public class CardTooltip : ITooltip {

@@ -1,13 +1,11 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using Pelnerix.Framework.Caching;
 using Pelnerix.Framework.i18n;
 using Assets.Code.Game.Quests;
 using com.pelnerix.omg.bundle;
 using Pelnerix.OMG.Quests;
 using Google.ProtocolBuffers;
-using com.pelnerix.omg.io;
 using com.pelnerix.omg.data;
 
 public class ChallengeUI : MonoBehaviour

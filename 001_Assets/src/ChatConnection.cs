@@ -6,8 +6,8 @@ using Pelnerix.Spin.AuthProtocol;
 using Pelnerix.Spin.Connector;
 using Pelnerix.Spin.Connector.Authentication.Selector;
 using Pelnerix.Spin.SimpleAuthProtocol;
-using Pelnerix.Spin.Sessions.PelnerixAuthProtocol;
-using com.pelnerix.chat.Protocol;
+using static Pelnerix.Spin.Sessions.PelnerixAuthProtocol;
+using static com.pelnerix.chat.Protocol;
 
 /// <summary>
 /// Chat connection over Spin; only message types listed below are known to the connection.

@@ -1,6 +1,6 @@
 using Pelnerix.Framework.Helpers.Extensions;
 using Pelnerix.OMG.Network;
-using Pelnerix.Spin.CommonMessages;
+using static Pelnerix.Spin.CommonMessages;
 using Assets.Code.Chat;
 using Assets.Code.Network;
 using com.pelnerix.chat;

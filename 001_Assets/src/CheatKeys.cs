@@ -3,7 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Pelnerix.OMG.Games.GamesPlayingPublicProtocol;
+using static Pelnerix.OMG.Games.GamesPlayingPublicProtocol;
 using Pelnerix.OMG.Network;
 using Assets.Code.Game.Main;
 using UnityEngine;

@@ -5,7 +5,6 @@ using System.Linq;
 using com.pelnerix.omg.data;
 using UnityEngine;
 using UnityEngine.UI;
-using Art.UI.NewUI.Code.Collection;
 using Assets.Art.UI.NewUI.Code.Common;
 using Assets.Code.Core.Extensions;
 using Pelnerix.Framework.Helpers.Extensions;

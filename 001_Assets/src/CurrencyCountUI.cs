@@ -1,7 +1,6 @@
 using Assets.Art.UI.NewUI.Code.Common;
 using Assets.Code.Game.Main;
 using Assets.Code.Game.Main.TutoStates;
-using Assets.Code.Game.Utils;
 using Assets.Code.Game.Extensions;
 using com.pelnerix.omg.data;
 using System;

@@ -1,7 +1,5 @@
-using Assets.Art.UI.NewUI.Code.Common.Buttons;
 using Assets.Code.Core;
 using Assets.Code.Game;
-using Assets.Dictionaries;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -5,13 +5,9 @@ using System.Globalization;
 using System.Linq;
 
 using Assets.Code.Game.Main;
-using Assets.Code.UI;
 
-using Pelnerix.Framework.Assets.Common;
-using Pelnerix.Framework.Concurrency;
 using Pelnerix.Framework.Helpers.Extensions;
 using Pelnerix.Framework.i18n;
-using Pelnerix.Spin.Framework.Extensions;
 
 using com.pelnerix.omg.data;
 

@@ -1,6 +1,5 @@
 using Pelnerix.Framework.i18n;
 using com.pelnerix.omg.data;
-using com.pelnerix.omg.configuration;
 using System.Collections.Generic;
 using UnityEngine;
 

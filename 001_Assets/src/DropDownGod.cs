@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using com.pelnerix.omg.data;
-using com.pelnerix.omg.configuration;
 
 [RequireComponent(typeof(DropDownUI))]
 public class DropDownGod : DropDownCardFiltrer

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using com.pelnerix.omg.data;
-using Pelnerix.OMG.Player.PlayerPublicProtocol;
+using static Pelnerix.OMG.Player.PlayerPublicProtocol;
 using Assets.Code.Game.Main;
 
 /// <summary>

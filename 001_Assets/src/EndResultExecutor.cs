@@ -1,7 +1,7 @@
 using System.Collections;
 using System.Linq;
 using Pelnerix.Core;
-using Pelnerix.OMG.Games.GamesPublicProtocol;
+using static Pelnerix.OMG.Games.GamesPublicProtocol;
 using Assets.Code.Game.Quests;
 using Assets.Art.UI.NewUI.Code.Common;
 using UnityEngine;

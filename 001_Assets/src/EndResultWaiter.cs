@@ -1,5 +1,5 @@
 using System;
-using Pelnerix.OMG.Games.GamesPublicProtocol;
+using static Pelnerix.OMG.Games.GamesPublicProtocol;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using Assets.Code.Core.Extensions;
-using Assets.Code.Game.Data.Offerings;
 using Assets.Code.Game.EvolutiveCards;
 using Assets.Code.Game.Offerings;
 using com.pelnerix.omg.data;

@@ -1,5 +1,5 @@
 using Pelnerix.OMG.Games;
-using Pelnerix.OMG.Games.GamesPlayingPublicProtocol;
+using static Pelnerix.OMG.Games.GamesPlayingPublicProtocol;
 using Pelnerix.OMG.Network;
 using com.pelnerix.omg.data;
 

@@ -1,4 +1,3 @@
-using org.pelnerix.protocol_DataStructures;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;

@@ -12,7 +12,7 @@ using Assets.Code.Core.UI;
 using Assets.Code.Game.Main;
 using Assets.Code.Game.Main.Helpers;
 using Assets.Code.Game.UI.FastChat;
-using Pelnerix.OMG.Games.GamesPlayingPublicProtocol;
+using static Pelnerix.OMG.Games.GamesPlayingPublicProtocol;
 using JetBrains.Annotations;
 using com.pelnerix.omg.data;
 using Pelnerix.OMG.Games;

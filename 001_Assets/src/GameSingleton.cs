@@ -12,7 +12,7 @@ using Pelnerix.Transition.Messages;
 using Pelnerix.OMG.Audio;
 using Pelnerix.OMG.Network;
 using Pelnerix.Spin.Connector.Network;
-using Assets.Code.Core.ActionsDelaying;
+using static Assets.Code.Core.ActionsDelaying;
 using Assets.Code.Game.Main;
 using Assets.Code.Game.Datas.Boosters;
 using Assets.Code.Game.Datas.Configurations;

@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Linq;
-using Pelnerix.OMG.Games.Data.Cards;
 using Pelnerix.Spin.Connector.Network;
 using Assets.Code.Debug;
 using UnityEngine;

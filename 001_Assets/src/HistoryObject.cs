@@ -1,7 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using Pelnerix.OMG.Games.Events;
+using static Pelnerix.OMG.Games.Events;
 using Pelnerix.OMG.Games.Data.Events;
 using GameEventData = Pelnerix.OMG.Games.Events.GameEventData;
 

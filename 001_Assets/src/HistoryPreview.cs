@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using System.Collections.Generic;
 using UnityEngine.UI;
-using Pelnerix.OMG.Games.Events;
+using static Pelnerix.OMG.Games.Events;
 using Pelnerix.Framework.Helpers.Extensions;
 using Pelnerix.OMG.Games.Data.Events;
 using Assets.Code.Core.Extensions;

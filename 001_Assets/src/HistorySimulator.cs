@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using Pelnerix.OMG.Core;
-using Pelnerix.OMG.Games.Data.Cards;
 using Pelnerix.OMG.Games.Data.Events;
 using Pelnerix.Spin.Connector.Network;
 using Assets.Code.Debug;

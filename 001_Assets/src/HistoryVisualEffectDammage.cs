@@ -1,7 +1,7 @@
 using Assets.Code.Core.Extensions;
 using System.Collections.Generic;
 using Pelnerix.OMG.Games.Data.Events;
-using Pelnerix.OMG.Games.Events;
+using static Pelnerix.OMG.Games.Events;
 using UnityEngine;
 
 public class HistoryVisualEffectDammage : HistoryVisualEffect 

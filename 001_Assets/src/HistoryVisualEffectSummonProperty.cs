@@ -1,9 +1,8 @@
 using com.pelnerix.omg.data;
 using Pelnerix.OMG.Games.Data.Events;
-using Pelnerix.OMG.Games.Events;
+using static Pelnerix.OMG.Games.Events;
 using Assets.Code.Core.Extensions;
-using Assets.Code.Game.Cards.CardView;
-using Pelnerix.OMG.Games.Events;
+using static Pelnerix.OMG.Games.Events;
 using System.Collections.Generic;
 using UnityEngine;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using Pelnerix.Framework.Extensions;
 using Pelnerix.Framework.Helpers.Extensions;
 
 /// <summary>

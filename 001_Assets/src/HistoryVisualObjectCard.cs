@@ -1,8 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Assets.Code.Game.Cards.CardView;
 using com.pelnerix.omg.data;
-using Pelnerix.OMG.Rules.Tradingcard;
 using Pelnerix.OMG.Games.Data.Events;
 
 /// <summary>

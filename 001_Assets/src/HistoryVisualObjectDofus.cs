@@ -1,6 +1,6 @@
 using com.pelnerix.omg.data;
 using Pelnerix.OMG.Games.Data.Events;
-using Pelnerix.OMG.Games.Events;
+using static Pelnerix.OMG.Games.Events;
 using UnityEngine;
 using UnityEngine.UI;
 

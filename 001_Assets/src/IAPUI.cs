@@ -1,10 +1,8 @@
 using Assets.Code.Core.Haapi.model.shop;
-using Assets.Code.Core.Logging;
 using Assets.Code.Game.Shop;
 using Assets.Code.Game.UI.Shop.OneClick;
 using Pelnerix.Framework.i18n;
 using com.pelnerix.omg.data;
-using GameVars;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,4 +1,3 @@
-using Pelnerix.OMG.Utils;
 using UnityEngine;
 
 /// <summary>

@@ -4,7 +4,6 @@ using System.Collections;
 
 using com.pelnerix.omg.data;
 
-using Pelnerix.OMG.Games.EditorInformation.Classes.Attributes;
 
 
 

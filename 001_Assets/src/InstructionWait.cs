@@ -2,8 +2,6 @@ using UnityEngine;
 
 using System.Collections;
 
-using Pelnerix.OMG.Games.EditorInformation.Classes.Attributes;
-using Pelnerix.OMG.Games.EditorInformation.DynamicValues;
 
 
 

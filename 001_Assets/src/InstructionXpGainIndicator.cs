@@ -3,7 +3,6 @@ using UnityEngine;
 using System.Collections;
 
 using Pelnerix.OMG.Games.Data.Events;
-using Pelnerix.OMG.Games.EditorInformation.Classes.Attributes;
 
 
 

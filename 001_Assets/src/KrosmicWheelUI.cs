@@ -7,8 +7,7 @@ using Assets.Art.UI.NewUI.Code.Common;
 using Pelnerix.Framework.i18n;
 using com.pelnerix.omg.data;
 using Assets.Code.Game.Main.TutoStates;
-using Pelnerix.OMG.Games.RewardPublicProtocol;
-using Pelnerix.OMG.Games.QuestPublicProtocol;
+using static Pelnerix.OMG.Games.RewardPublicProtocol;
 using Assets.Code.Game.Quests;
 
 

@@ -5,7 +5,6 @@ using Pelnerix.Framework.Helpers.Extensions;
 using Pelnerix.Framework.i18n;
 using Assets.Code.Core.Extensions;
 using Assets.Code.Game.UI.Reward;
-using Assets.Scripts;
 using Org.BouncyCastle.Security;
 using UnityEngine;
 using UnityEngine.Events;

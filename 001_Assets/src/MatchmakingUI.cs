@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Linq;
 using Pelnerix.Framework.Helpers.Extensions;
-using Pelnerix.OMG.Games.GamesCreationPublicProtocol;
+using static Pelnerix.OMG.Games.GamesCreationPublicProtocol;
 using Assets.Art.UI.NewUI.Code.Common;
 using Assets.Code.Game.Datas.Customisation;
 using Assets.Code.Game.Main;

@@ -1,4 +1,3 @@
-using Pelnerix.OMG.Data;
 using UnityEngine;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Pelnerix.OMG;
-using Pelnerix.Framework.Chat.Utils;
 using Assets.Code.Core.Extensions;
 using JetBrains.Annotations;
 

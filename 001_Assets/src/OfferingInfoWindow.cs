@@ -1,12 +1,7 @@
 using Pelnerix.Framework.Helpers.Extensions;
-using Pelnerix.OMG.App.Config;
-using Pelnerix.OMG.Boot.Platform;
 using Assets.Code.Core.Extensions;
 using Assets.Code.Core.UI;
 using Assets.Code.Game.Offerings;
-using Assets.Code.Game.Tasks;
-using Assets.Code.Game.Tasks.TaskCompletedEffects;
-using com.pelnerix.omg.localization;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;

@@ -1,4 +1,3 @@
-using Pelnerix.OMG.Data;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;

@@ -1,5 +1,5 @@
 using com.pelnerix.omg.data;
-using Pelnerix.OMG.Games.GamesCreationPublicProtocol;
+using static Pelnerix.OMG.Games.GamesCreationPublicProtocol;
 using Pelnerix.OMG.Network;
 using Assets.Code.Core.Extensions;
 using Assets.Code.Game.Main;

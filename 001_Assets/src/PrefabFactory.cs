@@ -1,6 +1,3 @@
-using Pelnerix.OMG.Bundle;
-using Assets.Code.Game.Datas.Card;
-using Assets.Code.Game.Input;
 using com.pelnerix.omg.bundle;
 using com.pelnerix.omg.data;
 using Assets.Code.Game.Main;

@@ -1,14 +1,9 @@
 using com.pelnerix.omg.data;
 using Assets.Code.Core;
 using Assets.Code.Core.Extensions;
-using Assets.Code.Game.Primitive.Common;
-using Assets.Code.Game.Primitive.Shared;
-using Assets.Code.Graphics.Date;
-using Assets.Code.Graphics.GUI;
 using Newtonsoft.Json;
 using System;
 using UnityEngine;
-using Assets.Code.Exceptions;
 using com.pelnerix.omg.bundle;
 
 public class Quest : SerializableData<QuestData>

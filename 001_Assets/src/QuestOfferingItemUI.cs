@@ -2,7 +2,6 @@ using System.Collections;
 using Pelnerix.Framework.i18n;
 using Assets.Code.Game.Offerings;
 using Assets.Code.Game.Quests;
-using com.pelnerix.omg.commons;
 using com.pelnerix.omg.data;
 using UnityEngine;
 using UnityEngine.UI;

@@ -2,9 +2,8 @@ using System.Collections;
 using System.Linq;
 
 using Pelnerix.Framework.Helpers.Extensions;
-using Pelnerix.OMG.LogicTypes;
 using Pelnerix.OMG.Network;
-using Pelnerix.OMG.Quests.QuestsPublicProtocol;
+using static Pelnerix.OMG.Quests.QuestsPublicProtocol;
 
 using Assets.Code.Core.Extensions;
 using Assets.Code.Game.Quests;

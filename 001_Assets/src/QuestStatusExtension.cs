@@ -1,4 +1,4 @@
-using Pelnerix.OMG.Quests.QuestsPublicProtocol;
+using static Pelnerix.OMG.Quests.QuestsPublicProtocol;
 using com.pelnerix.omg.data;
 
 /// <summary>

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Pelnerix.Framework.Helpers.Extensions;
 using Pelnerix.Framework.i18n;
-using Pelnerix.OMG.Games.ShopPublicProtocol.ItemListEvent.Types;
+using static Pelnerix.OMG.Games.ShopPublicProtocol.ItemListEvent.Types;
 using com.pelnerix.omg.data;
 using UnityEngine;
 using UnityEngine.UI;

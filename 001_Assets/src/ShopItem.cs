@@ -1,6 +1,6 @@
 using System;
 using System.Globalization;
-using Pelnerix.OMG.Games.ShopPublicProtocol.ItemListEvent.Types;
+using static Pelnerix.OMG.Games.ShopPublicProtocol.ItemListEvent.Types;
 using UnityEngine;
 using UnityEngine.UI;
 using Assets.Code.Core.Haapi.model.shop;

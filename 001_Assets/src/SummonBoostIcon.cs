@@ -1,5 +1,5 @@
 using Pelnerix.Framework.Helpers.Extensions;
-using Pelnerix.OMG.Games.Events;
+using static Pelnerix.OMG.Games.Events;
 using UnityEngine;
 using UnityEngine.UI;
 

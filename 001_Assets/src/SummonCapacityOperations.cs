@@ -5,7 +5,6 @@ using System.Collections;
 using com.pelnerix.omg.data;
 
 using Pelnerix.OMG.Games.Data.Events;
-using Pelnerix.OMG.Games.EditorInformation.Classes.Attributes;
 
 
 

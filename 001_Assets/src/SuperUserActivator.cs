@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using Pelnerix.OMG.Network;
-using Assets.Code.Core.Services;
 using UnityEngine;
 
 /// <summary>

@@ -1,4 +1,3 @@
-using Assets.Code.Core.DI;
 using com.pelnerix.omg.data;
 using System;
 using System.Collections;

@@ -1,7 +1,6 @@
 using System;
 using com.pelnerix.omg.data;
 using com.pelnerix.omg.bundle;
-using com.pelnerix.omg.utils;
 using UnityEngine;
 using Object = UnityEngine.Object;
 

@@ -1,4 +1,3 @@
-using Assets.Code.Network.Messages.Handlers;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System;
-using Assets.Code.Core.DI;
 using com.pelnerix.omg.data;
 using Assets.Code.Core.Extensions;
 using System.Linq;

@@ -1,9 +1,6 @@
-using Pelnerix.Framework.Effects;
 using Pelnerix.Framework.Helpers.Extensions;
 using Pelnerix.OMG.Audio;
-using Pelnerix.OMG.Common;
-using Pelnerix.OMG.Games.GamesCreationPublicProtocol.CreateGameCmd.Types;
-using Assets.Code.Game.Gameplay.Display.Actors;
+using static Pelnerix.OMG.Games.GamesCreationPublicProtocol.CreateGameCmd.Types;
 using Assets.Code.Game.Main;
 using com.pelnerix.omg.data;
 using System;

@@ -1,12 +1,9 @@
-using ScriptableObjects.Shop;
 using UnityEngine;
 using Assets.Code.Chat;
 using Assets.Code.Game.Datas.Cards;
 using Assets.Code.Game.Offerings;
-using Assets.Code.Gui.Controls.WindowController;
 using com.pelnerix.omg.data;
-using Assets.Code.Game.Datas.Offerings;
-using Pelnerix.OMG.Games.ShopPublicProtocol;
+using static Pelnerix.OMG.Games.ShopPublicProtocol;
 // ReSharper disable InconsistentNaming
 
 public static class i18n

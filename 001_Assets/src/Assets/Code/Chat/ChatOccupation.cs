@@ -104,7 +104,7 @@ namespace Assets.Code.Chat
 			case "tournament" :     return false;
 			case "matchmaking" : 	return false;
 			case "spectator" :	    return false;
-			default: Debug.LogError( "Occupation not handled " + occupation ); return false;
+			default: UnityEngine.Debug.LogError( "Occupation not handled " + occupation ); return false;
 			}
 
 		}

@@ -2,14 +2,14 @@ using System.Collections;
 using Pelnerix.OMG.Protocol;
 using com.pelnerix.chat;
 using UnityEngine;
-using Pelnerix.Spin.CommonMessages;
+using static Pelnerix.Spin.CommonMessages;
 using Pelnerix.Spin.CustomDatabase;
-using com.pelnerix.chat.Protocol;
+using static com.pelnerix.chat.Protocol;
 using Pelnerix.Spin.Impl.SOAP.Serializers.Dto;
 using Pelnerix.Spin.Impl.SOAP.Serializers.RequestResponse;
 using Google.ProtocolBuffers;
 using OMG.Network;
-using UrlsConf;
+using static UrlsConf;
 
 namespace Assets.Code.Chat
 {
@@ -38,11 +38,11 @@ namespace Assets.Code.Chat
 			// lets the wait finish.
 			if ( OmgMain.Configuration.UseChat )
 			{
-				Debug.Log( "chat information: ready => start connection" );
+				UnityEngine.Debug.Log( "chat information: ready => start connection" );
 				ConnectChat();
 			}
 			else
-				Debug.Log( "chat deactivated in config!" );
+				UnityEngine.Debug.Log( "chat deactivated in config!" );
 		}
 
 		/// <summary>

@@ -153,7 +153,7 @@ namespace Assets.Code.Core
 				}
 				catch (Exception message)
 				{
-					Debug.LogError(message);
+					UnityEngine.Debug.LogError(message);
 				}
 				return false;
 			}

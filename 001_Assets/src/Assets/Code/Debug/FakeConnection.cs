@@ -2,12 +2,10 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using Pelnerix.Framework.Helpers.Extensions;
-using Pelnerix.OMG.Data;
 using Pelnerix.OMG.Network;
 using Pelnerix.Spin;
-using Pelnerix.Spin.CommonMessages;
+using static Pelnerix.Spin.CommonMessages;
 using Pelnerix.Spin.Connector.Network;
-using Pelnerix.Spin.Msg;
 using Google.ProtocolBuffers;
 using UnityEngine;
 

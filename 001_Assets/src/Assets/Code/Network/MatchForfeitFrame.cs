@@ -1,8 +1,7 @@
 using System.Collections;
-using Pelnerix.OMG.Games.GamesPlayingPublicProtocol;
+using static Pelnerix.OMG.Games.GamesPlayingPublicProtocol;
 using Pelnerix.OMG.Network;
-using Pelnerix.OMG.Games.GamesPublicProtocol;
-using OMG.UI;
+using static Pelnerix.OMG.Games.GamesPublicProtocol;
  
 namespace Assets.Code.Network
 {

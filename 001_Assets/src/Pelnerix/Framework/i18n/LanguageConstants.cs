@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Pelnerix.Framework.core;
-using Pelnerix.Framework.Logger;
 using com.pelnerix.omg.data;
 
 namespace Pelnerix.Framework.i18n

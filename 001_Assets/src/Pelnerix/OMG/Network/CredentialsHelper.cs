@@ -1,5 +1,5 @@
 using System.Security.Cryptography;
-using Pelnerix.Spin.Sessions.PelnerixAuthProtocol;
+using static Pelnerix.Spin.Sessions.PelnerixAuthProtocol;
 using Google.ProtocolBuffers;
 using UnityEngine;
 

@@ -1,13 +1,12 @@
 namespace Pelnerix.OMG.Network
 {
     using System.Collections;
-    using Pelnerix.Framework.Network.TcpLibrary;
     using Assets.Code.Game.Main;
-    using Assets.Code.Network.ConnectionMethod.CredentialProvider;
+    using static Assets.Code.Network.ConnectionMethod.CredentialProvider;
     using Pelnerix.Framework.i18n;
     using Pelnerix.Spin.AuthProtocol;
     using Pelnerix.Spin.Connector.Network;
-    using Pelnerix.Spin.ProxyProtocol;
+    using static Pelnerix.Spin.ProxyProtocol;
     using UnityEngine;
     using UnityEngine.SocialPlatforms;
 

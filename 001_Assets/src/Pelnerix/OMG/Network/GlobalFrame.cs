@@ -1,14 +1,13 @@
 using System.Collections;
 using System.Linq;
-using Pelnerix.OMG.Games.Events;
+using static Pelnerix.OMG.Games.Events;
 using Pelnerix.Spin.Connector;
 using Pelnerix.Spin.Connector.Network;
-using Pelnerix.Spin.Messages;
-using Pelnerix.Spin.ProxyProtocol;
+using static Pelnerix.Spin.ProxyProtocol;
 using Google.ProtocolBuffers;
 using Assets.Art.UI.NewUI.Code.Chat.Notifications;
 
-using OmgPublicProtocol;
+using static Pelnerix.OMG.OmgPublicProtocol;
 using UnityEngine.Assertions;
 using Assets.Code.Core.Extensions;
 using Assets.Code.Game.Main;

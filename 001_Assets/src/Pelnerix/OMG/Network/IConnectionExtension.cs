@@ -1,5 +1,5 @@
 using Pelnerix.Framework.Helpers.Extensions;
-using Pelnerix.Spin.CommonMessages;
+using static Pelnerix.Spin.CommonMessages;
 using Google.ProtocolBuffers;
 using System;
 using System.Collections;

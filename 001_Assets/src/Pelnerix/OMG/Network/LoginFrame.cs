@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using Pelnerix.Framework.Helpers.Extensions;
 using Pelnerix.OMG.Game.Lobby;
-using Pelnerix.OMG.Player.PlayerPublicProtocol;
+using static Pelnerix.OMG.Player.PlayerPublicProtocol;
 using UnityEngine;
 
 namespace Pelnerix.OMG.Network

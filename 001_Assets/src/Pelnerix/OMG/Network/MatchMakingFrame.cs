@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using Pelnerix.Framework.Helpers.Extensions;
-using Pelnerix.OMG.Games.GamesCreationPublicProtocol;
+using static Pelnerix.OMG.Games.GamesCreationPublicProtocol;
 using com.pelnerix.omg.data;
 
 namespace Pelnerix.OMG.Network

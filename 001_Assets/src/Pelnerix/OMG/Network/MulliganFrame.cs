@@ -2,8 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using Pelnerix.OMG.Games.GamesInitPublicProtocol;
-using Assets.Code.UI.MulliganUI;
+using static Pelnerix.OMG.Games.GamesInitPublicProtocol;
 using Pelnerix.Framework.Helpers.Extensions;
 
 namespace Pelnerix.OMG.Network

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Linq;
 using Pelnerix.OMG.Network;
-using Pelnerix.OMG.Games.GamesPlayingPublicProtocol;
+using static Pelnerix.OMG.Games.GamesPlayingPublicProtocol;
 using Assets.Code.Game.Main;
 using com.pelnerix.omg.data;
 using Pelnerix.Core;

@@ -1,6 +1,6 @@
 using System.Collections;
-using Pelnerix.OMG.Games.GamesInitPublicProtocol;
-using Pelnerix.OMG.Games.GamesPlayingPublicProtocol;
+using static Pelnerix.OMG.Games.GamesInitPublicProtocol;
+using static Pelnerix.OMG.Games.GamesPlayingPublicProtocol;
 using Pelnerix.Framework.i18n;
 using UnityEngine;
 using Pelnerix.Framework.Helpers.Extensions;

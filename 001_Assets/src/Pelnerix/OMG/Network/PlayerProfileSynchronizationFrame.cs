@@ -10,10 +10,10 @@ using Assets.Code.Core.Extensions;
 using Assets.Code.Game.Datas.Customisation;
 using Assets.Code.Game.Main;
 using Pelnerix.OMG.Games.TutorialPublicProtocol;
-using Pelnerix.OMG.Player.PlayerPublicProtocol;
+using static Pelnerix.OMG.Player.PlayerPublicProtocol;
 using com.pelnerix.omg.data;
 using Google.ProtocolBuffers;
-using Pelnerix.OMG.Games.ShopPublicProtocol;
+using static Pelnerix.OMG.Games.ShopPublicProtocol;
 using UnityEngine;
 
 #endregion

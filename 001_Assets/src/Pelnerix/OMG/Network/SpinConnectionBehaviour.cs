@@ -1,6 +1,6 @@
 using Pelnerix.Framework.Helpers.Extensions;
 using Pelnerix.OMG.Network;
-using Pelnerix.Spin.CommonMessages;
+using static Pelnerix.Spin.CommonMessages;
 using Pelnerix.Spin.Connector;
 using Pelnerix.Spin.Connector.Codec;
 using Pelnerix.Spin.Connector.Network;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Security.Cryptography;
 using System.Text;
 using Assets.Code.Core.Extensions;
-using Pelnerix.Spin.Sessions.PelnerixAuthProtocol;
+using static Pelnerix.Spin.Sessions.PelnerixAuthProtocol;
 using Pelnerix.Transition.Messages;
 using Google.ProtocolBuffers;
 

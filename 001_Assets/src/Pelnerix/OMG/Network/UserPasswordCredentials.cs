@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Security.Cryptography;
 using System.Text;
 using Pelnerix.OMG.Network;
-using Pelnerix.Spin.Sessions.PelnerixAuthProtocol;
+using static Pelnerix.Spin.Sessions.PelnerixAuthProtocol;
 using Pelnerix.Spin.SimpleAuthProtocol;
 using Google.ProtocolBuffers;
 

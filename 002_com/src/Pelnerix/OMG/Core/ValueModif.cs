@@ -1,4 +1,4 @@
-using Pelnerix.OMG.Games.Common;
+using static Pelnerix.OMG.Games.Common;
 
 namespace Pelnerix.OMG.Core
 {

@@ -3,7 +3,7 @@
 using pb = global::Google.ProtocolBuffers;
 using pbc = global::Google.ProtocolBuffers.Collections;
 using scg = global::System.Collections.Generic;
-namespace Acme.OMG.Player {
+namespace Pelnerix.OMG.Player {
   
     public static partial class PlayerPublicProtocol {
       #region Messages
@@ -174,7 +174,7 @@ namespace Acme.OMG.Player {
           }
           
           public override PlayerGodStatistics DefaultInstanceForType {
-            get { return global::Acme.OMG.Player.PlayerPublicProtocol.PlayerGodStatistics.DefaultInstance; }
+            get { return global::Pelnerix.OMG.Player.PlayerPublicProtocol.PlayerGodStatistics.DefaultInstance; }
           }
           
           /// <summary>
@@ -206,7 +206,7 @@ namespace Acme.OMG.Player {
           public override Builder MergeFrom(PlayerGodStatistics other) {
             // Merging the shared default instance adds nothing, so it returns before
             // PrepareBuilder and leaves a read-only result uncopied.
-            if (other == global::Acme.OMG.Player.PlayerPublicProtocol.PlayerGodStatistics.DefaultInstance) return this;
+            if (other == global::Pelnerix.OMG.Player.PlayerPublicProtocol.PlayerGodStatistics.DefaultInstance) return this;
             PrepareBuilder();
             if (other.HasGod) {
               God = other.God;
@@ -366,7 +366,7 @@ namespace Acme.OMG.Player {
         /// The list is made read-only in MakeReadOnly. Until then only the builder that owns the
         /// message adds to it.
         /// </summary>
-        private pbc::PopsicleList<global::Acme.OMG.Player.PlayerPublicProtocol.PlayerGodStatistics> allGodStats_ = new pbc::PopsicleList<global::Acme.OMG.Player.PlayerPublicProtocol.PlayerGodStatistics>();
+        private pbc::PopsicleList<global::Pelnerix.OMG.Player.PlayerPublicProtocol.PlayerGodStatistics> allGodStats_ = new pbc::PopsicleList<global::Pelnerix.OMG.Player.PlayerPublicProtocol.PlayerGodStatistics>();
         
         private int memoizedSerializedSize = -1;
         private PlayerGodStatisticsLoadedEvent() { }
@@ -387,13 +387,13 @@ namespace Acme.OMG.Player {
           get { return _messageId; }
         }
         
-        public scg::IList<global::Acme.OMG.Player.PlayerPublicProtocol.PlayerGodStatistics> AllGodStatsList {
+        public scg::IList<global::Pelnerix.OMG.Player.PlayerPublicProtocol.PlayerGodStatistics> AllGodStatsList {
           get { return allGodStats_; }
         }
         public int AllGodStatsCount {
           get { return allGodStats_.Count; }
         }
-        public global::Acme.OMG.Player.PlayerPublicProtocol.PlayerGodStatistics GetAllGodStats(int index) {
+        public global::Pelnerix.OMG.Player.PlayerPublicProtocol.PlayerGodStatistics GetAllGodStats(int index) {
           return allGodStats_[index];
         }
         
@@ -561,7 +561,7 @@ namespace Acme.OMG.Player {
           }
           
           public override PlayerGodStatisticsLoadedEvent DefaultInstanceForType {
-            get { return global::Acme.OMG.Player.PlayerPublicProtocol.PlayerGodStatisticsLoadedEvent.DefaultInstance; }
+            get { return global::Pelnerix.OMG.Player.PlayerPublicProtocol.PlayerGodStatisticsLoadedEvent.DefaultInstance; }
           }
           
           public override PlayerGodStatisticsLoadedEvent BuildPartial() {
@@ -582,7 +582,7 @@ namespace Acme.OMG.Player {
           }
           
           public override Builder MergeFrom(PlayerGodStatisticsLoadedEvent other) {
-            if (other == global::Acme.OMG.Player.PlayerPublicProtocol.PlayerGodStatisticsLoadedEvent.DefaultInstance) return this;
+            if (other == global::Pelnerix.OMG.Player.PlayerPublicProtocol.PlayerGodStatisticsLoadedEvent.DefaultInstance) return this;
             PrepareBuilder();
             // Records are appended, not replaced, so merging twice repeats them. An empty list
             // skips PrepareBuilder's work past the first copy.
@@ -595,6 +595,83 @@ namespace Acme.OMG.Player {
           public override Builder MergeFrom(pb::ICodedInputStream input) {
             return MergeFrom(input, pb::ExtensionRegistry.Empty);
           }
+          public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+            PrepareBuilder();
+            uint tag;
+            string field_name;
+            while (input.ReadTag(out tag, out field_name)) {
+              if(tag == 0 && field_name != null) {
+                int field_ordinal = global::System.Array.BinarySearch(_playerGodStatisticsLoadedEventFieldNames, field_name, global::System.StringComparer.Ordinal);
+                if(field_ordinal >= 0)
+                  tag = _playerGodStatisticsLoadedEventFieldTags[field_ordinal];
+                else {
+                  ParseUnknownField(input, extensionRegistry, tag, field_name);
+                  continue;
+                }
+              }
+              switch (tag) {
+                case 0: {
+                  throw pb::InvalidProtocolBufferException.InvalidTag();
+                }
+                default: {
+                  if (pb::WireFormat.IsEndGroupTag(tag)) {
+                    return this;
+                  }
+                  ParseUnknownField(input, extensionRegistry, tag, field_name);
+                  break;
+                }
+                case 10: {
+                  input.ReadMessageArray(tag, field_name, result.allGodStats_, global::Pelnerix.OMG.Player.PlayerPublicProtocol.PlayerGodStatistics.DefaultInstance, extensionRegistry);
+                  break;
+                }
+              }
+            }
+
+            return this;
+          }
+          public pbc::IPopsicleList<global::Pelnerix.OMG.Player.PlayerPublicProtocol.PlayerGodStatistics> AllGodStatsList {
+            get { return PrepareBuilder().allGodStats_; }
+          }
+          public int AllGodStatsCount {
+            get { return result.AllGodStatsCount; }
+          }
+          public global::Pelnerix.OMG.Player.PlayerPublicProtocol.PlayerGodStatistics GetAllGodStats(int index) {
+            return result.GetAllGodStats(index);
+          }
+          public Builder SetAllGodStats(int index, global::Pelnerix.OMG.Player.PlayerPublicProtocol.PlayerGodStatistics value) {
+            pb::ThrowHelper.ThrowIfNull(value, "value");
+            PrepareBuilder();
+            result.allGodStats_[index] = value;
+            return this;
+          }
+          public Builder SetAllGodStats(int index, global::Pelnerix.OMG.Player.PlayerPublicProtocol.PlayerGodStatistics.Builder builderForValue) {
+            pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+            PrepareBuilder();
+            result.allGodStats_[index] = builderForValue.Build();
+            return this;
+          }
+          public Builder AddAllGodStats(global::Pelnerix.OMG.Player.PlayerPublicProtocol.PlayerGodStatistics value) {
+            pb::ThrowHelper.ThrowIfNull(value, "value");
+            PrepareBuilder();
+            result.allGodStats_.Add(value);
+            return this;
+          }
+          public Builder AddAllGodStats(global::Pelnerix.OMG.Player.PlayerPublicProtocol.PlayerGodStatistics.Builder builderForValue) {
+            pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+            PrepareBuilder();
+            result.allGodStats_.Add(builderForValue.Build());
+            return this;
+          }
+          public Builder AddRangeAllGodStats(scg::IEnumerable<global::Pelnerix.OMG.Player.PlayerPublicProtocol.PlayerGodStatistics> values) {
+            PrepareBuilder();
+            result.allGodStats_.Add(values);
+            return this;
+          }
+          public Builder ClearAllGodStats() {
+            PrepareBuilder();
+            result.allGodStats_.Clear();
+            return this;
+          }
         }
         
         /// <summary>
@@ -602,7 +679,7 @@ namespace Acme.OMG.Player {
         /// before this type is used. The result of the comparison is discarded.
         /// </summary>
         static PlayerGodStatisticsLoadedEvent() {
-          object.ReferenceEquals(global::Acme.OMG.Player.PlayerPublicProtocol.Descriptor, null);
+          object.ReferenceEquals(global::Pelnerix.OMG.Player.PlayerPublicProtocol.Descriptor, null);
         }
       }
       

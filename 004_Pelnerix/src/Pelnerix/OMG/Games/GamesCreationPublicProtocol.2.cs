@@ -4,6 +4,114 @@ using scg = global::System.Collections.Generic;
 namespace Pelnerix.OMG.Games {
   public static partial class GamesCreationPublicProtocol {
     public sealed partial class GetFriendlyDeckEvent : pb::GeneratedMessageLite<GetFriendlyDeckEvent, GetFriendlyDeckEvent.Builder> {
+      private GetFriendlyDeckEvent() { }
+      private static readonly GetFriendlyDeckEvent defaultInstance = new GetFriendlyDeckEvent().MakeReadOnly();
+      private static readonly string[] _getFriendlyDeckEventFieldNames = new string[] { "friendNickname" };
+      private static readonly uint[] _getFriendlyDeckEventFieldTags = new uint[] { 10 };
+      public const string _messageId = "b0491eb5-f90f-4167-8144-59c7533cb082";
+      static GetFriendlyDeckEvent() {
+        object.ReferenceEquals(global::Pelnerix.OMG.Games.GamesCreationPublicProtocol.Descriptor, null);
+      }
+      public static GetFriendlyDeckEvent DefaultInstance {
+        get { return defaultInstance; }
+      }
+      public override GetFriendlyDeckEvent DefaultInstanceForType {
+        get { return DefaultInstance; }
+      }
+      protected override GetFriendlyDeckEvent ThisMessage {
+        get { return this; }
+      }
+      public override string MessageId {
+        get { return _messageId; }
+      }
+      public const int FriendNicknameFieldNumber = 1;
+      private bool hasFriendNickname;
+      private string friendNickname_ = "";
+      public bool HasFriendNickname {
+        get { return hasFriendNickname; }
+      }
+      public string FriendNickname {
+        get { return friendNickname_; }
+      }
+      public override bool IsInitialized {
+        get {
+          return true;
+        }
+      }
+      public override void WriteTo(pb::ICodedOutputStream output) {
+        int size = SerializedSize;
+        string[] field_names = _getFriendlyDeckEventFieldNames;
+        if (hasFriendNickname) {
+          output.WriteString(1, field_names[0], FriendNickname);
+        }
+      }
+      private int memoizedSerializedSize = -1;
+      public override int SerializedSize {
+        get {
+          int size = memoizedSerializedSize;
+          if (size != -1) return size;
+
+          size = 0;
+          if (hasFriendNickname) {
+            size += pb::CodedOutputStream.ComputeStringSize(1, FriendNickname);
+          }
+          memoizedSerializedSize = size;
+          return size;
+        }
+      }
+      public override int GetHashCode() {
+        int hash = GetType().GetHashCode();
+        if (hasFriendNickname) hash ^= friendNickname_.GetHashCode();
+        return hash;
+      }
+      public override bool Equals(object obj) {
+        GetFriendlyDeckEvent other = obj as GetFriendlyDeckEvent;
+        if (other == null) return false;
+        if (hasFriendNickname != other.hasFriendNickname || (hasFriendNickname && !friendNickname_.Equals(other.friendNickname_))) return false;
+        return true;
+      }
+      public override void PrintTo(global::System.IO.TextWriter writer) {
+        PrintField("friendNickname", hasFriendNickname, friendNickname_, writer);
+      }
+      public static GetFriendlyDeckEvent ParseFrom(pb::ByteString data) {
+        return CreateBuilder().MergeFrom(data).BuildParsed();
+      }
+      public static GetFriendlyDeckEvent ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+      }
+      public static GetFriendlyDeckEvent ParseFrom(byte[] data) {
+        return CreateBuilder().MergeFrom(data).BuildParsed();
+      }
+      public static GetFriendlyDeckEvent ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+      }
+      public static GetFriendlyDeckEvent ParseFrom(global::System.IO.Stream input) {
+        return CreateBuilder().MergeFrom(input).BuildParsed();
+      }
+      public static GetFriendlyDeckEvent ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+      }
+      public static GetFriendlyDeckEvent ParseDelimitedFrom(global::System.IO.Stream input) {
+        return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+      }
+      public static GetFriendlyDeckEvent ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+      }
+      public static GetFriendlyDeckEvent ParseFrom(pb::ICodedInputStream input) {
+        return CreateBuilder().MergeFrom(input).BuildParsed();
+      }
+      public static GetFriendlyDeckEvent ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+      }
+      private GetFriendlyDeckEvent MakeReadOnly() {
+        return this;
+      }
+      public static Builder CreateBuilder() { return new Builder(); }
+      public override Builder ToBuilder() { return CreateBuilder(this); }
+      public override Builder CreateBuilderForType() { return new Builder(); }
+      public static Builder CreateBuilder(GetFriendlyDeckEvent prototype) {
+        return new Builder(prototype);
+      }
       public sealed partial class Builder : pb::GeneratedBuilderLite<GetFriendlyDeckEvent, Builder> {
         protected override GetFriendlyDeckEvent MessageBeingBuilt {
           get { return PrepareBuilder(); }
@@ -113,6 +221,31 @@ namespace Pelnerix.OMG.Games {
           result.hasFriendNickname = false;
           result.friendNickname_ = "";
           return this;
+        }
+        protected override Builder ThisBuilder {
+          get { return this; }
+        }
+        public Builder() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+        }
+        internal Builder(GetFriendlyDeckEvent cloneFrom) {
+          result = cloneFrom;
+          resultIsReadOnly = true;
+        }
+        private bool resultIsReadOnly;
+        private GetFriendlyDeckEvent result;
+        private GetFriendlyDeckEvent PrepareBuilder() {
+          if (resultIsReadOnly) {
+            GetFriendlyDeckEvent original = result;
+            result = new GetFriendlyDeckEvent();
+            resultIsReadOnly = false;
+            MergeFrom(original);
+          }
+          return result;
+        }
+        public override bool IsInitialized {
+          get { return result.IsInitialized; }
         }
       }
     }

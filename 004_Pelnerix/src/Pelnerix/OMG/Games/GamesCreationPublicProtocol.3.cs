@@ -662,6 +662,186 @@ namespace Pelnerix.OMG.Games {
         if (hasLastEventRecieved != other.hasLastEventRecieved || (hasLastEventRecieved && !lastEventRecieved_.Equals(other.lastEventRecieved_))) return false;
         return true;
       }
+      public override void PrintTo(global::System.IO.TextWriter writer) {
+        PrintField("lastEventRecieved", hasLastEventRecieved, lastEventRecieved_, writer);
+      }
+      public static RecoInMatchSoftCmd ParseFrom(pb::ByteString data) {
+        return CreateBuilder().MergeFrom(data).BuildParsed();
+      }
+      public static RecoInMatchSoftCmd ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+      }
+      public static RecoInMatchSoftCmd ParseFrom(byte[] data) {
+        return CreateBuilder().MergeFrom(data).BuildParsed();
+      }
+      public static RecoInMatchSoftCmd ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+      }
+      public static RecoInMatchSoftCmd ParseFrom(global::System.IO.Stream input) {
+        return CreateBuilder().MergeFrom(input).BuildParsed();
+      }
+      public static RecoInMatchSoftCmd ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+      }
+      public static RecoInMatchSoftCmd ParseDelimitedFrom(global::System.IO.Stream input) {
+        return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+      }
+      public static RecoInMatchSoftCmd ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+      }
+      public static RecoInMatchSoftCmd ParseFrom(pb::ICodedInputStream input) {
+        return CreateBuilder().MergeFrom(input).BuildParsed();
+      }
+      public static RecoInMatchSoftCmd ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+      }
+      private RecoInMatchSoftCmd MakeReadOnly() {
+        return this;
+      }
+      public static Builder CreateBuilder() { return new Builder(); }
+      public override Builder ToBuilder() { return CreateBuilder(this); }
+      public override Builder CreateBuilderForType() { return new Builder(); }
+      public static Builder CreateBuilder(RecoInMatchSoftCmd prototype) {
+        return new Builder(prototype);
+      }
+      [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+      public sealed partial class Builder : pb::GeneratedBuilderLite<RecoInMatchSoftCmd, Builder> {
+        protected override Builder ThisBuilder {
+          get { return this; }
+        }
+        public Builder() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+        }
+        internal Builder(RecoInMatchSoftCmd cloneFrom) {
+          result = cloneFrom;
+          resultIsReadOnly = true;
+        }
+
+        private bool resultIsReadOnly;
+        private RecoInMatchSoftCmd result;
+
+        private RecoInMatchSoftCmd PrepareBuilder() {
+          if (resultIsReadOnly) {
+            RecoInMatchSoftCmd original = result;
+            result = new RecoInMatchSoftCmd();
+            resultIsReadOnly = false;
+            MergeFrom(original);
+          }
+          return result;
+        }
+
+        public override bool IsInitialized {
+          get { return result.IsInitialized; }
+        }
+
+        protected override RecoInMatchSoftCmd MessageBeingBuilt {
+          get { return PrepareBuilder(); }
+        }
+
+        public override Builder Clear() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+          return this;
+        }
+
+        public override Builder Clone() {
+          if (resultIsReadOnly) {
+            return new Builder(result);
+          } else {
+            return new Builder().MergeFrom(result);
+          }
+        }
+
+        public override RecoInMatchSoftCmd DefaultInstanceForType {
+          get { return global::Pelnerix.OMG.Games.GamesCreationPublicProtocol.RecoInMatchSoftCmd.DefaultInstance; }
+        }
+
+        public override RecoInMatchSoftCmd BuildPartial() {
+          if (resultIsReadOnly) {
+            return result;
+          }
+          resultIsReadOnly = true;
+          return result.MakeReadOnly();
+        }
+
+        public override Builder MergeFrom(pb::IMessageLite other) {
+          if (other is RecoInMatchSoftCmd) {
+            return MergeFrom((RecoInMatchSoftCmd) other);
+          } else {
+            base.MergeFrom(other);
+            return this;
+          }
+        }
+
+        public override Builder MergeFrom(RecoInMatchSoftCmd other) {
+          if (other == global::Pelnerix.OMG.Games.GamesCreationPublicProtocol.RecoInMatchSoftCmd.DefaultInstance) return this;
+          PrepareBuilder();
+          if (other.HasLastEventRecieved) {
+            LastEventRecieved = other.LastEventRecieved;
+          }
+          return this;
+        }
+
+        public override Builder MergeFrom(pb::ICodedInputStream input) {
+          return MergeFrom(input, pb::ExtensionRegistry.Empty);
+        }
+
+        public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+          PrepareBuilder();
+          uint tag;
+          string field_name;
+          while (input.ReadTag(out tag, out field_name)) {
+            if(tag == 0 && field_name != null) {
+              int field_ordinal = global::System.Array.BinarySearch(_recoInMatchSoftCmdFieldNames, field_name, global::System.StringComparer.Ordinal);
+              if(field_ordinal >= 0)
+                tag = _recoInMatchSoftCmdFieldTags[field_ordinal];
+              else {
+                ParseUnknownField(input, extensionRegistry, tag, field_name);
+                continue;
+              }
+            }
+            switch (tag) {
+              case 0: {
+                throw pb::InvalidProtocolBufferException.InvalidTag();
+              }
+              default: {
+                if (pb::WireFormat.IsEndGroupTag(tag)) {
+                  return this;
+                }
+                ParseUnknownField(input, extensionRegistry, tag, field_name);
+                break;
+              }
+              case 8: {
+                result.hasLastEventRecieved = input.ReadInt32(ref result.lastEventRecieved_);
+                break;
+              }
+            }
+          }
+
+          return this;
+        }
+
+        public bool HasLastEventRecieved {
+          get { return result.hasLastEventRecieved; }
+        }
+        public int LastEventRecieved {
+          get { return result.LastEventRecieved; }
+          set { SetLastEventRecieved(value); }
+        }
+        public Builder SetLastEventRecieved(int value) {
+          PrepareBuilder();
+          result.hasLastEventRecieved = true;
+          result.lastEventRecieved_ = value;
+          return this;
+        }
+        public Builder ClearLastEventRecieved() {
+          PrepareBuilder();
+          result.hasLastEventRecieved = false;
+          result.lastEventRecieved_ = 0;
+          return this;
+        }
+      }
     }
     
     #endregion

@@ -3,7 +3,6 @@ using pbc = global::Google.ProtocolBuffers.Collections;
 using scg = global::System.Collections.Generic;
 namespace Pelnerix.OMG.Games {
   
-  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public static partial class GamesCreationPublicProtocol {
     #region Static variables
     internal static readonly object Descriptor;
@@ -652,6 +651,213 @@ namespace Pelnerix.OMG.Games {
       public override void PrintTo(global::System.IO.TextWriter writer) {
         PrintField("slot", hasSlot, slot_, writer);
         PrintField("customId", hasCustomId, customId_, writer);
+      }
+
+      public static SelectedCustomisationSlot ParseFrom(pb::ByteString data) {
+        return CreateBuilder().MergeFrom(data).BuildParsed();
+      }
+      public static SelectedCustomisationSlot ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+      }
+      public static SelectedCustomisationSlot ParseFrom(byte[] data) {
+        return CreateBuilder().MergeFrom(data).BuildParsed();
+      }
+      public static SelectedCustomisationSlot ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+      }
+      public static SelectedCustomisationSlot ParseFrom(global::System.IO.Stream input) {
+        return CreateBuilder().MergeFrom(input).BuildParsed();
+      }
+      public static SelectedCustomisationSlot ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+      }
+      public static SelectedCustomisationSlot ParseDelimitedFrom(global::System.IO.Stream input) {
+        return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+      }
+      public static SelectedCustomisationSlot ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+      }
+      public static SelectedCustomisationSlot ParseFrom(pb::ICodedInputStream input) {
+        return CreateBuilder().MergeFrom(input).BuildParsed();
+      }
+      public static SelectedCustomisationSlot ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+      }
+      private SelectedCustomisationSlot MakeReadOnly() {
+        return this;
+      }
+
+      public static Builder CreateBuilder() { return new Builder(); }
+      public override Builder ToBuilder() { return CreateBuilder(this); }
+      public override Builder CreateBuilderForType() { return new Builder(); }
+      public static Builder CreateBuilder(SelectedCustomisationSlot prototype) {
+        return new Builder(prototype);
+      }
+
+      [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+      public sealed partial class Builder : pb::GeneratedBuilderLite<SelectedCustomisationSlot, Builder> {
+        protected override Builder ThisBuilder {
+          get { return this; }
+        }
+        public Builder() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+        }
+        internal Builder(SelectedCustomisationSlot cloneFrom) {
+          result = cloneFrom;
+          resultIsReadOnly = true;
+        }
+
+        private bool resultIsReadOnly;
+        private SelectedCustomisationSlot result;
+
+        private SelectedCustomisationSlot PrepareBuilder() {
+          if (resultIsReadOnly) {
+            SelectedCustomisationSlot original = result;
+            result = new SelectedCustomisationSlot();
+            resultIsReadOnly = false;
+            MergeFrom(original);
+          }
+          return result;
+        }
+
+        public override bool IsInitialized {
+          get { return result.IsInitialized; }
+        }
+
+        protected override SelectedCustomisationSlot MessageBeingBuilt {
+          get { return PrepareBuilder(); }
+        }
+
+        public override Builder Clear() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+          return this;
+        }
+
+        public override Builder Clone() {
+          if (resultIsReadOnly) {
+            return new Builder(result);
+          } else {
+            return new Builder().MergeFrom(result);
+          }
+        }
+
+        public override SelectedCustomisationSlot DefaultInstanceForType {
+          get { return global::Pelnerix.OMG.Games.GamesCreationPublicProtocol.SelectedCustomisationSlot.DefaultInstance; }
+        }
+
+        public override SelectedCustomisationSlot BuildPartial() {
+          if (resultIsReadOnly) {
+            return result;
+          }
+          resultIsReadOnly = true;
+          return result.MakeReadOnly();
+        }
+
+        public override Builder MergeFrom(pb::IMessageLite other) {
+          if (other is SelectedCustomisationSlot) {
+            return MergeFrom((SelectedCustomisationSlot) other);
+          } else {
+            base.MergeFrom(other);
+            return this;
+          }
+        }
+
+        public override Builder MergeFrom(SelectedCustomisationSlot other) {
+          if (other == global::Pelnerix.OMG.Games.GamesCreationPublicProtocol.SelectedCustomisationSlot.DefaultInstance) return this;
+          PrepareBuilder();
+          if (other.HasSlot) {
+            Slot = other.Slot;
+          }
+          if (other.HasCustomId) {
+            CustomId = other.CustomId;
+          }
+          return this;
+        }
+
+        public override Builder MergeFrom(pb::ICodedInputStream input) {
+          return MergeFrom(input, pb::ExtensionRegistry.Empty);
+        }
+
+        public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+          PrepareBuilder();
+          uint tag;
+          string field_name;
+          while (input.ReadTag(out tag, out field_name)) {
+            if(tag == 0 && field_name != null) {
+              int field_ordinal = global::System.Array.BinarySearch(_selectedCustomisationSlotFieldNames, field_name, global::System.StringComparer.Ordinal);
+              if(field_ordinal >= 0)
+                tag = _selectedCustomisationSlotFieldTags[field_ordinal];
+              else {
+                ParseUnknownField(input, extensionRegistry, tag, field_name);
+                continue;
+              }
+            }
+            switch (tag) {
+              case 0: {
+                throw pb::InvalidProtocolBufferException.InvalidTag();
+              }
+              default: {
+                if (pb::WireFormat.IsEndGroupTag(tag)) {
+                  return this;
+                }
+                ParseUnknownField(input, extensionRegistry, tag, field_name);
+                break;
+              }
+              case 8: {
+                result.hasSlot = input.ReadInt32(ref result.slot_);
+                break;
+              }
+              case 16: {
+                result.hasCustomId = input.ReadInt32(ref result.customId_);
+                break;
+              }
+            }
+          }
+
+          return this;
+        }
+
+        public bool HasSlot {
+          get { return result.hasSlot; }
+        }
+        public int Slot {
+          get { return result.Slot; }
+          set { SetSlot(value); }
+        }
+        public Builder SetSlot(int value) {
+          PrepareBuilder();
+          result.hasSlot = true;
+          result.slot_ = value;
+          return this;
+        }
+        public Builder ClearSlot() {
+          PrepareBuilder();
+          result.hasSlot = false;
+          result.slot_ = 0;
+          return this;
+        }
+
+        public bool HasCustomId {
+          get { return result.hasCustomId; }
+        }
+        public int CustomId {
+          get { return result.CustomId; }
+          set { SetCustomId(value); }
+        }
+        public Builder SetCustomId(int value) {
+          PrepareBuilder();
+          result.hasCustomId = true;
+          result.customId_ = value;
+          return this;
+        }
+        public Builder ClearCustomId() {
+          PrepareBuilder();
+          result.hasCustomId = false;
+          result.customId_ = 0;
+          return this;
+        }
       }
     }
     

@@ -8,6 +8,132 @@ namespace Pelnerix.OMG.Games {
   public static partial class GamesPlayingPublicProtocol {
     #region Messages
     public sealed partial class WarnEndOfTurnEvent : pb::GeneratedMessageLite<WarnEndOfTurnEvent, WarnEndOfTurnEvent.Builder> {
+      private WarnEndOfTurnEvent() { }
+      private static readonly WarnEndOfTurnEvent defaultInstance = new WarnEndOfTurnEvent().MakeReadOnly();
+      private static readonly string[] _warnEndOfTurnEventFieldNames = new string[] { "timeRemainingMs", "turnDurationMs" };
+      private static readonly uint[] _warnEndOfTurnEventFieldTags = new uint[] { 8, 16 };
+      public const string _messageId = "a9d567b1-390f-490d-9fee-a1848bf79518";
+      static WarnEndOfTurnEvent() {
+        object.ReferenceEquals(global::Pelnerix.OMG.Games.GamesPlayingPublicProtocol.Descriptor, null);
+      }
+      public static WarnEndOfTurnEvent DefaultInstance {
+        get { return defaultInstance; }
+      }
+      public override WarnEndOfTurnEvent DefaultInstanceForType {
+        get { return DefaultInstance; }
+      }
+      protected override WarnEndOfTurnEvent ThisMessage {
+        get { return this; }
+      }
+      public override string MessageId {
+        get { return _messageId; }
+      }
+      public const int TimeRemainingMsFieldNumber = 1;
+      private bool hasTimeRemainingMs;
+      private int timeRemainingMs_;
+      public bool HasTimeRemainingMs {
+        get { return hasTimeRemainingMs; }
+      }
+      public int TimeRemainingMs {
+        get { return timeRemainingMs_; }
+      }
+      public const int TurnDurationMsFieldNumber = 2;
+      private bool hasTurnDurationMs;
+      private int turnDurationMs_;
+      public bool HasTurnDurationMs {
+        get { return hasTurnDurationMs; }
+      }
+      public int TurnDurationMs {
+        get { return turnDurationMs_; }
+      }
+      public override bool IsInitialized {
+        get {
+          return true;
+        }
+      }
+      public override void WriteTo(pb::ICodedOutputStream output) {
+        int size = SerializedSize;
+        string[] field_names = _warnEndOfTurnEventFieldNames;
+        if (hasTimeRemainingMs) {
+          output.WriteInt32(1, field_names[0], TimeRemainingMs);
+        }
+        if (hasTurnDurationMs) {
+          output.WriteInt32(2, field_names[1], TurnDurationMs);
+        }
+      }
+      private int memoizedSerializedSize = -1;
+      public override int SerializedSize {
+        get {
+          int size = memoizedSerializedSize;
+          if (size != -1) return size;
+
+          size = 0;
+          if (hasTimeRemainingMs) {
+            size += pb::CodedOutputStream.ComputeInt32Size(1, TimeRemainingMs);
+          }
+          if (hasTurnDurationMs) {
+            size += pb::CodedOutputStream.ComputeInt32Size(2, TurnDurationMs);
+          }
+          memoizedSerializedSize = size;
+          return size;
+        }
+      }
+      public override int GetHashCode() {
+        int hash = GetType().GetHashCode();
+        if (hasTimeRemainingMs) hash ^= timeRemainingMs_.GetHashCode();
+        if (hasTurnDurationMs) hash ^= turnDurationMs_.GetHashCode();
+        return hash;
+      }
+      public override bool Equals(object obj) {
+        WarnEndOfTurnEvent other = obj as WarnEndOfTurnEvent;
+        if (other == null) return false;
+        if (hasTimeRemainingMs != other.hasTimeRemainingMs || (hasTimeRemainingMs && !timeRemainingMs_.Equals(other.timeRemainingMs_))) return false;
+        if (hasTurnDurationMs != other.hasTurnDurationMs || (hasTurnDurationMs && !turnDurationMs_.Equals(other.turnDurationMs_))) return false;
+        return true;
+      }
+      public override void PrintTo(global::System.IO.TextWriter writer) {
+        PrintField("timeRemainingMs", hasTimeRemainingMs, timeRemainingMs_, writer);
+        PrintField("turnDurationMs", hasTurnDurationMs, turnDurationMs_, writer);
+      }
+      public static WarnEndOfTurnEvent ParseFrom(pb::ByteString data) {
+        return CreateBuilder().MergeFrom(data).BuildParsed();
+      }
+      public static WarnEndOfTurnEvent ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+      }
+      public static WarnEndOfTurnEvent ParseFrom(byte[] data) {
+        return CreateBuilder().MergeFrom(data).BuildParsed();
+      }
+      public static WarnEndOfTurnEvent ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+      }
+      public static WarnEndOfTurnEvent ParseFrom(global::System.IO.Stream input) {
+        return CreateBuilder().MergeFrom(input).BuildParsed();
+      }
+      public static WarnEndOfTurnEvent ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+      }
+      public static WarnEndOfTurnEvent ParseDelimitedFrom(global::System.IO.Stream input) {
+        return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+      }
+      public static WarnEndOfTurnEvent ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+      }
+      public static WarnEndOfTurnEvent ParseFrom(pb::ICodedInputStream input) {
+        return CreateBuilder().MergeFrom(input).BuildParsed();
+      }
+      public static WarnEndOfTurnEvent ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+      }
+      private WarnEndOfTurnEvent MakeReadOnly() {
+        return this;
+      }
+      public static Builder CreateBuilder() { return new Builder(); }
+      public override Builder ToBuilder() { return CreateBuilder(this); }
+      public override Builder CreateBuilderForType() { return new Builder(); }
+      public static Builder CreateBuilder(WarnEndOfTurnEvent prototype) {
+        return new Builder(prototype);
+      }
       public sealed partial class Builder : pb::GeneratedBuilderLite<WarnEndOfTurnEvent, Builder> {
         public int TimeRemainingMs {
           get { return result.TimeRemainingMs; }
@@ -51,6 +177,119 @@ namespace Pelnerix.OMG.Games {
           result.hasTurnDurationMs = false;
           result.turnDurationMs_ = 0;
           return this;
+        }
+        protected override Builder ThisBuilder {
+          get { return this; }
+        }
+        public Builder() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+        }
+        internal Builder(WarnEndOfTurnEvent cloneFrom) {
+          result = cloneFrom;
+          resultIsReadOnly = true;
+        }
+        private bool resultIsReadOnly;
+        private WarnEndOfTurnEvent result;
+        private WarnEndOfTurnEvent PrepareBuilder() {
+          if (resultIsReadOnly) {
+            WarnEndOfTurnEvent original = result;
+            result = new WarnEndOfTurnEvent();
+            resultIsReadOnly = false;
+            MergeFrom(original);
+          }
+          return result;
+        }
+        public override bool IsInitialized {
+          get { return result.IsInitialized; }
+        }
+        protected override WarnEndOfTurnEvent MessageBeingBuilt {
+          get { return PrepareBuilder(); }
+        }
+        public override Builder Clear() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+          return this;
+        }
+        public override Builder Clone() {
+          if (resultIsReadOnly) {
+            return new Builder(result);
+          } else {
+            return new Builder().MergeFrom(result);
+          }
+        }
+        public override WarnEndOfTurnEvent DefaultInstanceForType {
+          get { return global::Pelnerix.OMG.Games.GamesPlayingPublicProtocol.WarnEndOfTurnEvent.DefaultInstance; }
+        }
+        public override WarnEndOfTurnEvent BuildPartial() {
+          if (resultIsReadOnly) {
+            return result;
+          }
+          resultIsReadOnly = true;
+          return result.MakeReadOnly();
+        }
+        public override Builder MergeFrom(pb::IMessageLite other) {
+          if (other is WarnEndOfTurnEvent) {
+            return MergeFrom((WarnEndOfTurnEvent) other);
+          } else {
+            base.MergeFrom(other);
+            return this;
+          }
+        }
+        public override Builder MergeFrom(WarnEndOfTurnEvent other) {
+          if (other == global::Pelnerix.OMG.Games.GamesPlayingPublicProtocol.WarnEndOfTurnEvent.DefaultInstance) return this;
+          PrepareBuilder();
+          if (other.HasTimeRemainingMs) {
+            TimeRemainingMs = other.TimeRemainingMs;
+          }
+          if (other.HasTurnDurationMs) {
+            TurnDurationMs = other.TurnDurationMs;
+          }
+          return this;
+        }
+        public override Builder MergeFrom(pb::ICodedInputStream input) {
+          return MergeFrom(input, pb::ExtensionRegistry.Empty);
+        }
+        public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+          PrepareBuilder();
+          uint tag;
+          string field_name;
+          while (input.ReadTag(out tag, out field_name)) {
+            if(tag == 0 && field_name != null) {
+              int field_ordinal = global::System.Array.BinarySearch(_warnEndOfTurnEventFieldNames, field_name, global::System.StringComparer.Ordinal);
+              if(field_ordinal >= 0)
+                tag = _warnEndOfTurnEventFieldTags[field_ordinal];
+              else {
+                ParseUnknownField(input, extensionRegistry, tag, field_name);
+                continue;
+              }
+            }
+            switch (tag) {
+              case 0: {
+                throw pb::InvalidProtocolBufferException.InvalidTag();
+              }
+              default: {
+                if (pb::WireFormat.IsEndGroupTag(tag)) {
+                  return this;
+                }
+                ParseUnknownField(input, extensionRegistry, tag, field_name);
+                break;
+              }
+              case 8: {
+                result.hasTimeRemainingMs = input.ReadInt32(ref result.timeRemainingMs_);
+                break;
+              }
+              case 16: {
+                result.hasTurnDurationMs = input.ReadInt32(ref result.turnDurationMs_);
+                break;
+              }
+            }
+          }
+
+          return this;
+        }
+        public bool HasTimeRemainingMs {
+          get { return result.hasTimeRemainingMs; }
         }
       }
     }

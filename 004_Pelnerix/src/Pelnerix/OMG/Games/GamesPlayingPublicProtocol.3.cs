@@ -352,7 +352,7 @@ namespace Pelnerix.OMG.Games {
                 // A repeated occurrence of field 2 on the wire merges into the existing location
                 // instead of overwriting it. That is why the current value is loaded into the
                 // sub-builder first.
-                global::Pelnerix.OMG.Common.Location.Builder subBuilder = global::Pelnerix.OMG.Common.Location.CreateBuilder();
+                global::Pelnerix.OMG.Games.Common.Location.Builder subBuilder = global::Pelnerix.OMG.Games.Common.Location.CreateBuilder();
                 if (result.hasLocation) {
                   subBuilder.MergeFrom(Location);
                 }
@@ -363,7 +363,7 @@ namespace Pelnerix.OMG.Games {
                 break;
               }
               case 26: {
-                global::Pelnerix.OMG.Common.Location.Builder subBuilder = global::Pelnerix.OMG.Common.Location.CreateBuilder();
+                global::Pelnerix.OMG.Games.Common.Location.Builder subBuilder = global::Pelnerix.OMG.Games.Common.Location.CreateBuilder();
                 if (result.hasSecondaryLocation) {
                   subBuilder.MergeFrom(SecondaryLocation);
                 }
@@ -403,11 +403,11 @@ namespace Pelnerix.OMG.Games {
         public bool HasLocation {
           get { return result.hasLocation; }
         }
-        public global::Pelnerix.OMG.Common.Location Location {
+        public global::Pelnerix.OMG.Games.Common.Location Location {
           get { return result.Location; }
           set { SetLocation(value); }
         }
-        public Builder SetLocation(global::Pelnerix.OMG.Common.Location value) {
+        public Builder SetLocation(global::Pelnerix.OMG.Games.Common.Location value) {
           // Null is rejected because an absent message field is represented by clearing the field,
           // not by storing null.
           pb::ThrowHelper.ThrowIfNull(value, "value");
@@ -416,7 +416,7 @@ namespace Pelnerix.OMG.Games {
           result.location_ = value;
           return this;
         }
-        public Builder SetLocation(global::Pelnerix.OMG.Common.Location.Builder builderForValue) {
+        public Builder SetLocation(global::Pelnerix.OMG.Games.Common.Location.Builder builderForValue) {
           pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
           PrepareBuilder();
           result.hasLocation = true;
@@ -425,14 +425,14 @@ namespace Pelnerix.OMG.Games {
           result.location_ = builderForValue.Build();
           return this;
         }
-        public Builder MergeLocation(global::Pelnerix.OMG.Common.Location value) {
+        public Builder MergeLocation(global::Pelnerix.OMG.Games.Common.Location value) {
           pb::ThrowHelper.ThrowIfNull(value, "value");
           PrepareBuilder();
           // Replacing the value directly is cheaper when the current field is unset or is the
           // default instance, since merging into an empty value gives the same result.
           if (result.hasLocation &&
-              result.location_ != global::Pelnerix.OMG.Common.Location.DefaultInstance) {
-            result.location_ = global::Pelnerix.OMG.Common.Location.CreateBuilder(result.location_).MergeFrom(value).BuildPartial();
+              result.location_ != global::Pelnerix.OMG.Games.Common.Location.DefaultInstance) {
+            result.location_ = global::Pelnerix.OMG.Games.Common.Location.CreateBuilder(result.location_).MergeFrom(value).BuildPartial();
           } else {
             result.location_ = value;
           }
@@ -451,30 +451,30 @@ namespace Pelnerix.OMG.Games {
         public bool HasSecondaryLocation {
           get { return result.hasSecondaryLocation; }
         }
-        public global::Pelnerix.OMG.Common.Location SecondaryLocation {
+        public global::Pelnerix.OMG.Games.Common.Location SecondaryLocation {
           get { return result.SecondaryLocation; }
           set { SetSecondaryLocation(value); }
         }
-        public Builder SetSecondaryLocation(global::Pelnerix.OMG.Common.Location value) {
+        public Builder SetSecondaryLocation(global::Pelnerix.OMG.Games.Common.Location value) {
           pb::ThrowHelper.ThrowIfNull(value, "value");
           PrepareBuilder();
           result.hasSecondaryLocation = true;
           result.secondaryLocation_ = value;
           return this;
         }
-        public Builder SetSecondaryLocation(global::Pelnerix.OMG.Common.Location.Builder builderForValue) {
+        public Builder SetSecondaryLocation(global::Pelnerix.OMG.Games.Common.Location.Builder builderForValue) {
           pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
           PrepareBuilder();
           result.hasSecondaryLocation = true;
           result.secondaryLocation_ = builderForValue.Build();
           return this;
         }
-        public Builder MergeSecondaryLocation(global::Pelnerix.OMG.Common.Location value) {
+        public Builder MergeSecondaryLocation(global::Pelnerix.OMG.Games.Common.Location value) {
           pb::ThrowHelper.ThrowIfNull(value, "value");
           PrepareBuilder();
           if (result.hasSecondaryLocation &&
-              result.secondaryLocation_ != global::Pelnerix.OMG.Common.Location.DefaultInstance) {
-            result.secondaryLocation_ = global::Pelnerix.OMG.Common.Location.CreateBuilder(result.secondaryLocation_).MergeFrom(value).BuildPartial();
+              result.secondaryLocation_ != global::Pelnerix.OMG.Games.Common.Location.DefaultInstance) {
+            result.secondaryLocation_ = global::Pelnerix.OMG.Games.Common.Location.CreateBuilder(result.secondaryLocation_).MergeFrom(value).BuildPartial();
           } else {
             result.secondaryLocation_ = value;
           }
@@ -503,24 +503,24 @@ namespace Pelnerix.OMG.Games {
       
       public const int LocationFieldNumber = 2;
       private bool hasLocation;
-      private global::Pelnerix.OMG.Common.Location location_;
+      private global::Pelnerix.OMG.Games.Common.Location location_;
       public bool HasLocation {
         get { return hasLocation; }
       }
-      public global::Pelnerix.OMG.Common.Location Location {
+      public global::Pelnerix.OMG.Games.Common.Location Location {
         // An unset location reads as the default instance, never null. Use HasLocation to tell an
         // absent field from an empty one.
-        get { return location_ ?? global::Pelnerix.OMG.Common.Location.DefaultInstance; }
+        get { return location_ ?? global::Pelnerix.OMG.Games.Common.Location.DefaultInstance; }
       }
       
       public const int SecondaryLocationFieldNumber = 3;
       private bool hasSecondaryLocation;
-      private global::Pelnerix.OMG.Common.Location secondaryLocation_;
+      private global::Pelnerix.OMG.Games.Common.Location secondaryLocation_;
       public bool HasSecondaryLocation {
         get { return hasSecondaryLocation; }
       }
-      public global::Pelnerix.OMG.Common.Location SecondaryLocation {
-        get { return secondaryLocation_ ?? global::Pelnerix.OMG.Common.Location.DefaultInstance; }
+      public global::Pelnerix.OMG.Games.Common.Location SecondaryLocation {
+        get { return secondaryLocation_ ?? global::Pelnerix.OMG.Games.Common.Location.DefaultInstance; }
       }
       
       public override bool IsInitialized {
@@ -699,6 +699,186 @@ namespace Pelnerix.OMG.Games {
       
     int memoizedSerializedSize = -1;
     
+      public override bool IsInitialized {
+        get {
+          return true;
+        }
+      }
+      public override void WriteTo(pb::ICodedOutputStream output) {
+        int size = SerializedSize;
+        string[] field_names = _useAPReserveCmdFieldNames;
+      }
+      public override int SerializedSize {
+        get {
+          int size = memoizedSerializedSize;
+          if (size != -1) return size;
+
+          size = 0;
+          memoizedSerializedSize = size;
+          return size;
+        }
+      }
+      public override int GetHashCode() {
+        int hash = GetType().GetHashCode();
+        return hash;
+      }
+      public override bool Equals(object obj) {
+        UseAPReserveCmd other = obj as UseAPReserveCmd;
+        if (other == null) return false;
+        return true;
+      }
+      public override void PrintTo(global::System.IO.TextWriter writer) {
+      }
+      public static UseAPReserveCmd ParseFrom(pb::ByteString data) {
+        return CreateBuilder().MergeFrom(data).BuildParsed();
+      }
+      public static UseAPReserveCmd ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+      }
+      public static UseAPReserveCmd ParseFrom(byte[] data) {
+        return CreateBuilder().MergeFrom(data).BuildParsed();
+      }
+      public static UseAPReserveCmd ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+      }
+      public static UseAPReserveCmd ParseFrom(global::System.IO.Stream input) {
+        return CreateBuilder().MergeFrom(input).BuildParsed();
+      }
+      public static UseAPReserveCmd ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+      }
+      public static UseAPReserveCmd ParseDelimitedFrom(global::System.IO.Stream input) {
+        return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+      }
+      public static UseAPReserveCmd ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+      }
+      public static UseAPReserveCmd ParseFrom(pb::ICodedInputStream input) {
+        return CreateBuilder().MergeFrom(input).BuildParsed();
+      }
+      public static UseAPReserveCmd ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+      }
+      private UseAPReserveCmd MakeReadOnly() {
+        return this;
+      }
+      public static Builder CreateBuilder() { return new Builder(); }
+      public override Builder ToBuilder() { return CreateBuilder(this); }
+      public override Builder CreateBuilderForType() { return new Builder(); }
+      public static Builder CreateBuilder(UseAPReserveCmd prototype) {
+        return new Builder(prototype);
+      }
+      [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+      public sealed partial class Builder : pb::GeneratedBuilderLite<UseAPReserveCmd, Builder> {
+        protected override Builder ThisBuilder {
+          get { return this; }
+        }
+        public Builder() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+        }
+        internal Builder(UseAPReserveCmd cloneFrom) {
+          result = cloneFrom;
+          resultIsReadOnly = true;
+        }
+
+        private bool resultIsReadOnly;
+        private UseAPReserveCmd result;
+
+        private UseAPReserveCmd PrepareBuilder() {
+          if (resultIsReadOnly) {
+            UseAPReserveCmd original = result;
+            result = new UseAPReserveCmd();
+            resultIsReadOnly = false;
+            MergeFrom(original);
+          }
+          return result;
+        }
+
+        public override bool IsInitialized {
+          get { return result.IsInitialized; }
+        }
+
+        protected override UseAPReserveCmd MessageBeingBuilt {
+          get { return PrepareBuilder(); }
+        }
+
+        public override Builder Clear() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+          return this;
+        }
+
+        public override Builder Clone() {
+          if (resultIsReadOnly) {
+            return new Builder(result);
+          } else {
+            return new Builder().MergeFrom(result);
+          }
+        }
+
+        public override UseAPReserveCmd DefaultInstanceForType {
+          get { return global::Pelnerix.OMG.Games.GamesPlayingPublicProtocol.UseAPReserveCmd.DefaultInstance; }
+        }
+
+        public override UseAPReserveCmd BuildPartial() {
+          if (resultIsReadOnly) {
+            return result;
+          }
+          resultIsReadOnly = true;
+          return result.MakeReadOnly();
+        }
+
+        public override Builder MergeFrom(pb::IMessageLite other) {
+          if (other is UseAPReserveCmd) {
+            return MergeFrom((UseAPReserveCmd) other);
+          } else {
+            base.MergeFrom(other);
+            return this;
+          }
+        }
+
+        public override Builder MergeFrom(UseAPReserveCmd other) {
+          if (other == global::Pelnerix.OMG.Games.GamesPlayingPublicProtocol.UseAPReserveCmd.DefaultInstance) return this;
+          PrepareBuilder();
+          return this;
+        }
+
+        public override Builder MergeFrom(pb::ICodedInputStream input) {
+          return MergeFrom(input, pb::ExtensionRegistry.Empty);
+        }
+
+        public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+          PrepareBuilder();
+          uint tag;
+          string field_name;
+          while (input.ReadTag(out tag, out field_name)) {
+            if(tag == 0 && field_name != null) {
+              int field_ordinal = global::System.Array.BinarySearch(_useAPReserveCmdFieldNames, field_name, global::System.StringComparer.Ordinal);
+              if(field_ordinal >= 0)
+                tag = _useAPReserveCmdFieldTags[field_ordinal];
+              else {
+                ParseUnknownField(input, extensionRegistry, tag, field_name);
+                continue;
+              }
+            }
+            switch (tag) {
+              case 0: {
+                throw pb::InvalidProtocolBufferException.InvalidTag();
+              }
+              default: {
+                if (pb::WireFormat.IsEndGroupTag(tag)) {
+                  return this;
+                }
+                ParseUnknownField(input, extensionRegistry, tag, field_name);
+                break;
+              }
+            }
+          }
+
+          return this;
+        }
+      }
     }
     
   }

@@ -3,11 +3,171 @@ using Google.ProtocolBuffers;
 
 namespace Pelnerix.OMG.Games {
   #region Messages
-  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public static partial class GamesPlayingPublicProtocol {
+    #region Static variables
+    internal static readonly object Descriptor;
+    static GamesPlayingPublicProtocol() {
+      Descriptor = null;
+    }
+    #endregion
+    #region Extensions
+    public static void RegisterAllExtensions(pb::ExtensionRegistry registry) {
+    }
+    #endregion
     #region Messages
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     public sealed partial class PlayCardCmd : GeneratedMessageLite<PlayCardCmd, PlayCardCmd.Builder> {
+      private PlayCardCmd() { }
+      private static readonly PlayCardCmd defaultInstance = new PlayCardCmd().MakeReadOnly();
+      private static readonly string[] _playCardCmdFieldNames = new string[] { "cardId", "location", "secondaryLocation" };
+      private static readonly uint[] _playCardCmdFieldTags = new uint[] { 8, 18, 26 };
+      public const string _messageId = "acc9b7f1-9f11-4aba-9adb-6ed266d2f1eb";
+      static PlayCardCmd() {
+        object.ReferenceEquals(global::Pelnerix.OMG.Games.GamesPlayingPublicProtocol.Descriptor, null);
+      }
+      public static PlayCardCmd DefaultInstance {
+        get { return defaultInstance; }
+      }
+      public override PlayCardCmd DefaultInstanceForType {
+        get { return DefaultInstance; }
+      }
+      protected override PlayCardCmd ThisMessage {
+        get { return this; }
+      }
+      public override string MessageId {
+        get { return _messageId; }
+      }
+      public const int CardIdFieldNumber = 1;
+      private bool hasCardId;
+      private int cardId_;
+      public bool HasCardId {
+        get { return hasCardId; }
+      }
+      public int CardId {
+        get { return cardId_; }
+      }
+      public const int LocationFieldNumber = 2;
+      private bool hasLocation;
+      private global::Pelnerix.OMG.Games.Common.Location location_;
+      public bool HasLocation {
+        get { return hasLocation; }
+      }
+      public global::Pelnerix.OMG.Games.Common.Location Location {
+        get { return location_ ?? global::Pelnerix.OMG.Games.Common.Location.DefaultInstance; }
+      }
+      public const int SecondaryLocationFieldNumber = 3;
+      private bool hasSecondaryLocation;
+      private global::Pelnerix.OMG.Games.Common.Location secondaryLocation_;
+      public bool HasSecondaryLocation {
+        get { return hasSecondaryLocation; }
+      }
+      public global::Pelnerix.OMG.Games.Common.Location SecondaryLocation {
+        get { return secondaryLocation_ ?? global::Pelnerix.OMG.Games.Common.Location.DefaultInstance; }
+      }
+      public override bool IsInitialized {
+        get {
+          if (!hasCardId) return false;
+          if (HasLocation) {
+            if (!Location.IsInitialized) return false;
+          }
+          if (HasSecondaryLocation) {
+            if (!SecondaryLocation.IsInitialized) return false;
+          }
+          return true;
+        }
+      }
+      public override void WriteTo(pb::ICodedOutputStream output) {
+        int size = SerializedSize;
+        string[] field_names = _playCardCmdFieldNames;
+        if (hasCardId) {
+          output.WriteInt32(1, field_names[0], CardId);
+        }
+        if (hasLocation) {
+          output.WriteMessage(2, field_names[1], Location);
+        }
+        if (hasSecondaryLocation) {
+          output.WriteMessage(3, field_names[2], SecondaryLocation);
+        }
+      }
+      private int memoizedSerializedSize = -1;
+      public override int SerializedSize {
+        get {
+          int size = memoizedSerializedSize;
+          if (size != -1) return size;
+
+          size = 0;
+          if (hasCardId) {
+            size += pb::CodedOutputStream.ComputeInt32Size(1, CardId);
+          }
+          if (hasLocation) {
+            size += pb::CodedOutputStream.ComputeMessageSize(2, Location);
+          }
+          if (hasSecondaryLocation) {
+            size += pb::CodedOutputStream.ComputeMessageSize(3, SecondaryLocation);
+          }
+          memoizedSerializedSize = size;
+          return size;
+        }
+      }
+      public override int GetHashCode() {
+        int hash = GetType().GetHashCode();
+        if (hasCardId) hash ^= cardId_.GetHashCode();
+        if (hasLocation) hash ^= location_.GetHashCode();
+        if (hasSecondaryLocation) hash ^= secondaryLocation_.GetHashCode();
+        return hash;
+      }
+      public override bool Equals(object obj) {
+        PlayCardCmd other = obj as PlayCardCmd;
+        if (other == null) return false;
+        if (hasCardId != other.hasCardId || (hasCardId && !cardId_.Equals(other.cardId_))) return false;
+        if (hasLocation != other.hasLocation || (hasLocation && !location_.Equals(other.location_))) return false;
+        if (hasSecondaryLocation != other.hasSecondaryLocation || (hasSecondaryLocation && !secondaryLocation_.Equals(other.secondaryLocation_))) return false;
+        return true;
+      }
+      public override void PrintTo(global::System.IO.TextWriter writer) {
+        PrintField("cardId", hasCardId, cardId_, writer);
+        PrintField("location", hasLocation, location_, writer);
+        PrintField("secondaryLocation", hasSecondaryLocation, secondaryLocation_, writer);
+      }
+      public static PlayCardCmd ParseFrom(pb::ByteString data) {
+        return CreateBuilder().MergeFrom(data).BuildParsed();
+      }
+      public static PlayCardCmd ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+      }
+      public static PlayCardCmd ParseFrom(byte[] data) {
+        return CreateBuilder().MergeFrom(data).BuildParsed();
+      }
+      public static PlayCardCmd ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+      }
+      public static PlayCardCmd ParseFrom(global::System.IO.Stream input) {
+        return CreateBuilder().MergeFrom(input).BuildParsed();
+      }
+      public static PlayCardCmd ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+      }
+      public static PlayCardCmd ParseDelimitedFrom(global::System.IO.Stream input) {
+        return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+      }
+      public static PlayCardCmd ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+      }
+      public static PlayCardCmd ParseFrom(pb::ICodedInputStream input) {
+        return CreateBuilder().MergeFrom(input).BuildParsed();
+      }
+      public static PlayCardCmd ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+      }
+      private PlayCardCmd MakeReadOnly() {
+        return this;
+      }
+      public static Builder CreateBuilder() { return new Builder(); }
+      public override Builder ToBuilder() { return CreateBuilder(this); }
+      public override Builder CreateBuilderForType() { return new Builder(); }
+      public static Builder CreateBuilder(PlayCardCmd prototype) {
+        return new Builder(prototype);
+      }
       #region Builder
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
       public sealed partial class Builder : GeneratedBuilderLite<PlayCardCmd, Builder> {
@@ -89,7 +249,7 @@ namespace Pelnerix.OMG.Games {
               }
               // Field 2, length-delimited, gives 2<<3|2 = 18.
               case 18: {
-                global::Pelnerix.OMG.Common.Location.Builder subBuilder = global::Pelnerix.OMG.Common.Location.CreateBuilder();
+                global::Pelnerix.OMG.Games.Common.Location.Builder subBuilder = global::Pelnerix.OMG.Games.Common.Location.CreateBuilder();
                 // If a location was already read, the new bytes are merged into it rather than
                 // replacing it. This follows the protobuf rule that repeated embedded messages are
                 // merged.
@@ -105,7 +265,7 @@ namespace Pelnerix.OMG.Games {
               // Field 3, length-delimited, gives 3<<3|2 = 26. The merge rule is the same as for
               // the main location.
               case 26: {
-                global::Pelnerix.OMG.Common.Location.Builder subBuilder = global::Pelnerix.OMG.Common.Location.CreateBuilder();
+                global::Pelnerix.OMG.Games.Common.Location.Builder subBuilder = global::Pelnerix.OMG.Games.Common.Location.CreateBuilder();
                 if (result.hasSecondaryLocation) {
                   subBuilder.MergeFrom(SecondaryLocation);
                 }
@@ -148,18 +308,18 @@ namespace Pelnerix.OMG.Games {
         public bool HasLocation {
           get { return result.hasLocation; }
         }
-        public global::Pelnerix.OMG.Common.Location Location {
+        public global::Pelnerix.OMG.Games.Common.Location Location {
           get { return result.Location; }
           set { SetLocation(value); }
         }
-        public Builder SetLocation(global::Pelnerix.OMG.Common.Location value) {
+        public Builder SetLocation(global::Pelnerix.OMG.Games.Common.Location value) {
           pb::ThrowHelper.ThrowIfNull(value, "value");
           PrepareBuilder();
           result.hasLocation = true;
           result.location_ = value;
           return this;
         }
-        public Builder SetLocation(global::Pelnerix.OMG.Common.Location.Builder builderForValue) {
+        public Builder SetLocation(global::Pelnerix.OMG.Games.Common.Location.Builder builderForValue) {
           pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
           PrepareBuilder();
           result.hasLocation = true;
@@ -168,15 +328,15 @@ namespace Pelnerix.OMG.Games {
           result.location_ = builderForValue.Build();
           return this;
         }
-        public Builder MergeLocation(global::Pelnerix.OMG.Common.Location value) {
+        public Builder MergeLocation(global::Pelnerix.OMG.Games.Common.Location value) {
           pb::ThrowHelper.ThrowIfNull(value, "value");
           PrepareBuilder();
           // A location equal to the default carries no data, so the incoming value is stored
           // directly instead of merging into an empty one.
           if (result.hasLocation &&
-              result.location_ != global::Pelnerix.OMG.Common.Location.DefaultInstance) {
+              result.location_ != global::Pelnerix.OMG.Games.Common.Location.DefaultInstance) {
             result.location_ =
-              global::Pelnerix.OMG.Common.Location.CreateBuilder(result.location_).MergeFrom(value).BuildPartial();
+              global::Pelnerix.OMG.Games.Common.Location.CreateBuilder(result.location_).MergeFrom(value).BuildPartial();
           } else {
             result.location_ = value;
           }
@@ -196,31 +356,31 @@ namespace Pelnerix.OMG.Games {
         public bool HasSecondaryLocation {
           get { return result.hasSecondaryLocation; }
         }
-        public global::Pelnerix.OMG.Common.Location SecondaryLocation {
+        public global::Pelnerix.OMG.Games.Common.Location SecondaryLocation {
           get { return result.SecondaryLocation; }
           set { SetSecondaryLocation(value); }
         }
-        public Builder SetSecondaryLocation(global::Pelnerix.OMG.Common.Location value) {
+        public Builder SetSecondaryLocation(global::Pelnerix.OMG.Games.Common.Location value) {
           pb::ThrowHelper.ThrowIfNull(value, "value");
           PrepareBuilder();
           result.hasSecondaryLocation = true;
           result.secondaryLocation_ = value;
           return this;
         }
-        public Builder SetSecondaryLocation(global::Pelnerix.OMG.Common.Location.Builder builderForValue) {
+        public Builder SetSecondaryLocation(global::Pelnerix.OMG.Games.Common.Location.Builder builderForValue) {
           pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
           PrepareBuilder();
           result.hasSecondaryLocation = true;
           result.secondaryLocation_ = builderForValue.Build();
           return this;
         }
-        public Builder MergeSecondaryLocation(global::Pelnerix.OMG.Common.Location value) {
+        public Builder MergeSecondaryLocation(global::Pelnerix.OMG.Games.Common.Location value) {
           pb::ThrowHelper.ThrowIfNull(value, "value");
           PrepareBuilder();
           if (result.hasSecondaryLocation &&
-              result.secondaryLocation_ != global::Pelnerix.OMG.Common.Location.DefaultInstance) {
+              result.secondaryLocation_ != global::Pelnerix.OMG.Games.Common.Location.DefaultInstance) {
             result.secondaryLocation_ =
-              global::Pelnerix.OMG.Common.Location.CreateBuilder(result.secondaryLocation_).MergeFrom(value).BuildPartial();
+              global::Pelnerix.OMG.Games.Common.Location.CreateBuilder(result.secondaryLocation_).MergeFrom(value).BuildPartial();
           } else {
             result.secondaryLocation_ = value;
           }
@@ -234,6 +394,56 @@ namespace Pelnerix.OMG.Games {
           return this;
         }
         #endregion
+        protected override Builder ThisBuilder {
+          get { return this; }
+        }
+        public Builder() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+        }
+        internal Builder(PlayCardCmd cloneFrom) {
+          result = cloneFrom;
+          resultIsReadOnly = true;
+        }
+        private bool resultIsReadOnly;
+        private PlayCardCmd result;
+        private PlayCardCmd PrepareBuilder() {
+          if (resultIsReadOnly) {
+            PlayCardCmd original = result;
+            result = new PlayCardCmd();
+            resultIsReadOnly = false;
+            MergeFrom(original);
+          }
+          return result;
+        }
+        public override bool IsInitialized {
+          get { return result.IsInitialized; }
+        }
+        protected override PlayCardCmd MessageBeingBuilt {
+          get { return PrepareBuilder(); }
+        }
+        public override Builder Clear() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+          return this;
+        }
+        public override Builder Clone() {
+          if (resultIsReadOnly) {
+            return new Builder(result);
+          } else {
+            return new Builder().MergeFrom(result);
+          }
+        }
+        public override PlayCardCmd DefaultInstanceForType {
+          get { return global::Pelnerix.OMG.Games.GamesPlayingPublicProtocol.PlayCardCmd.DefaultInstance; }
+        }
+        public override PlayCardCmd BuildPartial() {
+          if (resultIsReadOnly) {
+            return result;
+          }
+          resultIsReadOnly = true;
+          return result.MakeReadOnly();
+        }
       }
       #endregion
     }
@@ -499,7 +709,6 @@ namespace Pelnerix.OMG.Games {
       
     }
     
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     public sealed partial class PlayCardErrorEvent : GeneratedMessageLite<PlayCardErrorEvent, PlayCardErrorEvent.Builder> {
       private static readonly PlayCardErrorEvent defaultInstance = new PlayCardErrorEvent().MakeReadOnly();
       /// <summary>

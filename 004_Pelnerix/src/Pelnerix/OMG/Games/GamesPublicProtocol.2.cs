@@ -257,7 +257,7 @@ namespace Pelnerix.OMG.Games {
           private int index_;
           public const int ProfileFieldNumber = 2;
           private bool hasProfile;
-          private global::Pelnerix.OMG.Games.OmgPublicProtocol.PlayerProfile profile_;
+          private global::Pelnerix.OMG.OmgPublicProtocol.PlayerProfile profile_;
           public const int GodIdFieldNumber = 3;
           private bool hasGodId;
           private int godId_;
@@ -298,9 +298,9 @@ namespace Pelnerix.OMG.Games {
           public bool HasProfile {
             get { return hasProfile; }
           }
-          public global::Pelnerix.OMG.Games.OmgPublicProtocol.PlayerProfile Profile {
+          public global::Pelnerix.OMG.OmgPublicProtocol.PlayerProfile Profile {
             // Never returns null. An unset profile reads as the default PlayerProfile.
-            get { return profile_ ?? global::Pelnerix.OMG.Games.OmgPublicProtocol.PlayerProfile.DefaultInstance; }
+            get { return profile_ ?? global::Pelnerix.OMG.OmgPublicProtocol.PlayerProfile.DefaultInstance; }
           }
           
           public bool HasGodId {
@@ -577,7 +577,7 @@ namespace Pelnerix.OMG.Games {
                   case 18: {
                     // A repeated profile field on the wire is merged into the profile already
                     // read, not replaced by it.
-                    global::Pelnerix.OMG.Games.OmgPublicProtocol.PlayerProfile.Builder subBuilder = global::Pelnerix.OMG.Games.OmgPublicProtocol.PlayerProfile.CreateBuilder();
+                    global::Pelnerix.OMG.OmgPublicProtocol.PlayerProfile.Builder subBuilder = global::Pelnerix.OMG.OmgPublicProtocol.PlayerProfile.CreateBuilder();
                     if (result.hasProfile) {
                       subBuilder.MergeFrom(Profile);
                     }
@@ -620,11 +620,11 @@ namespace Pelnerix.OMG.Games {
             public bool HasProfile {
               get { return result.hasProfile; }
             }
-            public global::Pelnerix.OMG.Games.OmgPublicProtocol.PlayerProfile Profile {
+            public global::Pelnerix.OMG.OmgPublicProtocol.PlayerProfile Profile {
               get { return result.Profile; }
               set { SetProfile(value); }
             }
-            public Builder SetProfile(global::Pelnerix.OMG.Games.OmgPublicProtocol.PlayerProfile value) {
+            public Builder SetProfile(global::Pelnerix.OMG.OmgPublicProtocol.PlayerProfile value) {
               // A null profile is rejected; use ClearProfile to unset the field.
               pb::ThrowHelper.ThrowIfNull(value, "value");
               PrepareBuilder();
@@ -632,7 +632,7 @@ namespace Pelnerix.OMG.Games {
               result.profile_ = value;
               return this;
             }
-            public Builder SetProfile(global::Pelnerix.OMG.Games.OmgPublicProtocol.PlayerProfile.Builder builderForValue) {
+            public Builder SetProfile(global::Pelnerix.OMG.OmgPublicProtocol.PlayerProfile.Builder builderForValue) {
               pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
               PrepareBuilder();
               result.hasProfile = true;
@@ -641,14 +641,14 @@ namespace Pelnerix.OMG.Games {
               result.profile_ = builderForValue.Build();
               return this;
             }
-            public Builder MergeProfile(global::Pelnerix.OMG.Games.OmgPublicProtocol.PlayerProfile value) {
+            public Builder MergeProfile(global::Pelnerix.OMG.OmgPublicProtocol.PlayerProfile value) {
               pb::ThrowHelper.ThrowIfNull(value, "value");
               PrepareBuilder();
               // When a real profile is already set, the new one is merged into a copy of it.
               // Otherwise value is stored as it is, without copying.
               if (result.hasProfile &&
-                  result.profile_ != global::Pelnerix.OMG.Games.OmgPublicProtocol.PlayerProfile.DefaultInstance) {
-                result.profile_ = global::Pelnerix.OMG.Games.OmgPublicProtocol.PlayerProfile.CreateBuilder(result.profile_).MergeFrom(value).BuildPartial();
+                  result.profile_ != global::Pelnerix.OMG.OmgPublicProtocol.PlayerProfile.DefaultInstance) {
+                result.profile_ = global::Pelnerix.OMG.OmgPublicProtocol.PlayerProfile.CreateBuilder(result.profile_).MergeFrom(value).BuildPartial();
               } else {
                 result.profile_ = value;
               }

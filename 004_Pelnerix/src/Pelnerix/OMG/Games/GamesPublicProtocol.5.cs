@@ -7,10 +7,8 @@ using pbd = global::Google.ProtocolBuffers.Descriptors;
 using scg = global::System.Collections.Generic;
 namespace Pelnerix.OMG.Games {
   #region Messages
-  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public static partial class GamesPublicProtocol {
     #region Messages
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     public sealed partial class ReconnectionEvent : pb::GeneratedMessageLite<ReconnectionEvent, ReconnectionEvent.Builder> {
       #region Nested types
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -178,9 +176,505 @@ namespace Pelnerix.OMG.Games {
         public static Card ParseFrom(pb::ICodedInputStream input) {
           return CreateBuilder().MergeFrom(input).BuildParsed();
         }
+          public static Card ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+            return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+          }
+          private Card MakeReadOnly() {
+            return this;
+          }
+          public static Builder CreateBuilder() { return new Builder(); }
+          public override Builder ToBuilder() { return CreateBuilder(this); }
+          public override Builder CreateBuilderForType() { return new Builder(); }
+          public static Builder CreateBuilder(Card prototype) {
+            return new Builder(prototype);
+          }
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+          public sealed partial class Builder : pb::GeneratedBuilderLite<Card, Builder> {
+            protected override Builder ThisBuilder {
+              get { return this; }
+            }
+            public Builder() {
+              result = DefaultInstance;
+              resultIsReadOnly = true;
+            }
+            internal Builder(Card cloneFrom) {
+              result = cloneFrom;
+              resultIsReadOnly = true;
+            }
+
+            private bool resultIsReadOnly;
+            private Card result;
+
+            private Card PrepareBuilder() {
+              if (resultIsReadOnly) {
+                Card original = result;
+                result = new Card();
+                resultIsReadOnly = false;
+                MergeFrom(original);
+              }
+              return result;
+            }
+
+            public override bool IsInitialized {
+              get { return result.IsInitialized; }
+            }
+
+            protected override Card MessageBeingBuilt {
+              get { return PrepareBuilder(); }
+            }
+
+            public override Builder Clear() {
+              result = DefaultInstance;
+              resultIsReadOnly = true;
+              return this;
+            }
+
+            public override Builder Clone() {
+              if (resultIsReadOnly) {
+                return new Builder(result);
+              } else {
+                return new Builder().MergeFrom(result);
+              }
+            }
+
+            public override Card DefaultInstanceForType {
+              get { return global::Pelnerix.OMG.Games.GamesPublicProtocol.ReconnectionEvent.Types.Card.DefaultInstance; }
+            }
+
+            public override Card BuildPartial() {
+              if (resultIsReadOnly) {
+                return result;
+              }
+              resultIsReadOnly = true;
+              return result.MakeReadOnly();
+            }
+
+            public override Builder MergeFrom(pb::IMessageLite other) {
+              if (other is Card) {
+                return MergeFrom((Card) other);
+              } else {
+                base.MergeFrom(other);
+                return this;
+              }
+            }
+
+            public override Builder MergeFrom(Card other) {
+              if (other == global::Pelnerix.OMG.Games.GamesPublicProtocol.ReconnectionEvent.Types.Card.DefaultInstance) return this;
+              PrepareBuilder();
+              if (other.HasId) {
+                Id = other.Id;
+              }
+              if (other.HasTradingCardId) {
+                TradingCardId = other.TradingCardId;
+              }
+              return this;
+            }
+
+            public override Builder MergeFrom(pb::ICodedInputStream input) {
+              return MergeFrom(input, pb::ExtensionRegistry.Empty);
+            }
+
+            public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+              PrepareBuilder();
+              uint tag;
+              string field_name;
+              while (input.ReadTag(out tag, out field_name)) {
+                if(tag == 0 && field_name != null) {
+                  int field_ordinal = global::System.Array.BinarySearch(_cardFieldNames, field_name, global::System.StringComparer.Ordinal);
+                  if(field_ordinal >= 0)
+                    tag = _cardFieldTags[field_ordinal];
+                  else {
+                    ParseUnknownField(input, extensionRegistry, tag, field_name);
+                    continue;
+                  }
+                }
+                switch (tag) {
+                  case 0: {
+                    throw pb::InvalidProtocolBufferException.InvalidTag();
+                  }
+                  default: {
+                    if (pb::WireFormat.IsEndGroupTag(tag)) {
+                      return this;
+                    }
+                    ParseUnknownField(input, extensionRegistry, tag, field_name);
+                    break;
+                  }
+                  case 8: {
+                    result.hasId = input.ReadInt32(ref result.id_);
+                    break;
+                  }
+                  case 16: {
+                    result.hasTradingCardId = input.ReadUInt32(ref result.tradingCardId_);
+                    break;
+                  }
+                }
+              }
+
+              return this;
+            }
+
+            public bool HasId {
+              get { return result.hasId; }
+            }
+            public int Id {
+              get { return result.Id; }
+              set { SetId(value); }
+            }
+            public Builder SetId(int value) {
+              PrepareBuilder();
+              result.hasId = true;
+              result.id_ = value;
+              return this;
+            }
+            public Builder ClearId() {
+              PrepareBuilder();
+              result.hasId = false;
+              result.id_ = 0;
+              return this;
+            }
+
+            public bool HasTradingCardId {
+              get { return result.hasTradingCardId; }
+            }
+            [global::System.CLSCompliant(false)]
+            public uint TradingCardId {
+              get { return result.TradingCardId; }
+              set { SetTradingCardId(value); }
+            }
+            [global::System.CLSCompliant(false)]
+            public Builder SetTradingCardId(uint value) {
+              PrepareBuilder();
+              result.hasTradingCardId = true;
+              result.tradingCardId_ = value;
+              return this;
+            }
+            public Builder ClearTradingCardId() {
+              PrepareBuilder();
+              result.hasTradingCardId = false;
+              result.tradingCardId_ = 0;
+              return this;
+            }
+          }
       }
       #endregion
       
+
+      [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+      public sealed partial class PlayerActionPoints : pb::GeneratedMessageLite<PlayerActionPoints, PlayerActionPoints.Builder> {
+        private PlayerActionPoints() { }
+        private static readonly PlayerActionPoints defaultInstance = new PlayerActionPoints().MakeReadOnly();
+        private static readonly string[] _playerActionPointsFieldNames = new string[] { "current", "maxAp" };
+        private static readonly uint[] _playerActionPointsFieldTags = new uint[] { 8, 16 };
+        static PlayerActionPoints() {
+          object.ReferenceEquals(global::Pelnerix.OMG.Games.GamesPublicProtocol.Descriptor, null);
+        }
+        public static PlayerActionPoints DefaultInstance {
+          get { return defaultInstance; }
+        }
+
+        public override PlayerActionPoints DefaultInstanceForType {
+          get { return DefaultInstance; }
+        }
+
+        protected override PlayerActionPoints ThisMessage {
+          get { return this; }
+        }
+
+        public override string MessageId {
+          get { return null; }
+        }
+
+        public const int CurrentFieldNumber = 1;
+        private bool hasCurrent;
+        private int current_;
+        public bool HasCurrent {
+          get { return hasCurrent; }
+        }
+        public int Current {
+          get { return current_; }
+        }
+
+        public const int MaxApFieldNumber = 2;
+        private bool hasMaxAp;
+        private int maxAp_;
+        public bool HasMaxAp {
+          get { return hasMaxAp; }
+        }
+        public int MaxAp {
+          get { return maxAp_; }
+        }
+
+        public override bool IsInitialized {
+          get {
+            return true;
+          }
+        }
+
+        public override void WriteTo(pb::ICodedOutputStream output) {
+          int size = SerializedSize;
+          string[] field_names = _playerActionPointsFieldNames;
+          if (hasCurrent) {
+            output.WriteInt32(1, field_names[0], Current);
+          }
+          if (hasMaxAp) {
+            output.WriteInt32(2, field_names[1], MaxAp);
+          }
+        }
+
+        private int memoizedSerializedSize = -1;
+        public override int SerializedSize {
+          get {
+            int size = memoizedSerializedSize;
+            if (size != -1) return size;
+
+            size = 0;
+            if (hasCurrent) {
+              size += pb::CodedOutputStream.ComputeInt32Size(1, Current);
+            }
+            if (hasMaxAp) {
+              size += pb::CodedOutputStream.ComputeInt32Size(2, MaxAp);
+            }
+            memoizedSerializedSize = size;
+            return size;
+          }
+        }
+
+        public override int GetHashCode() {
+          int hash = GetType().GetHashCode();
+          if (hasCurrent) hash ^= current_.GetHashCode();
+          if (hasMaxAp) hash ^= maxAp_.GetHashCode();
+          return hash;
+        }
+
+        public override bool Equals(object obj) {
+          PlayerActionPoints other = obj as PlayerActionPoints;
+          if (other == null) return false;
+          if (hasCurrent != other.hasCurrent || (hasCurrent && !current_.Equals(other.current_))) return false;
+          if (hasMaxAp != other.hasMaxAp || (hasMaxAp && !maxAp_.Equals(other.maxAp_))) return false;
+          return true;
+        }
+
+        public override void PrintTo(global::System.IO.TextWriter writer) {
+          PrintField("current", hasCurrent, current_, writer);
+          PrintField("maxAp", hasMaxAp, maxAp_, writer);
+        }
+
+        public static PlayerActionPoints ParseFrom(pb::ByteString data) {
+          return CreateBuilder().MergeFrom(data).BuildParsed();
+        }
+        public static PlayerActionPoints ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+          return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+        }
+        public static PlayerActionPoints ParseFrom(byte[] data) {
+          return CreateBuilder().MergeFrom(data).BuildParsed();
+        }
+        public static PlayerActionPoints ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+          return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+        }
+        public static PlayerActionPoints ParseFrom(global::System.IO.Stream input) {
+          return CreateBuilder().MergeFrom(input).BuildParsed();
+        }
+        public static PlayerActionPoints ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+          return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+        }
+        public static PlayerActionPoints ParseDelimitedFrom(global::System.IO.Stream input) {
+          return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+        }
+        public static PlayerActionPoints ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+          return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+        }
+        public static PlayerActionPoints ParseFrom(pb::ICodedInputStream input) {
+          return CreateBuilder().MergeFrom(input).BuildParsed();
+        }
+        public static PlayerActionPoints ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+          return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+        }
+        private PlayerActionPoints MakeReadOnly() {
+          return this;
+        }
+
+        public static Builder CreateBuilder() { return new Builder(); }
+        public override Builder ToBuilder() { return CreateBuilder(this); }
+        public override Builder CreateBuilderForType() { return new Builder(); }
+        public static Builder CreateBuilder(PlayerActionPoints prototype) {
+          return new Builder(prototype);
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public sealed partial class Builder : pb::GeneratedBuilderLite<PlayerActionPoints, Builder> {
+          protected override Builder ThisBuilder {
+            get { return this; }
+          }
+          public Builder() {
+            result = DefaultInstance;
+            resultIsReadOnly = true;
+          }
+          internal Builder(PlayerActionPoints cloneFrom) {
+            result = cloneFrom;
+            resultIsReadOnly = true;
+          }
+
+          private bool resultIsReadOnly;
+          private PlayerActionPoints result;
+
+          private PlayerActionPoints PrepareBuilder() {
+            if (resultIsReadOnly) {
+              PlayerActionPoints original = result;
+              result = new PlayerActionPoints();
+              resultIsReadOnly = false;
+              MergeFrom(original);
+            }
+            return result;
+          }
+
+          public override bool IsInitialized {
+            get { return result.IsInitialized; }
+          }
+
+          protected override PlayerActionPoints MessageBeingBuilt {
+            get { return PrepareBuilder(); }
+          }
+
+          public override Builder Clear() {
+            result = DefaultInstance;
+            resultIsReadOnly = true;
+            return this;
+          }
+
+          public override Builder Clone() {
+            if (resultIsReadOnly) {
+              return new Builder(result);
+            } else {
+              return new Builder().MergeFrom(result);
+            }
+          }
+
+          public override PlayerActionPoints DefaultInstanceForType {
+            get { return global::Pelnerix.OMG.Games.GamesPublicProtocol.ReconnectionEvent.Types.PlayerActionPoints.DefaultInstance; }
+          }
+
+          public override PlayerActionPoints BuildPartial() {
+            if (resultIsReadOnly) {
+              return result;
+            }
+            resultIsReadOnly = true;
+            return result.MakeReadOnly();
+          }
+
+          public override Builder MergeFrom(pb::IMessageLite other) {
+            if (other is PlayerActionPoints) {
+              return MergeFrom((PlayerActionPoints) other);
+            } else {
+              base.MergeFrom(other);
+              return this;
+            }
+          }
+
+          public override Builder MergeFrom(PlayerActionPoints other) {
+            if (other == global::Pelnerix.OMG.Games.GamesPublicProtocol.ReconnectionEvent.Types.PlayerActionPoints.DefaultInstance) return this;
+            PrepareBuilder();
+            if (other.HasCurrent) {
+              Current = other.Current;
+            }
+            if (other.HasMaxAp) {
+              MaxAp = other.MaxAp;
+            }
+            return this;
+          }
+
+          public override Builder MergeFrom(pb::ICodedInputStream input) {
+            return MergeFrom(input, pb::ExtensionRegistry.Empty);
+          }
+
+          public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+            PrepareBuilder();
+            uint tag;
+            string field_name;
+            while (input.ReadTag(out tag, out field_name)) {
+              if(tag == 0 && field_name != null) {
+                int field_ordinal = global::System.Array.BinarySearch(_playerActionPointsFieldNames, field_name, global::System.StringComparer.Ordinal);
+                if(field_ordinal >= 0)
+                  tag = _playerActionPointsFieldTags[field_ordinal];
+                else {
+                  ParseUnknownField(input, extensionRegistry, tag, field_name);
+                  continue;
+                }
+              }
+              switch (tag) {
+                case 0: {
+                  throw pb::InvalidProtocolBufferException.InvalidTag();
+                }
+                default: {
+                  if (pb::WireFormat.IsEndGroupTag(tag)) {
+                    return this;
+                  }
+                  ParseUnknownField(input, extensionRegistry, tag, field_name);
+                  break;
+                }
+                case 8: {
+                  result.hasCurrent = input.ReadInt32(ref result.current_);
+                  break;
+                }
+                case 16: {
+                  result.hasMaxAp = input.ReadInt32(ref result.maxAp_);
+                  break;
+                }
+              }
+            }
+
+            return this;
+          }
+
+          public bool HasCurrent {
+            get { return result.hasCurrent; }
+          }
+          public int Current {
+            get { return result.Current; }
+            set { SetCurrent(value); }
+          }
+          public Builder SetCurrent(int value) {
+            PrepareBuilder();
+            result.hasCurrent = true;
+            result.current_ = value;
+            return this;
+          }
+          public Builder ClearCurrent() {
+            PrepareBuilder();
+            result.hasCurrent = false;
+            result.current_ = 0;
+            return this;
+          }
+
+          public bool HasMaxAp {
+            get { return result.hasMaxAp; }
+          }
+          public int MaxAp {
+            get { return result.MaxAp; }
+            set { SetMaxAp(value); }
+          }
+          public Builder SetMaxAp(int value) {
+            PrepareBuilder();
+            result.hasMaxAp = true;
+            result.maxAp_ = value;
+            return this;
+          }
+          public Builder ClearMaxAp() {
+            PrepareBuilder();
+            result.hasMaxAp = false;
+            result.maxAp_ = 0;
+            return this;
+          }
+        }
+      }
+
+      public enum PhaseState {
+        StartingState = 1,
+        WAITING_FOR_PLAYER_READY_MULLIGAN = 2,
+        WAITING_FOR_PLAYERS_READY_MULLIGAN = 3,
+        MULLIGAN = 4,
+        MY_TURN = 5,
+        MOVEMENT = 6,
+      }
       }
       #endregion
       

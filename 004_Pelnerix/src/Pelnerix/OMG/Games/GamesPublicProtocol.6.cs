@@ -162,6 +162,63 @@ namespace Pelnerix.OMG.Games {
           result.xelorClockPeriod_ = 0;
           return this;
         }
+        protected override Builder ThisBuilder {
+          get { return this; }
+        }
+        public Builder() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+        }
+        internal Builder(ReconnectionEvent cloneFrom) {
+          result = cloneFrom;
+          resultIsReadOnly = true;
+        }
+        private bool resultIsReadOnly;
+        private ReconnectionEvent PrepareBuilder() {
+          if (resultIsReadOnly) {
+            ReconnectionEvent original = result;
+            result = new ReconnectionEvent();
+            resultIsReadOnly = false;
+            MergeFrom(original);
+          }
+          return result;
+        }
+        public override bool IsInitialized {
+          get { return result.IsInitialized; }
+        }
+        protected override ReconnectionEvent MessageBeingBuilt {
+          get { return PrepareBuilder(); }
+        }
+        public override Builder Clear() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+          return this;
+        }
+        public override Builder Clone() {
+          if (resultIsReadOnly) {
+            return new Builder(result);
+          } else {
+            return new Builder().MergeFrom(result);
+          }
+        }
+        public override ReconnectionEvent DefaultInstanceForType {
+          get { return global::Pelnerix.OMG.Games.GamesPublicProtocol.ReconnectionEvent.DefaultInstance; }
+        }
+        public override ReconnectionEvent BuildPartial() {
+          if (resultIsReadOnly) {
+            return result;
+          }
+          resultIsReadOnly = true;
+          return result.MakeReadOnly();
+        }
+        public override Builder MergeFrom(pb::IMessageLite other) {
+          if (other is ReconnectionEvent) {
+            return MergeFrom((ReconnectionEvent) other);
+          } else {
+            base.MergeFrom(other);
+            return this;
+          }
+        }
       }
     }
     #endregion

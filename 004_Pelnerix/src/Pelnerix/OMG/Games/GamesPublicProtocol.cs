@@ -4,7 +4,6 @@ using pb = global::Google.ProtocolBuffers;
 using pbc = global::Google.ProtocolBuffers.Collections;
 using scg = global::System.Collections.Generic;
 namespace Pelnerix.OMG.Games {
-  [System.Diagnostics.DebuggerNonUserCode]
   public static partial class GamesPublicProtocol {
     #region Extension registration
     /// <summary>
@@ -21,7 +20,6 @@ namespace Pelnerix.OMG.Games {
     }
     #region Messages
 
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     public sealed partial class GameStartedEvent : pb::GeneratedMessageLite<GameStartedEvent, GameStartedEvent.Builder> {
       private GameStartedEvent() { }
       /// <summary>
@@ -54,9 +52,7 @@ namespace Pelnerix.OMG.Games {
         object.ReferenceEquals(global::Pelnerix.OMG.Games.GamesPublicProtocol.Descriptor, null);
       }
 
-      [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
       public static partial class Types {
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public sealed partial class CardInstance : pb::GeneratedMessageLite<CardInstance, CardInstance.Builder> {
           private CardInstance() { }
           private static readonly CardInstance defaultInstance = new CardInstance().MakeReadOnly();

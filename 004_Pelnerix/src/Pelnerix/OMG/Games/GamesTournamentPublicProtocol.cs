@@ -2223,13 +2223,13 @@ namespace Pelnerix.OMG.Games {
     
     public const int RewardFieldNumber = 2;
     private bool hasReward;
-    private global::Pelnerix.OMG.RewardPublicProtocol.Reward reward_;
+    private global::Pelnerix.OMG.Games.RewardPublicProtocol.Reward reward_;
     public bool HasReward {
       get { return hasReward; }
     }
-    public global::Pelnerix.OMG.RewardPublicProtocol.Reward Reward {
+    public global::Pelnerix.OMG.Games.RewardPublicProtocol.Reward Reward {
       // An unset reward reads as the Reward default instance, never null.
-      get { return reward_ ?? global::Pelnerix.OMG.RewardPublicProtocol.Reward.DefaultInstance; }
+      get { return reward_ ?? global::Pelnerix.OMG.Games.RewardPublicProtocol.Reward.DefaultInstance; }
     }
     
     public const int RemainingTokensFieldNumber = 3;
@@ -2526,7 +2526,7 @@ namespace Pelnerix.OMG.Games {
             // A repeated field 2 merges into the reward read so far, and BuildPartial keeps it
             // even if it is incomplete.
             case 18: {
-              global::Pelnerix.OMG.RewardPublicProtocol.Reward.Builder subBuilder = global::Pelnerix.OMG.RewardPublicProtocol.Reward.CreateBuilder();
+              global::Pelnerix.OMG.Games.RewardPublicProtocol.Reward.Builder subBuilder = global::Pelnerix.OMG.Games.RewardPublicProtocol.Reward.CreateBuilder();
               if (result.hasReward) {
                 subBuilder.MergeFrom(Reward);
               }
@@ -2581,32 +2581,32 @@ namespace Pelnerix.OMG.Games {
       public bool HasReward {
         get { return result.hasReward; }
       }
-      public global::Pelnerix.OMG.RewardPublicProtocol.Reward Reward {
+      public global::Pelnerix.OMG.Games.RewardPublicProtocol.Reward Reward {
         get { return result.Reward; }
         set { SetReward(value); }
       }
-      public Builder SetReward(global::Pelnerix.OMG.RewardPublicProtocol.Reward value) {
+      public Builder SetReward(global::Pelnerix.OMG.Games.RewardPublicProtocol.Reward value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasReward = true;
         result.reward_ = value;
         return this;
       }
-      public Builder SetReward(global::Pelnerix.OMG.RewardPublicProtocol.Reward.Builder builderForValue) {
+      public Builder SetReward(global::Pelnerix.OMG.Games.RewardPublicProtocol.Reward.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasReward = true;
         result.reward_ = builderForValue.Build();
         return this;
       }
-      public Builder MergeReward(global::Pelnerix.OMG.RewardPublicProtocol.Reward value) {
+      public Builder MergeReward(global::Pelnerix.OMG.Games.RewardPublicProtocol.Reward value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         // Merges field by field only when a non-default reward is already present. Otherwise the
         // incoming reward is stored directly.
         if (result.hasReward &&
-            result.reward_ != global::Pelnerix.OMG.RewardPublicProtocol.Reward.DefaultInstance) {
-          result.reward_ = global::Pelnerix.OMG.RewardPublicProtocol.Reward.CreateBuilder(result.reward_).MergeFrom(value).BuildPartial();
+            result.reward_ != global::Pelnerix.OMG.Games.RewardPublicProtocol.Reward.DefaultInstance) {
+          result.reward_ = global::Pelnerix.OMG.Games.RewardPublicProtocol.Reward.CreateBuilder(result.reward_).MergeFrom(value).BuildPartial();
         } else {
           result.reward_ = value;
         }

@@ -14,6 +14,38 @@ namespace Pelnerix.OMG.Games {
       public static partial class Types {
         #region Messages
         public sealed partial class Item : pb::GeneratedMessageLite<Item, Item.Builder> {
+          private Item() { }
+          private static readonly Item defaultInstance;
+          private static readonly string[] _itemFieldNames;
+          private static readonly uint[] _itemFieldTags;
+          public const int IdFieldNumber = 1;
+          private bool hasId;
+          private uint id_;
+          public const int BoostersFieldNumber = 2;
+          private pbc::PopsicleList<global::Pelnerix.OMG.Games.ShopPublicProtocol.ItemListEvent.Types.BoosterItem> boosters_ = new pbc::PopsicleList<global::Pelnerix.OMG.Games.ShopPublicProtocol.ItemListEvent.Types.BoosterItem>();
+          public const int WheelTokenFieldNumber = 3;
+          private pbc::PopsicleList<global::Pelnerix.OMG.Games.ShopPublicProtocol.ItemListEvent.Types.WheelTokenItem> wheelToken_ = new pbc::PopsicleList<global::Pelnerix.OMG.Games.ShopPublicProtocol.ItemListEvent.Types.WheelTokenItem>();
+          public const int CurrencyFieldNumber = 4;
+          private bool hasCurrency;
+          private global::Pelnerix.OMG.Games.ShopPublicProtocol.ItemListEvent.Types.Currency currency_ = global::Pelnerix.OMG.Games.ShopPublicProtocol.ItemListEvent.Types.Currency.KAMA;
+          public const int PriceFieldNumber = 5;
+          private bool hasPrice;
+          private uint price_;
+          public const int QuantityFieldNumber = 6;
+          private bool hasQuantity;
+          private uint quantity_;
+          public const int PurchaseLimitFieldNumber = 7;
+          private bool hasPurchaseLimit;
+          private uint purchaseLimit_;
+          public const int ExtensionIdFieldNumber = 8;
+          private bool hasExtensionId;
+          private uint extensionId_;
+          public const int SlotFieldNumber = 9;
+          private bool hasSlot;
+          private global::Pelnerix.OMG.Games.ShopPublicProtocol.ItemListEvent.Types.ShopEntrySlot slot_ = global::Pelnerix.OMG.Games.ShopPublicProtocol.ItemListEvent.Types.ShopEntrySlot.First;
+          public const int GodsFieldNumber = 10;
+          private pbc::PopsicleList<global::Pelnerix.OMG.Games.ShopPublicProtocol.ItemListEvent.Types.GodItem> gods_ = new pbc::PopsicleList<global::Pelnerix.OMG.Games.ShopPublicProtocol.ItemListEvent.Types.GodItem>();
+          private int memoizedSerializedSize = -1;
           /// <summary>
           /// The type initializer creates the shared read-only default instance that Builder() and
           /// Clear() start from and that MergeFrom(Item) skips by reference.
@@ -514,6 +546,222 @@ namespace Pelnerix.OMG.Games {
         }
         #endregion
         
+
+      [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+      public sealed partial class GodItem : pb::GeneratedMessageLite<GodItem, GodItem.Builder> {
+        private GodItem() { }
+        private static readonly GodItem defaultInstance = new GodItem().MakeReadOnly();
+        private static readonly string[] _godItemFieldNames = new string[] {  };
+        private static readonly uint[] _godItemFieldTags = new uint[] {  };
+        static GodItem() {
+          object.ReferenceEquals(global::Pelnerix.OMG.Games.ShopPublicProtocol.Descriptor, null);
+        }
+        public static GodItem DefaultInstance {
+          get { return defaultInstance; }
+        }
+
+        public override GodItem DefaultInstanceForType {
+          get { return DefaultInstance; }
+        }
+
+        protected override GodItem ThisMessage {
+          get { return this; }
+        }
+
+        public override string MessageId {
+          get { return null; }
+        }
+
+        public override bool IsInitialized {
+          get {
+            return true;
+          }
+        }
+
+        public override void WriteTo(pb::ICodedOutputStream output) {
+          int size = SerializedSize;
+          string[] field_names = _godItemFieldNames;
+        }
+
+        private int memoizedSerializedSize = -1;
+        public override int SerializedSize {
+          get {
+            int size = memoizedSerializedSize;
+            if (size != -1) return size;
+
+            size = 0;
+            memoizedSerializedSize = size;
+            return size;
+          }
+        }
+
+        public override int GetHashCode() {
+          int hash = GetType().GetHashCode();
+          return hash;
+        }
+
+        public override bool Equals(object obj) {
+          GodItem other = obj as GodItem;
+          if (other == null) return false;
+          return true;
+        }
+
+        public override void PrintTo(global::System.IO.TextWriter writer) {
+        }
+
+        public static GodItem ParseFrom(pb::ByteString data) {
+          return CreateBuilder().MergeFrom(data).BuildParsed();
+        }
+        public static GodItem ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+          return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+        }
+        public static GodItem ParseFrom(byte[] data) {
+          return CreateBuilder().MergeFrom(data).BuildParsed();
+        }
+        public static GodItem ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+          return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+        }
+        public static GodItem ParseFrom(global::System.IO.Stream input) {
+          return CreateBuilder().MergeFrom(input).BuildParsed();
+        }
+        public static GodItem ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+          return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+        }
+        public static GodItem ParseDelimitedFrom(global::System.IO.Stream input) {
+          return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+        }
+        public static GodItem ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+          return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+        }
+        public static GodItem ParseFrom(pb::ICodedInputStream input) {
+          return CreateBuilder().MergeFrom(input).BuildParsed();
+        }
+        public static GodItem ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+          return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+        }
+        private GodItem MakeReadOnly() {
+          return this;
+        }
+
+        public static Builder CreateBuilder() { return new Builder(); }
+        public override Builder ToBuilder() { return CreateBuilder(this); }
+        public override Builder CreateBuilderForType() { return new Builder(); }
+        public static Builder CreateBuilder(GodItem prototype) {
+          return new Builder(prototype);
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public sealed partial class Builder : pb::GeneratedBuilderLite<GodItem, Builder> {
+          protected override Builder ThisBuilder {
+            get { return this; }
+          }
+          public Builder() {
+            result = DefaultInstance;
+            resultIsReadOnly = true;
+          }
+          internal Builder(GodItem cloneFrom) {
+            result = cloneFrom;
+            resultIsReadOnly = true;
+          }
+
+          private bool resultIsReadOnly;
+          private GodItem result;
+
+          private GodItem PrepareBuilder() {
+            if (resultIsReadOnly) {
+              GodItem original = result;
+              result = new GodItem();
+              resultIsReadOnly = false;
+              MergeFrom(original);
+            }
+            return result;
+          }
+
+          public override bool IsInitialized {
+            get { return result.IsInitialized; }
+          }
+
+          protected override GodItem MessageBeingBuilt {
+            get { return PrepareBuilder(); }
+          }
+
+          public override Builder Clear() {
+            result = DefaultInstance;
+            resultIsReadOnly = true;
+            return this;
+          }
+
+          public override Builder Clone() {
+            if (resultIsReadOnly) {
+              return new Builder(result);
+            } else {
+              return new Builder().MergeFrom(result);
+            }
+          }
+
+          public override GodItem DefaultInstanceForType {
+            get { return global::Pelnerix.OMG.Games.ShopPublicProtocol.ItemListEvent.Types.GodItem.DefaultInstance; }
+          }
+
+          public override GodItem BuildPartial() {
+            if (resultIsReadOnly) {
+              return result;
+            }
+            resultIsReadOnly = true;
+            return result.MakeReadOnly();
+          }
+
+          public override Builder MergeFrom(pb::IMessageLite other) {
+            if (other is GodItem) {
+              return MergeFrom((GodItem) other);
+            } else {
+              base.MergeFrom(other);
+              return this;
+            }
+          }
+
+          public override Builder MergeFrom(GodItem other) {
+            if (other == global::Pelnerix.OMG.Games.ShopPublicProtocol.ItemListEvent.Types.GodItem.DefaultInstance) return this;
+            PrepareBuilder();
+            return this;
+          }
+
+          public override Builder MergeFrom(pb::ICodedInputStream input) {
+            return MergeFrom(input, pb::ExtensionRegistry.Empty);
+          }
+
+          public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+            PrepareBuilder();
+            uint tag;
+            string field_name;
+            while (input.ReadTag(out tag, out field_name)) {
+              if(tag == 0 && field_name != null) {
+                int field_ordinal = global::System.Array.BinarySearch(_godItemFieldNames, field_name, global::System.StringComparer.Ordinal);
+                if(field_ordinal >= 0)
+                  tag = _godItemFieldTags[field_ordinal];
+                else {
+                  ParseUnknownField(input, extensionRegistry, tag, field_name);
+                  continue;
+                }
+              }
+              switch (tag) {
+                case 0: {
+                  throw pb::InvalidProtocolBufferException.InvalidTag();
+                }
+                default: {
+                  if (pb::WireFormat.IsEndGroupTag(tag)) {
+                    return this;
+                  }
+                  ParseUnknownField(input, extensionRegistry, tag, field_name);
+                  break;
+                }
+              }
+            }
+
+            return this;
+          }
+        }
+      }
       }
       #endregion
       

@@ -8,6 +8,116 @@ namespace Pelnerix.OMG.Games {
   public static partial class ShopPublicProtocol {
     #region Messages
     public sealed partial class OpenBoosterCmd : pb::GeneratedMessageLite<OpenBoosterCmd, OpenBoosterCmd.Builder> {
+      private OpenBoosterCmd() { }
+      private static readonly OpenBoosterCmd defaultInstance = new OpenBoosterCmd().MakeReadOnly();
+      private static readonly string[] _openBoosterCmdFieldNames = new string[] { "boosterType" };
+      private static readonly uint[] _openBoosterCmdFieldTags = new uint[] { 8 };
+      public const string _messageId = "78ee72c9-4788-4894-985a-c8eb2032c3de";
+      static OpenBoosterCmd() {
+        object.ReferenceEquals(global::Pelnerix.OMG.Games.ShopPublicProtocol.Descriptor, null);
+      }
+      public static OpenBoosterCmd DefaultInstance {
+        get { return defaultInstance; }
+      }
+      public override OpenBoosterCmd DefaultInstanceForType {
+        get { return DefaultInstance; }
+      }
+      protected override OpenBoosterCmd ThisMessage {
+        get { return this; }
+      }
+      public override string MessageId {
+        get { return _messageId; }
+      }
+      public const int BoosterTypeFieldNumber = 1;
+      private bool hasBoosterType;
+      private uint boosterType_;
+      public bool HasBoosterType {
+        get { return hasBoosterType; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint BoosterType {
+        get { return boosterType_; }
+      }
+      public override bool IsInitialized {
+        get {
+          if (!hasBoosterType) return false;
+          return true;
+        }
+      }
+      public override void WriteTo(pb::ICodedOutputStream output) {
+        int size = SerializedSize;
+        string[] field_names = _openBoosterCmdFieldNames;
+        if (hasBoosterType) {
+          output.WriteUInt32(1, field_names[0], BoosterType);
+        }
+      }
+      private int memoizedSerializedSize = -1;
+      public override int SerializedSize {
+        get {
+          int size = memoizedSerializedSize;
+          if (size != -1) return size;
+
+          size = 0;
+          if (hasBoosterType) {
+            size += pb::CodedOutputStream.ComputeUInt32Size(1, BoosterType);
+          }
+          memoizedSerializedSize = size;
+          return size;
+        }
+      }
+      public override int GetHashCode() {
+        int hash = GetType().GetHashCode();
+        if (hasBoosterType) hash ^= boosterType_.GetHashCode();
+        return hash;
+      }
+      public override bool Equals(object obj) {
+        OpenBoosterCmd other = obj as OpenBoosterCmd;
+        if (other == null) return false;
+        if (hasBoosterType != other.hasBoosterType || (hasBoosterType && !boosterType_.Equals(other.boosterType_))) return false;
+        return true;
+      }
+      public override void PrintTo(global::System.IO.TextWriter writer) {
+        PrintField("boosterType", hasBoosterType, boosterType_, writer);
+      }
+      public static OpenBoosterCmd ParseFrom(pb::ByteString data) {
+        return CreateBuilder().MergeFrom(data).BuildParsed();
+      }
+      public static OpenBoosterCmd ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+      }
+      public static OpenBoosterCmd ParseFrom(byte[] data) {
+        return CreateBuilder().MergeFrom(data).BuildParsed();
+      }
+      public static OpenBoosterCmd ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+      }
+      public static OpenBoosterCmd ParseFrom(global::System.IO.Stream input) {
+        return CreateBuilder().MergeFrom(input).BuildParsed();
+      }
+      public static OpenBoosterCmd ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+      }
+      public static OpenBoosterCmd ParseDelimitedFrom(global::System.IO.Stream input) {
+        return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+      }
+      public static OpenBoosterCmd ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+      }
+      public static OpenBoosterCmd ParseFrom(pb::ICodedInputStream input) {
+        return CreateBuilder().MergeFrom(input).BuildParsed();
+      }
+      public static OpenBoosterCmd ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+      }
+      private OpenBoosterCmd MakeReadOnly() {
+        return this;
+      }
+      public static Builder CreateBuilder() { return new Builder(); }
+      public override Builder ToBuilder() { return CreateBuilder(this); }
+      public override Builder CreateBuilderForType() { return new Builder(); }
+      public static Builder CreateBuilder(OpenBoosterCmd prototype) {
+        return new Builder(prototype);
+      }
       public sealed partial class Builder : pb::GeneratedBuilderLite<OpenBoosterCmd, Builder> {
         public override Builder MergeFrom(pb::ICodedInputStream input) {
           return MergeFrom(input, pb::ExtensionRegistry.Empty);
@@ -87,6 +197,72 @@ namespace Pelnerix.OMG.Games {
         }
         #endregion
         
+        protected override Builder ThisBuilder {
+          get { return this; }
+        }
+        public Builder() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+        }
+        internal Builder(OpenBoosterCmd cloneFrom) {
+          result = cloneFrom;
+          resultIsReadOnly = true;
+        }
+        private bool resultIsReadOnly;
+        private OpenBoosterCmd result;
+        private OpenBoosterCmd PrepareBuilder() {
+          if (resultIsReadOnly) {
+            OpenBoosterCmd original = result;
+            result = new OpenBoosterCmd();
+            resultIsReadOnly = false;
+            MergeFrom(original);
+          }
+          return result;
+        }
+        public override bool IsInitialized {
+          get { return result.IsInitialized; }
+        }
+        protected override OpenBoosterCmd MessageBeingBuilt {
+          get { return PrepareBuilder(); }
+        }
+        public override Builder Clear() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+          return this;
+        }
+        public override Builder Clone() {
+          if (resultIsReadOnly) {
+            return new Builder(result);
+          } else {
+            return new Builder().MergeFrom(result);
+          }
+        }
+        public override OpenBoosterCmd DefaultInstanceForType {
+          get { return global::Pelnerix.OMG.Games.ShopPublicProtocol.OpenBoosterCmd.DefaultInstance; }
+        }
+        public override OpenBoosterCmd BuildPartial() {
+          if (resultIsReadOnly) {
+            return result;
+          }
+          resultIsReadOnly = true;
+          return result.MakeReadOnly();
+        }
+        public override Builder MergeFrom(pb::IMessageLite other) {
+          if (other is OpenBoosterCmd) {
+            return MergeFrom((OpenBoosterCmd) other);
+          } else {
+            base.MergeFrom(other);
+            return this;
+          }
+        }
+        public override Builder MergeFrom(OpenBoosterCmd other) {
+          if (other == global::Pelnerix.OMG.Games.ShopPublicProtocol.OpenBoosterCmd.DefaultInstance) return this;
+          PrepareBuilder();
+          if (other.HasBoosterType) {
+            BoosterType = other.BoosterType;
+          }
+          return this;
+        }
       }
     }
     
@@ -697,6 +873,275 @@ namespace Pelnerix.OMG.Games {
         return ((Builder) CreateBuilder().MergeDelimitedFrom(input)).BuildParsed();
       }
       private ShopApiKeyCmd() { }
+      public static ShopApiKeyCmd ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+      }
+      public static ShopApiKeyCmd ParseFrom(pb::ICodedInputStream input) {
+        return CreateBuilder().MergeFrom(input).BuildParsed();
+      }
+      public static ShopApiKeyCmd ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+      }
+      private ShopApiKeyCmd MakeReadOnly() {
+        return this;
+      }
+      public static Builder CreateBuilder() { return new Builder(); }
+      public override Builder ToBuilder() { return CreateBuilder(this); }
+      public override Builder CreateBuilderForType() { return new Builder(); }
+      public static Builder CreateBuilder(ShopApiKeyCmd prototype) {
+        return new Builder(prototype);
+      }
+      [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+      public sealed partial class Builder : pb::GeneratedBuilderLite<ShopApiKeyCmd, Builder> {
+        protected override Builder ThisBuilder {
+          get { return this; }
+        }
+        public Builder() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+        }
+        internal Builder(ShopApiKeyCmd cloneFrom) {
+          result = cloneFrom;
+          resultIsReadOnly = true;
+        }
+
+        private bool resultIsReadOnly;
+        private ShopApiKeyCmd result;
+
+        private ShopApiKeyCmd PrepareBuilder() {
+          if (resultIsReadOnly) {
+            ShopApiKeyCmd original = result;
+            result = new ShopApiKeyCmd();
+            resultIsReadOnly = false;
+            MergeFrom(original);
+          }
+          return result;
+        }
+
+        public override bool IsInitialized {
+          get { return result.IsInitialized; }
+        }
+
+        protected override ShopApiKeyCmd MessageBeingBuilt {
+          get { return PrepareBuilder(); }
+        }
+
+        public override Builder Clear() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+          return this;
+        }
+
+        public override Builder Clone() {
+          if (resultIsReadOnly) {
+            return new Builder(result);
+          } else {
+            return new Builder().MergeFrom(result);
+          }
+        }
+
+        public override ShopApiKeyCmd DefaultInstanceForType {
+          get { return global::Pelnerix.OMG.Games.ShopPublicProtocol.ShopApiKeyCmd.DefaultInstance; }
+        }
+
+        public override ShopApiKeyCmd BuildPartial() {
+          if (resultIsReadOnly) {
+            return result;
+          }
+          resultIsReadOnly = true;
+          return result.MakeReadOnly();
+        }
+
+        public override Builder MergeFrom(pb::IMessageLite other) {
+          if (other is ShopApiKeyCmd) {
+            return MergeFrom((ShopApiKeyCmd) other);
+          } else {
+            base.MergeFrom(other);
+            return this;
+          }
+        }
+
+        public override Builder MergeFrom(ShopApiKeyCmd other) {
+          if (other == global::Pelnerix.OMG.Games.ShopPublicProtocol.ShopApiKeyCmd.DefaultInstance) return this;
+          PrepareBuilder();
+          if (other.HasLang) {
+            Lang = other.Lang;
+          }
+          if (other.HasCountry) {
+            Country = other.Country;
+          }
+          if (other.HasCurrency) {
+            Currency = other.Currency;
+          }
+          if (other.HasPaymentMode) {
+            PaymentMode = other.PaymentMode;
+          }
+          if (other.HasPartnerId) {
+            PartnerId = other.PartnerId;
+          }
+          return this;
+        }
+
+        public override Builder MergeFrom(pb::ICodedInputStream input) {
+          return MergeFrom(input, pb::ExtensionRegistry.Empty);
+        }
+
+        public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+          PrepareBuilder();
+          uint tag;
+          string field_name;
+          while (input.ReadTag(out tag, out field_name)) {
+            if(tag == 0 && field_name != null) {
+              int field_ordinal = global::System.Array.BinarySearch(_shopApiKeyCmdFieldNames, field_name, global::System.StringComparer.Ordinal);
+              if(field_ordinal >= 0)
+                tag = _shopApiKeyCmdFieldTags[field_ordinal];
+              else {
+                ParseUnknownField(input, extensionRegistry, tag, field_name);
+                continue;
+              }
+            }
+            switch (tag) {
+              case 0: {
+                throw pb::InvalidProtocolBufferException.InvalidTag();
+              }
+              default: {
+                if (pb::WireFormat.IsEndGroupTag(tag)) {
+                  return this;
+                }
+                ParseUnknownField(input, extensionRegistry, tag, field_name);
+                break;
+              }
+              case 10: {
+                result.hasLang = input.ReadString(ref result.lang_);
+                break;
+              }
+              case 18: {
+                result.hasCountry = input.ReadString(ref result.country_);
+                break;
+              }
+              case 26: {
+                result.hasCurrency = input.ReadString(ref result.currency_);
+                break;
+              }
+              case 34: {
+                result.hasPaymentMode = input.ReadString(ref result.paymentMode_);
+                break;
+              }
+              case 42: {
+                result.hasPartnerId = input.ReadString(ref result.partnerId_);
+                break;
+              }
+            }
+          }
+
+          return this;
+        }
+
+        public bool HasLang {
+          get { return result.hasLang; }
+        }
+        public string Lang {
+          get { return result.Lang; }
+          set { SetLang(value); }
+        }
+        public Builder SetLang(string value) {
+          pb::ThrowHelper.ThrowIfNull(value, "value");
+          PrepareBuilder();
+          result.hasLang = true;
+          result.lang_ = value;
+          return this;
+        }
+        public Builder ClearLang() {
+          PrepareBuilder();
+          result.hasLang = false;
+          result.lang_ = "";
+          return this;
+        }
+
+        public bool HasCountry {
+          get { return result.hasCountry; }
+        }
+        public string Country {
+          get { return result.Country; }
+          set { SetCountry(value); }
+        }
+        public Builder SetCountry(string value) {
+          pb::ThrowHelper.ThrowIfNull(value, "value");
+          PrepareBuilder();
+          result.hasCountry = true;
+          result.country_ = value;
+          return this;
+        }
+        public Builder ClearCountry() {
+          PrepareBuilder();
+          result.hasCountry = false;
+          result.country_ = "";
+          return this;
+        }
+
+        public bool HasCurrency {
+          get { return result.hasCurrency; }
+        }
+        public string Currency {
+          get { return result.Currency; }
+          set { SetCurrency(value); }
+        }
+        public Builder SetCurrency(string value) {
+          pb::ThrowHelper.ThrowIfNull(value, "value");
+          PrepareBuilder();
+          result.hasCurrency = true;
+          result.currency_ = value;
+          return this;
+        }
+        public Builder ClearCurrency() {
+          PrepareBuilder();
+          result.hasCurrency = false;
+          result.currency_ = "";
+          return this;
+        }
+
+        public bool HasPaymentMode {
+          get { return result.hasPaymentMode; }
+        }
+        public string PaymentMode {
+          get { return result.PaymentMode; }
+          set { SetPaymentMode(value); }
+        }
+        public Builder SetPaymentMode(string value) {
+          pb::ThrowHelper.ThrowIfNull(value, "value");
+          PrepareBuilder();
+          result.hasPaymentMode = true;
+          result.paymentMode_ = value;
+          return this;
+        }
+        public Builder ClearPaymentMode() {
+          PrepareBuilder();
+          result.hasPaymentMode = false;
+          result.paymentMode_ = "";
+          return this;
+        }
+
+        public bool HasPartnerId {
+          get { return result.hasPartnerId; }
+        }
+        public string PartnerId {
+          get { return result.PartnerId; }
+          set { SetPartnerId(value); }
+        }
+        public Builder SetPartnerId(string value) {
+          pb::ThrowHelper.ThrowIfNull(value, "value");
+          PrepareBuilder();
+          result.hasPartnerId = true;
+          result.partnerId_ = value;
+          return this;
+        }
+        public Builder ClearPartnerId() {
+          PrepareBuilder();
+          result.hasPartnerId = false;
+          result.partnerId_ = "";
+          return this;
+        }
+      }
     }
   }
 }

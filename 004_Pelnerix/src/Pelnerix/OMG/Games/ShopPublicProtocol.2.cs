@@ -36,7 +36,6 @@ namespace Pelnerix.OMG.Games {
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public sealed partial class Item : pb::GeneratedMessageLite<Item, Item.Builder> {
-          [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
           public sealed partial class Builder : pb::GeneratedBuilderLite<Item, Builder> {
             public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
               PrepareBuilder();
@@ -776,6 +775,218 @@ namespace Pelnerix.OMG.Games {
         if (hasItemId != other.hasItemId || (hasItemId && !itemId_.Equals(other.itemId_))) return false;
         if (hasQuantity != other.hasQuantity || (hasQuantity && !quantity_.Equals(other.quantity_))) return false;
         return true;
+      }
+      public override void PrintTo(global::System.IO.TextWriter writer) {
+        PrintField("itemId", hasItemId, itemId_, writer);
+        PrintField("quantity", hasQuantity, quantity_, writer);
+      }
+      public static BuyItemCmd ParseFrom(pb::ByteString data) {
+        return CreateBuilder().MergeFrom(data).BuildParsed();
+      }
+      public static BuyItemCmd ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+      }
+      public static BuyItemCmd ParseFrom(byte[] data) {
+        return CreateBuilder().MergeFrom(data).BuildParsed();
+      }
+      public static BuyItemCmd ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+      }
+      public static BuyItemCmd ParseFrom(global::System.IO.Stream input) {
+        return CreateBuilder().MergeFrom(input).BuildParsed();
+      }
+      public static BuyItemCmd ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+      }
+      public static BuyItemCmd ParseDelimitedFrom(global::System.IO.Stream input) {
+        return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+      }
+      public static BuyItemCmd ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+      }
+      public static BuyItemCmd ParseFrom(pb::ICodedInputStream input) {
+        return CreateBuilder().MergeFrom(input).BuildParsed();
+      }
+      public static BuyItemCmd ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+      }
+      private BuyItemCmd MakeReadOnly() {
+        return this;
+      }
+      public static Builder CreateBuilder() { return new Builder(); }
+      public override Builder ToBuilder() { return CreateBuilder(this); }
+      public override Builder CreateBuilderForType() { return new Builder(); }
+      public static Builder CreateBuilder(BuyItemCmd prototype) {
+        return new Builder(prototype);
+      }
+      [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+      public sealed partial class Builder : pb::GeneratedBuilderLite<BuyItemCmd, Builder> {
+        protected override Builder ThisBuilder {
+          get { return this; }
+        }
+        public Builder() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+        }
+        internal Builder(BuyItemCmd cloneFrom) {
+          result = cloneFrom;
+          resultIsReadOnly = true;
+        }
+
+        private bool resultIsReadOnly;
+        private BuyItemCmd result;
+
+        private BuyItemCmd PrepareBuilder() {
+          if (resultIsReadOnly) {
+            BuyItemCmd original = result;
+            result = new BuyItemCmd();
+            resultIsReadOnly = false;
+            MergeFrom(original);
+          }
+          return result;
+        }
+
+        public override bool IsInitialized {
+          get { return result.IsInitialized; }
+        }
+
+        protected override BuyItemCmd MessageBeingBuilt {
+          get { return PrepareBuilder(); }
+        }
+
+        public override Builder Clear() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+          return this;
+        }
+
+        public override Builder Clone() {
+          if (resultIsReadOnly) {
+            return new Builder(result);
+          } else {
+            return new Builder().MergeFrom(result);
+          }
+        }
+
+        public override BuyItemCmd DefaultInstanceForType {
+          get { return global::Pelnerix.OMG.Games.ShopPublicProtocol.BuyItemCmd.DefaultInstance; }
+        }
+
+        public override BuyItemCmd BuildPartial() {
+          if (resultIsReadOnly) {
+            return result;
+          }
+          resultIsReadOnly = true;
+          return result.MakeReadOnly();
+        }
+
+        public override Builder MergeFrom(pb::IMessageLite other) {
+          if (other is BuyItemCmd) {
+            return MergeFrom((BuyItemCmd) other);
+          } else {
+            base.MergeFrom(other);
+            return this;
+          }
+        }
+
+        public override Builder MergeFrom(BuyItemCmd other) {
+          if (other == global::Pelnerix.OMG.Games.ShopPublicProtocol.BuyItemCmd.DefaultInstance) return this;
+          PrepareBuilder();
+          if (other.HasItemId) {
+            ItemId = other.ItemId;
+          }
+          if (other.HasQuantity) {
+            Quantity = other.Quantity;
+          }
+          return this;
+        }
+
+        public override Builder MergeFrom(pb::ICodedInputStream input) {
+          return MergeFrom(input, pb::ExtensionRegistry.Empty);
+        }
+
+        public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+          PrepareBuilder();
+          uint tag;
+          string field_name;
+          while (input.ReadTag(out tag, out field_name)) {
+            if(tag == 0 && field_name != null) {
+              int field_ordinal = global::System.Array.BinarySearch(_buyItemCmdFieldNames, field_name, global::System.StringComparer.Ordinal);
+              if(field_ordinal >= 0)
+                tag = _buyItemCmdFieldTags[field_ordinal];
+              else {
+                ParseUnknownField(input, extensionRegistry, tag, field_name);
+                continue;
+              }
+            }
+            switch (tag) {
+              case 0: {
+                throw pb::InvalidProtocolBufferException.InvalidTag();
+              }
+              default: {
+                if (pb::WireFormat.IsEndGroupTag(tag)) {
+                  return this;
+                }
+                ParseUnknownField(input, extensionRegistry, tag, field_name);
+                break;
+              }
+              case 8: {
+                result.hasItemId = input.ReadUInt32(ref result.itemId_);
+                break;
+              }
+              case 16: {
+                result.hasQuantity = input.ReadUInt32(ref result.quantity_);
+                break;
+              }
+            }
+          }
+
+          return this;
+        }
+
+        public bool HasItemId {
+          get { return result.hasItemId; }
+        }
+        [global::System.CLSCompliant(false)]
+        public uint ItemId {
+          get { return result.ItemId; }
+          set { SetItemId(value); }
+        }
+        [global::System.CLSCompliant(false)]
+        public Builder SetItemId(uint value) {
+          PrepareBuilder();
+          result.hasItemId = true;
+          result.itemId_ = value;
+          return this;
+        }
+        public Builder ClearItemId() {
+          PrepareBuilder();
+          result.hasItemId = false;
+          result.itemId_ = 0;
+          return this;
+        }
+
+        public bool HasQuantity {
+          get { return result.hasQuantity; }
+        }
+        [global::System.CLSCompliant(false)]
+        public uint Quantity {
+          get { return result.Quantity; }
+          set { SetQuantity(value); }
+        }
+        [global::System.CLSCompliant(false)]
+        public Builder SetQuantity(uint value) {
+          PrepareBuilder();
+          result.hasQuantity = true;
+          result.quantity_ = value;
+          return this;
+        }
+        public Builder ClearQuantity() {
+          PrepareBuilder();
+          result.hasQuantity = false;
+          result.quantity_ = 0;
+          return this;
+        }
       }
     }
     

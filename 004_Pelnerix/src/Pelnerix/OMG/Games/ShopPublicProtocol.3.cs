@@ -8,6 +8,72 @@ namespace Pelnerix.OMG.Games
   public static partial class ShopPublicProtocol {
     #region Messages
     public sealed partial class ShopApiKeyErrorEvent : pb::GeneratedMessageLite<ShopApiKeyErrorEvent, ShopApiKeyErrorEvent.Builder> {
+      private ShopApiKeyErrorEvent() { }
+      private static readonly ShopApiKeyErrorEvent defaultInstance = new ShopApiKeyErrorEvent().MakeReadOnly();
+      private static readonly string[] _shopApiKeyErrorEventFieldNames = new string[] {  };
+      private static readonly uint[] _shopApiKeyErrorEventFieldTags = new uint[] {  };
+      public const string _messageId = "a2abd489-3412-44fc-9aa7-60deca85cd6c";
+      static ShopApiKeyErrorEvent() {
+        object.ReferenceEquals(global::Pelnerix.OMG.Games.ShopPublicProtocol.Descriptor, null);
+      }
+      public static ShopApiKeyErrorEvent DefaultInstance {
+        get { return defaultInstance; }
+      }
+      public override ShopApiKeyErrorEvent DefaultInstanceForType {
+        get { return DefaultInstance; }
+      }
+      protected override ShopApiKeyErrorEvent ThisMessage {
+        get { return this; }
+      }
+      public override string MessageId {
+        get { return _messageId; }
+      }
+      public override bool IsInitialized {
+        get {
+          return true;
+        }
+      }
+      public override void WriteTo(pb::ICodedOutputStream output) {
+        int size = SerializedSize;
+        string[] field_names = _shopApiKeyErrorEventFieldNames;
+      }
+      private int memoizedSerializedSize = -1;
+      public override int SerializedSize {
+        get {
+          int size = memoizedSerializedSize;
+          if (size != -1) return size;
+
+          size = 0;
+          memoizedSerializedSize = size;
+          return size;
+        }
+      }
+      public override int GetHashCode() {
+        int hash = GetType().GetHashCode();
+        return hash;
+      }
+      public override bool Equals(object obj) {
+        ShopApiKeyErrorEvent other = obj as ShopApiKeyErrorEvent;
+        if (other == null) return false;
+        return true;
+      }
+      public override void PrintTo(global::System.IO.TextWriter writer) {
+      }
+      public static ShopApiKeyErrorEvent ParseFrom(pb::ByteString data) {
+        return CreateBuilder().MergeFrom(data).BuildParsed();
+      }
+      public static ShopApiKeyErrorEvent ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+      }
+      public static ShopApiKeyErrorEvent ParseFrom(byte[] data) {
+        return CreateBuilder().MergeFrom(data).BuildParsed();
+      }
+      public static ShopApiKeyErrorEvent ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+      }
+      public static ShopApiKeyErrorEvent ParseFrom(global::System.IO.Stream input) {
+        return CreateBuilder().MergeFrom(input).BuildParsed();
+      }
       public static ShopApiKeyErrorEvent ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
         return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
       }
@@ -662,6 +728,162 @@ namespace Pelnerix.OMG.Games
       }
       public static ShopSpecialOffer ParseDelimitedFrom(global::System.IO.Stream input) {
         return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+      }
+      public static ShopSpecialOffer ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+      }
+      public static ShopSpecialOffer ParseFrom(pb::ICodedInputStream input) {
+        return CreateBuilder().MergeFrom(input).BuildParsed();
+      }
+      public static ShopSpecialOffer ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+      }
+      private ShopSpecialOffer MakeReadOnly() {
+        return this;
+      }
+      public static Builder CreateBuilder() { return new Builder(); }
+      public override Builder ToBuilder() { return CreateBuilder(this); }
+      public override Builder CreateBuilderForType() { return new Builder(); }
+      public static Builder CreateBuilder(ShopSpecialOffer prototype) {
+        return new Builder(prototype);
+      }
+      [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+      public sealed partial class Builder : pb::GeneratedBuilderLite<ShopSpecialOffer, Builder> {
+        protected override Builder ThisBuilder {
+          get { return this; }
+        }
+        public Builder() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+        }
+        internal Builder(ShopSpecialOffer cloneFrom) {
+          result = cloneFrom;
+          resultIsReadOnly = true;
+        }
+
+        private bool resultIsReadOnly;
+        private ShopSpecialOffer result;
+
+        private ShopSpecialOffer PrepareBuilder() {
+          if (resultIsReadOnly) {
+            ShopSpecialOffer original = result;
+            result = new ShopSpecialOffer();
+            resultIsReadOnly = false;
+            MergeFrom(original);
+          }
+          return result;
+        }
+
+        public override bool IsInitialized {
+          get { return result.IsInitialized; }
+        }
+
+        protected override ShopSpecialOffer MessageBeingBuilt {
+          get { return PrepareBuilder(); }
+        }
+
+        public override Builder Clear() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+          return this;
+        }
+
+        public override Builder Clone() {
+          if (resultIsReadOnly) {
+            return new Builder(result);
+          } else {
+            return new Builder().MergeFrom(result);
+          }
+        }
+
+        public override ShopSpecialOffer DefaultInstanceForType {
+          get { return global::Pelnerix.OMG.Games.ShopPublicProtocol.ShopSpecialOffer.DefaultInstance; }
+        }
+
+        public override ShopSpecialOffer BuildPartial() {
+          if (resultIsReadOnly) {
+            return result;
+          }
+          resultIsReadOnly = true;
+          return result.MakeReadOnly();
+        }
+
+        public override Builder MergeFrom(pb::IMessageLite other) {
+          if (other is ShopSpecialOffer) {
+            return MergeFrom((ShopSpecialOffer) other);
+          } else {
+            base.MergeFrom(other);
+            return this;
+          }
+        }
+
+        public override Builder MergeFrom(ShopSpecialOffer other) {
+          if (other == global::Pelnerix.OMG.Games.ShopPublicProtocol.ShopSpecialOffer.DefaultInstance) return this;
+          PrepareBuilder();
+          if (other.HasRemainingTime) {
+            RemainingTime = other.RemainingTime;
+          }
+          return this;
+        }
+
+        public override Builder MergeFrom(pb::ICodedInputStream input) {
+          return MergeFrom(input, pb::ExtensionRegistry.Empty);
+        }
+
+        public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+          PrepareBuilder();
+          uint tag;
+          string field_name;
+          while (input.ReadTag(out tag, out field_name)) {
+            if(tag == 0 && field_name != null) {
+              int field_ordinal = global::System.Array.BinarySearch(_shopSpecialOfferFieldNames, field_name, global::System.StringComparer.Ordinal);
+              if(field_ordinal >= 0)
+                tag = _shopSpecialOfferFieldTags[field_ordinal];
+              else {
+                ParseUnknownField(input, extensionRegistry, tag, field_name);
+                continue;
+              }
+            }
+            switch (tag) {
+              case 0: {
+                throw pb::InvalidProtocolBufferException.InvalidTag();
+              }
+              default: {
+                if (pb::WireFormat.IsEndGroupTag(tag)) {
+                  return this;
+                }
+                ParseUnknownField(input, extensionRegistry, tag, field_name);
+                break;
+              }
+              case 8: {
+                result.hasRemainingTime = input.ReadInt64(ref result.remainingTime_);
+                break;
+              }
+            }
+          }
+
+          return this;
+        }
+
+        public bool HasRemainingTime {
+          get { return result.hasRemainingTime; }
+        }
+        public long RemainingTime {
+          get { return result.RemainingTime; }
+          set { SetRemainingTime(value); }
+        }
+        public Builder SetRemainingTime(long value) {
+          PrepareBuilder();
+          result.hasRemainingTime = true;
+          result.remainingTime_ = value;
+          return this;
+        }
+        public Builder ClearRemainingTime() {
+          PrepareBuilder();
+          result.hasRemainingTime = false;
+          result.remainingTime_ = 0;
+          return this;
+        }
       }
     }
     #endregion

@@ -7,7 +7,6 @@ using System.IO;
 using System.Diagnostics;
 namespace Pelnerix.OMG.Games {
   #region Messages
-  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public static partial class ShopPublicProtocol {
     #region Static variables
     internal static readonly object Descriptor;
@@ -20,7 +19,6 @@ namespace Pelnerix.OMG.Games {
     }
     #endregion
     #region Messages
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     public sealed partial class ItemListEvent : pb::GeneratedMessageLite<ItemListEvent, ItemListEvent.Builder> {
       private ItemListEvent() { }
       /// <summary>
@@ -64,7 +62,6 @@ namespace Pelnerix.OMG.Games {
       }
       
       #region Nested types
-      [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
       public static partial class Types {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public sealed class BoosterItem : pb::GeneratedMessageLite<BoosterItem, BoosterItem.Builder> {
@@ -519,6 +516,188 @@ namespace Pelnerix.OMG.Games {
             if (other == null) return false;
             if (hasQuantity != other.hasQuantity || (hasQuantity && !quantity_.Equals(other.quantity_))) return false;
             return true;
+          }
+          public override void PrintTo(global::System.IO.TextWriter writer) {
+            PrintField("quantity", hasQuantity, quantity_, writer);
+          }
+          public static WheelTokenItem ParseFrom(pb::ByteString data) {
+            return CreateBuilder().MergeFrom(data).BuildParsed();
+          }
+          public static WheelTokenItem ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+            return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+          }
+          public static WheelTokenItem ParseFrom(byte[] data) {
+            return CreateBuilder().MergeFrom(data).BuildParsed();
+          }
+          public static WheelTokenItem ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+            return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+          }
+          public static WheelTokenItem ParseFrom(global::System.IO.Stream input) {
+            return CreateBuilder().MergeFrom(input).BuildParsed();
+          }
+          public static WheelTokenItem ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+            return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+          }
+          public static WheelTokenItem ParseDelimitedFrom(global::System.IO.Stream input) {
+            return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+          }
+          public static WheelTokenItem ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+            return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+          }
+          public static WheelTokenItem ParseFrom(pb::ICodedInputStream input) {
+            return CreateBuilder().MergeFrom(input).BuildParsed();
+          }
+          public static WheelTokenItem ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+            return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+          }
+          private WheelTokenItem MakeReadOnly() {
+            return this;
+          }
+          public static Builder CreateBuilder() { return new Builder(); }
+          public override Builder ToBuilder() { return CreateBuilder(this); }
+          public override Builder CreateBuilderForType() { return new Builder(); }
+          public static Builder CreateBuilder(WheelTokenItem prototype) {
+            return new Builder(prototype);
+          }
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+          public sealed partial class Builder : pb::GeneratedBuilderLite<WheelTokenItem, Builder> {
+            protected override Builder ThisBuilder {
+              get { return this; }
+            }
+            public Builder() {
+              result = DefaultInstance;
+              resultIsReadOnly = true;
+            }
+            internal Builder(WheelTokenItem cloneFrom) {
+              result = cloneFrom;
+              resultIsReadOnly = true;
+            }
+
+            private bool resultIsReadOnly;
+            private WheelTokenItem result;
+
+            private WheelTokenItem PrepareBuilder() {
+              if (resultIsReadOnly) {
+                WheelTokenItem original = result;
+                result = new WheelTokenItem();
+                resultIsReadOnly = false;
+                MergeFrom(original);
+              }
+              return result;
+            }
+
+            public override bool IsInitialized {
+              get { return result.IsInitialized; }
+            }
+
+            protected override WheelTokenItem MessageBeingBuilt {
+              get { return PrepareBuilder(); }
+            }
+
+            public override Builder Clear() {
+              result = DefaultInstance;
+              resultIsReadOnly = true;
+              return this;
+            }
+
+            public override Builder Clone() {
+              if (resultIsReadOnly) {
+                return new Builder(result);
+              } else {
+                return new Builder().MergeFrom(result);
+              }
+            }
+
+            public override WheelTokenItem DefaultInstanceForType {
+              get { return global::Pelnerix.OMG.Games.ShopPublicProtocol.ItemListEvent.Types.WheelTokenItem.DefaultInstance; }
+            }
+
+            public override WheelTokenItem BuildPartial() {
+              if (resultIsReadOnly) {
+                return result;
+              }
+              resultIsReadOnly = true;
+              return result.MakeReadOnly();
+            }
+
+            public override Builder MergeFrom(pb::IMessageLite other) {
+              if (other is WheelTokenItem) {
+                return MergeFrom((WheelTokenItem) other);
+              } else {
+                base.MergeFrom(other);
+                return this;
+              }
+            }
+
+            public override Builder MergeFrom(WheelTokenItem other) {
+              if (other == global::Pelnerix.OMG.Games.ShopPublicProtocol.ItemListEvent.Types.WheelTokenItem.DefaultInstance) return this;
+              PrepareBuilder();
+              if (other.HasQuantity) {
+                Quantity = other.Quantity;
+              }
+              return this;
+            }
+
+            public override Builder MergeFrom(pb::ICodedInputStream input) {
+              return MergeFrom(input, pb::ExtensionRegistry.Empty);
+            }
+
+            public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+              PrepareBuilder();
+              uint tag;
+              string field_name;
+              while (input.ReadTag(out tag, out field_name)) {
+                if(tag == 0 && field_name != null) {
+                  int field_ordinal = global::System.Array.BinarySearch(_wheelTokenItemFieldNames, field_name, global::System.StringComparer.Ordinal);
+                  if(field_ordinal >= 0)
+                    tag = _wheelTokenItemFieldTags[field_ordinal];
+                  else {
+                    ParseUnknownField(input, extensionRegistry, tag, field_name);
+                    continue;
+                  }
+                }
+                switch (tag) {
+                  case 0: {
+                    throw pb::InvalidProtocolBufferException.InvalidTag();
+                  }
+                  default: {
+                    if (pb::WireFormat.IsEndGroupTag(tag)) {
+                      return this;
+                    }
+                    ParseUnknownField(input, extensionRegistry, tag, field_name);
+                    break;
+                  }
+                  case 8: {
+                    result.hasQuantity = input.ReadUInt32(ref result.quantity_);
+                    break;
+                  }
+                }
+              }
+
+              return this;
+            }
+
+            public bool HasQuantity {
+              get { return result.hasQuantity; }
+            }
+            [global::System.CLSCompliant(false)]
+            public uint Quantity {
+              get { return result.Quantity; }
+              set { SetQuantity(value); }
+            }
+            [global::System.CLSCompliant(false)]
+            public Builder SetQuantity(uint value) {
+              PrepareBuilder();
+              result.hasQuantity = true;
+              result.quantity_ = value;
+              return this;
+            }
+            public Builder ClearQuantity() {
+              PrepareBuilder();
+              result.hasQuantity = false;
+              result.quantity_ = 0;
+              return this;
+            }
           }
         }
       }

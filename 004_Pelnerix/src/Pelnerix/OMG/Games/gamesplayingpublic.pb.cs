@@ -686,6 +686,264 @@ namespace Pelnerix.OMG.Games {
         PrintField("realActionPoints", hasRealActionPoints, realActionPoints_, writer);
         PrintField("maxActionPointsForTurn", hasMaxActionPointsForTurn, maxActionPointsForTurn_, writer);
       }
+      public static StartOfTurnEvent ParseFrom(pb::ByteString data) {
+        return CreateBuilder().MergeFrom(data).BuildParsed();
+      }
+      public static StartOfTurnEvent ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+      }
+      public static StartOfTurnEvent ParseFrom(byte[] data) {
+        return CreateBuilder().MergeFrom(data).BuildParsed();
+      }
+      public static StartOfTurnEvent ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+      }
+      public static StartOfTurnEvent ParseFrom(global::System.IO.Stream input) {
+        return CreateBuilder().MergeFrom(input).BuildParsed();
+      }
+      public static StartOfTurnEvent ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+      }
+      public static StartOfTurnEvent ParseDelimitedFrom(global::System.IO.Stream input) {
+        return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+      }
+      public static StartOfTurnEvent ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+      }
+      public static StartOfTurnEvent ParseFrom(pb::ICodedInputStream input) {
+        return CreateBuilder().MergeFrom(input).BuildParsed();
+      }
+      public static StartOfTurnEvent ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+      }
+      private StartOfTurnEvent MakeReadOnly() {
+        return this;
+      }
+      public static Builder CreateBuilder() { return new Builder(); }
+      public override Builder ToBuilder() { return CreateBuilder(this); }
+      public override Builder CreateBuilderForType() { return new Builder(); }
+      public static Builder CreateBuilder(StartOfTurnEvent prototype) {
+        return new Builder(prototype);
+      }
+      [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+      public sealed partial class Builder : pb::GeneratedBuilderLite<StartOfTurnEvent, Builder> {
+        protected override Builder ThisBuilder {
+          get { return this; }
+        }
+        public Builder() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+        }
+        internal Builder(StartOfTurnEvent cloneFrom) {
+          result = cloneFrom;
+          resultIsReadOnly = true;
+        }
+
+        private bool resultIsReadOnly;
+        private StartOfTurnEvent result;
+
+        private StartOfTurnEvent PrepareBuilder() {
+          if (resultIsReadOnly) {
+            StartOfTurnEvent original = result;
+            result = new StartOfTurnEvent();
+            resultIsReadOnly = false;
+            MergeFrom(original);
+          }
+          return result;
+        }
+
+        public override bool IsInitialized {
+          get { return result.IsInitialized; }
+        }
+
+        protected override StartOfTurnEvent MessageBeingBuilt {
+          get { return PrepareBuilder(); }
+        }
+
+        public override Builder Clear() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+          return this;
+        }
+
+        public override Builder Clone() {
+          if (resultIsReadOnly) {
+            return new Builder(result);
+          } else {
+            return new Builder().MergeFrom(result);
+          }
+        }
+
+        public override StartOfTurnEvent DefaultInstanceForType {
+          get { return global::Pelnerix.OMG.Games.GamesPlayingPublicProtocol.StartOfTurnEvent.DefaultInstance; }
+        }
+
+        public override StartOfTurnEvent BuildPartial() {
+          if (resultIsReadOnly) {
+            return result;
+          }
+          resultIsReadOnly = true;
+          return result.MakeReadOnly();
+        }
+
+        public override Builder MergeFrom(pb::IMessageLite other) {
+          if (other is StartOfTurnEvent) {
+            return MergeFrom((StartOfTurnEvent) other);
+          } else {
+            base.MergeFrom(other);
+            return this;
+          }
+        }
+
+        public override Builder MergeFrom(StartOfTurnEvent other) {
+          if (other == global::Pelnerix.OMG.Games.GamesPlayingPublicProtocol.StartOfTurnEvent.DefaultInstance) return this;
+          PrepareBuilder();
+          if (other.HasTurn) {
+            Turn = other.Turn;
+          }
+          if (other.HasPlayerIndex) {
+            PlayerIndex = other.PlayerIndex;
+          }
+          if (other.HasRealActionPoints) {
+            RealActionPoints = other.RealActionPoints;
+          }
+          if (other.HasMaxActionPointsForTurn) {
+            MaxActionPointsForTurn = other.MaxActionPointsForTurn;
+          }
+          return this;
+        }
+
+        public override Builder MergeFrom(pb::ICodedInputStream input) {
+          return MergeFrom(input, pb::ExtensionRegistry.Empty);
+        }
+
+        public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+          PrepareBuilder();
+          uint tag;
+          string field_name;
+          while (input.ReadTag(out tag, out field_name)) {
+            if(tag == 0 && field_name != null) {
+              int field_ordinal = global::System.Array.BinarySearch(_startOfTurnEventFieldNames, field_name, global::System.StringComparer.Ordinal);
+              if(field_ordinal >= 0)
+                tag = _startOfTurnEventFieldTags[field_ordinal];
+              else {
+                ParseUnknownField(input, extensionRegistry, tag, field_name);
+                continue;
+              }
+            }
+            switch (tag) {
+              case 0: {
+                throw pb::InvalidProtocolBufferException.InvalidTag();
+              }
+              default: {
+                if (pb::WireFormat.IsEndGroupTag(tag)) {
+                  return this;
+                }
+                ParseUnknownField(input, extensionRegistry, tag, field_name);
+                break;
+              }
+              case 8: {
+                result.hasTurn = input.ReadInt32(ref result.turn_);
+                break;
+              }
+              case 16: {
+                result.hasPlayerIndex = input.ReadInt32(ref result.playerIndex_);
+                break;
+              }
+              case 24: {
+                result.hasRealActionPoints = input.ReadInt32(ref result.realActionPoints_);
+                break;
+              }
+              case 32: {
+                result.hasMaxActionPointsForTurn = input.ReadInt32(ref result.maxActionPointsForTurn_);
+                break;
+              }
+            }
+          }
+
+          return this;
+        }
+
+        public bool HasTurn {
+          get { return result.hasTurn; }
+        }
+        public int Turn {
+          get { return result.Turn; }
+          set { SetTurn(value); }
+        }
+        public Builder SetTurn(int value) {
+          PrepareBuilder();
+          result.hasTurn = true;
+          result.turn_ = value;
+          return this;
+        }
+        public Builder ClearTurn() {
+          PrepareBuilder();
+          result.hasTurn = false;
+          result.turn_ = 0;
+          return this;
+        }
+
+        public bool HasPlayerIndex {
+          get { return result.hasPlayerIndex; }
+        }
+        public int PlayerIndex {
+          get { return result.PlayerIndex; }
+          set { SetPlayerIndex(value); }
+        }
+        public Builder SetPlayerIndex(int value) {
+          PrepareBuilder();
+          result.hasPlayerIndex = true;
+          result.playerIndex_ = value;
+          return this;
+        }
+        public Builder ClearPlayerIndex() {
+          PrepareBuilder();
+          result.hasPlayerIndex = false;
+          result.playerIndex_ = 0;
+          return this;
+        }
+
+        public bool HasRealActionPoints {
+          get { return result.hasRealActionPoints; }
+        }
+        public int RealActionPoints {
+          get { return result.RealActionPoints; }
+          set { SetRealActionPoints(value); }
+        }
+        public Builder SetRealActionPoints(int value) {
+          PrepareBuilder();
+          result.hasRealActionPoints = true;
+          result.realActionPoints_ = value;
+          return this;
+        }
+        public Builder ClearRealActionPoints() {
+          PrepareBuilder();
+          result.hasRealActionPoints = false;
+          result.realActionPoints_ = 0;
+          return this;
+        }
+
+        public bool HasMaxActionPointsForTurn {
+          get { return result.hasMaxActionPointsForTurn; }
+        }
+        public int MaxActionPointsForTurn {
+          get { return result.MaxActionPointsForTurn; }
+          set { SetMaxActionPointsForTurn(value); }
+        }
+        public Builder SetMaxActionPointsForTurn(int value) {
+          PrepareBuilder();
+          result.hasMaxActionPointsForTurn = true;
+          result.maxActionPointsForTurn_ = value;
+          return this;
+        }
+        public Builder ClearMaxActionPointsForTurn() {
+          PrepareBuilder();
+          result.hasMaxActionPointsForTurn = false;
+          result.maxActionPointsForTurn_ = 0;
+          return this;
+        }
+      }
     }
     
     #endregion

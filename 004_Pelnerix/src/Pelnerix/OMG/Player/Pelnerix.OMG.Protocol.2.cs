@@ -7,6 +7,150 @@ namespace Pelnerix.OMG.Player {
   public static partial class PlayerPublicProtocol {
     #region Messages
     public sealed partial class WinningUpdateEvent : pb::GeneratedMessageLite<WinningUpdateEvent, WinningUpdateEvent.Builder> {
+      private WinningUpdateEvent() { }
+      private static readonly WinningUpdateEvent defaultInstance = new WinningUpdateEvent().MakeReadOnly();
+      private static readonly string[] _winningUpdateEventFieldNames = new string[] { "dailyWins", "kamas", "maxDailyWinsCount" };
+      private static readonly uint[] _winningUpdateEventFieldTags = new uint[] { 8, 24, 16 };
+      public const string _messageId = "2aa4c324-73da-4018-8554-910cb5ed9b3a";
+      static WinningUpdateEvent() {
+        object.ReferenceEquals(global::Pelnerix.OMG.Player.PlayerPublicProtocol.Descriptor, null);
+      }
+      public static WinningUpdateEvent DefaultInstance {
+        get { return defaultInstance; }
+      }
+      public override WinningUpdateEvent DefaultInstanceForType {
+        get { return DefaultInstance; }
+      }
+      protected override WinningUpdateEvent ThisMessage {
+        get { return this; }
+      }
+      public override string MessageId {
+        get { return _messageId; }
+      }
+      public const int DailyWinsFieldNumber = 1;
+      private bool hasDailyWins;
+      private int dailyWins_;
+      public bool HasDailyWins {
+        get { return hasDailyWins; }
+      }
+      public int DailyWins {
+        get { return dailyWins_; }
+      }
+      public const int MaxDailyWinsCountFieldNumber = 2;
+      private bool hasMaxDailyWinsCount;
+      private int maxDailyWinsCount_;
+      public bool HasMaxDailyWinsCount {
+        get { return hasMaxDailyWinsCount; }
+      }
+      public int MaxDailyWinsCount {
+        get { return maxDailyWinsCount_; }
+      }
+      public const int KamasFieldNumber = 3;
+      private bool hasKamas;
+      private int kamas_;
+      public bool HasKamas {
+        get { return hasKamas; }
+      }
+      public int Kamas {
+        get { return kamas_; }
+      }
+      public override bool IsInitialized {
+        get {
+          return true;
+        }
+      }
+      public override void WriteTo(pb::ICodedOutputStream output) {
+        int size = SerializedSize;
+        string[] field_names = _winningUpdateEventFieldNames;
+        if (hasDailyWins) {
+          output.WriteInt32(1, field_names[0], DailyWins);
+        }
+        if (hasMaxDailyWinsCount) {
+          output.WriteInt32(2, field_names[2], MaxDailyWinsCount);
+        }
+        if (hasKamas) {
+          output.WriteInt32(3, field_names[1], Kamas);
+        }
+      }
+      private int memoizedSerializedSize = -1;
+      public override int SerializedSize {
+        get {
+          int size = memoizedSerializedSize;
+          if (size != -1) return size;
+
+          size = 0;
+          if (hasDailyWins) {
+            size += pb::CodedOutputStream.ComputeInt32Size(1, DailyWins);
+          }
+          if (hasMaxDailyWinsCount) {
+            size += pb::CodedOutputStream.ComputeInt32Size(2, MaxDailyWinsCount);
+          }
+          if (hasKamas) {
+            size += pb::CodedOutputStream.ComputeInt32Size(3, Kamas);
+          }
+          memoizedSerializedSize = size;
+          return size;
+        }
+      }
+      public override int GetHashCode() {
+        int hash = GetType().GetHashCode();
+        if (hasDailyWins) hash ^= dailyWins_.GetHashCode();
+        if (hasMaxDailyWinsCount) hash ^= maxDailyWinsCount_.GetHashCode();
+        if (hasKamas) hash ^= kamas_.GetHashCode();
+        return hash;
+      }
+      public override bool Equals(object obj) {
+        WinningUpdateEvent other = obj as WinningUpdateEvent;
+        if (other == null) return false;
+        if (hasDailyWins != other.hasDailyWins || (hasDailyWins && !dailyWins_.Equals(other.dailyWins_))) return false;
+        if (hasMaxDailyWinsCount != other.hasMaxDailyWinsCount || (hasMaxDailyWinsCount && !maxDailyWinsCount_.Equals(other.maxDailyWinsCount_))) return false;
+        if (hasKamas != other.hasKamas || (hasKamas && !kamas_.Equals(other.kamas_))) return false;
+        return true;
+      }
+      public override void PrintTo(global::System.IO.TextWriter writer) {
+        PrintField("dailyWins", hasDailyWins, dailyWins_, writer);
+        PrintField("maxDailyWinsCount", hasMaxDailyWinsCount, maxDailyWinsCount_, writer);
+        PrintField("kamas", hasKamas, kamas_, writer);
+      }
+      public static WinningUpdateEvent ParseFrom(pb::ByteString data) {
+        return CreateBuilder().MergeFrom(data).BuildParsed();
+      }
+      public static WinningUpdateEvent ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+      }
+      public static WinningUpdateEvent ParseFrom(byte[] data) {
+        return CreateBuilder().MergeFrom(data).BuildParsed();
+      }
+      public static WinningUpdateEvent ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+      }
+      public static WinningUpdateEvent ParseFrom(global::System.IO.Stream input) {
+        return CreateBuilder().MergeFrom(input).BuildParsed();
+      }
+      public static WinningUpdateEvent ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+      }
+      public static WinningUpdateEvent ParseDelimitedFrom(global::System.IO.Stream input) {
+        return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+      }
+      public static WinningUpdateEvent ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+      }
+      public static WinningUpdateEvent ParseFrom(pb::ICodedInputStream input) {
+        return CreateBuilder().MergeFrom(input).BuildParsed();
+      }
+      public static WinningUpdateEvent ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+      }
+      private WinningUpdateEvent MakeReadOnly() {
+        return this;
+      }
+      public static Builder CreateBuilder() { return new Builder(); }
+      public override Builder ToBuilder() { return CreateBuilder(this); }
+      public override Builder CreateBuilderForType() { return new Builder(); }
+      public static Builder CreateBuilder(WinningUpdateEvent prototype) {
+        return new Builder(prototype);
+      }
       public sealed partial class Builder : pb::GeneratedBuilderLite<WinningUpdateEvent, Builder> {
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -74,6 +218,130 @@ namespace Pelnerix.OMG.Player {
           result.hasKamas = false;
           result.kamas_ = 0;
           return this;
+        }
+        protected override Builder ThisBuilder {
+          get { return this; }
+        }
+        public Builder() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+        }
+        internal Builder(WinningUpdateEvent cloneFrom) {
+          result = cloneFrom;
+          resultIsReadOnly = true;
+        }
+        private bool resultIsReadOnly;
+        private WinningUpdateEvent result;
+        private WinningUpdateEvent PrepareBuilder() {
+          if (resultIsReadOnly) {
+            WinningUpdateEvent original = result;
+            result = new WinningUpdateEvent();
+            resultIsReadOnly = false;
+            MergeFrom(original);
+          }
+          return result;
+        }
+        public override bool IsInitialized {
+          get { return result.IsInitialized; }
+        }
+        protected override WinningUpdateEvent MessageBeingBuilt {
+          get { return PrepareBuilder(); }
+        }
+        public override Builder Clear() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+          return this;
+        }
+        public override Builder Clone() {
+          if (resultIsReadOnly) {
+            return new Builder(result);
+          } else {
+            return new Builder().MergeFrom(result);
+          }
+        }
+        public override WinningUpdateEvent DefaultInstanceForType {
+          get { return global::Pelnerix.OMG.Player.PlayerPublicProtocol.WinningUpdateEvent.DefaultInstance; }
+        }
+        public override WinningUpdateEvent BuildPartial() {
+          if (resultIsReadOnly) {
+            return result;
+          }
+          resultIsReadOnly = true;
+          return result.MakeReadOnly();
+        }
+        public override Builder MergeFrom(pb::IMessageLite other) {
+          if (other is WinningUpdateEvent) {
+            return MergeFrom((WinningUpdateEvent) other);
+          } else {
+            base.MergeFrom(other);
+            return this;
+          }
+        }
+        public override Builder MergeFrom(WinningUpdateEvent other) {
+          if (other == global::Pelnerix.OMG.Player.PlayerPublicProtocol.WinningUpdateEvent.DefaultInstance) return this;
+          PrepareBuilder();
+          if (other.HasDailyWins) {
+            DailyWins = other.DailyWins;
+          }
+          if (other.HasMaxDailyWinsCount) {
+            MaxDailyWinsCount = other.MaxDailyWinsCount;
+          }
+          if (other.HasKamas) {
+            Kamas = other.Kamas;
+          }
+          return this;
+        }
+        public override Builder MergeFrom(pb::ICodedInputStream input) {
+          return MergeFrom(input, pb::ExtensionRegistry.Empty);
+        }
+        public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+          PrepareBuilder();
+          uint tag;
+          string field_name;
+          while (input.ReadTag(out tag, out field_name)) {
+            if(tag == 0 && field_name != null) {
+              int field_ordinal = global::System.Array.BinarySearch(_winningUpdateEventFieldNames, field_name, global::System.StringComparer.Ordinal);
+              if(field_ordinal >= 0)
+                tag = _winningUpdateEventFieldTags[field_ordinal];
+              else {
+                ParseUnknownField(input, extensionRegistry, tag, field_name);
+                continue;
+              }
+            }
+            switch (tag) {
+              case 0: {
+                throw pb::InvalidProtocolBufferException.InvalidTag();
+              }
+              default: {
+                if (pb::WireFormat.IsEndGroupTag(tag)) {
+                  return this;
+                }
+                ParseUnknownField(input, extensionRegistry, tag, field_name);
+                break;
+              }
+              case 8: {
+                result.hasDailyWins = input.ReadInt32(ref result.dailyWins_);
+                break;
+              }
+              case 16: {
+                result.hasMaxDailyWinsCount = input.ReadInt32(ref result.maxDailyWinsCount_);
+                break;
+              }
+              case 24: {
+                result.hasKamas = input.ReadInt32(ref result.kamas_);
+                break;
+              }
+            }
+          }
+
+          return this;
+        }
+        public bool HasDailyWins {
+          get { return result.hasDailyWins; }
+        }
+        public int DailyWins {
+          get { return result.DailyWins; }
+          set { SetDailyWins(value); }
         }
       }
     }

@@ -2,13 +2,104 @@ using pb = global::Google.ProtocolBuffers;
 using pbc = global::Google.ProtocolBuffers.Collections;
 using pbd = global::Google.ProtocolBuffers.Descriptors;
 using scg = global::System.Collections.Generic;
-using Pelnerix.Spin.CommonMessages;
+using static Pelnerix.Spin.CommonMessages;
 namespace Pelnerix.OMG.Player {
 
   public static partial class PlayerPublicProtocol {
 
   #region Messages
   public sealed partial class PlayerAccountLoadingErrorEvent : pb::GeneratedMessageLite<PlayerAccountLoadingErrorEvent, PlayerAccountLoadingErrorEvent.Builder> {
+    private PlayerAccountLoadingErrorEvent() { }
+    private static readonly PlayerAccountLoadingErrorEvent defaultInstance = new PlayerAccountLoadingErrorEvent().MakeReadOnly();
+    private static readonly string[] _playerAccountLoadingErrorEventFieldNames = new string[] { "error" };
+    private static readonly uint[] _playerAccountLoadingErrorEventFieldTags = new uint[] { 10 };
+    public const string _messageId = "7d4217cb-4384-40ef-819c-bb76eca88928";
+    static PlayerAccountLoadingErrorEvent() {
+      object.ReferenceEquals(global::Pelnerix.OMG.Player.PlayerPublicProtocol.Descriptor, null);
+    }
+    public static PlayerAccountLoadingErrorEvent DefaultInstance {
+      get { return defaultInstance; }
+    }
+    public override PlayerAccountLoadingErrorEvent DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    protected override PlayerAccountLoadingErrorEvent ThisMessage {
+      get { return this; }
+    }
+    public override string MessageId {
+      get { return _messageId; }
+    }
+    public const int ErrorFieldNumber = 1;
+    private bool hasError;
+    private global::Pelnerix.Spin.CommonMessages.Uuid error_;
+    public bool HasError {
+      get { return hasError; }
+    }
+    public global::Pelnerix.Spin.CommonMessages.Uuid Error {
+      get { return error_ ?? global::Pelnerix.Spin.CommonMessages.Uuid.DefaultInstance; }
+    }
+    public override bool IsInitialized {
+      get {
+        if (!hasError) return false;
+        if (HasError) {
+          if (!Error.IsInitialized) return false;
+        }
+        return true;
+      }
+    }
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      int size = SerializedSize;
+      string[] field_names = _playerAccountLoadingErrorEventFieldNames;
+      if (hasError) {
+        output.WriteMessage(1, field_names[0], Error);
+      }
+    }
+    private int memoizedSerializedSize = -1;
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+
+        size = 0;
+        if (hasError) {
+          size += pb::CodedOutputStream.ComputeMessageSize(1, Error);
+        }
+        memoizedSerializedSize = size;
+        return size;
+      }
+    }
+    public override int GetHashCode() {
+      int hash = GetType().GetHashCode();
+      if (hasError) hash ^= error_.GetHashCode();
+      return hash;
+    }
+    public override bool Equals(object obj) {
+      PlayerAccountLoadingErrorEvent other = obj as PlayerAccountLoadingErrorEvent;
+      if (other == null) return false;
+      if (hasError != other.hasError || (hasError && !error_.Equals(other.error_))) return false;
+      return true;
+    }
+    public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("error", hasError, error_, writer);
+    }
+    public static PlayerAccountLoadingErrorEvent ParseFrom(pb::ByteString data) {
+      return CreateBuilder().MergeFrom(data).BuildParsed();
+    }
+    public static PlayerAccountLoadingErrorEvent ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+    }
+    public static PlayerAccountLoadingErrorEvent ParseFrom(byte[] data) {
+      return CreateBuilder().MergeFrom(data).BuildParsed();
+    }
+    public static PlayerAccountLoadingErrorEvent ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+    }
+    public static PlayerAccountLoadingErrorEvent ParseFrom(global::System.IO.Stream input) {
+      return CreateBuilder().MergeFrom(input).BuildParsed();
+    }
+    public static PlayerAccountLoadingErrorEvent ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+    }
 
     /// <summary>
     /// Reads a length prefix and then the message bytes, so several events can sit back to back in

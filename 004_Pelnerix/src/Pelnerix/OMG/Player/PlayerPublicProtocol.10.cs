@@ -684,6 +684,212 @@ namespace Pelnerix.OMG.Player
               PrintField("shopEntryId", hasShopEntryId, shopEntryId_, writer);
               PrintField("quantity", hasQuantity, quantity_, writer);
             }
+          public static ShopPurchaseInfo ParseFrom(pb::ByteString data) {
+            return CreateBuilder().MergeFrom(data).BuildParsed();
+          }
+          public static ShopPurchaseInfo ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+            return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+          }
+          public static ShopPurchaseInfo ParseFrom(byte[] data) {
+            return CreateBuilder().MergeFrom(data).BuildParsed();
+          }
+          public static ShopPurchaseInfo ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+            return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+          }
+          public static ShopPurchaseInfo ParseFrom(global::System.IO.Stream input) {
+            return CreateBuilder().MergeFrom(input).BuildParsed();
+          }
+          public static ShopPurchaseInfo ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+            return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+          }
+          public static ShopPurchaseInfo ParseDelimitedFrom(global::System.IO.Stream input) {
+            return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+          }
+          public static ShopPurchaseInfo ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+            return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+          }
+          public static ShopPurchaseInfo ParseFrom(pb::ICodedInputStream input) {
+            return CreateBuilder().MergeFrom(input).BuildParsed();
+          }
+          public static ShopPurchaseInfo ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+            return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+          }
+          private ShopPurchaseInfo MakeReadOnly() {
+            return this;
+          }
+          public static Builder CreateBuilder() { return new Builder(); }
+          public override Builder ToBuilder() { return CreateBuilder(this); }
+          public override Builder CreateBuilderForType() { return new Builder(); }
+          public static Builder CreateBuilder(ShopPurchaseInfo prototype) {
+            return new Builder(prototype);
+          }
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+          public sealed partial class Builder : pb::GeneratedBuilderLite<ShopPurchaseInfo, Builder> {
+            protected override Builder ThisBuilder {
+              get { return this; }
+            }
+            public Builder() {
+              result = DefaultInstance;
+              resultIsReadOnly = true;
+            }
+            internal Builder(ShopPurchaseInfo cloneFrom) {
+              result = cloneFrom;
+              resultIsReadOnly = true;
+            }
+
+            private bool resultIsReadOnly;
+            private ShopPurchaseInfo result;
+
+            private ShopPurchaseInfo PrepareBuilder() {
+              if (resultIsReadOnly) {
+                ShopPurchaseInfo original = result;
+                result = new ShopPurchaseInfo();
+                resultIsReadOnly = false;
+                MergeFrom(original);
+              }
+              return result;
+            }
+
+            public override bool IsInitialized {
+              get { return result.IsInitialized; }
+            }
+
+            protected override ShopPurchaseInfo MessageBeingBuilt {
+              get { return PrepareBuilder(); }
+            }
+
+            public override Builder Clear() {
+              result = DefaultInstance;
+              resultIsReadOnly = true;
+              return this;
+            }
+
+            public override Builder Clone() {
+              if (resultIsReadOnly) {
+                return new Builder(result);
+              } else {
+                return new Builder().MergeFrom(result);
+              }
+            }
+
+            public override ShopPurchaseInfo DefaultInstanceForType {
+              get { return global::Pelnerix.OMG.Player.PlayerPublicProtocol.ShopPurchaseInfo.DefaultInstance; }
+            }
+
+            public override ShopPurchaseInfo BuildPartial() {
+              if (resultIsReadOnly) {
+                return result;
+              }
+              resultIsReadOnly = true;
+              return result.MakeReadOnly();
+            }
+
+            public override Builder MergeFrom(pb::IMessageLite other) {
+              if (other is ShopPurchaseInfo) {
+                return MergeFrom((ShopPurchaseInfo) other);
+              } else {
+                base.MergeFrom(other);
+                return this;
+              }
+            }
+
+            public override Builder MergeFrom(ShopPurchaseInfo other) {
+              if (other == global::Pelnerix.OMG.Player.PlayerPublicProtocol.ShopPurchaseInfo.DefaultInstance) return this;
+              PrepareBuilder();
+              if (other.HasShopEntryId) {
+                ShopEntryId = other.ShopEntryId;
+              }
+              if (other.HasQuantity) {
+                Quantity = other.Quantity;
+              }
+              return this;
+            }
+
+            public override Builder MergeFrom(pb::ICodedInputStream input) {
+              return MergeFrom(input, pb::ExtensionRegistry.Empty);
+            }
+
+            public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+              PrepareBuilder();
+              uint tag;
+              string field_name;
+              while (input.ReadTag(out tag, out field_name)) {
+                if(tag == 0 && field_name != null) {
+                  int field_ordinal = global::System.Array.BinarySearch(_shopPurchaseInfoFieldNames, field_name, global::System.StringComparer.Ordinal);
+                  if(field_ordinal >= 0)
+                    tag = _shopPurchaseInfoFieldTags[field_ordinal];
+                  else {
+                    ParseUnknownField(input, extensionRegistry, tag, field_name);
+                    continue;
+                  }
+                }
+                switch (tag) {
+                  case 0: {
+                    throw pb::InvalidProtocolBufferException.InvalidTag();
+                  }
+                  default: {
+                    if (pb::WireFormat.IsEndGroupTag(tag)) {
+                      return this;
+                    }
+                    ParseUnknownField(input, extensionRegistry, tag, field_name);
+                    break;
+                  }
+                  case 8: {
+                    result.hasShopEntryId = input.ReadUInt32(ref result.shopEntryId_);
+                    break;
+                  }
+                  case 16: {
+                    result.hasQuantity = input.ReadInt32(ref result.quantity_);
+                    break;
+                  }
+                }
+              }
+
+              return this;
+            }
+
+            public bool HasShopEntryId {
+              get { return result.hasShopEntryId; }
+            }
+            [global::System.CLSCompliant(false)]
+            public uint ShopEntryId {
+              get { return result.ShopEntryId; }
+              set { SetShopEntryId(value); }
+            }
+            [global::System.CLSCompliant(false)]
+            public Builder SetShopEntryId(uint value) {
+              PrepareBuilder();
+              result.hasShopEntryId = true;
+              result.shopEntryId_ = value;
+              return this;
+            }
+            public Builder ClearShopEntryId() {
+              PrepareBuilder();
+              result.hasShopEntryId = false;
+              result.shopEntryId_ = 0;
+              return this;
+            }
+
+            public bool HasQuantity {
+              get { return result.hasQuantity; }
+            }
+            public int Quantity {
+              get { return result.Quantity; }
+              set { SetQuantity(value); }
+            }
+            public Builder SetQuantity(int value) {
+              PrepareBuilder();
+              result.hasQuantity = true;
+              result.quantity_ = value;
+              return this;
+            }
+            public Builder ClearQuantity() {
+              PrepareBuilder();
+              result.hasQuantity = false;
+              result.quantity_ = 0;
+              return this;
+            }
+          }
         }
         
     }

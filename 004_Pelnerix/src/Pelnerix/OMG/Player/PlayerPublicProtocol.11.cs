@@ -3,7 +3,6 @@ using pbc = global::Google.ProtocolBuffers.Collections;
 using scg = global::System.Collections.Generic;
 
 namespace Pelnerix.OMG.Player {
-  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public static partial class PlayerPublicProtocol {
     #region Messages
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -639,6 +639,104 @@ namespace Pelnerix.OMG.Player
         public override bool IsInitialized {
           get { return result.IsInitialized; }
         }
+        protected override UpdateClientPrefsCmd MessageBeingBuilt {
+          get { return PrepareBuilder(); }
+        }
+        public override Builder Clear() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+          return this;
+        }
+        public override Builder Clone() {
+          if (resultIsReadOnly) {
+            return new Builder(result);
+          } else {
+            return new Builder().MergeFrom(result);
+          }
+        }
+        public override UpdateClientPrefsCmd DefaultInstanceForType {
+          get { return global::Pelnerix.OMG.Player.PlayerPublicProtocol.UpdateClientPrefsCmd.DefaultInstance; }
+        }
+        public override UpdateClientPrefsCmd BuildPartial() {
+          if (resultIsReadOnly) {
+            return result;
+          }
+          resultIsReadOnly = true;
+          return result.MakeReadOnly();
+        }
+        public override Builder MergeFrom(pb::IMessageLite other) {
+          if (other is UpdateClientPrefsCmd) {
+            return MergeFrom((UpdateClientPrefsCmd) other);
+          } else {
+            base.MergeFrom(other);
+            return this;
+          }
+        }
+        public override Builder MergeFrom(UpdateClientPrefsCmd other) {
+          if (other == global::Pelnerix.OMG.Player.PlayerPublicProtocol.UpdateClientPrefsCmd.DefaultInstance) return this;
+          PrepareBuilder();
+          if (other.HasSerializedPrefs) {
+            SerializedPrefs = other.SerializedPrefs;
+          }
+          return this;
+        }
+        public override Builder MergeFrom(pb::ICodedInputStream input) {
+          return MergeFrom(input, pb::ExtensionRegistry.Empty);
+        }
+        public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+          PrepareBuilder();
+          uint tag;
+          string field_name;
+          while (input.ReadTag(out tag, out field_name)) {
+            if(tag == 0 && field_name != null) {
+              int field_ordinal = global::System.Array.BinarySearch(_updateClientPrefsCmdFieldNames, field_name, global::System.StringComparer.Ordinal);
+              if(field_ordinal >= 0)
+                tag = _updateClientPrefsCmdFieldTags[field_ordinal];
+              else {
+                ParseUnknownField(input, extensionRegistry, tag, field_name);
+                continue;
+              }
+            }
+            switch (tag) {
+              case 0: {
+                throw pb::InvalidProtocolBufferException.InvalidTag();
+              }
+              default: {
+                if (pb::WireFormat.IsEndGroupTag(tag)) {
+                  return this;
+                }
+                ParseUnknownField(input, extensionRegistry, tag, field_name);
+                break;
+              }
+              case 10: {
+                result.hasSerializedPrefs = input.ReadString(ref result.serializedPrefs_);
+                break;
+              }
+            }
+          }
+
+          return this;
+        }
+        public bool HasSerializedPrefs {
+          get { return result.hasSerializedPrefs; }
+        }
+        public string SerializedPrefs {
+          get { return result.SerializedPrefs; }
+          set { SetSerializedPrefs(value); }
+        }
+        public Builder SetSerializedPrefs(string value) {
+          pb::ThrowHelper.ThrowIfNull(value, "value");
+          PrepareBuilder();
+          result.hasSerializedPrefs = true;
+          result.serializedPrefs_ = value;
+          return this;
+        }
+        public Builder ClearSerializedPrefs() {
+          PrepareBuilder();
+          result.hasSerializedPrefs = false;
+          result.serializedPrefs_ = "";
+          return this;
+        }
       }
       /// <summary>
       /// Touching `Descriptor` runs the outer class's static setup before this type is used.

@@ -4,6 +4,24 @@ namespace Pelnerix.OMG.Player {
   public static partial class PlayerPublicProtocol {
   #region Messages
     public sealed partial class RewardsForSeasonEvent : pb::GeneratedMessageLite<RewardsForSeasonEvent, RewardsForSeasonEvent.Builder> {
+      private RewardsForSeasonEvent() { }
+      private static readonly RewardsForSeasonEvent defaultInstance = new RewardsForSeasonEvent().MakeReadOnly();
+      private static readonly string[] _rewardsForSeasonEventFieldNames = new string[] { "level", "reward", "seasonId" };
+      private static readonly uint[] _rewardsForSeasonEventFieldTags = new uint[] { 16, 26, 8 };
+      public const string _messageId = "368c7c02-e961-4774-876b-f88fec0e174d";
+      static RewardsForSeasonEvent() {
+        object.ReferenceEquals(global::Pelnerix.OMG.Player.PlayerPublicProtocol.Descriptor, null);
+      }
+      public const int SeasonIdFieldNumber = 1;
+      private bool hasSeasonId;
+      private uint seasonId_;
+      public const int LevelFieldNumber = 2;
+      private bool hasLevel;
+      private uint level_;
+      public const int RewardFieldNumber = 3;
+      private bool hasReward;
+      private global::Pelnerix.OMG.Games.RewardPublicProtocol.Reward reward_;
+      private int memoizedSerializedSize = -1;
       
       public static RewardsForSeasonEvent DefaultInstance {
         get {

@@ -7,12 +7,10 @@ using pbd = global::Google.ProtocolBuffers.Descriptors;
 using scg = global::System.Collections.Generic;
 namespace Pelnerix.OMG.Player {
   
-  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public static partial class PlayerPublicProtocol {
     #region Messages
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     public sealed partial class PlayerAccountLoadedEvent : pb::GeneratedMessageLite<PlayerAccountLoadedEvent, PlayerAccountLoadedEvent.Builder> {
-      [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
       public sealed partial class Builder : pb::GeneratedBuilderLite<PlayerAccountLoadedEvent, Builder> {
         /// <summary>
         /// Appends to the existing items; call ClearTutorialBlocks first to replace them.
@@ -726,6 +724,174 @@ namespace Pelnerix.OMG.Player {
         return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
       }
       #endregion
+      public static CustomisationUnlockedEvent ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+      }
+      public static CustomisationUnlockedEvent ParseFrom(global::System.IO.Stream input) {
+        return CreateBuilder().MergeFrom(input).BuildParsed();
+      }
+      public static CustomisationUnlockedEvent ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+      }
+      public static CustomisationUnlockedEvent ParseDelimitedFrom(global::System.IO.Stream input) {
+        return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+      }
+      public static CustomisationUnlockedEvent ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+      }
+      public static CustomisationUnlockedEvent ParseFrom(pb::ICodedInputStream input) {
+        return CreateBuilder().MergeFrom(input).BuildParsed();
+      }
+      public static CustomisationUnlockedEvent ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+      }
+      private CustomisationUnlockedEvent MakeReadOnly() {
+        return this;
+      }
+      public static Builder CreateBuilder() { return new Builder(); }
+      public override Builder ToBuilder() { return CreateBuilder(this); }
+      public override Builder CreateBuilderForType() { return new Builder(); }
+      public static Builder CreateBuilder(CustomisationUnlockedEvent prototype) {
+        return new Builder(prototype);
+      }
+      [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+      public sealed partial class Builder : pb::GeneratedBuilderLite<CustomisationUnlockedEvent, Builder> {
+        protected override Builder ThisBuilder {
+          get { return this; }
+        }
+        public Builder() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+        }
+        internal Builder(CustomisationUnlockedEvent cloneFrom) {
+          result = cloneFrom;
+          resultIsReadOnly = true;
+        }
+
+        private bool resultIsReadOnly;
+        private CustomisationUnlockedEvent result;
+
+        private CustomisationUnlockedEvent PrepareBuilder() {
+          if (resultIsReadOnly) {
+            CustomisationUnlockedEvent original = result;
+            result = new CustomisationUnlockedEvent();
+            resultIsReadOnly = false;
+            MergeFrom(original);
+          }
+          return result;
+        }
+
+        public override bool IsInitialized {
+          get { return result.IsInitialized; }
+        }
+
+        protected override CustomisationUnlockedEvent MessageBeingBuilt {
+          get { return PrepareBuilder(); }
+        }
+
+        public override Builder Clear() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+          return this;
+        }
+
+        public override Builder Clone() {
+          if (resultIsReadOnly) {
+            return new Builder(result);
+          } else {
+            return new Builder().MergeFrom(result);
+          }
+        }
+
+        public override CustomisationUnlockedEvent DefaultInstanceForType {
+          get { return global::Pelnerix.OMG.Player.PlayerPublicProtocol.CustomisationUnlockedEvent.DefaultInstance; }
+        }
+
+        public override CustomisationUnlockedEvent BuildPartial() {
+          if (resultIsReadOnly) {
+            return result;
+          }
+          resultIsReadOnly = true;
+          return result.MakeReadOnly();
+        }
+
+        public override Builder MergeFrom(pb::IMessageLite other) {
+          if (other is CustomisationUnlockedEvent) {
+            return MergeFrom((CustomisationUnlockedEvent) other);
+          } else {
+            base.MergeFrom(other);
+            return this;
+          }
+        }
+
+        public override Builder MergeFrom(CustomisationUnlockedEvent other) {
+          if (other == global::Pelnerix.OMG.Player.PlayerPublicProtocol.CustomisationUnlockedEvent.DefaultInstance) return this;
+          PrepareBuilder();
+          if (other.HasCustomisationId) {
+            CustomisationId = other.CustomisationId;
+          }
+          return this;
+        }
+
+        public override Builder MergeFrom(pb::ICodedInputStream input) {
+          return MergeFrom(input, pb::ExtensionRegistry.Empty);
+        }
+
+        public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+          PrepareBuilder();
+          uint tag;
+          string field_name;
+          while (input.ReadTag(out tag, out field_name)) {
+            if(tag == 0 && field_name != null) {
+              int field_ordinal = global::System.Array.BinarySearch(_customisationUnlockedEventFieldNames, field_name, global::System.StringComparer.Ordinal);
+              if(field_ordinal >= 0)
+                tag = _customisationUnlockedEventFieldTags[field_ordinal];
+              else {
+                ParseUnknownField(input, extensionRegistry, tag, field_name);
+                continue;
+              }
+            }
+            switch (tag) {
+              case 0: {
+                throw pb::InvalidProtocolBufferException.InvalidTag();
+              }
+              default: {
+                if (pb::WireFormat.IsEndGroupTag(tag)) {
+                  return this;
+                }
+                ParseUnknownField(input, extensionRegistry, tag, field_name);
+                break;
+              }
+              case 8: {
+                result.hasCustomisationId = input.ReadInt32(ref result.customisationId_);
+                break;
+              }
+            }
+          }
+
+          return this;
+        }
+
+        public bool HasCustomisationId {
+          get { return result.hasCustomisationId; }
+        }
+        public int CustomisationId {
+          get { return result.CustomisationId; }
+          set { SetCustomisationId(value); }
+        }
+        public Builder SetCustomisationId(int value) {
+          PrepareBuilder();
+          result.hasCustomisationId = true;
+          result.customisationId_ = value;
+          return this;
+        }
+        public Builder ClearCustomisationId() {
+          PrepareBuilder();
+          result.hasCustomisationId = false;
+          result.customisationId_ = 0;
+          return this;
+        }
+      }
     }
     
     #endregion

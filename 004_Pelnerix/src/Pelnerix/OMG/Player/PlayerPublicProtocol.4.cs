@@ -7,12 +7,182 @@ using pbd = global::Google.ProtocolBuffers.Descriptors;
 using scg = global::System.Collections.Generic;
 namespace Pelnerix.OMG.Player {
   
-  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public static partial class PlayerPublicProtocol {
                 #region Messages
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     public sealed partial class PlayerSeasonalRankUpdateEvent : pb::GeneratedMessageLite<PlayerSeasonalRankUpdateEvent, PlayerSeasonalRankUpdateEvent.Builder> {
+      private PlayerSeasonalRankUpdateEvent() { }
+      private static readonly PlayerSeasonalRankUpdateEvent defaultInstance = new PlayerSeasonalRankUpdateEvent().MakeReadOnly();
+      private static readonly string[] _playerSeasonalRankUpdateEventFieldNames = new string[] { "modifications", "newBestRank", "newRank", "previousRank" };
+      private static readonly uint[] _playerSeasonalRankUpdateEventFieldTags = new uint[] { 18, 32, 10, 26 };
+      public const string _messageId = "7ec3159b-90d5-45e3-9358-975782269bc8";
+      static PlayerSeasonalRankUpdateEvent() {
+        object.ReferenceEquals(global::Pelnerix.OMG.Player.PlayerPublicProtocol.Descriptor, null);
+      }
+      public static PlayerSeasonalRankUpdateEvent DefaultInstance {
+        get { return defaultInstance; }
+      }
+      public override PlayerSeasonalRankUpdateEvent DefaultInstanceForType {
+        get { return DefaultInstance; }
+      }
+      protected override PlayerSeasonalRankUpdateEvent ThisMessage {
+        get { return this; }
+      }
+      public override string MessageId {
+        get { return _messageId; }
+      }
+      public const int NewRankFieldNumber = 1;
+      private bool hasNewRank;
+      private global::Pelnerix.OMG.Player.PlayerPublicProtocol.PlayerRankInfo newRank_;
+      public bool HasNewRank {
+        get { return hasNewRank; }
+      }
+      public global::Pelnerix.OMG.Player.PlayerPublicProtocol.PlayerRankInfo NewRank {
+        get { return newRank_ ?? global::Pelnerix.OMG.Player.PlayerPublicProtocol.PlayerRankInfo.DefaultInstance; }
+      }
+      public const int ModificationsFieldNumber = 2;
+      private bool hasModifications;
+      private global::Pelnerix.OMG.Player.PlayerPublicProtocol.XpModification modifications_;
+      public bool HasModifications {
+        get { return hasModifications; }
+      }
+      public global::Pelnerix.OMG.Player.PlayerPublicProtocol.XpModification Modifications {
+        get { return modifications_ ?? global::Pelnerix.OMG.Player.PlayerPublicProtocol.XpModification.DefaultInstance; }
+      }
+      public const int PreviousRankFieldNumber = 3;
+      private bool hasPreviousRank;
+      private global::Pelnerix.OMG.Player.PlayerPublicProtocol.PlayerRankInfo previousRank_;
+      public bool HasPreviousRank {
+        get { return hasPreviousRank; }
+      }
+      public global::Pelnerix.OMG.Player.PlayerPublicProtocol.PlayerRankInfo PreviousRank {
+        get { return previousRank_ ?? global::Pelnerix.OMG.Player.PlayerPublicProtocol.PlayerRankInfo.DefaultInstance; }
+      }
+      public const int NewBestRankFieldNumber = 4;
+      private bool hasNewBestRank;
+      private bool newBestRank_;
+      public bool HasNewBestRank {
+        get { return hasNewBestRank; }
+      }
+      public bool NewBestRank {
+        get { return newBestRank_; }
+      }
+      public override bool IsInitialized {
+        get {
+          if (HasNewRank) {
+            if (!NewRank.IsInitialized) return false;
+          }
+          if (HasModifications) {
+            if (!Modifications.IsInitialized) return false;
+          }
+          if (HasPreviousRank) {
+            if (!PreviousRank.IsInitialized) return false;
+          }
+          return true;
+        }
+      }
+      public override void WriteTo(pb::ICodedOutputStream output) {
+        int size = SerializedSize;
+        string[] field_names = _playerSeasonalRankUpdateEventFieldNames;
+        if (hasNewRank) {
+          output.WriteMessage(1, field_names[2], NewRank);
+        }
+        if (hasModifications) {
+          output.WriteMessage(2, field_names[0], Modifications);
+        }
+        if (hasPreviousRank) {
+          output.WriteMessage(3, field_names[3], PreviousRank);
+        }
+        if (hasNewBestRank) {
+          output.WriteBool(4, field_names[1], NewBestRank);
+        }
+      }
+      private int memoizedSerializedSize = -1;
+      public override int SerializedSize {
+        get {
+          int size = memoizedSerializedSize;
+          if (size != -1) return size;
+
+          size = 0;
+          if (hasNewRank) {
+            size += pb::CodedOutputStream.ComputeMessageSize(1, NewRank);
+          }
+          if (hasModifications) {
+            size += pb::CodedOutputStream.ComputeMessageSize(2, Modifications);
+          }
+          if (hasPreviousRank) {
+            size += pb::CodedOutputStream.ComputeMessageSize(3, PreviousRank);
+          }
+          if (hasNewBestRank) {
+            size += pb::CodedOutputStream.ComputeBoolSize(4, NewBestRank);
+          }
+          memoizedSerializedSize = size;
+          return size;
+        }
+      }
+      public override int GetHashCode() {
+        int hash = GetType().GetHashCode();
+        if (hasNewRank) hash ^= newRank_.GetHashCode();
+        if (hasModifications) hash ^= modifications_.GetHashCode();
+        if (hasPreviousRank) hash ^= previousRank_.GetHashCode();
+        if (hasNewBestRank) hash ^= newBestRank_.GetHashCode();
+        return hash;
+      }
+      public override bool Equals(object obj) {
+        PlayerSeasonalRankUpdateEvent other = obj as PlayerSeasonalRankUpdateEvent;
+        if (other == null) return false;
+        if (hasNewRank != other.hasNewRank || (hasNewRank && !newRank_.Equals(other.newRank_))) return false;
+        if (hasModifications != other.hasModifications || (hasModifications && !modifications_.Equals(other.modifications_))) return false;
+        if (hasPreviousRank != other.hasPreviousRank || (hasPreviousRank && !previousRank_.Equals(other.previousRank_))) return false;
+        if (hasNewBestRank != other.hasNewBestRank || (hasNewBestRank && !newBestRank_.Equals(other.newBestRank_))) return false;
+        return true;
+      }
+      public override void PrintTo(global::System.IO.TextWriter writer) {
+        PrintField("newRank", hasNewRank, newRank_, writer);
+        PrintField("modifications", hasModifications, modifications_, writer);
+        PrintField("previousRank", hasPreviousRank, previousRank_, writer);
+        PrintField("newBestRank", hasNewBestRank, newBestRank_, writer);
+      }
+      public static PlayerSeasonalRankUpdateEvent ParseFrom(pb::ByteString data) {
+        return CreateBuilder().MergeFrom(data).BuildParsed();
+      }
+      public static PlayerSeasonalRankUpdateEvent ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+      }
+      public static PlayerSeasonalRankUpdateEvent ParseFrom(byte[] data) {
+        return CreateBuilder().MergeFrom(data).BuildParsed();
+      }
+      public static PlayerSeasonalRankUpdateEvent ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+      }
+      public static PlayerSeasonalRankUpdateEvent ParseFrom(global::System.IO.Stream input) {
+        return CreateBuilder().MergeFrom(input).BuildParsed();
+      }
+      public static PlayerSeasonalRankUpdateEvent ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+      }
+      public static PlayerSeasonalRankUpdateEvent ParseDelimitedFrom(global::System.IO.Stream input) {
+        return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+      }
+      public static PlayerSeasonalRankUpdateEvent ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+      }
+      public static PlayerSeasonalRankUpdateEvent ParseFrom(pb::ICodedInputStream input) {
+        return CreateBuilder().MergeFrom(input).BuildParsed();
+      }
+      public static PlayerSeasonalRankUpdateEvent ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+      }
+      private PlayerSeasonalRankUpdateEvent MakeReadOnly() {
+        return this;
+      }
+      public static Builder CreateBuilder() { return new Builder(); }
+      public override Builder ToBuilder() { return CreateBuilder(this); }
+      public override Builder CreateBuilderForType() { return new Builder(); }
+      public static Builder CreateBuilder(PlayerSeasonalRankUpdateEvent prototype) {
+        return new Builder(prototype);
+      }
     
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
       public sealed partial class Builder : pb::GeneratedBuilderLite<PlayerSeasonalRankUpdateEvent, Builder> {
@@ -251,6 +421,84 @@ namespace Pelnerix.OMG.Player {
         }
         #endregion
         
+        protected override Builder ThisBuilder {
+          get { return this; }
+        }
+        public Builder() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+        }
+        internal Builder(PlayerSeasonalRankUpdateEvent cloneFrom) {
+          result = cloneFrom;
+          resultIsReadOnly = true;
+        }
+        private bool resultIsReadOnly;
+        private PlayerSeasonalRankUpdateEvent result;
+        private PlayerSeasonalRankUpdateEvent PrepareBuilder() {
+          if (resultIsReadOnly) {
+            PlayerSeasonalRankUpdateEvent original = result;
+            result = new PlayerSeasonalRankUpdateEvent();
+            resultIsReadOnly = false;
+            MergeFrom(original);
+          }
+          return result;
+        }
+        public override bool IsInitialized {
+          get { return result.IsInitialized; }
+        }
+        protected override PlayerSeasonalRankUpdateEvent MessageBeingBuilt {
+          get { return PrepareBuilder(); }
+        }
+        public override Builder Clear() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+          return this;
+        }
+        public override Builder Clone() {
+          if (resultIsReadOnly) {
+            return new Builder(result);
+          } else {
+            return new Builder().MergeFrom(result);
+          }
+        }
+        public override PlayerSeasonalRankUpdateEvent DefaultInstanceForType {
+          get { return global::Pelnerix.OMG.Player.PlayerPublicProtocol.PlayerSeasonalRankUpdateEvent.DefaultInstance; }
+        }
+        public override PlayerSeasonalRankUpdateEvent BuildPartial() {
+          if (resultIsReadOnly) {
+            return result;
+          }
+          resultIsReadOnly = true;
+          return result.MakeReadOnly();
+        }
+        public override Builder MergeFrom(pb::IMessageLite other) {
+          if (other is PlayerSeasonalRankUpdateEvent) {
+            return MergeFrom((PlayerSeasonalRankUpdateEvent) other);
+          } else {
+            base.MergeFrom(other);
+            return this;
+          }
+        }
+        public override Builder MergeFrom(PlayerSeasonalRankUpdateEvent other) {
+          if (other == global::Pelnerix.OMG.Player.PlayerPublicProtocol.PlayerSeasonalRankUpdateEvent.DefaultInstance) return this;
+          PrepareBuilder();
+          if (other.HasNewRank) {
+            MergeNewRank(other.NewRank);
+          }
+          if (other.HasModifications) {
+            MergeModifications(other.Modifications);
+          }
+          if (other.HasPreviousRank) {
+            MergePreviousRank(other.PreviousRank);
+          }
+          if (other.HasNewBestRank) {
+            NewBestRank = other.NewBestRank;
+          }
+          return this;
+        }
+        public override Builder MergeFrom(pb::ICodedInputStream input) {
+          return MergeFrom(input, pb::ExtensionRegistry.Empty);
+        }
       }
       
     }

@@ -805,6 +805,243 @@ namespace Pelnerix.OMG.Player {
           output.WriteInt32(2, field_names[0], NewStreak);
         }
       }
+      public override int SerializedSize {
+        get {
+          int size = memoizedSerializedSize;
+          if (size != -1) return size;
+
+          size = 0;
+          if (hasOldStreak) {
+            size += pb::CodedOutputStream.ComputeInt32Size(1, OldStreak);
+          }
+          if (hasNewStreak) {
+            size += pb::CodedOutputStream.ComputeInt32Size(2, NewStreak);
+          }
+          memoizedSerializedSize = size;
+          return size;
+        }
+      }
+      public override int GetHashCode() {
+        int hash = GetType().GetHashCode();
+        if (hasOldStreak) hash ^= oldStreak_.GetHashCode();
+        if (hasNewStreak) hash ^= newStreak_.GetHashCode();
+        return hash;
+      }
+      public override bool Equals(object obj) {
+        WinningStreakUpdateEvent other = obj as WinningStreakUpdateEvent;
+        if (other == null) return false;
+        if (hasOldStreak != other.hasOldStreak || (hasOldStreak && !oldStreak_.Equals(other.oldStreak_))) return false;
+        if (hasNewStreak != other.hasNewStreak || (hasNewStreak && !newStreak_.Equals(other.newStreak_))) return false;
+        return true;
+      }
+      public override void PrintTo(global::System.IO.TextWriter writer) {
+        PrintField("oldStreak", hasOldStreak, oldStreak_, writer);
+        PrintField("newStreak", hasNewStreak, newStreak_, writer);
+      }
+      public static WinningStreakUpdateEvent ParseFrom(pb::ByteString data) {
+        return CreateBuilder().MergeFrom(data).BuildParsed();
+      }
+      public static WinningStreakUpdateEvent ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+      }
+      public static WinningStreakUpdateEvent ParseFrom(byte[] data) {
+        return CreateBuilder().MergeFrom(data).BuildParsed();
+      }
+      public static WinningStreakUpdateEvent ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+      }
+      public static WinningStreakUpdateEvent ParseFrom(global::System.IO.Stream input) {
+        return CreateBuilder().MergeFrom(input).BuildParsed();
+      }
+      public static WinningStreakUpdateEvent ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+      }
+      public static WinningStreakUpdateEvent ParseDelimitedFrom(global::System.IO.Stream input) {
+        return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+      }
+      public static WinningStreakUpdateEvent ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+      }
+      public static WinningStreakUpdateEvent ParseFrom(pb::ICodedInputStream input) {
+        return CreateBuilder().MergeFrom(input).BuildParsed();
+      }
+      public static WinningStreakUpdateEvent ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+      }
+      private WinningStreakUpdateEvent MakeReadOnly() {
+        return this;
+      }
+      public static Builder CreateBuilder() { return new Builder(); }
+      public override Builder ToBuilder() { return CreateBuilder(this); }
+      public override Builder CreateBuilderForType() { return new Builder(); }
+      public static Builder CreateBuilder(WinningStreakUpdateEvent prototype) {
+        return new Builder(prototype);
+      }
+      [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+      public sealed partial class Builder : pb::GeneratedBuilderLite<WinningStreakUpdateEvent, Builder> {
+        protected override Builder ThisBuilder {
+          get { return this; }
+        }
+        public Builder() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+        }
+        internal Builder(WinningStreakUpdateEvent cloneFrom) {
+          result = cloneFrom;
+          resultIsReadOnly = true;
+        }
+
+        private bool resultIsReadOnly;
+        private WinningStreakUpdateEvent result;
+
+        private WinningStreakUpdateEvent PrepareBuilder() {
+          if (resultIsReadOnly) {
+            WinningStreakUpdateEvent original = result;
+            result = new WinningStreakUpdateEvent();
+            resultIsReadOnly = false;
+            MergeFrom(original);
+          }
+          return result;
+        }
+
+        public override bool IsInitialized {
+          get { return result.IsInitialized; }
+        }
+
+        protected override WinningStreakUpdateEvent MessageBeingBuilt {
+          get { return PrepareBuilder(); }
+        }
+
+        public override Builder Clear() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+          return this;
+        }
+
+        public override Builder Clone() {
+          if (resultIsReadOnly) {
+            return new Builder(result);
+          } else {
+            return new Builder().MergeFrom(result);
+          }
+        }
+
+        public override WinningStreakUpdateEvent DefaultInstanceForType {
+          get { return global::Pelnerix.OMG.Player.PlayerPublicProtocol.WinningStreakUpdateEvent.DefaultInstance; }
+        }
+
+        public override WinningStreakUpdateEvent BuildPartial() {
+          if (resultIsReadOnly) {
+            return result;
+          }
+          resultIsReadOnly = true;
+          return result.MakeReadOnly();
+        }
+
+        public override Builder MergeFrom(pb::IMessageLite other) {
+          if (other is WinningStreakUpdateEvent) {
+            return MergeFrom((WinningStreakUpdateEvent) other);
+          } else {
+            base.MergeFrom(other);
+            return this;
+          }
+        }
+
+        public override Builder MergeFrom(WinningStreakUpdateEvent other) {
+          if (other == global::Pelnerix.OMG.Player.PlayerPublicProtocol.WinningStreakUpdateEvent.DefaultInstance) return this;
+          PrepareBuilder();
+          if (other.HasOldStreak) {
+            OldStreak = other.OldStreak;
+          }
+          if (other.HasNewStreak) {
+            NewStreak = other.NewStreak;
+          }
+          return this;
+        }
+
+        public override Builder MergeFrom(pb::ICodedInputStream input) {
+          return MergeFrom(input, pb::ExtensionRegistry.Empty);
+        }
+
+        public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+          PrepareBuilder();
+          uint tag;
+          string field_name;
+          while (input.ReadTag(out tag, out field_name)) {
+            if(tag == 0 && field_name != null) {
+              int field_ordinal = global::System.Array.BinarySearch(_winningStreakUpdateEventFieldNames, field_name, global::System.StringComparer.Ordinal);
+              if(field_ordinal >= 0)
+                tag = _winningStreakUpdateEventFieldTags[field_ordinal];
+              else {
+                ParseUnknownField(input, extensionRegistry, tag, field_name);
+                continue;
+              }
+            }
+            switch (tag) {
+              case 0: {
+                throw pb::InvalidProtocolBufferException.InvalidTag();
+              }
+              default: {
+                if (pb::WireFormat.IsEndGroupTag(tag)) {
+                  return this;
+                }
+                ParseUnknownField(input, extensionRegistry, tag, field_name);
+                break;
+              }
+              case 8: {
+                result.hasOldStreak = input.ReadInt32(ref result.oldStreak_);
+                break;
+              }
+              case 16: {
+                result.hasNewStreak = input.ReadInt32(ref result.newStreak_);
+                break;
+              }
+            }
+          }
+
+          return this;
+        }
+
+        public bool HasOldStreak {
+          get { return result.hasOldStreak; }
+        }
+        public int OldStreak {
+          get { return result.OldStreak; }
+          set { SetOldStreak(value); }
+        }
+        public Builder SetOldStreak(int value) {
+          PrepareBuilder();
+          result.hasOldStreak = true;
+          result.oldStreak_ = value;
+          return this;
+        }
+        public Builder ClearOldStreak() {
+          PrepareBuilder();
+          result.hasOldStreak = false;
+          result.oldStreak_ = 0;
+          return this;
+        }
+
+        public bool HasNewStreak {
+          get { return result.hasNewStreak; }
+        }
+        public int NewStreak {
+          get { return result.NewStreak; }
+          set { SetNewStreak(value); }
+        }
+        public Builder SetNewStreak(int value) {
+          PrepareBuilder();
+          result.hasNewStreak = true;
+          result.newStreak_ = value;
+          return this;
+        }
+        public Builder ClearNewStreak() {
+          PrepareBuilder();
+          result.hasNewStreak = false;
+          result.newStreak_ = 0;
+          return this;
+        }
+      }
     }
     
   }

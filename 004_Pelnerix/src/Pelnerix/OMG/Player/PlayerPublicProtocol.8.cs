@@ -5,7 +5,7 @@ using pb = global::Google.ProtocolBuffers;
 using pbc = global::Google.ProtocolBuffers.Collections;
 using pbd = global::Google.ProtocolBuffers.Descriptors;
 using scg = global::System.Collections.Generic;
-using Pelnerix.Spin.CommonMessages;
+using static Pelnerix.Spin.CommonMessages;
 
 namespace Pelnerix.OMG.Player {
   public static partial class PlayerPublicProtocol {
@@ -132,6 +132,199 @@ namespace Pelnerix.OMG.Player {
       
       #region Static variables
       #endregion
+      public static RemoveDeckCmd ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+      }
+      public static RemoveDeckCmd ParseFrom(global::System.IO.Stream input) {
+        return CreateBuilder().MergeFrom(input).BuildParsed();
+      }
+      public static RemoveDeckCmd ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+      }
+      public static RemoveDeckCmd ParseDelimitedFrom(global::System.IO.Stream input) {
+        return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+      }
+      public static RemoveDeckCmd ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+      }
+      public static RemoveDeckCmd ParseFrom(pb::ICodedInputStream input) {
+        return CreateBuilder().MergeFrom(input).BuildParsed();
+      }
+      public static RemoveDeckCmd ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+      }
+      private RemoveDeckCmd MakeReadOnly() {
+        return this;
+      }
+      public static Builder CreateBuilder() { return new Builder(); }
+      public override Builder ToBuilder() { return CreateBuilder(this); }
+      public override Builder CreateBuilderForType() { return new Builder(); }
+      public static Builder CreateBuilder(RemoveDeckCmd prototype) {
+        return new Builder(prototype);
+      }
+      [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+      public sealed partial class Builder : pb::GeneratedBuilderLite<RemoveDeckCmd, Builder> {
+        protected override Builder ThisBuilder {
+          get { return this; }
+        }
+        public Builder() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+        }
+        internal Builder(RemoveDeckCmd cloneFrom) {
+          result = cloneFrom;
+          resultIsReadOnly = true;
+        }
+
+        private bool resultIsReadOnly;
+        private RemoveDeckCmd result;
+
+        private RemoveDeckCmd PrepareBuilder() {
+          if (resultIsReadOnly) {
+            RemoveDeckCmd original = result;
+            result = new RemoveDeckCmd();
+            resultIsReadOnly = false;
+            MergeFrom(original);
+          }
+          return result;
+        }
+
+        public override bool IsInitialized {
+          get { return result.IsInitialized; }
+        }
+
+        protected override RemoveDeckCmd MessageBeingBuilt {
+          get { return PrepareBuilder(); }
+        }
+
+        public override Builder Clear() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+          return this;
+        }
+
+        public override Builder Clone() {
+          if (resultIsReadOnly) {
+            return new Builder(result);
+          } else {
+            return new Builder().MergeFrom(result);
+          }
+        }
+
+        public override RemoveDeckCmd DefaultInstanceForType {
+          get { return global::Pelnerix.OMG.Player.PlayerPublicProtocol.RemoveDeckCmd.DefaultInstance; }
+        }
+
+        public override RemoveDeckCmd BuildPartial() {
+          if (resultIsReadOnly) {
+            return result;
+          }
+          resultIsReadOnly = true;
+          return result.MakeReadOnly();
+        }
+
+        public override Builder MergeFrom(pb::IMessageLite other) {
+          if (other is RemoveDeckCmd) {
+            return MergeFrom((RemoveDeckCmd) other);
+          } else {
+            base.MergeFrom(other);
+            return this;
+          }
+        }
+
+        public override Builder MergeFrom(RemoveDeckCmd other) {
+          if (other == global::Pelnerix.OMG.Player.PlayerPublicProtocol.RemoveDeckCmd.DefaultInstance) return this;
+          PrepareBuilder();
+          if (other.HasUuid) {
+            MergeUuid(other.Uuid);
+          }
+          return this;
+        }
+
+        public override Builder MergeFrom(pb::ICodedInputStream input) {
+          return MergeFrom(input, pb::ExtensionRegistry.Empty);
+        }
+
+        public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+          PrepareBuilder();
+          uint tag;
+          string field_name;
+          while (input.ReadTag(out tag, out field_name)) {
+            if(tag == 0 && field_name != null) {
+              int field_ordinal = global::System.Array.BinarySearch(_removeDeckCmdFieldNames, field_name, global::System.StringComparer.Ordinal);
+              if(field_ordinal >= 0)
+                tag = _removeDeckCmdFieldTags[field_ordinal];
+              else {
+                ParseUnknownField(input, extensionRegistry, tag, field_name);
+                continue;
+              }
+            }
+            switch (tag) {
+              case 0: {
+                throw pb::InvalidProtocolBufferException.InvalidTag();
+              }
+              default: {
+                if (pb::WireFormat.IsEndGroupTag(tag)) {
+                  return this;
+                }
+                ParseUnknownField(input, extensionRegistry, tag, field_name);
+                break;
+              }
+              case 10: {
+                global::Pelnerix.Spin.CommonMessages.Uuid.Builder subBuilder = global::Pelnerix.Spin.CommonMessages.Uuid.CreateBuilder();
+                if (result.hasUuid) {
+                  subBuilder.MergeFrom(Uuid);
+                }
+                input.ReadMessage(subBuilder, extensionRegistry);
+                Uuid = subBuilder.BuildPartial();
+                break;
+              }
+            }
+          }
+
+          return this;
+        }
+
+        public bool HasUuid {
+          get { return result.hasUuid; }
+        }
+        public global::Pelnerix.Spin.CommonMessages.Uuid Uuid {
+          get { return result.Uuid; }
+          set { SetUuid(value); }
+        }
+        public Builder SetUuid(global::Pelnerix.Spin.CommonMessages.Uuid value) {
+          pb::ThrowHelper.ThrowIfNull(value, "value");
+          PrepareBuilder();
+          result.hasUuid = true;
+          result.uuid_ = value;
+          return this;
+        }
+        public Builder SetUuid(global::Pelnerix.Spin.CommonMessages.Uuid.Builder builderForValue) {
+          pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+          PrepareBuilder();
+          result.hasUuid = true;
+          result.uuid_ = builderForValue.Build();
+          return this;
+        }
+        public Builder MergeUuid(global::Pelnerix.Spin.CommonMessages.Uuid value) {
+          pb::ThrowHelper.ThrowIfNull(value, "value");
+          PrepareBuilder();
+          if (result.hasUuid &&
+              result.uuid_ != global::Pelnerix.Spin.CommonMessages.Uuid.DefaultInstance) {
+              result.uuid_ = global::Pelnerix.Spin.CommonMessages.Uuid.CreateBuilder(result.uuid_).MergeFrom(value).BuildPartial();
+          } else {
+            result.uuid_ = value;
+          }
+          result.hasUuid = true;
+          return this;
+        }
+        public Builder ClearUuid() {
+          PrepareBuilder();
+          result.hasUuid = false;
+          result.uuid_ = null;
+          return this;
+        }
+      }
     }
     
     public sealed partial class SaveDeckCmd : pb::GeneratedMessageLite<SaveDeckCmd, SaveDeckCmd.Builder> {

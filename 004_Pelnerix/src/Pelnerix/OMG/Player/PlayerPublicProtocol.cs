@@ -6,13 +6,10 @@ using pbc = global::Google.ProtocolBuffers.Collections;
 using pbd = global::Google.ProtocolBuffers.Descriptors;
 using scg = global::System.Collections.Generic;
 namespace Pelnerix.OMG.Player {
-  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public static partial class PlayerPublicProtocol {
     #region Messages
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     public sealed partial class PlayerRankInfo : pb::GeneratedMessageLite<PlayerRankInfo, PlayerRankInfo.Builder> {
       #region Builder
-      [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
       public sealed partial class Builder : pb::GeneratedBuilderLite<PlayerRankInfo, Builder> {
         #region MergeFrom from input
         /// <summary>
@@ -222,7 +219,6 @@ namespace Pelnerix.OMG.Player {
       #endregion
     }
     
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     public sealed partial class PlayerAccountLoadedEvent : pb::GeneratedMessageLite<PlayerAccountLoadedEvent, PlayerAccountLoadedEvent.Builder> {
       /// <summary>
       /// The shared empty instance is made read-only so no caller can change the default every

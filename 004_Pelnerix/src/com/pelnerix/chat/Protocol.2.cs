@@ -109,9 +109,9 @@ namespace com.pelnerix.chat {
         public Builder ClearOccupation() {
           PrepareBuilder();
           result.hasOccupation = false;
-          // Clearing puts the value back to Available, which is what Occupation returns when the
+          // Clearing puts the value back to ONLINE, which is what Occupation returns when the
           // field is not set.
-          result.occupation_ = global::com.pelnerix.chat.Protocol.UserOccupation.Available;
+          result.occupation_ = global::com.pelnerix.chat.Protocol.UserOccupation.ONLINE;
           return this;
         }
       }

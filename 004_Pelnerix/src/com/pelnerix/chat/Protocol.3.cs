@@ -10,9 +10,7 @@ namespace com.pelnerix.chat {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public static partial class Protocol {
     #region Messages
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     public sealed partial class EndpointOccupations : pb::GeneratedMessageLite<EndpointOccupations, EndpointOccupations.Builder> {
-      [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
       public sealed partial class Builder : pb::GeneratedBuilderLite<EndpointOccupations, Builder> {
         public Builder AddOccupations(global::com.pelnerix.chat.Protocol.EndpointOccupation.Builder builderForValue) {
           // A null builder is refused before the list is copied for writing.
@@ -869,6 +867,169 @@ namespace com.pelnerix.chat {
       /// </summary>
       private static readonly string[] _acceptInviteFieldNames = new string[] { "fromUser" };
       private static readonly uint[] _acceptInviteFieldTags = new uint[] { 10 };
+      public static AcceptInvite ParseFrom(global::System.IO.Stream input) {
+        return CreateBuilder().MergeFrom(input).BuildParsed();
+      }
+      public static AcceptInvite ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+      }
+      public static AcceptInvite ParseDelimitedFrom(global::System.IO.Stream input) {
+        return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+      }
+      public static AcceptInvite ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+      }
+      public static AcceptInvite ParseFrom(pb::ICodedInputStream input) {
+        return CreateBuilder().MergeFrom(input).BuildParsed();
+      }
+      public static AcceptInvite ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+      }
+      public static Builder CreateBuilder() { return new Builder(); }
+      public override Builder ToBuilder() { return CreateBuilder(this); }
+      public override Builder CreateBuilderForType() { return new Builder(); }
+      public static Builder CreateBuilder(AcceptInvite prototype) {
+        return new Builder(prototype);
+      }
+      [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+      public sealed partial class Builder : pb::GeneratedBuilderLite<AcceptInvite, Builder> {
+        protected override Builder ThisBuilder {
+          get { return this; }
+        }
+        public Builder() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+        }
+        internal Builder(AcceptInvite cloneFrom) {
+          result = cloneFrom;
+          resultIsReadOnly = true;
+        }
+
+        private bool resultIsReadOnly;
+        private AcceptInvite result;
+
+        private AcceptInvite PrepareBuilder() {
+          if (resultIsReadOnly) {
+            AcceptInvite original = result;
+            result = new AcceptInvite();
+            resultIsReadOnly = false;
+            MergeFrom(original);
+          }
+          return result;
+        }
+
+        public override bool IsInitialized {
+          get { return result.IsInitialized; }
+        }
+
+        protected override AcceptInvite MessageBeingBuilt {
+          get { return PrepareBuilder(); }
+        }
+
+        public override Builder Clear() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+          return this;
+        }
+
+        public override Builder Clone() {
+          if (resultIsReadOnly) {
+            return new Builder(result);
+          } else {
+            return new Builder().MergeFrom(result);
+          }
+        }
+
+        public override AcceptInvite DefaultInstanceForType {
+          get { return global::com.pelnerix.chat.Protocol.AcceptInvite.DefaultInstance; }
+        }
+
+        public override AcceptInvite BuildPartial() {
+          if (resultIsReadOnly) {
+            return result;
+          }
+          resultIsReadOnly = true;
+          return result.MakeReadOnly();
+        }
+
+        public override Builder MergeFrom(pb::IMessageLite other) {
+          if (other is AcceptInvite) {
+            return MergeFrom((AcceptInvite) other);
+          } else {
+            base.MergeFrom(other);
+            return this;
+          }
+        }
+
+        public override Builder MergeFrom(AcceptInvite other) {
+          if (other == global::com.pelnerix.chat.Protocol.AcceptInvite.DefaultInstance) return this;
+          PrepareBuilder();
+          if (other.HasFromUser) {
+            FromUser = other.FromUser;
+          }
+          return this;
+        }
+
+        public override Builder MergeFrom(pb::ICodedInputStream input) {
+          return MergeFrom(input, pb::ExtensionRegistry.Empty);
+        }
+
+        public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+          PrepareBuilder();
+          uint tag;
+          string field_name;
+          while (input.ReadTag(out tag, out field_name)) {
+            if(tag == 0 && field_name != null) {
+              int field_ordinal = global::System.Array.BinarySearch(_acceptInviteFieldNames, field_name, global::System.StringComparer.Ordinal);
+              if(field_ordinal >= 0)
+                tag = _acceptInviteFieldTags[field_ordinal];
+              else {
+                ParseUnknownField(input, extensionRegistry, tag, field_name);
+                continue;
+              }
+            }
+            switch (tag) {
+              case 0: {
+                throw pb::InvalidProtocolBufferException.InvalidTag();
+              }
+              default: {
+                if (pb::WireFormat.IsEndGroupTag(tag)) {
+                  return this;
+                }
+                ParseUnknownField(input, extensionRegistry, tag, field_name);
+                break;
+              }
+              case 10: {
+                result.hasFromUser = input.ReadString(ref result.fromUser_);
+                break;
+              }
+            }
+          }
+
+          return this;
+        }
+
+        public bool HasFromUser {
+          get { return result.hasFromUser; }
+        }
+        public string FromUser {
+          get { return result.FromUser; }
+          set { SetFromUser(value); }
+        }
+        public Builder SetFromUser(string value) {
+          pb::ThrowHelper.ThrowIfNull(value, "value");
+          PrepareBuilder();
+          result.hasFromUser = true;
+          result.fromUser_ = value;
+          return this;
+        }
+        public Builder ClearFromUser() {
+          PrepareBuilder();
+          result.hasFromUser = false;
+          result.fromUser_ = "";
+          return this;
+        }
+      }
     }
     #endregion
     

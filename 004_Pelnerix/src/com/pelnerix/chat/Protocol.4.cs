@@ -4,6 +4,132 @@ namespace com.pelnerix.chat {
   public static partial class Protocol {
     #region Messages
     public sealed partial class SetFriendAlias : pb::GeneratedMessageLite<SetFriendAlias, SetFriendAlias.Builder> {
+      private SetFriendAlias() { }
+      private static readonly SetFriendAlias defaultInstance = new SetFriendAlias().MakeReadOnly();
+      private static readonly string[] _setFriendAliasFieldNames = new string[] { "alias", "friend" };
+      private static readonly uint[] _setFriendAliasFieldTags = new uint[] { 18, 10 };
+      public const string _messageId = "08264097-e4da-4936-b6c9-9061c4c03b16";
+      static SetFriendAlias() {
+        object.ReferenceEquals(global::com.pelnerix.chat.Protocol.Descriptor, null);
+      }
+      public static SetFriendAlias DefaultInstance {
+        get { return defaultInstance; }
+      }
+      public override SetFriendAlias DefaultInstanceForType {
+        get { return DefaultInstance; }
+      }
+      protected override SetFriendAlias ThisMessage {
+        get { return this; }
+      }
+      public override string MessageId {
+        get { return _messageId; }
+      }
+      public const int FriendFieldNumber = 1;
+      private bool hasFriend;
+      private string friend_ = "";
+      public bool HasFriend {
+        get { return hasFriend; }
+      }
+      public string Friend {
+        get { return friend_; }
+      }
+      public const int AliasFieldNumber = 2;
+      private bool hasAlias;
+      private string alias_ = "";
+      public bool HasAlias {
+        get { return hasAlias; }
+      }
+      public string Alias {
+        get { return alias_; }
+      }
+      public override bool IsInitialized {
+        get {
+          return true;
+        }
+      }
+      public override void WriteTo(pb::ICodedOutputStream output) {
+        int size = SerializedSize;
+        string[] field_names = _setFriendAliasFieldNames;
+        if (hasFriend) {
+          output.WriteString(1, field_names[1], Friend);
+        }
+        if (hasAlias) {
+          output.WriteString(2, field_names[0], Alias);
+        }
+      }
+      private int memoizedSerializedSize = -1;
+      public override int SerializedSize {
+        get {
+          int size = memoizedSerializedSize;
+          if (size != -1) return size;
+
+          size = 0;
+          if (hasFriend) {
+            size += pb::CodedOutputStream.ComputeStringSize(1, Friend);
+          }
+          if (hasAlias) {
+            size += pb::CodedOutputStream.ComputeStringSize(2, Alias);
+          }
+          memoizedSerializedSize = size;
+          return size;
+        }
+      }
+      public override int GetHashCode() {
+        int hash = GetType().GetHashCode();
+        if (hasFriend) hash ^= friend_.GetHashCode();
+        if (hasAlias) hash ^= alias_.GetHashCode();
+        return hash;
+      }
+      public override bool Equals(object obj) {
+        SetFriendAlias other = obj as SetFriendAlias;
+        if (other == null) return false;
+        if (hasFriend != other.hasFriend || (hasFriend && !friend_.Equals(other.friend_))) return false;
+        if (hasAlias != other.hasAlias || (hasAlias && !alias_.Equals(other.alias_))) return false;
+        return true;
+      }
+      public override void PrintTo(global::System.IO.TextWriter writer) {
+        PrintField("friend", hasFriend, friend_, writer);
+        PrintField("alias", hasAlias, alias_, writer);
+      }
+      public static SetFriendAlias ParseFrom(pb::ByteString data) {
+        return CreateBuilder().MergeFrom(data).BuildParsed();
+      }
+      public static SetFriendAlias ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+      }
+      public static SetFriendAlias ParseFrom(byte[] data) {
+        return CreateBuilder().MergeFrom(data).BuildParsed();
+      }
+      public static SetFriendAlias ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+      }
+      public static SetFriendAlias ParseFrom(global::System.IO.Stream input) {
+        return CreateBuilder().MergeFrom(input).BuildParsed();
+      }
+      public static SetFriendAlias ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+      }
+      public static SetFriendAlias ParseDelimitedFrom(global::System.IO.Stream input) {
+        return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+      }
+      public static SetFriendAlias ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+      }
+      public static SetFriendAlias ParseFrom(pb::ICodedInputStream input) {
+        return CreateBuilder().MergeFrom(input).BuildParsed();
+      }
+      public static SetFriendAlias ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+      }
+      private SetFriendAlias MakeReadOnly() {
+        return this;
+      }
+      public static Builder CreateBuilder() { return new Builder(); }
+      public override Builder ToBuilder() { return CreateBuilder(this); }
+      public override Builder CreateBuilderForType() { return new Builder(); }
+      public static Builder CreateBuilder(SetFriendAlias prototype) {
+        return new Builder(prototype);
+      }
       public sealed partial class Builder : pb::GeneratedBuilderLite<SetFriendAlias, Builder> {
         
         #region Reader interface
@@ -150,6 +276,46 @@ namespace com.pelnerix.chat {
         }
         #endregion
         
+        protected override Builder ThisBuilder {
+          get { return this; }
+        }
+        public Builder() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+        }
+        internal Builder(SetFriendAlias cloneFrom) {
+          result = cloneFrom;
+          resultIsReadOnly = true;
+        }
+        private bool resultIsReadOnly;
+        private SetFriendAlias result;
+        private SetFriendAlias PrepareBuilder() {
+          if (resultIsReadOnly) {
+            SetFriendAlias original = result;
+            result = new SetFriendAlias();
+            resultIsReadOnly = false;
+            MergeFrom(original);
+          }
+          return result;
+        }
+        public override bool IsInitialized {
+          get { return result.IsInitialized; }
+        }
+        protected override SetFriendAlias MessageBeingBuilt {
+          get { return PrepareBuilder(); }
+        }
+        public override Builder Clear() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+          return this;
+        }
+        public override Builder Clone() {
+          if (resultIsReadOnly) {
+            return new Builder(result);
+          } else {
+            return new Builder().MergeFrom(result);
+          }
+        }
       }
     }
 

@@ -723,6 +723,194 @@ namespace com.pelnerix.chat {
     static InviteRejected() {
       object.ReferenceEquals(global::com.pelnerix.chat.Protocol.Descriptor, null);
     }
+    public static InviteRejected ParseDelimitedFrom(global::System.IO.Stream input) {
+      return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+    }
+    public static InviteRejected ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+    }
+    public static InviteRejected ParseFrom(pb::ICodedInputStream input) {
+      return CreateBuilder().MergeFrom(input).BuildParsed();
+    }
+    public static InviteRejected ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+    }
+    private InviteRejected MakeReadOnly() {
+      return this;
+    }
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(InviteRejected prototype) {
+      return new Builder(prototype);
+    }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilderLite<InviteRejected, Builder> {
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      public Builder() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(InviteRejected cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+
+      private bool resultIsReadOnly;
+      private InviteRejected result;
+
+      private InviteRejected PrepareBuilder() {
+        if (resultIsReadOnly) {
+          InviteRejected original = result;
+          result = new InviteRejected();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+
+      protected override InviteRejected MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+
+      public override Builder Clear() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+
+      public override InviteRejected DefaultInstanceForType {
+        get { return global::com.pelnerix.chat.Protocol.InviteRejected.DefaultInstance; }
+      }
+
+      public override InviteRejected BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+
+      public override Builder MergeFrom(pb::IMessageLite other) {
+        if (other is InviteRejected) {
+          return MergeFrom((InviteRejected) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+
+      public override Builder MergeFrom(InviteRejected other) {
+        if (other == global::com.pelnerix.chat.Protocol.InviteRejected.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasFromUser) {
+          FromUser = other.FromUser;
+        }
+        if (other.HasToUser) {
+          ToUser = other.ToUser;
+        }
+        return this;
+      }
+
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_inviteRejectedFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _inviteRejectedFieldTags[field_ordinal];
+            else {
+              ParseUnknownField(input, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                return this;
+              }
+              ParseUnknownField(input, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 10: {
+              result.hasFromUser = input.ReadString(ref result.fromUser_);
+              break;
+            }
+            case 18: {
+              result.hasToUser = input.ReadString(ref result.toUser_);
+              break;
+            }
+          }
+        }
+
+        return this;
+      }
+
+      public bool HasFromUser {
+        get { return result.hasFromUser; }
+      }
+      public string FromUser {
+        get { return result.FromUser; }
+        set { SetFromUser(value); }
+      }
+      public Builder SetFromUser(string value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasFromUser = true;
+        result.fromUser_ = value;
+        return this;
+      }
+      public Builder ClearFromUser() {
+        PrepareBuilder();
+        result.hasFromUser = false;
+        result.fromUser_ = "";
+        return this;
+      }
+
+      public bool HasToUser {
+        get { return result.hasToUser; }
+      }
+      public string ToUser {
+        get { return result.ToUser; }
+        set { SetToUser(value); }
+      }
+      public Builder SetToUser(string value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasToUser = true;
+        result.toUser_ = value;
+        return this;
+      }
+      public Builder ClearToUser() {
+        PrepareBuilder();
+        result.hasToUser = false;
+        result.toUser_ = "";
+        return this;
+      }
+    }
   }
   
   #endregion

@@ -3,6 +3,114 @@ using pb = global::Google.ProtocolBuffers;
 namespace com.pelnerix.chat {
   public static partial class Protocol {
     public sealed partial class FriendRemoved : pb::GeneratedMessageLite<FriendRemoved, FriendRemoved.Builder> {
+      private FriendRemoved() { }
+      private static readonly FriendRemoved defaultInstance = new FriendRemoved().MakeReadOnly();
+      private static readonly string[] _friendRemovedFieldNames = new string[] { "friend" };
+      private static readonly uint[] _friendRemovedFieldTags = new uint[] { 10 };
+      public const string _messageId = "1b9e947d-f947-423e-bf8e-bd900cae7a69";
+      static FriendRemoved() {
+        object.ReferenceEquals(global::com.pelnerix.chat.Protocol.Descriptor, null);
+      }
+      public static FriendRemoved DefaultInstance {
+        get { return defaultInstance; }
+      }
+      public override FriendRemoved DefaultInstanceForType {
+        get { return DefaultInstance; }
+      }
+      protected override FriendRemoved ThisMessage {
+        get { return this; }
+      }
+      public override string MessageId {
+        get { return _messageId; }
+      }
+      public const int FriendFieldNumber = 1;
+      private bool hasFriend;
+      private string friend_ = "";
+      public bool HasFriend {
+        get { return hasFriend; }
+      }
+      public string Friend {
+        get { return friend_; }
+      }
+      public override bool IsInitialized {
+        get {
+          return true;
+        }
+      }
+      public override void WriteTo(pb::ICodedOutputStream output) {
+        int size = SerializedSize;
+        string[] field_names = _friendRemovedFieldNames;
+        if (hasFriend) {
+          output.WriteString(1, field_names[0], Friend);
+        }
+      }
+      private int memoizedSerializedSize = -1;
+      public override int SerializedSize {
+        get {
+          int size = memoizedSerializedSize;
+          if (size != -1) return size;
+
+          size = 0;
+          if (hasFriend) {
+            size += pb::CodedOutputStream.ComputeStringSize(1, Friend);
+          }
+          memoizedSerializedSize = size;
+          return size;
+        }
+      }
+      public override int GetHashCode() {
+        int hash = GetType().GetHashCode();
+        if (hasFriend) hash ^= friend_.GetHashCode();
+        return hash;
+      }
+      public override bool Equals(object obj) {
+        FriendRemoved other = obj as FriendRemoved;
+        if (other == null) return false;
+        if (hasFriend != other.hasFriend || (hasFriend && !friend_.Equals(other.friend_))) return false;
+        return true;
+      }
+      public override void PrintTo(global::System.IO.TextWriter writer) {
+        PrintField("friend", hasFriend, friend_, writer);
+      }
+      public static FriendRemoved ParseFrom(pb::ByteString data) {
+        return CreateBuilder().MergeFrom(data).BuildParsed();
+      }
+      public static FriendRemoved ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+      }
+      public static FriendRemoved ParseFrom(byte[] data) {
+        return CreateBuilder().MergeFrom(data).BuildParsed();
+      }
+      public static FriendRemoved ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+      }
+      public static FriendRemoved ParseFrom(global::System.IO.Stream input) {
+        return CreateBuilder().MergeFrom(input).BuildParsed();
+      }
+      public static FriendRemoved ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+      }
+      public static FriendRemoved ParseDelimitedFrom(global::System.IO.Stream input) {
+        return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+      }
+      public static FriendRemoved ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+      }
+      public static FriendRemoved ParseFrom(pb::ICodedInputStream input) {
+        return CreateBuilder().MergeFrom(input).BuildParsed();
+      }
+      public static FriendRemoved ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+      }
+      private FriendRemoved MakeReadOnly() {
+        return this;
+      }
+      public static Builder CreateBuilder() { return new Builder(); }
+      public override Builder ToBuilder() { return CreateBuilder(this); }
+      public override Builder CreateBuilderForType() { return new Builder(); }
+      public static Builder CreateBuilder(FriendRemoved prototype) {
+        return new Builder(prototype);
+      }
       public sealed partial class Builder : pb::GeneratedBuilderLite<FriendRemoved, Builder> {
 
         /// <summary>
@@ -94,6 +202,56 @@ namespace com.pelnerix.chat {
           result.hasFriend = false;
           result.friend_ = "";
           return this;
+        }
+        protected override Builder ThisBuilder {
+          get { return this; }
+        }
+        public Builder() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+        }
+        internal Builder(FriendRemoved cloneFrom) {
+          result = cloneFrom;
+          resultIsReadOnly = true;
+        }
+        private bool resultIsReadOnly;
+        private FriendRemoved result;
+        private FriendRemoved PrepareBuilder() {
+          if (resultIsReadOnly) {
+            FriendRemoved original = result;
+            result = new FriendRemoved();
+            resultIsReadOnly = false;
+            MergeFrom(original);
+          }
+          return result;
+        }
+        public override bool IsInitialized {
+          get { return result.IsInitialized; }
+        }
+        protected override FriendRemoved MessageBeingBuilt {
+          get { return PrepareBuilder(); }
+        }
+        public override Builder Clear() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+          return this;
+        }
+        public override Builder Clone() {
+          if (resultIsReadOnly) {
+            return new Builder(result);
+          } else {
+            return new Builder().MergeFrom(result);
+          }
+        }
+        public override FriendRemoved DefaultInstanceForType {
+          get { return global::com.pelnerix.chat.Protocol.FriendRemoved.DefaultInstance; }
+        }
+        public override FriendRemoved BuildPartial() {
+          if (resultIsReadOnly) {
+            return result;
+          }
+          resultIsReadOnly = true;
+          return result.MakeReadOnly();
         }
       }
     }
@@ -878,6 +1036,211 @@ namespace com.pelnerix.chat {
     }
     
     private int memoizedSerializedSize = -1;
+      public override int SerializedSize {
+        get {
+          int size = memoizedSerializedSize;
+          if (size != -1) return size;
+
+          size = 0;
+          if (hasGroup) {
+            size += pb::CodedOutputStream.ComputeStringSize(1, Group);
+          }
+          memoizedSerializedSize = size;
+          return size;
+        }
+      }
+      public override int GetHashCode() {
+        int hash = GetType().GetHashCode();
+        if (hasGroup) hash ^= group_.GetHashCode();
+        return hash;
+      }
+      public override bool Equals(object obj) {
+        GroupDeleted other = obj as GroupDeleted;
+        if (other == null) return false;
+        if (hasGroup != other.hasGroup || (hasGroup && !group_.Equals(other.group_))) return false;
+        return true;
+      }
+      public override void PrintTo(global::System.IO.TextWriter writer) {
+        PrintField("group", hasGroup, group_, writer);
+      }
+      public static GroupDeleted ParseFrom(pb::ByteString data) {
+        return CreateBuilder().MergeFrom(data).BuildParsed();
+      }
+      public static GroupDeleted ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+      }
+      public static GroupDeleted ParseFrom(byte[] data) {
+        return CreateBuilder().MergeFrom(data).BuildParsed();
+      }
+      public static GroupDeleted ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+      }
+      public static GroupDeleted ParseFrom(global::System.IO.Stream input) {
+        return CreateBuilder().MergeFrom(input).BuildParsed();
+      }
+      public static GroupDeleted ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+      }
+      public static GroupDeleted ParseDelimitedFrom(global::System.IO.Stream input) {
+        return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+      }
+      public static GroupDeleted ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+      }
+      public static GroupDeleted ParseFrom(pb::ICodedInputStream input) {
+        return CreateBuilder().MergeFrom(input).BuildParsed();
+      }
+      public static GroupDeleted ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+      }
+      private GroupDeleted MakeReadOnly() {
+        return this;
+      }
+      public static Builder CreateBuilder() { return new Builder(); }
+      public override Builder ToBuilder() { return CreateBuilder(this); }
+      public override Builder CreateBuilderForType() { return new Builder(); }
+      public static Builder CreateBuilder(GroupDeleted prototype) {
+        return new Builder(prototype);
+      }
+      [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+      public sealed partial class Builder : pb::GeneratedBuilderLite<GroupDeleted, Builder> {
+        protected override Builder ThisBuilder {
+          get { return this; }
+        }
+        public Builder() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+        }
+        internal Builder(GroupDeleted cloneFrom) {
+          result = cloneFrom;
+          resultIsReadOnly = true;
+        }
+
+        private bool resultIsReadOnly;
+        private GroupDeleted result;
+
+        private GroupDeleted PrepareBuilder() {
+          if (resultIsReadOnly) {
+            GroupDeleted original = result;
+            result = new GroupDeleted();
+            resultIsReadOnly = false;
+            MergeFrom(original);
+          }
+          return result;
+        }
+
+        public override bool IsInitialized {
+          get { return result.IsInitialized; }
+        }
+
+        protected override GroupDeleted MessageBeingBuilt {
+          get { return PrepareBuilder(); }
+        }
+
+        public override Builder Clear() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+          return this;
+        }
+
+        public override Builder Clone() {
+          if (resultIsReadOnly) {
+            return new Builder(result);
+          } else {
+            return new Builder().MergeFrom(result);
+          }
+        }
+
+        public override GroupDeleted DefaultInstanceForType {
+          get { return global::com.pelnerix.chat.Protocol.GroupDeleted.DefaultInstance; }
+        }
+
+        public override GroupDeleted BuildPartial() {
+          if (resultIsReadOnly) {
+            return result;
+          }
+          resultIsReadOnly = true;
+          return result.MakeReadOnly();
+        }
+
+        public override Builder MergeFrom(pb::IMessageLite other) {
+          if (other is GroupDeleted) {
+            return MergeFrom((GroupDeleted) other);
+          } else {
+            base.MergeFrom(other);
+            return this;
+          }
+        }
+
+        public override Builder MergeFrom(GroupDeleted other) {
+          if (other == global::com.pelnerix.chat.Protocol.GroupDeleted.DefaultInstance) return this;
+          PrepareBuilder();
+          if (other.HasGroup) {
+            Group = other.Group;
+          }
+          return this;
+        }
+
+        public override Builder MergeFrom(pb::ICodedInputStream input) {
+          return MergeFrom(input, pb::ExtensionRegistry.Empty);
+        }
+
+        public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+          PrepareBuilder();
+          uint tag;
+          string field_name;
+          while (input.ReadTag(out tag, out field_name)) {
+            if(tag == 0 && field_name != null) {
+              int field_ordinal = global::System.Array.BinarySearch(_groupDeletedFieldNames, field_name, global::System.StringComparer.Ordinal);
+              if(field_ordinal >= 0)
+                tag = _groupDeletedFieldTags[field_ordinal];
+              else {
+                ParseUnknownField(input, extensionRegistry, tag, field_name);
+                continue;
+              }
+            }
+            switch (tag) {
+              case 0: {
+                throw pb::InvalidProtocolBufferException.InvalidTag();
+              }
+              default: {
+                if (pb::WireFormat.IsEndGroupTag(tag)) {
+                  return this;
+                }
+                ParseUnknownField(input, extensionRegistry, tag, field_name);
+                break;
+              }
+              case 10: {
+                result.hasGroup = input.ReadString(ref result.group_);
+                break;
+              }
+            }
+          }
+
+          return this;
+        }
+
+        public bool HasGroup {
+          get { return result.hasGroup; }
+        }
+        public string Group {
+          get { return result.Group; }
+          set { SetGroup(value); }
+        }
+        public Builder SetGroup(string value) {
+          pb::ThrowHelper.ThrowIfNull(value, "value");
+          PrepareBuilder();
+          result.hasGroup = true;
+          result.group_ = value;
+          return this;
+        }
+        public Builder ClearGroup() {
+          PrepareBuilder();
+          result.hasGroup = false;
+          result.group_ = "";
+          return this;
+        }
+      }
     }
   }
 }

@@ -12,6 +12,117 @@ namespace com.pelnerix.chat {
   public static partial class Protocol {
     #region Messages
     public sealed partial class IgnoreSet : pb::GeneratedMessageLite<IgnoreSet, IgnoreSet.Builder> {
+      private IgnoreSet() { }
+      private static readonly IgnoreSet defaultInstance = new IgnoreSet().MakeReadOnly();
+      private static readonly string[] _ignoreSetFieldNames = new string[] { "ignore", "user" };
+      private static readonly uint[] _ignoreSetFieldTags = new uint[] { 16, 10 };
+      public const string _messageId = "df7f027a-5cdd-4102-b474-8150758348da";
+      static IgnoreSet() {
+        object.ReferenceEquals(global::com.pelnerix.chat.Protocol.Descriptor, null);
+      }
+      public static IgnoreSet DefaultInstance {
+        get { return defaultInstance; }
+      }
+      public override IgnoreSet DefaultInstanceForType {
+        get { return DefaultInstance; }
+      }
+      protected override IgnoreSet ThisMessage {
+        get { return this; }
+      }
+      public override string MessageId {
+        get { return _messageId; }
+      }
+      public const int UserFieldNumber = 1;
+      private bool hasUser;
+      private string user_ = "";
+      public bool HasUser {
+        get { return hasUser; }
+      }
+      public string User {
+        get { return user_; }
+      }
+      public const int IgnoreFieldNumber = 2;
+      private bool hasIgnore;
+      private bool ignore_;
+      public bool HasIgnore {
+        get { return hasIgnore; }
+      }
+      public bool Ignore {
+        get { return ignore_; }
+      }
+      public override bool IsInitialized {
+        get {
+          return true;
+        }
+      }
+      public override void WriteTo(pb::ICodedOutputStream output) {
+        int size = SerializedSize;
+        string[] field_names = _ignoreSetFieldNames;
+        if (hasUser) {
+          output.WriteString(1, field_names[1], User);
+        }
+        if (hasIgnore) {
+          output.WriteBool(2, field_names[0], Ignore);
+        }
+      }
+      private int memoizedSerializedSize = -1;
+      public override int SerializedSize {
+        get {
+          int size = memoizedSerializedSize;
+          if (size != -1) return size;
+
+          size = 0;
+          if (hasUser) {
+            size += pb::CodedOutputStream.ComputeStringSize(1, User);
+          }
+          if (hasIgnore) {
+            size += pb::CodedOutputStream.ComputeBoolSize(2, Ignore);
+          }
+          memoizedSerializedSize = size;
+          return size;
+        }
+      }
+      public override int GetHashCode() {
+        int hash = GetType().GetHashCode();
+        if (hasUser) hash ^= user_.GetHashCode();
+        if (hasIgnore) hash ^= ignore_.GetHashCode();
+        return hash;
+      }
+      public override bool Equals(object obj) {
+        IgnoreSet other = obj as IgnoreSet;
+        if (other == null) return false;
+        if (hasUser != other.hasUser || (hasUser && !user_.Equals(other.user_))) return false;
+        if (hasIgnore != other.hasIgnore || (hasIgnore && !ignore_.Equals(other.ignore_))) return false;
+        return true;
+      }
+      public override void PrintTo(global::System.IO.TextWriter writer) {
+        PrintField("user", hasUser, user_, writer);
+        PrintField("ignore", hasIgnore, ignore_, writer);
+      }
+      public static IgnoreSet ParseFrom(pb::ByteString data) {
+        return CreateBuilder().MergeFrom(data).BuildParsed();
+      }
+      public static IgnoreSet ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+      }
+      public static IgnoreSet ParseFrom(byte[] data) {
+        return CreateBuilder().MergeFrom(data).BuildParsed();
+      }
+      public static IgnoreSet ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+      }
+      public static IgnoreSet ParseFrom(global::System.IO.Stream input) {
+        return CreateBuilder().MergeFrom(input).BuildParsed();
+      }
+      public static IgnoreSet ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+      }
+      public static IgnoreSet ParseDelimitedFrom(global::System.IO.Stream input) {
+        return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+      }
+      public static IgnoreSet ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+      }
       public static IgnoreSet ParseFrom(pb::ICodedInputStream input) {
         // The builder is cast back to the concrete Builder so that BuildParsed can run, since
         // MergeFrom returns the base builder type.

@@ -8,6 +8,16 @@ namespace com.pelnerix.chat {
   #region Messages
 
   public static partial class Protocol {
+    #region Static variables
+    internal static readonly object Descriptor;
+    static Protocol() {
+      Descriptor = null;
+    }
+    #endregion
+    #region Extensions
+    public static void RegisterAllExtensions(pb::ExtensionRegistry registry) {
+    }
+    #endregion
     #region Messages
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     public sealed class Connected : pb::GeneratedMessageLite<Connected, Connected.Builder> {
@@ -568,10 +578,10 @@ namespace com.pelnerix.chat {
       public const int OccupationFieldNumber = 2;
       private bool hasOccupation;
       /// <summary>
-      /// Available is only the value reported before the field is set. HasOccupation stays false
+      /// ONLINE is only the value reported before the field is set. HasOccupation stays false
       /// and the field is not written.
       /// </summary>
-      private global::com.pelnerix.chat.Protocol.UserOccupation occupation_ = global::com.pelnerix.chat.Protocol.UserOccupation.Available;
+      private global::com.pelnerix.chat.Protocol.UserOccupation occupation_ = global::com.pelnerix.chat.Protocol.UserOccupation.ONLINE;
       public bool HasOccupation {
         get { return hasOccupation; }
       }
@@ -834,6 +844,321 @@ namespace com.pelnerix.chat {
 
     #endregion
 
+
+  public enum UserOccupation {
+    ONLINE = 1,
+    AWAY = 2,
+    DND = 3,
+  }
+
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class EndpointOccupation : pb::GeneratedMessageLite<EndpointOccupation, EndpointOccupation.Builder> {
+    private EndpointOccupation() { }
+    private static readonly EndpointOccupation defaultInstance = new EndpointOccupation().MakeReadOnly();
+    private static readonly string[] _endpointOccupationFieldNames = new string[] { "appId", "occupation" };
+    private static readonly uint[] _endpointOccupationFieldTags = new uint[] { 8, 18 };
+    static EndpointOccupation() {
+      object.ReferenceEquals(global::com.pelnerix.chat.Protocol.Descriptor, null);
+    }
+    public static EndpointOccupation DefaultInstance {
+      get { return defaultInstance; }
+    }
+
+    public override EndpointOccupation DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+
+    protected override EndpointOccupation ThisMessage {
+      get { return this; }
+    }
+
+    public override string MessageId {
+      get { return null; }
+    }
+
+    public const int AppIdFieldNumber = 1;
+    private bool hasAppId;
+    private int appId_;
+    public bool HasAppId {
+      get { return hasAppId; }
+    }
+    public int AppId {
+      get { return appId_; }
+    }
+
+    public const int OccupationFieldNumber = 2;
+    private bool hasOccupation;
+    private string occupation_ = "";
+    public bool HasOccupation {
+      get { return hasOccupation; }
+    }
+    public string Occupation {
+      get { return occupation_; }
+    }
+
+    public override bool IsInitialized {
+      get {
+        return true;
+      }
+    }
+
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      int size = SerializedSize;
+      string[] field_names = _endpointOccupationFieldNames;
+      if (hasAppId) {
+        output.WriteInt32(1, field_names[0], AppId);
+      }
+      if (hasOccupation) {
+        output.WriteString(2, field_names[1], Occupation);
+      }
+    }
+
+    private int memoizedSerializedSize = -1;
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+
+        size = 0;
+        if (hasAppId) {
+          size += pb::CodedOutputStream.ComputeInt32Size(1, AppId);
+        }
+        if (hasOccupation) {
+          size += pb::CodedOutputStream.ComputeStringSize(2, Occupation);
+        }
+        memoizedSerializedSize = size;
+        return size;
+      }
+    }
+
+    public override int GetHashCode() {
+      int hash = GetType().GetHashCode();
+      if (hasAppId) hash ^= appId_.GetHashCode();
+      if (hasOccupation) hash ^= occupation_.GetHashCode();
+      return hash;
+    }
+
+    public override bool Equals(object obj) {
+      EndpointOccupation other = obj as EndpointOccupation;
+      if (other == null) return false;
+      if (hasAppId != other.hasAppId || (hasAppId && !appId_.Equals(other.appId_))) return false;
+      if (hasOccupation != other.hasOccupation || (hasOccupation && !occupation_.Equals(other.occupation_))) return false;
+      return true;
+    }
+
+    public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("appId", hasAppId, appId_, writer);
+      PrintField("occupation", hasOccupation, occupation_, writer);
+    }
+
+    public static EndpointOccupation ParseFrom(pb::ByteString data) {
+      return CreateBuilder().MergeFrom(data).BuildParsed();
+    }
+    public static EndpointOccupation ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+    }
+    public static EndpointOccupation ParseFrom(byte[] data) {
+      return CreateBuilder().MergeFrom(data).BuildParsed();
+    }
+    public static EndpointOccupation ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+    }
+    public static EndpointOccupation ParseFrom(global::System.IO.Stream input) {
+      return CreateBuilder().MergeFrom(input).BuildParsed();
+    }
+    public static EndpointOccupation ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+    }
+    public static EndpointOccupation ParseDelimitedFrom(global::System.IO.Stream input) {
+      return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+    }
+    public static EndpointOccupation ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+    }
+    public static EndpointOccupation ParseFrom(pb::ICodedInputStream input) {
+      return CreateBuilder().MergeFrom(input).BuildParsed();
+    }
+    public static EndpointOccupation ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+    }
+    private EndpointOccupation MakeReadOnly() {
+      return this;
+    }
+
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(EndpointOccupation prototype) {
+      return new Builder(prototype);
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilderLite<EndpointOccupation, Builder> {
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      public Builder() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(EndpointOccupation cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+
+      private bool resultIsReadOnly;
+      private EndpointOccupation result;
+
+      private EndpointOccupation PrepareBuilder() {
+        if (resultIsReadOnly) {
+          EndpointOccupation original = result;
+          result = new EndpointOccupation();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+
+      protected override EndpointOccupation MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+
+      public override Builder Clear() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+
+      public override EndpointOccupation DefaultInstanceForType {
+        get { return global::com.pelnerix.chat.Protocol.EndpointOccupation.DefaultInstance; }
+      }
+
+      public override EndpointOccupation BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+
+      public override Builder MergeFrom(pb::IMessageLite other) {
+        if (other is EndpointOccupation) {
+          return MergeFrom((EndpointOccupation) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+
+      public override Builder MergeFrom(EndpointOccupation other) {
+        if (other == global::com.pelnerix.chat.Protocol.EndpointOccupation.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasAppId) {
+          AppId = other.AppId;
+        }
+        if (other.HasOccupation) {
+          Occupation = other.Occupation;
+        }
+        return this;
+      }
+
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_endpointOccupationFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _endpointOccupationFieldTags[field_ordinal];
+            else {
+              ParseUnknownField(input, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                return this;
+              }
+              ParseUnknownField(input, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 8: {
+              result.hasAppId = input.ReadInt32(ref result.appId_);
+              break;
+            }
+            case 18: {
+              result.hasOccupation = input.ReadString(ref result.occupation_);
+              break;
+            }
+          }
+        }
+
+        return this;
+      }
+
+      public bool HasAppId {
+        get { return result.hasAppId; }
+      }
+      public int AppId {
+        get { return result.AppId; }
+        set { SetAppId(value); }
+      }
+      public Builder SetAppId(int value) {
+        PrepareBuilder();
+        result.hasAppId = true;
+        result.appId_ = value;
+        return this;
+      }
+      public Builder ClearAppId() {
+        PrepareBuilder();
+        result.hasAppId = false;
+        result.appId_ = 0;
+        return this;
+      }
+
+      public bool HasOccupation {
+        get { return result.hasOccupation; }
+      }
+      public string Occupation {
+        get { return result.Occupation; }
+        set { SetOccupation(value); }
+      }
+      public Builder SetOccupation(string value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasOccupation = true;
+        result.occupation_ = value;
+        return this;
+      }
+      public Builder ClearOccupation() {
+        PrepareBuilder();
+        result.hasOccupation = false;
+        result.occupation_ = "";
+        return this;
+      }
+    }
+  }
   }
   #endregion
   

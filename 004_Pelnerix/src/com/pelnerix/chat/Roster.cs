@@ -653,6 +653,260 @@ namespace com.pelnerix.chat {
       static Friend() {
         object.ReferenceEquals(global::com.pelnerix.chat.Protocol.Descriptor, null);
       }
+      public override int GetHashCode() {
+        int hash = GetType().GetHashCode();
+        if (hasUser) hash ^= user_.GetHashCode();
+        if (hasGroup) hash ^= group_.GetHashCode();
+        if (hasAlias) hash ^= alias_.GetHashCode();
+        return hash;
+      }
+      public override bool Equals(object obj) {
+        Friend other = obj as Friend;
+        if (other == null) return false;
+        if (hasUser != other.hasUser || (hasUser && !user_.Equals(other.user_))) return false;
+        if (hasGroup != other.hasGroup || (hasGroup && !group_.Equals(other.group_))) return false;
+        if (hasAlias != other.hasAlias || (hasAlias && !alias_.Equals(other.alias_))) return false;
+        return true;
+      }
+      public override void PrintTo(global::System.IO.TextWriter writer) {
+        PrintField("user", hasUser, user_, writer);
+        PrintField("group", hasGroup, group_, writer);
+        PrintField("alias", hasAlias, alias_, writer);
+      }
+      public static Friend ParseFrom(pb::ByteString data) {
+        return CreateBuilder().MergeFrom(data).BuildParsed();
+      }
+      public static Friend ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+      }
+      public static Friend ParseFrom(byte[] data) {
+        return CreateBuilder().MergeFrom(data).BuildParsed();
+      }
+      public static Friend ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+      }
+      public static Friend ParseFrom(global::System.IO.Stream input) {
+        return CreateBuilder().MergeFrom(input).BuildParsed();
+      }
+      public static Friend ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+      }
+      public static Friend ParseDelimitedFrom(global::System.IO.Stream input) {
+        return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+      }
+      public static Friend ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+      }
+      public static Friend ParseFrom(pb::ICodedInputStream input) {
+        return CreateBuilder().MergeFrom(input).BuildParsed();
+      }
+      public static Friend ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+      }
+      private Friend MakeReadOnly() {
+        return this;
+      }
+      public static Builder CreateBuilder() { return new Builder(); }
+      public override Builder ToBuilder() { return CreateBuilder(this); }
+      public override Builder CreateBuilderForType() { return new Builder(); }
+      public static Builder CreateBuilder(Friend prototype) {
+        return new Builder(prototype);
+      }
+      [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+      public sealed partial class Builder : pb::GeneratedBuilderLite<Friend, Builder> {
+        protected override Builder ThisBuilder {
+          get { return this; }
+        }
+        public Builder() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+        }
+        internal Builder(Friend cloneFrom) {
+          result = cloneFrom;
+          resultIsReadOnly = true;
+        }
+
+        private bool resultIsReadOnly;
+        private Friend result;
+
+        private Friend PrepareBuilder() {
+          if (resultIsReadOnly) {
+            Friend original = result;
+            result = new Friend();
+            resultIsReadOnly = false;
+            MergeFrom(original);
+          }
+          return result;
+        }
+
+        public override bool IsInitialized {
+          get { return result.IsInitialized; }
+        }
+
+        protected override Friend MessageBeingBuilt {
+          get { return PrepareBuilder(); }
+        }
+
+        public override Builder Clear() {
+          result = DefaultInstance;
+          resultIsReadOnly = true;
+          return this;
+        }
+
+        public override Builder Clone() {
+          if (resultIsReadOnly) {
+            return new Builder(result);
+          } else {
+            return new Builder().MergeFrom(result);
+          }
+        }
+
+        public override Friend DefaultInstanceForType {
+          get { return global::com.pelnerix.chat.Protocol.Friend.DefaultInstance; }
+        }
+
+        public override Friend BuildPartial() {
+          if (resultIsReadOnly) {
+            return result;
+          }
+          resultIsReadOnly = true;
+          return result.MakeReadOnly();
+        }
+
+        public override Builder MergeFrom(pb::IMessageLite other) {
+          if (other is Friend) {
+            return MergeFrom((Friend) other);
+          } else {
+            base.MergeFrom(other);
+            return this;
+          }
+        }
+
+        public override Builder MergeFrom(Friend other) {
+          if (other == global::com.pelnerix.chat.Protocol.Friend.DefaultInstance) return this;
+          PrepareBuilder();
+          if (other.HasUser) {
+            User = other.User;
+          }
+          if (other.HasGroup) {
+            Group = other.Group;
+          }
+          if (other.HasAlias) {
+            Alias = other.Alias;
+          }
+          return this;
+        }
+
+        public override Builder MergeFrom(pb::ICodedInputStream input) {
+          return MergeFrom(input, pb::ExtensionRegistry.Empty);
+        }
+
+        public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+          PrepareBuilder();
+          uint tag;
+          string field_name;
+          while (input.ReadTag(out tag, out field_name)) {
+            if(tag == 0 && field_name != null) {
+              int field_ordinal = global::System.Array.BinarySearch(_friendFieldNames, field_name, global::System.StringComparer.Ordinal);
+              if(field_ordinal >= 0)
+                tag = _friendFieldTags[field_ordinal];
+              else {
+                ParseUnknownField(input, extensionRegistry, tag, field_name);
+                continue;
+              }
+            }
+            switch (tag) {
+              case 0: {
+                throw pb::InvalidProtocolBufferException.InvalidTag();
+              }
+              default: {
+                if (pb::WireFormat.IsEndGroupTag(tag)) {
+                  return this;
+                }
+                ParseUnknownField(input, extensionRegistry, tag, field_name);
+                break;
+              }
+              case 10: {
+                result.hasUser = input.ReadString(ref result.user_);
+                break;
+              }
+              case 18: {
+                result.hasGroup = input.ReadString(ref result.group_);
+                break;
+              }
+              case 26: {
+                result.hasAlias = input.ReadString(ref result.alias_);
+                break;
+              }
+            }
+          }
+
+          return this;
+        }
+
+        public bool HasUser {
+          get { return result.hasUser; }
+        }
+        public string User {
+          get { return result.User; }
+          set { SetUser(value); }
+        }
+        public Builder SetUser(string value) {
+          pb::ThrowHelper.ThrowIfNull(value, "value");
+          PrepareBuilder();
+          result.hasUser = true;
+          result.user_ = value;
+          return this;
+        }
+        public Builder ClearUser() {
+          PrepareBuilder();
+          result.hasUser = false;
+          result.user_ = "";
+          return this;
+        }
+
+        public bool HasGroup {
+          get { return result.hasGroup; }
+        }
+        public string Group {
+          get { return result.Group; }
+          set { SetGroup(value); }
+        }
+        public Builder SetGroup(string value) {
+          pb::ThrowHelper.ThrowIfNull(value, "value");
+          PrepareBuilder();
+          result.hasGroup = true;
+          result.group_ = value;
+          return this;
+        }
+        public Builder ClearGroup() {
+          PrepareBuilder();
+          result.hasGroup = false;
+          result.group_ = "";
+          return this;
+        }
+
+        public bool HasAlias {
+          get { return result.hasAlias; }
+        }
+        public string Alias {
+          get { return result.Alias; }
+          set { SetAlias(value); }
+        }
+        public Builder SetAlias(string value) {
+          pb::ThrowHelper.ThrowIfNull(value, "value");
+          PrepareBuilder();
+          result.hasAlias = true;
+          result.alias_ = value;
+          return this;
+        }
+        public Builder ClearAlias() {
+          PrepareBuilder();
+          result.hasAlias = false;
+          result.alias_ = "";
+          return this;
+        }
+      }
     }
     
     #endregion

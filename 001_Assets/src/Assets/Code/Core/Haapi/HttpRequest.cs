@@ -106,7 +106,7 @@ namespace Assets.Code.Core.Haapi {
             try {
                 result = JsonConvert.DeserializeObject<T>(value);
             } catch (Exception e) {
-                Debug.LogErrorFormat("[HaapiRequest] DeserializeHaapiResponse parsing error: {0}", e);
+                UnityEngine.Debug.LogErrorFormat("[HaapiRequest] DeserializeHaapiResponse parsing error: {0}", e);
             }
             return result;
         }
@@ -118,7 +118,7 @@ namespace Assets.Code.Core.Haapi {
                 i18nTextKey key = (i18nTextKey)Enum.Parse(typeof(i18nTextKey), message);
                 HaapiConnectionNoProcessResult(errorAction, statusCode, key);
             } catch (Exception e) {
-                Debug.LogFormat("[HaapiConnection] Error parsing i18nkey '{0}': {1}", message, e.Message);
+                UnityEngine.Debug.LogFormat("[HaapiConnection] Error parsing i18nkey '{0}': {1}", message, e.Message);
                 HaapiConnectionNoProcessResult(errorAction, statusCode, i18nTextKey.SHOP_NO_RESPONSE);
             }
         }
@@ -138,7 +138,7 @@ namespace Assets.Code.Core.Haapi {
                 i18nTextKey key = (i18nTextKey)Enum.Parse(typeof(i18nTextKey), message);
                 HaapiShopNoProcessResult(errorAction, statusCode, key);
             } catch (Exception e) {
-                Debug.LogFormat("[HaapiConnection] Error parsing i18nkey '{0}': {1}", message, e.Message);
+                UnityEngine.Debug.LogFormat("[HaapiConnection] Error parsing i18nkey '{0}': {1}", message, e.Message);
                 HaapiShopNoProcessResult(errorAction, statusCode, i18nTextKey.SHOP_NO_RESPONSE);
             }
         }

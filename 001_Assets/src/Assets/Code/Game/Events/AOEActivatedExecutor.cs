@@ -2,7 +2,7 @@ using System.Collections;
 using System.Linq;
 using Pelnerix.Core;
 using Pelnerix.OMG.Games.Data.Events;
-using Pelnerix.OMG.Games.GamesPublicProtocol;
+using static Pelnerix.OMG.Games.GamesPublicProtocol;
 using Assets.Code.Game.Main;
 using com.pelnerix.omg.data;
 using UnityEngine;
@@ -30,7 +30,7 @@ namespace Assets.Code.Game.Events
                 return new ScriptContextIsoObject(evt, aoeControllerOpt.Value);
             }
 
-            Debug.LogWarning("AOEActivatedExecutor: Could not find AoeController " + evt.ConcernedFightObject + ".");
+            UnityEngine.Debug.LogWarning("AOEActivatedExecutor: Could not find AoeController " + evt.ConcernedFightObject + ".");
             return null;
         }
 

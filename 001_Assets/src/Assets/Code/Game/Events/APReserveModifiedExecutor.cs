@@ -35,7 +35,7 @@ namespace Assets.Code.Game.Events
             }
             else
             {
-                Debug.LogError("APReserveModifiedExecutor: Could not find Fighter #" + evt.FightObject);
+                UnityEngine.Debug.LogError("APReserveModifiedExecutor: Could not find Fighter #" + evt.FightObject);
             }
 
             base.ExecuteImmediate(evt, parent);

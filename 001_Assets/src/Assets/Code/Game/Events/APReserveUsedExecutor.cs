@@ -27,7 +27,7 @@ namespace Assets.Code.Game.Events
             }
             else
             {
-                Debug.LogError("APReserveUsedExecutor: Could not find Fighter #" + evt.FightObject);
+                UnityEngine.Debug.LogError("APReserveUsedExecutor: Could not find Fighter #" + evt.FightObject);
             }
 
             base.ExecuteImmediate(evt, parent);

@@ -28,7 +28,7 @@ namespace Assets.Code.Game.Events
             }
             else
             {
-                Debug.LogError("ActionPointsGainedExecutor: Could not find Fighter #" + evt.ConcernedFighter);
+                UnityEngine.Debug.LogError("ActionPointsGainedExecutor: Could not find Fighter #" + evt.ConcernedFighter);
             }
 
             base.ExecuteImmediate(evt, parent);

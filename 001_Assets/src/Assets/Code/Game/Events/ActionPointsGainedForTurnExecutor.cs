@@ -29,7 +29,7 @@ namespace Assets.Code.Game.Events
             }
             else
             {
-                Debug.LogError("ActionPointsGainedForTurnExecutor: Could not find Fighter #" + evt.ConcernedFighter);
+                UnityEngine.Debug.LogError("ActionPointsGainedForTurnExecutor: Could not find Fighter #" + evt.ConcernedFighter);
             }
 
             base.ExecuteImmediate(evt, parent);

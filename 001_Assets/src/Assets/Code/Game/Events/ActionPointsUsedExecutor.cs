@@ -28,7 +28,7 @@ namespace Assets.Code.Game.Events
             }
             else
             {
-                Debug.LogError("ActionPointsUsedExecutor: Could not find Fighter #" + evt.ConcernedFighter);
+                UnityEngine.Debug.LogError("ActionPointsUsedExecutor: Could not find Fighter #" + evt.ConcernedFighter);
             }
 
             base.ExecuteImmediate(evt, parent);

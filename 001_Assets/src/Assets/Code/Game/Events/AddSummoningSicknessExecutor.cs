@@ -29,7 +29,7 @@ namespace Assets.Code.Game.Events
 			}
 			else
 			{
-				Debug.LogError("SummonFamiliesModifiedExecutor: Could not find FightObject " + evt.ConcernedFightObject + ".");
+				UnityEngine.Debug.LogError("SummonFamiliesModifiedExecutor: Could not find FightObject " + evt.ConcernedFightObject + ".");
 				return null;
 			}
 		}

@@ -36,7 +36,7 @@ namespace Assets.Code.Game.Events
 			}
 			else
 			{
-				Debug.LogError("AttackGainedExecutor: could not find SummonSynchronizedState #" + evt.ConcernedFightObject);
+				UnityEngine.Debug.LogError("AttackGainedExecutor: could not find SummonSynchronizedState #" + evt.ConcernedFightObject);
 			}
 
 			base.ExecuteImmediate(evt, parent);
@@ -68,7 +68,7 @@ namespace Assets.Code.Game.Events
 				}
 			}
 
-			Debug.LogWarning("AttackGainedExecutor: Could not find IsoObject<WithAttack> " + evt.ConcernedFightObject + ".");
+			UnityEngine.Debug.LogWarning("AttackGainedExecutor: Could not find IsoObject<WithAttack> " + evt.ConcernedFightObject + ".");
 			return null;
 		}
 

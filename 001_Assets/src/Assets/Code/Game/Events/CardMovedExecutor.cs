@@ -183,14 +183,14 @@ namespace Assets.Code.Game.Events
 					cardViewOwner = defaultOwner;
 					break;
 				default:
-					Debug.LogError("CardMovedExecutor: Unhandled 'from' CardLocation value: " + from);
+					UnityEngine.Debug.LogError("CardMovedExecutor: Unhandled 'from' CardLocation value: " + from);
 					yield break;
 			}
 
 			// Protect against null cardView. Should not happen, but may be caused by a server bug.
 			if (null == cardView)
 			{
-				Debug.LogError("CardMovedExecutor: could not retrieve a valid CardView for movement from: " + from + " to: " + to + ", CardInstanceId: " + evt.Card);
+				UnityEngine.Debug.LogError("CardMovedExecutor: could not retrieve a valid CardView for movement from: " + from + " to: " + to + ", CardInstanceId: " + evt.Card);
 
 				switch (fromSide)
 				{
@@ -297,7 +297,7 @@ namespace Assets.Code.Game.Events
 					AddCardToGraveyard(FightSide.Opponent, cardView.CardInstance);
 					break;
 				default:
-					Debug.LogError("CardMovedExecutor: Unhandled 'to' CardLocation value: " + to);
+					UnityEngine.Debug.LogError("CardMovedExecutor: Unhandled 'to' CardLocation value: " + to);
 					yield break;
 			}
 

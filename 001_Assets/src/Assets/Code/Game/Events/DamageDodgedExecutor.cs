@@ -32,7 +32,7 @@ namespace Assets.Code.Game.Events
 					Pelnerix.Core.Option<Assets.Code.Game.Main.Fighter> opt = OmgMain.GetFighter<Assets.Code.Game.Main.Fighter>(evt.Attacker);
 					if (!opt.HasValue)
 					{
-						Debug.LogWarning("DamageDodgedExecutor: Could not find attacker FightObject " + evt.Attacker + ".");
+						UnityEngine.Debug.LogWarning("DamageDodgedExecutor: Could not find attacker FightObject " + evt.Attacker + ".");
 					}
 				}
 
@@ -40,7 +40,7 @@ namespace Assets.Code.Game.Events
 			}
 
 			// Returning null leaves the event without a context.
-			Debug.LogError("DamageDodgedExecutor: Could not find FightObject " + evt.ConcernedFightObject + ".");
+			UnityEngine.Debug.LogError("DamageDodgedExecutor: Could not find FightObject " + evt.ConcernedFightObject + ".");
 
 			return null;
 		}

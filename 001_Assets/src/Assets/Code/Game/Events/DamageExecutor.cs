@@ -34,7 +34,7 @@ namespace Assets.Code.Game.Events
 					dofusSyncState.life = evt.LifeLoss.ValueAfter;
 					break;
 				default:
-					Debug.LogError("DamageExecutor: could not find a SummonSynchronizedState or DofusSynchronizedState #" + evt.ConcernedFightObject);
+					UnityEngine.Debug.LogError("DamageExecutor: could not find a SummonSynchronizedState or DofusSynchronizedState #" + evt.ConcernedFightObject);
 					break;
 			}
 
@@ -60,11 +60,11 @@ namespace Assets.Code.Game.Events
 							FightObjectSynchronizedState targetState = OmgMain.BoardSynchronizedState.Get(evt.Damager);
 							if (targetState == null)
 							{
-								Debug.LogWarning("DamageExecutor: Could not find source FightObject " + evt.Damager + ".");
+								UnityEngine.Debug.LogWarning("DamageExecutor: Could not find source FightObject " + evt.Damager + ".");
 							}
 							else if (!targetState.isRemoved)
 							{
-								Debug.LogWarning("DamageExecutor: Could not find source FightObject " + evt.Damager + " which is not removed.");
+								UnityEngine.Debug.LogWarning("DamageExecutor: Could not find source FightObject " + evt.Damager + " which is not removed.");
 							}
 						}
 					}
@@ -72,7 +72,7 @@ namespace Assets.Code.Game.Events
 				}
 				return new ScriptContextDamage(evt, fightObject, null);
 			}
-			Debug.LogError("DamageExecutor: Could not find FightObject " + evt.ConcernedFightObject + ".");
+			UnityEngine.Debug.LogError("DamageExecutor: Could not find FightObject " + evt.ConcernedFightObject + ".");
 
 			return null;
 		}

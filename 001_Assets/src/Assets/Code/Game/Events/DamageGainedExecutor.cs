@@ -25,7 +25,7 @@ namespace Assets.Code.Game.Events
 				}
 			}
 
-			Debug.LogWarning("DamageGainedExecutor: Could not find IsoObject<WithDamageBoost> " + evt.ConcernedFightObject + ".");
+			UnityEngine.Debug.LogWarning("DamageGainedExecutor: Could not find IsoObject<WithDamageBoost> " + evt.ConcernedFightObject + ".");
 
 			return null;
 		}

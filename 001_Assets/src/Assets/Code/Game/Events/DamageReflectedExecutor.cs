@@ -34,7 +34,7 @@ namespace Assets.Code.Game.Events
 				return new ScriptContextBodyGuard(evt, protectedSummon, protectingSummon);
 			}
 
-			Debug.LogWarning("DamageReflectedExecutor: Could not find SummonControllers " + evt.FightObjectFrom + " and " + evt.FightObjectTo + ".");
+			UnityEngine.Debug.LogWarning("DamageReflectedExecutor: Could not find SummonControllers " + evt.FightObjectFrom + " and " + evt.FightObjectTo + ".");
 
 			return null;
 		}

@@ -34,7 +34,7 @@ namespace Assets.Code.Game.Events
             }
             else
             {
-                Debug.LogError("EvolutiveCardXpGainedExecutor: Could not find FightObject " + evt.ConcernedFightObject + ".");
+                UnityEngine.Debug.LogError("EvolutiveCardXpGainedExecutor: Could not find FightObject " + evt.ConcernedFightObject + ".");
             }
 
             return null;

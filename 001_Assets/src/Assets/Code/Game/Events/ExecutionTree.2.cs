@@ -1,10 +1,9 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Pelnerix.Omg.Protocol.Requests;
 using Pelnerix.OMG.Core;
 using Pelnerix.OMG.Games.Data.Events;
-using Pelnerix.OMG.Games.Events;
+using static Pelnerix.OMG.Games.Events;
 using com.pelnerix.omg.data;
 using UnityEngine;
 using Debug = UnityEngine.Debug;
@@ -717,7 +716,7 @@ namespace Assets.Code.Game.Events
 					m_executionTimeout -= Time.deltaTime;
 					if (m_executionTimeout < 0.0f)
 					{
-						Debug.LogError("[GameEventExecutionTree] Timeout reached !");
+						UnityEngine.Debug.LogError("[GameEventExecutionTree] Timeout reached !");
 						for (int j = 0; j < eventCount; ++j)
 						{
 							// Stops only the coroutines of this group; m_executingCoroutines is
@@ -749,7 +748,7 @@ namespace Assets.Code.Game.Events
 		/// </summary>
 		public void Cancel()
 		{
-			Debug.Log("[GameEventExecutionTree] Cancelling...");
+			UnityEngine.Debug.Log("[GameEventExecutionTree] Cancelling...");
 			int coroutinesCount = m_executingCoroutines.Count;
 			if (coroutinesCount > 0)
 			{

@@ -28,7 +28,7 @@ namespace Assets.Code.Game.Events
             }
             else
             {
-                Debug.LogError("FightAttackExecutor: Could not find FightObject " + evt.Attacker + ".");
+                UnityEngine.Debug.LogError("FightAttackExecutor: Could not find FightObject " + evt.Attacker + ".");
                 // Unlike the other executors, this falls back to the base context instead of null.
                 return base.CreateScriptContext(evt);
             }

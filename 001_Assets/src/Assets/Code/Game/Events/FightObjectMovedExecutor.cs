@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Pelnerix.OMG.Games.Common;
+using static Pelnerix.OMG.Games.Common;
 using Pelnerix.OMG.Games.Data.Events;
 using Pelnerix.Core;
 using UnityEngine;
@@ -48,7 +48,7 @@ namespace Assets.Code.Game.Events
             }
             else
             {
-                Debug.LogWarning("FightObjectMovedExecutor: Could not find FightObjectSynchronizedState #" + evt.ConcernedFightObject + ".");
+                UnityEngine.Debug.LogWarning("FightObjectMovedExecutor: Could not find FightObjectSynchronizedState #" + evt.ConcernedFightObject + ".");
             }
 
             base.ExecuteImmediate(evt, parent);
@@ -63,7 +63,7 @@ namespace Assets.Code.Game.Events
             }
             else
             {
-                Debug.LogWarning("FightObjectMovedExecutor: Could not find FightObject " + evt.ConcernedFightObject + ".");
+                UnityEngine.Debug.LogWarning("FightObjectMovedExecutor: Could not find FightObject " + evt.ConcernedFightObject + ".");
             }
 
             return null;

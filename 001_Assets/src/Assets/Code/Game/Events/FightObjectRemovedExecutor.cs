@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using Pelnerix.OMG.Games.Common;
+using static Pelnerix.OMG.Games.Common;
 using Pelnerix.OMG.Games.Data.Events;
 using Pelnerix.Core;
 using com.pelnerix.omg.data;
@@ -50,7 +50,7 @@ namespace Assets.Code.Game.Events
             }
             else
             {
-                Debug.LogError("FightObjectRemovedExecutor: could not find FightObject " + evt.ConcernedFightObject + ".");
+                UnityEngine.Debug.LogError("FightObjectRemovedExecutor: could not find FightObject " + evt.ConcernedFightObject + ".");
             }
 
             return null;

@@ -31,7 +31,7 @@ namespace Assets.Code.Game.Events
             }
             else
             {
-                Debug.Log("FightObjectSilencedExecutor: could not find FightObjectSynchronizedState #" + evt.ConcernedFightObject);
+                UnityEngine.Debug.Log("FightObjectSilencedExecutor: could not find FightObjectSynchronizedState #" + evt.ConcernedFightObject);
             }
 
             base.ExecuteImmediate(evt, parent);
@@ -46,7 +46,7 @@ namespace Assets.Code.Game.Events
             }
             else
             {
-                Debug.LogWarning("FightObjectSilencedExecutor: Could not find FightObject " + evt.ConcernedFightObject + ".");
+                UnityEngine.Debug.LogWarning("FightObjectSilencedExecutor: Could not find FightObject " + evt.ConcernedFightObject + ".");
             }
 
             return null;

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using Pelnerix.OMG.Leaderboard;
 using Pelnerix.OMG.Network;
 
-using Assets.Code.Core.ActionsDelaying;
+using static Assets.Code.Core.ActionsDelaying;
 
 namespace Assets.Code.Game.Leaderboard
 {

@@ -5,12 +5,8 @@ using System.Linq;
 using Pelnerix.Core;
 using Pelnerix.Framework.i18n;
 using Assets.Art.UI.NewUI.Code.Common;
-using Assets.Code.Game.Core;
-using Assets.Code.Game.Core.Buttons;
 using Assets.Code.Game.Main.TutoStates;
 using Assets.Code.Game.UI.Collection;
-using Assets.Code.Game.UI.Deck;
-using Assets.Code.Game.Window;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using Assets.Code.Game.Main.Board.Tokens;
-using Assets.Code.Game.Main.Board.Tokens.TargetCallbacksPlayables;
 using com.pelnerix.omg.data;
 
 namespace Assets.Code.Game.Main

@@ -1,6 +1,6 @@
 using System;
 
-using Pelnerix.OMG.Games.Common;
+using static Pelnerix.OMG.Games.Common;
 
 using Assets.Code.Core;
 

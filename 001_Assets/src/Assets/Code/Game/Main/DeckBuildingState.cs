@@ -1,15 +1,11 @@
 using System;
 using System.Collections;
 using Pelnerix.Core;
-using Pelnerix.Cube.Data;
 using Pelnerix.Framework.Helpers;
 using Pelnerix.Framework.i18n;
-using Pelnerix.OMG.Data;
 using Assets.Art.UI.NewUI.Code.Common;
 using Assets.Code.Core.FSM;
-using Assets.Code.Core.Helpers;
 using Assets.Code.Game.Main.TutoStates;
-using Assets.Code.UI.Common;
 using com.pelnerix.omg.data;
 using UnityEngine;
 

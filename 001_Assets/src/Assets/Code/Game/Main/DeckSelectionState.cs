@@ -1,16 +1,13 @@
 using System.Collections;
 using System.Linq;
 using Pelnerix.Core;
-using Pelnerix.Cube.Data;
 using Pelnerix.Framework.i18n;
-using Pelnerix.OMG.Data;
-using Pelnerix.OMG.Games.GamesCreationPublicProtocol.CreateGameCmd.Types;
+using static Pelnerix.OMG.Games.GamesCreationPublicProtocol.CreateGameCmd.Types;
 using Pelnerix.OMG.Network;
 using Assets.Code.Chat;
 using Assets.Code.Core;
 using Assets.Code.Core.FSM;
 using Assets.Code.Game.Main.TutoStates;
-using Assets.Code.UI.Common;
 using com.pelnerix.omg.data;
 using UnityEngine;
 

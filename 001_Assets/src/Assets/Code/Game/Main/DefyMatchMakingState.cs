@@ -1,5 +1,5 @@
 using Pelnerix.Core;
-using Pelnerix.OMG.Games.GamesCreationPublicProtocol;
+using static Pelnerix.OMG.Games.GamesCreationPublicProtocol;
 using com.pelnerix.omg.data;
 using System;
 using System.Collections;

@@ -1,8 +1,7 @@
 using System;
-using Assets.Code.Core.Data;
 using Assets.Code.Core.Extensions;
 using Pelnerix.Framework.i18n;
-using Pelnerix.OMG.Games.GamesCreationPublicProtocol;
+using static Pelnerix.OMG.Games.GamesCreationPublicProtocol;
 using UnityEngine;
 using God = com.pelnerix.omg.data.God;
 using GameType = Pelnerix.OMG.Games.GamesCreationPublicProtocol.CreateGameCmd.Types.GameType;

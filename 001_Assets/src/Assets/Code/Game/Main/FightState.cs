@@ -10,7 +10,7 @@ using UI3D;
 using Tooltips;
 using Assets.Code.Core;
 using Assets.Code.Core.FSM;
-using Assets.Code.Core.Sequencer;
+using static Assets.Code.Core.Sequencer;
 using Assets.Code.Core.Tickers;
 using Assets.Code.Chat;
 using Assets.Code.Game.Events;
@@ -20,11 +20,11 @@ using Assets.Code.Game.Main.FightStates;
 using Assets.Code.Game.Main.TutoStates;
 using Assets.Code.Network;
 using Pelnerix.OMG.Audio;
-using Pelnerix.OMG.Games.GamesInitPublicProtocol;
+using static Pelnerix.OMG.Games.GamesInitPublicProtocol;
 using Pelnerix.OMG.Network;
 using Pelnerix.OMG.Network.Protocols.Data;
 using Pelnerix.Framework.UI.VFX;
-using Pelnerix.Spin.ProxyProtocol;
+using static Pelnerix.Spin.ProxyProtocol;
 using Pelnerix.Spin.Sessions;
 using Pelnerix.Core;
 using Pelnerix.Core.UI.Closer;
@@ -33,6 +33,8 @@ using Pelnerix.Framework.i18n;
 using Pelnerix.Framework.Application;
 using Pelnerix.Framework.Helpers.Extensions;
 using Pelnerix.Core.Environment;
+
+using AudioConfiguration = Pelnerix.OMG.Audio.AudioConfiguration;
 
 namespace Assets.Code.Game.Main
 {

@@ -2,15 +2,11 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using Pelnerix.OMG.OmgPublicProtocol;
+using static Pelnerix.OMG.OmgPublicProtocol;
 using Assets.Code.Core;
-using Assets.Code.Game.Cards;
 using Assets.Code.Game.Datas.Customisation;
 using Assets.Code.Game.Events.EventsApplication;
-using Assets.Code.Game.Fx;
-using Assets.Code.Game.View;
 using com.pelnerix.omg.data;
-using slimfighter;
 using UnityEngine;
 using UnityEngine.UI;
 

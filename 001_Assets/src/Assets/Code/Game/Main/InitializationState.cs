@@ -2,11 +2,9 @@ using System.Collections;
 using System.Collections.Generic;
 using Pelnerix.Core;
 using Pelnerix.OMG.Network;
-using Pelnerix.OMG.Games.GamesCreationPublicProtocol;
+using static Pelnerix.OMG.Games.GamesCreationPublicProtocol;
 using Assets.Code.Game.Extensions;
-using sharedResources;
-using Pelnerix.Spin.ProxyProtocol;
-using Pelnerix.Core.Environment;
+using static Pelnerix.Spin.ProxyProtocol;
 
 namespace Assets.Code.Game.Main
 {

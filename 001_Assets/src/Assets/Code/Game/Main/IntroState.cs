@@ -1,12 +1,9 @@
 using System.Collections;
 using Pelnerix.Core;
 using Pelnerix.Core.UI.VideoPlayer;
-using sharedResources;
 using Pelnerix.OMG.Network;
-using Pelnerix.OMG.Games.GamesCreationPublicProtocol;
+using static Pelnerix.OMG.Games.GamesCreationPublicProtocol;
 using Assets.Code.Game.Extensions;
-using sharedRuntime;
-using Pelnerix.Core.Environment;
 
 namespace Assets.Code.Game.Main
 {

@@ -16,7 +16,7 @@ using Pelnerix.OMG.Data.Mapping.Shop;
 using Pelnerix.OMG.Data.Mapping.TCG;
 using Pelnerix.OMG.Network;
 using Pelnerix.OMG.Protocol.Message.Account;
-using Pelnerix.Spin.ProxyProtocol;
+using static Pelnerix.Spin.ProxyProtocol;
 using Assets.Code.Core.CDN;
 using Assets.Code.Core.FSM;
 using Assets.Code.Core.Haapi.account;
@@ -308,7 +308,7 @@ namespace Assets.Code.Game.Main
 
         IEnumerator OnAccountReadyCoroutine()
         {
-            Debug.Log("OnAccountReady, m_intro=" + m_IntroMode);
+            UnityEngine.Debug.Log("OnAccountReady, m_intro=" + m_IntroMode);
             if(m_bundleRequest != null)
             {
                 yield return m_bundleRequest.Wait(LoginState.BundleTimeout);
@@ -369,7 +369,7 @@ namespace Assets.Code.Game.Main
 
         private void OnPlayerAccountLoadingErrorEvent()
         {
-            Debug.LogError("Player Acoount loading errror");
+            UnityEngine.Debug.LogError("Player Acoount loading errror");
             if(!m_connectedToTransition)
             {
                 if(m_loginUI != null)
@@ -435,7 +435,7 @@ namespace Assets.Code.Game.Main
 
         private void OnNicknameRequest()
         {
-            m_nicknameUI = UICreator.Instance.CreateUI<NicknameUI>(ResourcesLoader.UIMenu.NicknameUI);
+            m_nicknameUI = UICreator.Instance.CreateUI<NicknameUI>(ResourcesLoader.UIMenu.NicknameUI, false);
             m_nicknameUI.OnNicknameChanged += NicknameChanged;
             m_nicknameUI.OnNicknameSelected += SendNickname;
             m_nicknameUI.Open();
@@ -490,8 +490,8 @@ namespace Assets.Code.Game.Main
 
         private IEnumerator DisplayBetaPopup()
         {
-            UICreator.Instance.CreateUI<BetaPopupUI>(ResourcesLoader.UIMenu.BetaPopupUI);
-            BetaPopupUI betaPopup = UICreator.Instance.CreateUI<BetaPopupUI>(ResourcesLoader.UIMenu.BetaPopupUI);
+            UICreator.Instance.CreateUI<BetaPopupUI>(ResourcesLoader.UIMenu.BetaPopupUI, false);
+            BetaPopupUI betaPopup = UICreator.Instance.CreateUI<BetaPopupUI>(ResourcesLoader.UIMenu.BetaPopupUI, false);
             betaPopup.OnBetaClick += () => betaPopup.Close();
             betaPopup.OnProdClick += () => DownloadKrosmaga();
             betaPopup.OnCloseComplete += () => UICreator.Instance.UnloadUI(ResourcesLoader.UIMenu.BetaPopupUI);

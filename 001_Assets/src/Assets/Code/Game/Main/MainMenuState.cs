@@ -1,44 +1,22 @@
 using System.Collections;
 using Assets.Art.UI.NewUI.Code.Common;
 using Assets.Code.Chat;
-using Assets.Code.Core.Helper;
-using Assets.Code.Core.Services.GameEvents;
-using Assets.Code.Game.Common;
 using Assets.Code.Game.Main;
 using Assets.Code.Game.Main.TutoStates;
-using Assets.Code.Game.UI.GameView;
-using Assets.Code.Game.UI.Ladder;
-using Assets.Code.Game.UI.Login;
-using Assets.Code.Game.UI.PopUp;
 using Assets.Code.Game.UI.Shop;
-using Assets.Code.Game.UI.Common;
 using Assets.Code.Game.UI.Collection;
 using UnityEngine;
 using Pelnerix.Framework.i18n;
-using Pelnerix.Khasm.UI;
 using com.pelnerix.omg.data;
-using Pelnerix.OMG.Data;
-using Pelnerix.OMG.Hovers;
 using Pelnerix.OMG.Leaderboard.LeaderboardPublicProtocol;
-using Pelnerix.OMG.Sounds;
-using Pelnerix.OMG.Tooltips;
 using Pelnerix.OMG.UI;
-using Pelnerix.OMG.UI.Cards;
-using Pelnerix.OMG.UI.Common;
-using Pelnerix.OMG.UI.Ladder;
-using Pelnerix.OMG.UI.MainMenu;
-using Pelnerix.OMG.UI.Shop;
-using Pelnerix.OMG.UI.Tutorial;
-using Assets.Code.Game.Booster;
-using Assets.Code.Services.Analytics;
 using Assets.Code.Game.UI.Tournament;
 using System.Collections.Generic;
 using Assets.Code.Core.Haapi.model.shop;
-using Pelnerix.OMG.Games.RewardPublicProtocol;
+using static Pelnerix.OMG.Games.RewardPublicProtocol;
 using Option = Pelnerix.Core.Option<Assets.Code.Game.Main.MainStateBehaviour>;
 using Pelnerix.Core;
 using Pelnerix.OMG.Protocol;
-using Pelnerix.Utilities;
 
 namespace Assets.Code.Game.Main
 {

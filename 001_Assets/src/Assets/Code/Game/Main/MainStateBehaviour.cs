@@ -3,7 +3,6 @@ using Assets.Code.Core.FSM;
 using GAF.Core.MC;
 using GAFPlayer;
 using UnityEngine.UI;
-using Pelnerix.OMG.Data;
 using Pelnerix.OMG.UI;
 using com.pelnerix.omg.data;
 using Option = Pelnerix.Core.Option<Assets.Code.Game.Main.MainStateBehaviour>;

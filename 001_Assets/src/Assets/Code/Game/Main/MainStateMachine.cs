@@ -1,6 +1,5 @@
 using Assets.Code.Chat;
 using Assets.Code.Core.FSM;
-using Assets.Code.Services.First.Assets.Code.Core.Driver;
 using JetBrains.Annotations;
 using UnityEngine;
 using System;
@@ -45,7 +44,7 @@ namespace Assets.Code.Game.Main
             // logged.
             if (m_instance != null)
             {
-                Debug.LogError("MainStateMachine already exists!!");
+                UnityEngine.Debug.LogError("MainStateMachine already exists!!");
                 Destroy(m_instance);
             }
             m_instance = this;

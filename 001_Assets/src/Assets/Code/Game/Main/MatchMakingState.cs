@@ -3,7 +3,7 @@ using System;
 using System.Collections;
 using UnityEngine.Events;
 using Pelnerix.OMG.Network;
-using Pelnerix.OMG.Games.GamesCreationPublicProtocol;
+using static Pelnerix.OMG.Games.GamesCreationPublicProtocol;
 using Pelnerix.Core;
 using Pelnerix.Framework.Helpers.Extensions;
 using Assets.Code.Core.FSM;

@@ -2,9 +2,9 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using Pelnerix.OMG.Player.PlayerPublicProtocol;
+using static Pelnerix.OMG.Player.PlayerPublicProtocol;
 using Assets.Code.Core;
-using Assets.Code.Core.ActionsDelaying;
+using static Assets.Code.Core.ActionsDelaying;
 using Assets.Code.Core.Extensions;
 using Assets.Code.Game.AssetBundles;
 using Assets.Code.Game.Datas.Customisation;
@@ -13,8 +13,8 @@ using Assets.Code.Game.Leaderboard;
 using Assets.Code.Game.Shop;
 using Assets.Code.Game.Zone.Menu;
 using Pelnerix.Framework.Helpers.Extensions;
-using Pelnerix.OMG.Games.RewardPublicProtocol;
-using Pelnerix.OMG.Games.ShopPublicProtocol;
+using static Pelnerix.OMG.Games.RewardPublicProtocol;
+using static Pelnerix.OMG.Games.ShopPublicProtocol;
 using com.pelnerix.omg.data;
 using ComDriver;
 using Google.ProtocolBuffers;
@@ -362,7 +362,7 @@ namespace Assets.Code.Game.Main
 
         public void ErrorOnRemovingCustomDeck(string message)
         {
-            Debug.LogError(message);
+            UnityEngine.Debug.LogError(message);
             // The deck list is refreshed before the error event, so error handlers see the
             // provider's current decks.
             OnDeckListUpdate.SafeInvoke();
@@ -371,7 +371,7 @@ namespace Assets.Code.Game.Main
 
         public void ErrorOnSavingCustomDeck(string message)
         {
-            Debug.LogError(message);
+            UnityEngine.Debug.LogError(message);
             // The deck list is refreshed before the error event, so error handlers see the
             // provider's current decks.
             OnDeckListUpdate.SafeInvoke();

@@ -1,6 +1,6 @@
 using System.Collections;
 using Pelnerix.Framework.i18n;
-using Pelnerix.OMG.Games.ShopPublicProtocol;
+using static Pelnerix.OMG.Games.ShopPublicProtocol;
 using UnityEngine;
 using Assets.Code.Game.Main.TutoStates;
 using Assets.Code.Game.Main.TutoStates.TutoDsl;

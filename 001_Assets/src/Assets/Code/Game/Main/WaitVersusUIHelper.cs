@@ -1,4 +1,4 @@
-using Pelnerix.OMG.Games.GamesCreationPublicProtocol;
+using static Pelnerix.OMG.Games.GamesCreationPublicProtocol;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using Pelnerix.Framework.Helpers.Extensions;
-using Pelnerix.OMG.Games.RewardPublicProtocol;
+using static Pelnerix.OMG.Games.RewardPublicProtocol;
 using com.pelnerix.omg.data;
 using Assets.Code.Core.Extensions;
 using Assets.Code.Game.Offerings;
@@ -46,7 +46,7 @@ namespace Assets.Code.Game.Quests
             var offering = OmgMain.OfferingsManager.Get(offeringId);
             if (offering == null)
             {
-                Debug.LogError("offering not found: " + offeringId);
+                UnityEngine.Debug.LogError("offering not found: " + offeringId);
                 return;
             }
 
@@ -62,7 +62,7 @@ namespace Assets.Code.Game.Quests
                     break;
 
                 default:
-                    Debug.LogError("Offering not handle " + offering.Type + " " + offeringId);
+                    UnityEngine.Debug.LogError("Offering not handle " + offering.Type + " " + offeringId);
                     break;
             }
         }

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using UnityEngine;
 
-using Pelnerix.OMG.Quests.QuestsPublicProtocol;
+using static Pelnerix.OMG.Quests.QuestsPublicProtocol;
 using com.pelnerix.omg.data;
 using Assets.Code.Build.Data.Game;
 

@@ -2,13 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Pelnerix.AssetManagement;
-using Pelnerix.OMG.Quests.QuestsPublicProtocol;
+using static Pelnerix.OMG.Quests.QuestsPublicProtocol;
 using com.pelnerix.omg.data;
 
-using Assets.Code.Core.ActionsDelaying;
+using static Assets.Code.Core.ActionsDelaying;
 using Assets.Code.Core.Extensions;
-using Assets.Code.Game.Datas.Quests;
 
 using UnityEngine;
 using Pelnerix.Framework.Helpers.Extensions;
@@ -108,7 +106,7 @@ namespace Assets.Code.Game.Quests
                 Quest data = GetQuestData(questIntId);
                 if (data == null)
                 {
-                    Debug.LogError("Cannot find quest " + questIntId);
+                    UnityEngine.Debug.LogError("Cannot find quest " + questIntId);
                 }
                 else
                 {
@@ -131,7 +129,7 @@ namespace Assets.Code.Game.Quests
             Quest quest = m_questDictionnary.GetQuest(questId);
             if (quest == null)
             {
-                Debug.LogError("No quest id = " + questId);
+                UnityEngine.Debug.LogError("No quest id = " + questId);
                 // An unknown quest gives progression 0 of 0, which IsCompleted treats as complete.
                 return default(QuestProgression);
             }

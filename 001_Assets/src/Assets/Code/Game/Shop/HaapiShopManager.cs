@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Pelnerix.Framework.Helpers.Extensions;
 using Pelnerix.Framework.i18n;
-using Pelnerix.OMG.Games.ShopPublicProtocol;
+using static Pelnerix.OMG.Games.ShopPublicProtocol;
 using Pelnerix.OMG.Network;
 using Assets.Code.Core.Haapi.model.shop;
 using Assets.Code.Core.Haapi.model.shop.Payment.Hk;
@@ -236,7 +236,7 @@ namespace Assets.Code.Game.Shop
 
         private void OnArticlesListError(HaapiShopStatusError obj, Action onFailure)
         {
-            Debug.LogWarning("Error requesting shop articles " + obj.message);
+            UnityEngine.Debug.LogWarning("Error requesting shop articles " + obj.message);
             onFailure.SafeInvoke();
         }
 

@@ -1,4 +1,3 @@
-using com.pelnerix.omg.types;
 
 namespace com.pelnerix.omg.data
 {

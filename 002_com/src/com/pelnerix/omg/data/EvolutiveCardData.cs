@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 
-using com.pelnerix.omg.types;
 
 namespace com.pelnerix.omg.data
 {

@@ -2,7 +2,6 @@ using System;
 
 namespace com.pelnerix.omg.data
 {
-using com.pelnerix.omg.types;
 
 /// <summary>
 /// A typed wrapper around uint, so card ids are not mixed up with plain numbers. default has value

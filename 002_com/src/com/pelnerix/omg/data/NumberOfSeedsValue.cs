@@ -1,8 +1,6 @@
 using System.ComponentModel;
 
-using com.pelnerix.omg.types;
 
-using Pelnerix.OMG.Games.Players;
 
 namespace com.pelnerix.omg.data
 {

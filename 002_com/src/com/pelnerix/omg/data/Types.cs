@@ -660,31 +660,7 @@ namespace com.pelnerix.omg.data
 
 namespace Pelnerix.OMG.Games.Data.Events
 {
-    using FightObjectTarget = com.pelnerix.omg.data.FightObjectTarget;
-    using PlayerSelectionTarget = com.pelnerix.omg.data.PlayerSelectionTarget;
-    using Direction = com.pelnerix.omg.data.Direction;
-    using ChangeFightObjectStatusEvent = Pelnerix.OMG.Games.Events.ChangeFightObjectStatusEvent;
-    using ChangeSummonAttackStatusEvent = Pelnerix.OMG.Games.Events.ChangeSummonAttackStatusEvent;
-    using DestroyElementEvent = Pelnerix.OMG.Games.Events.DestroyElementEvent;
-    using PoolFightObjectUsabilityEvent = Pelnerix.OMG.Games.Events.PoolFightObjectUsabilityEvent;
     using GameEventData = Pelnerix.OMG.Games.Events.GameEventData;
-    using FightObjectModificationEvent = Pelnerix.OMG.Games.Events.FightObjectModificationEvent;
-    using HealHpEvent = Pelnerix.OMG.Games.Events.HealHpEvent;
-    using JoinPoolEvent = Pelnerix.OMG.Games.Events.JoinPoolEvent;
-    using LoseHpEvent = Pelnerix.OMG.Games.Events.LoseHpEvent;
-    using MoveElementEvent = Pelnerix.OMG.Games.Events.MoveElementEvent;
-    using PlayCardEffect = Pelnerix.OMG.Games.Events.PlayCardEffect;
-    using RemoveSummoningSicknessEvent = Pelnerix.OMG.Games.Events.RemoveSummoningSicknessEvent;
-    using ResurrectFighterEvent = Pelnerix.OMG.Games.Events.ResurrectFighterEvent;
-    using RollEvent = Pelnerix.OMG.Games.Events.RollEvent;
-    using SetSlotTypeEvent = Pelnerix.OMG.Games.Events.SetSlotTypeEvent;
-    using ShowTranscendanceEvent = Pelnerix.OMG.Games.Events.ShowTranscendanceEvent;
-    using ShuffleDeckEvent = Pelnerix.OMG.Games.Events.ShuffleDeckEvent;
-    using StartTurnEvent = Pelnerix.OMG.Games.Events.StartTurnEvent;
-    using TakeDamageEvent = Pelnerix.OMG.Games.Events.TakeDamageEvent;
-    using TriggerPoolEvent = Pelnerix.OMG.Games.Events.TriggerPoolEvent;
-    using UseApReserveEvent = Pelnerix.OMG.Games.Events.UseApReserveEvent;
-    using UseSlotTypeEvent = Pelnerix.OMG.Games.Events.UseSlotTypeEvent;
 
     /// <summary>
     /// Battle event that is built either from a GameEventData message or directly from values. The
@@ -847,7 +823,7 @@ namespace Pelnerix.OMG.Games.Data.Events
         /// </summary>
         public GameEventData.Types.EventType EventType {
             get { 
-                return GameEventData.Types.EventType.PERSISTENT_FX_EVENT; 
+                return GameEventData.Types.EventType.PERSISTENT_FX; 
             }
         }
     
@@ -1185,31 +1161,7 @@ namespace com.pelnerix.omg.data
 
 namespace Pelnerix.OMG.Games.Data.Events
 {
-    using FightObjectTarget = com.pelnerix.omg.data.FightObjectTarget;
-    using PlayerSelectionTarget = com.pelnerix.omg.data.PlayerSelectionTarget;
-    using Direction = com.pelnerix.omg.data.Direction;
-    using ChangeFightObjectStatusEvent = Pelnerix.OMG.Games.Events.ChangeFightObjectStatusEvent;
-    using ChangeSummonAttackStatusEvent = Pelnerix.OMG.Games.Events.ChangeSummonAttackStatusEvent;
-    using DestroyElementEvent = Pelnerix.OMG.Games.Events.DestroyElementEvent;
-    using PoolFightObjectUsabilityEvent = Pelnerix.OMG.Games.Events.PoolFightObjectUsabilityEvent;
     using GameEventData = Pelnerix.OMG.Games.Events.GameEventData;
-    using FightObjectModificationEvent = Pelnerix.OMG.Games.Events.FightObjectModificationEvent;
-    using HealHpEvent = Pelnerix.OMG.Games.Events.HealHpEvent;
-    using JoinPoolEvent = Pelnerix.OMG.Games.Events.JoinPoolEvent;
-    using LoseHpEvent = Pelnerix.OMG.Games.Events.LoseHpEvent;
-    using MoveElementEvent = Pelnerix.OMG.Games.Events.MoveElementEvent;
-    using PlayCardEffect = Pelnerix.OMG.Games.Events.PlayCardEffect;
-    using RemoveSummoningSicknessEvent = Pelnerix.OMG.Games.Events.RemoveSummoningSicknessEvent;
-    using ResurrectFighterEvent = Pelnerix.OMG.Games.Events.ResurrectFighterEvent;
-    using RollEvent = Pelnerix.OMG.Games.Events.RollEvent;
-    using SetSlotTypeEvent = Pelnerix.OMG.Games.Events.SetSlotTypeEvent;
-    using ShowTranscendanceEvent = Pelnerix.OMG.Games.Events.ShowTranscendanceEvent;
-    using ShuffleDeckEvent = Pelnerix.OMG.Games.Events.ShuffleDeckEvent;
-    using StartTurnEvent = Pelnerix.OMG.Games.Events.StartTurnEvent;
-    using TakeDamageEvent = Pelnerix.OMG.Games.Events.TakeDamageEvent;
-    using TriggerPoolEvent = Pelnerix.OMG.Games.Events.TriggerPoolEvent;
-    using UseApReserveEvent = Pelnerix.OMG.Games.Events.UseApReserveEvent;
-    using UseSlotTypeEvent = Pelnerix.OMG.Games.Events.UseSlotTypeEvent;
 
     /// <summary>
     /// Same shape as PersistentFxEvent, but only the concerned fight object is required.
@@ -1291,7 +1243,7 @@ namespace Pelnerix.OMG.Games.Data.Events
 
         public GameEventData.Types.EventType EventType {
             get { 
-                return GameEventData.Types.EventType.ADD_SUMMONING_SICKNESS_EVENT; 
+                return GameEventData.Types.EventType.ADD_SUMMONING_SICKNESS; 
             }
         }
     

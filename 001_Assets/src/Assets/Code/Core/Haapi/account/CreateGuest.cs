@@ -63,7 +63,7 @@ namespace Assets.Code.Core.Haapi.account
                 switch (m_httpResponse.StatusCode)
                 {
                     case 200:
-                        Debug.Log("[CreateGuest] process result : " + m_httpResponse.DataAsText);
+                        UnityEngine.Debug.Log("[CreateGuest] process result : " + m_httpResponse.DataAsText);
                         // A body that deserializes to null is treated as a server error rather
                         // than a success.
                         CreateGuestResult createGuest = DeserializeResponse<CreateGuestResult>(m_httpResponse.DataAsText);
@@ -77,14 +77,14 @@ namespace Assets.Code.Core.Haapi.account
                         }
                         else
                         { 
-                            Debug.LogError("[CreateGuest] parsing error");
+                            UnityEngine.Debug.LogError("[CreateGuest] parsing error");
                             HaapiConnectionNoProcessResult(m_genericErrorAction, null, i18nTextKey.HAAPI_ERROR_500);
                         }
                         break;
                     // Status 602 carries a server-translated message. Other 6xx codes fall to the
                     // default branch as generic errors.
                     case 602:
-                        Debug.LogError("[CreateGuest] process result : " + m_httpResponse.DataAsText);
+                        UnityEngine.Debug.LogError("[CreateGuest] process result : " + m_httpResponse.DataAsText);
                         TranslatedError translateError = DeserializeResponse<TranslatedError>(m_httpResponse.DataAsText);
                         if (translateError != null)
                         {
@@ -92,13 +92,13 @@ namespace Assets.Code.Core.Haapi.account
                         }
                         else
                         {
-                            Debug.LogError("[CreateGuest] parsing error");
+                            UnityEngine.Debug.LogError("[CreateGuest] parsing error");
                             HaapiConnectionNoProcessResult(m_genericErrorAction, null, i18nTextKey.HAAPI_ERROR_500);
                         }
                         break;
                         
                     default:
-                        Debug.LogError("[CreateGuest] processResult : " + m_httpResponse.DataAsText);
+                        UnityEngine.Debug.LogError("[CreateGuest] processResult : " + m_httpResponse.DataAsText);
                         // The raw body text is passed as the message here, unlike the
                         // parse-failure branches, which pass an i18n key.
                         HaapiConnectionNoProcessResult(m_genericErrorAction, m_httpResponse.StatusCode, m_httpResponse.DataAsText);
@@ -107,7 +107,7 @@ namespace Assets.Code.Core.Haapi.account
             }
             else
             {
-                Debug.LogError("[CreateGuest] no processResult");
+                UnityEngine.Debug.LogError("[CreateGuest] no processResult");
                 HaapiConnectionNoProcessResult(m_genericErrorAction, null, i18nTextKey.LOGIN_NO_RESPONSE);
             }
         }

@@ -58,7 +58,7 @@ namespace Assets.Code.Core.Haapi.account
                 switch (m_httpResponse.StatusCode)
                 {
                     case 200:
-                        Debug.Log("[CreateToken] process result received");
+                        UnityEngine.Debug.Log("[CreateToken] process result received");
                         Token token = DeserializeResponse<Token>(m_httpResponse.DataAsText);
                         if (token != null)
                         {
@@ -66,7 +66,7 @@ namespace Assets.Code.Core.Haapi.account
                         }
                         else
                         {
-                            Debug.LogError("[CreateToken] parsing error");
+                            UnityEngine.Debug.LogError("[CreateToken] parsing error");
                             HaapiConnectionNoProcessResult(m_statusErrorAction, null, i18nTextKey.HAAPI_ERROR_500);
                         }
 
@@ -76,7 +76,7 @@ namespace Assets.Code.Core.Haapi.account
                         // here it goes to the generic branches below.
                         if (m_httpResponse.StatusCode > 601 && m_httpResponse.StatusCode < 700)
                         {
-                            Debug.LogError("[CreateToken] process result : " + m_httpResponse.DataAsText);
+                            UnityEngine.Debug.LogError("[CreateToken] process result : " + m_httpResponse.DataAsText);
                             AccountLoginError error = DeserializeResponse<AccountLoginError>(m_httpResponse.DataAsText);
                             if (error != null)
                             {
@@ -84,20 +84,20 @@ namespace Assets.Code.Core.Haapi.account
                             }
                             else
                             { 
-                                Debug.LogError("[CreateToken] parsing error");
+                                UnityEngine.Debug.LogError("[CreateToken] parsing error");
                                 HaapiConnectionNoProcessResult(m_statusErrorAction, null, i18nTextKey.HAAPI_ERROR_500);
                             }
                         }
                         else if (m_httpResponse.DataAsText == string.Empty)
                         {
-                            Debug.LogError("[CreateToken] processResult : " + m_httpResponse.StatusCode + ": " + m_httpResponse.Message);
+                            UnityEngine.Debug.LogError("[CreateToken] processResult : " + m_httpResponse.StatusCode + ": " + m_httpResponse.Message);
                             HaapiConnectionNoProcessResult(m_statusErrorAction, m_httpResponse.StatusCode, m_httpResponse.Message);
                         }
                         else
                         {
                             // Any other non-200 body is parsed as a HaapiError. If parsing fails,
                             // the error falls back to the 500 text key.
-                            Debug.LogError("[CreateToken] processResult : " + m_httpResponse.DataAsText);
+                            UnityEngine.Debug.LogError("[CreateToken] processResult : " + m_httpResponse.DataAsText);
                             HaapiError haapiError = DeserializeResponse<HaapiError>(m_httpResponse.DataAsText);
                             if (haapiError != null)
                             {
@@ -105,7 +105,7 @@ namespace Assets.Code.Core.Haapi.account
                             }
                             else
                             { 
-                                Debug.LogError("[CreateToken] parsing error");
+                                UnityEngine.Debug.LogError("[CreateToken] parsing error");
                                 HaapiConnectionNoProcessResult(m_statusErrorAction, null, i18nTextKey.HAAPI_ERROR_500);
                             }
                         }
@@ -115,7 +115,7 @@ namespace Assets.Code.Core.Haapi.account
             }
             else
             {
-                Debug.LogError("[CreateToken] no processResult");
+                UnityEngine.Debug.LogError("[CreateToken] no processResult");
                 // A null response means no reply was received at all. It is reported with the
                 // login no-response key.
                 HaapiConnectionNoProcessResult(m_statusErrorAction, null, i18nTextKey.LOGIN_NO_RESPONSE);

@@ -64,7 +64,7 @@ namespace Assets.Code.Core.Haapi.account
                 switch (m_httpResponse.StatusCode)
                 {
                     case 200:
-                        Debug.Log("[CreateTokenWithPassword] process result received");
+                        UnityEngine.Debug.Log("[CreateTokenWithPassword] process result received");
                         Token token = DeserializeResponse<Token>(m_httpResponse.DataAsText);
                         if (token != null)
                         {
@@ -72,7 +72,7 @@ namespace Assets.Code.Core.Haapi.account
                         }
                         else
                         { 
-                            Debug.LogError("[CreateTokenWithPassword] parsing error");
+                            UnityEngine.Debug.LogError("[CreateTokenWithPassword] parsing error");
                             HaapiConnectionNoProcessResult(m_statusErrorAction, null, i18nTextKey.HAAPI_ERROR_500);
                         }
                        
@@ -80,7 +80,7 @@ namespace Assets.Code.Core.Haapi.account
                     // Unlike CreateToken, this class handles 601 as a login error. Together with
                     // the range below, codes 601 to 699 all reach the login error callback.
                     case 601:
-                        Debug.LogError("[CreateTokenWithPassword] process result : " + m_httpResponse.DataAsText);
+                        UnityEngine.Debug.LogError("[CreateTokenWithPassword] process result : " + m_httpResponse.DataAsText);
                         AccountLoginError accountLoginError = DeserializeResponse<AccountLoginError>(m_httpResponse.DataAsText);
                         if (accountLoginError != null)
                         {
@@ -88,7 +88,7 @@ namespace Assets.Code.Core.Haapi.account
                         }
                         else
                         {
-                            Debug.LogError("[CreateTokenWithPassword] parsing error");
+                            UnityEngine.Debug.LogError("[CreateTokenWithPassword] parsing error");
                             HaapiConnectionNoProcessResult(m_statusErrorAction, null, i18nTextKey.HAAPI_ERROR_500);
                         }
                         break;
@@ -96,7 +96,7 @@ namespace Assets.Code.Core.Haapi.account
                         // This range excludes 601, which the case above already handles.
                         if (m_httpResponse.StatusCode > 601 && m_httpResponse.StatusCode < 700)
                         {
-                            Debug.LogError("[CreateTokenWithPassword] process result : " + m_httpResponse.DataAsText);
+                            UnityEngine.Debug.LogError("[CreateTokenWithPassword] process result : " + m_httpResponse.DataAsText);
                             AccountLoginError error = DeserializeResponse<AccountLoginError>(m_httpResponse.DataAsText);
                             if (error != null)
                             {
@@ -104,18 +104,18 @@ namespace Assets.Code.Core.Haapi.account
                             }
                             else
                             { 
-                                Debug.LogError("[CreateTokenWithPassword] parsing error");
+                                UnityEngine.Debug.LogError("[CreateTokenWithPassword] parsing error");
                                 HaapiConnectionNoProcessResult(m_statusErrorAction, null, i18nTextKey.HAAPI_ERROR_500);
                             }
                         }
                         else if (m_httpResponse.DataAsText == string.Empty)
                         {
-                            Debug.LogError("[CreateTokenWithPassword] processResult : " + m_httpResponse.StatusCode + ": " + m_httpResponse.Message);
+                            UnityEngine.Debug.LogError("[CreateTokenWithPassword] processResult : " + m_httpResponse.StatusCode + ": " + m_httpResponse.Message);
                             HaapiConnectionNoProcessResult(m_statusErrorAction, m_httpResponse.StatusCode, m_httpResponse.Message);
                         }
                         else
                         {
-                            Debug.LogError("[CreateTokenWithPassword] processResult : " + m_httpResponse.DataAsText);
+                            UnityEngine.Debug.LogError("[CreateTokenWithPassword] processResult : " + m_httpResponse.DataAsText);
                             HaapiError haapiError = DeserializeResponse<HaapiError>(m_httpResponse.DataAsText);
                             if (haapiError != null)
                             {
@@ -123,7 +123,7 @@ namespace Assets.Code.Core.Haapi.account
                             }
                             else
                             { 
-                                Debug.LogError("[CreateTokenWithPassword] parsing error");
+                                UnityEngine.Debug.LogError("[CreateTokenWithPassword] parsing error");
                                 HaapiConnectionNoProcessResult(m_statusErrorAction, null, i18nTextKey.HAAPI_ERROR_500);
                             }
                         }
@@ -134,7 +134,7 @@ namespace Assets.Code.Core.Haapi.account
             else
             {
                 // This fires when no HTTP response exists. It is not a failure status code.
-                Debug.LogError("[CreateTokenWithPassword] no processResult");
+                UnityEngine.Debug.LogError("[CreateTokenWithPassword] no processResult");
                 HaapiConnectionNoProcessResult(m_statusErrorAction, null, i18nTextKey.LOGIN_NO_RESPONSE);
             }
         }

@@ -64,7 +64,7 @@ namespace Assets.Code.Core.Haapi.account
                     case 200:
 
 
-                        Debug.Log("[SteamApiKeyLogin] process result received");
+                        UnityEngine.Debug.Log("[SteamApiKeyLogin] process result received");
                         // Success returns a full ApiKey, not a Token, so callers must make a
                         // second request to log in.
                         ApiKey apiKey = DeserializeResponse<ApiKey >(m_httpResponse.DataAsText);
@@ -74,7 +74,7 @@ namespace Assets.Code.Core.Haapi.account
                         }
                         else
                         {
-                            Debug.LogError("[SteamApiKeyLogin] parsing error");
+                            UnityEngine.Debug.LogError("[SteamApiKeyLogin] parsing error");
                             HaapiConnectionNoProcessResult(m_statusErrorAction, null, i18nTextKey.HAAPI_ERROR_500);
                         }
 
@@ -82,7 +82,7 @@ namespace Assets.Code.Core.Haapi.account
                     // A 601 response carries a login reason, the same as the 602 to 699 range
                     // handled in the default branch.
                     case 601:
-                        Debug.LogError("[SteamApiKeyLogin] process result : " + m_httpResponse.DataAsText);
+                        UnityEngine.Debug.LogError("[SteamApiKeyLogin] process result : " + m_httpResponse.DataAsText);
                         AccountLoginError accountLoginError =
                             DeserializeResponse<AccountLoginError>(m_httpResponse.DataAsText);
                         if (accountLoginError != null)
@@ -91,7 +91,7 @@ namespace Assets.Code.Core.Haapi.account
                         }
                         else
                         {
-                            Debug.LogError("[SteamApiKeyLogin] parsing error");
+                            UnityEngine.Debug.LogError("[SteamApiKeyLogin] parsing error");
                             HaapiConnectionNoProcessResult(m_statusErrorAction, null, i18nTextKey.HAAPI_ERROR_500);
                         }
 
@@ -101,7 +101,7 @@ namespace Assets.Code.Core.Haapi.account
                         // same callback.
                         if (m_httpResponse.StatusCode > 601 && m_httpResponse.StatusCode < 700)
                         {
-                            Debug.LogError("[SteamApiKeyLogin] process result : " + m_httpResponse.DataAsText);
+                            UnityEngine.Debug.LogError("[SteamApiKeyLogin] process result : " + m_httpResponse.DataAsText);
                             AccountLoginError error =
                                 DeserializeResponse<AccountLoginError>(m_httpResponse.DataAsText);
                             if (error != null)
@@ -110,20 +110,20 @@ namespace Assets.Code.Core.Haapi.account
                             }
                             else
                             {
-                                Debug.LogError("[SteamApiKeyLogin] parsing error");
+                                UnityEngine.Debug.LogError("[SteamApiKeyLogin] parsing error");
                                 HaapiConnectionNoProcessResult(m_statusErrorAction, null, i18nTextKey.HAAPI_ERROR_500);
                             }
                         }
                         else if (m_httpResponse.DataAsText == string.Empty)
                         {
-                            Debug.LogError("[SteamApiKeyLogin] processResult : " + m_httpResponse.StatusCode + ": " +
+                            UnityEngine.Debug.LogError("[SteamApiKeyLogin] processResult : " + m_httpResponse.StatusCode + ": " +
                                            m_httpResponse.Message);
                             HaapiConnectionNoProcessResult(m_statusErrorAction, m_httpResponse.StatusCode,
                                 m_httpResponse.Message);
                         }
                         else
                         {
-                            Debug.LogError("[SteamApiKeyLogin] processResult : " + m_httpResponse.DataAsText);
+                            UnityEngine.Debug.LogError("[SteamApiKeyLogin] processResult : " + m_httpResponse.DataAsText);
                             HaapiError haapiError = DeserializeResponse<HaapiError>(m_httpResponse.DataAsText);
                             if (haapiError != null)
                             {
@@ -131,7 +131,7 @@ namespace Assets.Code.Core.Haapi.account
                             }
                             else
                             {
-                                Debug.LogError("[SteamApiKeyLogin] parsing error");
+                                UnityEngine.Debug.LogError("[SteamApiKeyLogin] parsing error");
                                 HaapiConnectionNoProcessResult(m_statusErrorAction, null, i18nTextKey.HAAPI_ERROR_500);
                             }
                         }
@@ -141,7 +141,7 @@ namespace Assets.Code.Core.Haapi.account
             }
             else
             {
-                Debug.LogError("[SteamApiKeyLogin] no processResult");
+                UnityEngine.Debug.LogError("[SteamApiKeyLogin] no processResult");
                 HaapiConnectionNoProcessResult(m_statusErrorAction, null, i18nTextKey.LOGIN_NO_RESPONSE);
             }
         }

@@ -78,7 +78,7 @@ namespace Assets.Code.Core.Haapi.shop
                 {
                     case 200:
                     {
-                        Debug.Log("[HaapiShopPartnerFinalizeResult] process result : " + m_httpResponse.DataAsText);
+                        UnityEngine.Debug.Log("[HaapiShopPartnerFinalizeResult] process result : " + m_httpResponse.DataAsText);
                         BuyResult buyResult = DeserializeResponse<BuyResult>(m_httpResponse.DataAsText);
                         if (buyResult != null)
                         {
@@ -89,14 +89,14 @@ namespace Assets.Code.Core.Haapi.shop
                         }
                         else
                         {
-                            Debug.LogError("[HaapiShopPartnerFinalizeResult] parsing error");
+                            UnityEngine.Debug.LogError("[HaapiShopPartnerFinalizeResult] parsing error");
                             HaapiShopNoProcessResult(m_statusErrorAction,null, i18nTextKey.HAAPI_ERROR_500);
                         }
                         break;
                     }
                     case 601:
                     {
-                        Debug.Log("[HaapiShopPartnerFinalizeResult] process result : " + m_httpResponse.DataAsText);
+                        UnityEngine.Debug.Log("[HaapiShopPartnerFinalizeResult] process result : " + m_httpResponse.DataAsText);
                         BuyError buyErrorResult = DeserializeResponse<BuyError>(m_httpResponse.DataAsText);
                         if (buyErrorResult != null)
                         {
@@ -104,7 +104,7 @@ namespace Assets.Code.Core.Haapi.shop
                         }
                         else
                         {
-                            Debug.LogError("[HaapiShopPartnerFinalizeResult] parsing error");
+                            UnityEngine.Debug.LogError("[HaapiShopPartnerFinalizeResult] parsing error");
                             HaapiShopNoProcessResult(m_statusErrorAction,null, i18nTextKey.HAAPI_ERROR_500);
                         }
                         break;
@@ -114,7 +114,7 @@ namespace Assets.Code.Core.Haapi.shop
                         // 601 is taken by the case above, so this branch covers 602 to 699.
                         if (m_httpResponse.StatusCode > 601 && m_httpResponse.StatusCode < 700)
                         {
-                            Debug.Log("[HaapiShopPartnerFinalizeResult] process result : " + m_httpResponse.DataAsText);
+                            UnityEngine.Debug.Log("[HaapiShopPartnerFinalizeResult] process result : " + m_httpResponse.DataAsText);
                             BuyError buyErrorResult = DeserializeResponse<BuyError>(m_httpResponse.DataAsText);
                             if (buyErrorResult != null)
                             {
@@ -122,20 +122,20 @@ namespace Assets.Code.Core.Haapi.shop
                             }
                             else
                             {
-                                Debug.LogError("[HaapiShopPartnerFinalizeResult] parsing error");
+                                UnityEngine.Debug.LogError("[HaapiShopPartnerFinalizeResult] parsing error");
                                 HaapiShopNoProcessResult(m_statusErrorAction,null, i18nTextKey.HAAPI_ERROR_500);
                             }
                         }
                         else if (m_httpResponse.DataAsText == string.Empty)
                         {
-                            Debug.LogError("[HaapiShopPartnerFinalizeResult] processResult : " + m_httpResponse.StatusCode + ": " + m_httpResponse.Message);
+                            UnityEngine.Debug.LogError("[HaapiShopPartnerFinalizeResult] processResult : " + m_httpResponse.StatusCode + ": " + m_httpResponse.Message);
                             // With no body, the status code and transport message are forwarded
                             // unchanged.
                             HaapiShopNoProcessResult(m_statusErrorAction,m_httpResponse.StatusCode, m_httpResponse.Message);
                         }
                         else
                         {
-                            Debug.LogError("[HaapiShopPartnerFinalizeResult] processResult : " + m_httpResponse.DataAsText);
+                            UnityEngine.Debug.LogError("[HaapiShopPartnerFinalizeResult] processResult : " + m_httpResponse.DataAsText);
                             HaapiShopStatusError haapiShopStatusError = DeserializeResponse<HaapiShopStatusError>(m_httpResponse.DataAsText);
                             if (haapiShopStatusError != null)
                             {
@@ -143,7 +143,7 @@ namespace Assets.Code.Core.Haapi.shop
                             }
                             else
                             {
-                                Debug.LogError("[HaapiShopPartnerFinalizeResult] parsing error");
+                                UnityEngine.Debug.LogError("[HaapiShopPartnerFinalizeResult] parsing error");
                                 HaapiShopNoProcessResult(m_statusErrorAction,null, i18nTextKey.HAAPI_ERROR_500);
                             }
                         }
@@ -153,7 +153,7 @@ namespace Assets.Code.Core.Haapi.shop
             }
             else
             {
-                Debug.LogError("[HaapiShopPartnerFinalizeResult] no processResult");
+                UnityEngine.Debug.LogError("[HaapiShopPartnerFinalizeResult] no processResult");
                 // A missing response is reported with the shop's no-response text instead of a
                 // status code.
                 HaapiShopNoProcessResult(m_statusErrorAction,null, i18nTextKey.SHOP_NO_RESPONSE);

@@ -30,7 +30,7 @@ namespace Assets.Code.Core.UI.components
             {
                 m_longPress = true;
                 onLongPress.SafeInvoke();
-                Debug.Log("Clickable lonnnnnng");
+                UnityEngine.Debug.Log("Clickable lonnnnnng");
 
             }
         }

@@ -1,10 +1,7 @@
 using Assets.Code.Core;
-using Assets.Code.Core.DataSynchronized;
 using Assets.Code.Core.Extensions;
-using com.pelnerix.omg.beta.protocol;
 using com.pelnerix.omg.bundle;
 using com.pelnerix.omg.data;
-using com.pelnerix.omg.notification.protocol;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;

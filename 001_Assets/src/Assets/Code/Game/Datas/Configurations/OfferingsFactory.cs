@@ -1,5 +1,4 @@
 using System;
-using Pelnerix.OMG.Bundle;
 using Assets.Code.Game.Offerings;
 using UnityEngine;
 

@@ -1,4 +1,3 @@
-using Pelnerix.OMG.Bundle;
 using Assets.Code.Game.Main;
 using com.pelnerix.omg.data;
 using UnityEngine;

@@ -1,4 +1,3 @@
-using Pelnerix.OMG.Bundle;
 using com.pelnerix.omg.data;
 using UnityEngine;
 

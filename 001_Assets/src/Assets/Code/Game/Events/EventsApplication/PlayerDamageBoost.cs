@@ -68,7 +68,7 @@ namespace Assets.Code.Game.Events.EventsApplication
             var rarityFilter = m_filter as CardRarityFilter;
             if (null != rarityFilter) return AcceptCard(card, rarityFilter);
 
-            Debug.Log("Filter unkonwn " + m_filter.GetType());
+            UnityEngine.Debug.Log("Filter unkonwn " + m_filter.GetType());
             return false;
         }
 

@@ -22,7 +22,7 @@ namespace Assets.Code.Game.Main.FightStates
 		{
 			if (this.m_frame != null)
 			{
-				Debug.LogError("Enter in MyTurnState when already in MyTurnState WTF!!");
+				UnityEngine.Debug.LogError("Enter in MyTurnState when already in MyTurnState WTF!!");
 				this.m_frame.Dispose();
 			}
 			// The state machine creates this frame, unlike the opponent's frame, which is built

@@ -20,7 +20,7 @@ namespace Assets.Code.Game.Main.FightStates
 			// before a new one replaces it.
 			if (this.m_frame != null)
 			{
-				Debug.LogError("Enter in OpponentTurnFightState when already in OpponentTurnFightState WTF!!");
+				UnityEngine.Debug.LogError("Enter in OpponentTurnFightState when already in OpponentTurnFightState WTF!!");
 				this.m_frame.Dispose();
 			}
 			this.m_frame = new OpponentTurnFrame(OmgMain.Connection);

@@ -1,9 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
-using Pelnerix.AUtils;
-using Pelnerix.OMG.Games.GamesInitPublicProtocol;
-using Pelnerix.OMG.Libs;
-using Assets.Code.Core.Camera;
+using static Pelnerix.OMG.Games.GamesInitPublicProtocol;
 using com.pelnerix.omg.data;
 using UnityEngine;
 

@@ -1,7 +1,7 @@
 using System.Collections;
 using Pelnerix.Framework.Helpers.Extensions;
-using Pelnerix.OMG.Games.GamesCreationPublicProtocol;
-using Pelnerix.OMG.Games.GamesPublicProtocol;
+using static Pelnerix.OMG.Games.GamesCreationPublicProtocol;
+using static Pelnerix.OMG.Games.GamesPublicProtocol;
 using Pelnerix.OMG.Network;
 using Pelnerix.OMG.Network.Addons;
 using Pelnerix.Utilities;

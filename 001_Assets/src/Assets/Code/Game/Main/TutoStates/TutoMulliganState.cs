@@ -2,10 +2,9 @@ using System.Collections;
 using System.Collections.Generic;
 using Pelnerix.Core;
 using Pelnerix.Framework.Helpers.Extensions;
-using Pelnerix.OMG.Games.GamesCreationPublicProtocol;
+using static Pelnerix.OMG.Games.GamesCreationPublicProtocol;
 using Pelnerix.OMG.Network;
 using Assets.Code.Game.Main.FightStates;
-using Assets.Code.Game.Main.FightStates.Animation;
 using com.pelnerix.omg.data;
 
 namespace Assets.Code.Game.Main.TutoStates

@@ -1,6 +1,5 @@
 using System.Collections;
-using Pelnerix.OMG.Games.GamesCreationPublicProtocol;
-using Assets.Code.Game.Main.Boards;
+using static Pelnerix.OMG.Games.GamesCreationPublicProtocol;
 using Assets.Code.Game.Main.FightStates;
 
 namespace Assets.Code.Game.Main.TutoStates

@@ -1,11 +1,7 @@
 using Assets.Code.Game.Datas.Customisation;
 using Assets.Code.Game.Main;
-using Pelnerix.Framework.bundle;
-using Pelnerix.Framework.Debugging;
 using Pelnerix.Framework.Helpers.Extensions;
 using Pelnerix.Framework.i18n;
-using Pelnerix.Framework.io;
-using Pelnerix.Framework.Main;
 using com.pelnerix.omg.bundle;
 using com.pelnerix.omg.data;
 using System;

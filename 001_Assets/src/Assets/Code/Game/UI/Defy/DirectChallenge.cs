@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 using Pelnerix.Framework.Helpers.Extensions;
-using Pelnerix.OMG.Matchmaking;
-using Pelnerix.Utilities;
 using UnityEngine;
 
 namespace Assets.Code.Game.UI.Defy

@@ -15,7 +15,7 @@ using Pelnerix.Framework.Helpers;
 using Pelnerix.Framework.Helpers.Extensions;
 using Pelnerix.Framework.i18n;
 using Pelnerix.OMG.Audio;
-using Pelnerix.OMG.Games.GamesPlayingPublicProtocol;
+using static Pelnerix.OMG.Games.GamesPlayingPublicProtocol;
 using Pelnerix.OMG.Games.MatchmakingPublicProtocol;
 using Pelnerix.OMG.Network;
 using Pelnerix.OMG.Protocol.Public;

@@ -1,4 +1,4 @@
-using Pelnerix.OMG.Games.ShopPublicProtocol.ItemListEvent.Types;
+using static Pelnerix.OMG.Games.ShopPublicProtocol.ItemListEvent.Types;
 using JetBrains.Annotations;
 using UnityEngine;
 using UnityEngine.UI;
@@ -109,12 +109,12 @@ namespace Assets.Code.Game.UI.Shop
 		private void IAPBuyError(BuyError obj)
 		{
 			m_shopWindow.Unlock();
-			Debug.Log("[IAP]Buy error " + (obj != null ? obj.reason + " " + obj.order_id : string.Empty));
+			UnityEngine.Debug.Log("[IAP]Buy error " + (obj != null ? obj.reason + " " + obj.order_id : string.Empty));
 		}
 
 		private void IAPBuySuccess(BuyResult obj)
 		{
-			Debug.Log("[IAP]Buy success ");
+			UnityEngine.Debug.Log("[IAP]Buy success ");
 			m_purchaseSuccess = true;
 		}
 

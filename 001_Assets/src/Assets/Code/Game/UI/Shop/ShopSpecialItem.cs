@@ -1,4 +1,4 @@
-using Pelnerix.OMG.Games.ShopPublicProtocol;
+using static Pelnerix.OMG.Games.ShopPublicProtocol;
 using System;
 using System.Collections.Generic;
 using JetBrains.Annotations;

@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Pelnerix.OMG.Common;
+using static Pelnerix.OMG.Games.Common;
 using Pelnerix.OMG.Core;
-using Pelnerix.OMG.Games.Events;
+using static Pelnerix.OMG.Games.Events;
 
 
 
@@ -103,7 +103,7 @@ namespace Pelnerix.OMG.Games.Data.Events
 
         public GameEventData.Types.EventType EventType
         {
-            get { return GameEventData.Types.EventType.AOE_ACTIVATED; }
+            get { return GameEventData.Types.EventType.A_O_E_ACTIVATED; }
         }
     }
 }

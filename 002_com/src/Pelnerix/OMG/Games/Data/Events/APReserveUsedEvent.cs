@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Pelnerix.OMG.Core;
-using Pelnerix.OMG.Games.Events;
+using static Pelnerix.OMG.Games.Events;
 
 namespace Pelnerix.OMG.Games.Data.Events
 {
@@ -128,7 +128,7 @@ namespace Pelnerix.OMG.Games.Data.Events
         /// </summary>
         public GameEventData.Types.EventType EventType
         {
-            get { return GameEventData.Types.EventType.APRESERVE_USED; }
+            get { return GameEventData.Types.EventType.A_P_RESERVE_USED; }
         }
     }
 }

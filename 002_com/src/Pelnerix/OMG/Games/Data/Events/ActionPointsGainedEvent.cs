@@ -150,7 +150,7 @@ namespace Pelnerix.OMG.Games.Data.Events
         {
             get
             {
-                return global::Pelnerix.OMG.Games.Events.GameEventData.Types.EventType.ActionPointsGained;
+                return global::Pelnerix.OMG.Games.Events.GameEventData.Types.EventType.ACTION_POINTS_GAINED;
             }
         }
     }

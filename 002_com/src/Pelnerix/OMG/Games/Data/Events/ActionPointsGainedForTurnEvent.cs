@@ -151,7 +151,7 @@ namespace Pelnerix.OMG.Games.Data.Events
         {
             get
             {
-                return global::Pelnerix.OMG.Games.Events.GameEventData.Types.EventType.ActionPointsForTurnGained;
+                return global::Pelnerix.OMG.Games.Events.GameEventData.Types.EventType.ACTION_POINTS_GAINED_FOR_TURN;
             }
         }
     }

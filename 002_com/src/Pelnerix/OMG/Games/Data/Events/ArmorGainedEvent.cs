@@ -150,7 +150,7 @@ namespace Pelnerix.OMG.Games.Data.Events
         {
             get
             {
-                return global::Pelnerix.OMG.Games.Events.GameEventData.Types.EventType.ArmorGained;
+                return global::Pelnerix.OMG.Games.Events.GameEventData.Types.EventType.ARMOR_GAINED;
             }
         }
     }

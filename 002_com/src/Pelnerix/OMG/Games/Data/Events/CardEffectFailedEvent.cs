@@ -106,7 +106,7 @@ namespace Pelnerix.OMG.Games.Data.Events
         {
             get
             {
-                return global::Pelnerix.OMG.Games.Events.GameEventData.Types.EventType.CardEffectFailed;
+                return global::Pelnerix.OMG.Games.Events.GameEventData.Types.EventType.CARD_EFFECT_FAILED;
             }
         }
     }

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using Pelnerix.OMG.Games.Events;
+using static Pelnerix.OMG.Games.Events;
 
 namespace Pelnerix.OMG.Games.Data.Events
 {
@@ -220,7 +220,7 @@ namespace Pelnerix.OMG.Games.Data.Events
         {
             get
             {
-                return GameEventData.Types.EventType.ET_DICE_THROW;
+                return GameEventData.Types.EventType.DICE_THROW;
             }
         }
     }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Pelnerix.OMG.Games.Events;
-using Pelnerix.OMG.Protocol;
+using static Pelnerix.OMG.Games.Events;
 using System.Linq;
     
 namespace Pelnerix.OMG.Games.Data.Events
@@ -69,6 +68,6 @@ namespace Pelnerix.OMG.Games.Data.Events
         
         public IList<GameEvent> TriggeredEvents { get { return m_triggeredEvents; } set { m_triggeredEvents = value; } }
         
-        public GameEventData.Types.EventType EventType { get { return GameEventData.Types.EventType.DofusRevealed; } }
+        public GameEventData.Types.EventType EventType { get { return GameEventData.Types.EventType.DOFUS_REVEALED; } }
     }
 }

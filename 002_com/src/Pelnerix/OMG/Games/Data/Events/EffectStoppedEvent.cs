@@ -1,6 +1,5 @@
 using System.Collections.Generic;
-using Pelnerix.OMG.Games.Events;
-using Pelnerix.OMG.Protocol;
+using static Pelnerix.OMG.Games.Events;
 using System.Linq;
     
 namespace Pelnerix.OMG.Games.Data.Events
@@ -52,6 +51,6 @@ namespace Pelnerix.OMG.Games.Data.Events
         
         public IList<GameEvent> TriggeredEvents { get { return m_triggeredEvents; } set { m_triggeredEvents = value; } }
         
-        public GameEventData.Types.EventType EventType { get { return GameEventData.Types.EventType.EffectStopped; } }
+        public GameEventData.Types.EventType EventType { get { return GameEventData.Types.EventType.EFFECT_STOPPED; } }
     }
 }

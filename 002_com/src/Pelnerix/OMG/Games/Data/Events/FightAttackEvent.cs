@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using Pelnerix.OMG.Games.Events;
+using static Pelnerix.OMG.Games.Events;
 using GameEventData = Pelnerix.OMG.Games.Events.GameEventData;
 
 namespace Pelnerix.OMG.Games.Data.Events

@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Pelnerix.OMG.Common;
+using static Pelnerix.OMG.Games.Common;
 using Pelnerix.OMG.Core;
-using Pelnerix.OMG.Games.Events;
+using static Pelnerix.OMG.Games.Events;
 
 
 

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using com.pelnerix.omg.data;
-using Pelnerix.OMG.Games.Events;
+using static Pelnerix.OMG.Games.Events;
 
 namespace Pelnerix.OMG.Games.Data.Events
 {

@@ -1,5 +1,5 @@
 using System.Linq;
-using Pelnerix.OMG.Games.Events;
+using static Pelnerix.OMG.Games.Events;
 using Pelnerix.OMG.Core;
 
 namespace Pelnerix.OMG.Games.Data.Events

@@ -1,6 +1,6 @@
 using System.Linq;
 using System.Collections.Generic;
-using Pelnerix.OMG.Games.Events;
+using static Pelnerix.OMG.Games.Events;
 
 namespace Pelnerix.OMG.Games.Data.Events
 {
@@ -136,7 +136,7 @@ namespace Pelnerix.OMG.Games.Data.Events
             get
             {
                 // Constant for every instance of this class.
-                return GameEventData.Types.EventType.ET_LAST_DOFUS_DESTROYED;
+                return GameEventData.Types.EventType.LAST_DOFUS_DESTROYED;
             }
         }
     }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Pelnerix.OMG.Games.Events;
+using static Pelnerix.OMG.Games.Events;
 
 namespace Pelnerix.OMG.Games.Data.Events {
 	/// <summary>
@@ -84,7 +84,7 @@ namespace Pelnerix.OMG.Games.Data.Events {
 		{
 			get
 			{
-				return GameEventData.Types.EventType.MovementPhaseEnded;
+				return GameEventData.Types.EventType.MOVEMENT_PHASE_ENDED;
 			}
 		}
 	}	

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Pelnerix.OMG.Games.Events;
+using static Pelnerix.OMG.Games.Events;
 
 namespace Pelnerix.OMG.Games.Data.Events {
 	/// <summary>
@@ -103,7 +103,7 @@ namespace Pelnerix.OMG.Games.Data.Events {
 		{
 			get
 			{
-				return GameEventData.Types.EventType.MovementPhaseStarted;
+				return GameEventData.Types.EventType.MOVEMENT_PHASE_STARTED;
 			}
 		}
 	}	

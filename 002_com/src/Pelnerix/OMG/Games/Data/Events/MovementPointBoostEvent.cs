@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Pelnerix.OMG.Games.Events;
+using static Pelnerix.OMG.Games.Events;
 using Pelnerix.OMG.Core;
 
 namespace Pelnerix.OMG.Games.Data.Events {
@@ -104,7 +104,7 @@ namespace Pelnerix.OMG.Games.Data.Events {
 		{
 			get
 			{
-				return GameEventData.Types.EventType.MovementPointBoost;
+				return GameEventData.Types.EventType.MOVEMENT_POINT_BOOST;
 			}
 		}
 	}	

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using Pelnerix.OMG.Games.Events;
+using static Pelnerix.OMG.Games.Events;
 
 namespace Pelnerix.OMG.Games.Data.Events
 {
@@ -263,7 +263,7 @@ namespace Pelnerix.OMG.Games.Data.Events
         {
             get
             {
-                return GameEventData.Types.EventType.ET_PLAYER_CARD_COST_MODIFIED;
+                return GameEventData.Types.EventType.PLAYER_CARD_COST_MODIFIED;
             }
         }
     }

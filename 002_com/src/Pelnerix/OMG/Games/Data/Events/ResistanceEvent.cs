@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using Pelnerix.OMG.Games.Events;
+using static Pelnerix.OMG.Games.Events;
 using Pelnerix.OMG.Core;
 
 namespace Pelnerix.OMG.Games.Data.Events
@@ -186,7 +186,7 @@ namespace Pelnerix.OMG.Games.Data.Events
         {
             get
             {
-                return GameEventData.Types.EventType.ET_RESISTANCE;
+                return GameEventData.Types.EventType.RESISTANCE;
             }
         }
     }

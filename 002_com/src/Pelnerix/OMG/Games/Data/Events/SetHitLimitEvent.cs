@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using Pelnerix.OMG.Games.Events;
+using static Pelnerix.OMG.Games.Events;
 using Pelnerix.OMG.Core;
 
 namespace Pelnerix.OMG.Games.Data.Events
@@ -182,7 +182,7 @@ namespace Pelnerix.OMG.Games.Data.Events
             get
             {
                 // Constant for every instance of this class.
-                return GameEventData.Types.EventType.ET_SET_HIT_LIMIT;
+                return GameEventData.Types.EventType.SET_HIT_LIMIT;
             }
         }
     }

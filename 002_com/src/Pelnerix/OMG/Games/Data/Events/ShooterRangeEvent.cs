@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using Pelnerix.OMG.Games.Events;
+using static Pelnerix.OMG.Games.Events;
 using Pelnerix.OMG.Core;
 
 namespace Pelnerix.OMG.Games.Data.Events
@@ -225,7 +225,7 @@ namespace Pelnerix.OMG.Games.Data.Events
             get
             {
                 // Constant for every instance of this class.
-                return GameEventData.Types.EventType.ET_SHOOTER_RANGE;
+                return GameEventData.Types.EventType.SHOOTER_RANGE;
             }
         }
     }

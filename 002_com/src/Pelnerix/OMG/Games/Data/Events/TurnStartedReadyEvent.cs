@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using Pelnerix.OMG.Games.Events;
+using static Pelnerix.OMG.Games.Events;
 
 namespace Pelnerix.OMG.Games.Data.Events
 {
@@ -157,7 +157,7 @@ namespace Pelnerix.OMG.Games.Data.Events
             get
             {
                 // Constant for every instance of this class.
-                return GameEventData.Types.EventType.ET_TURN_STARTED_READY;
+                return GameEventData.Types.EventType.TURN_STARTED_READY;
             }
         }
     }

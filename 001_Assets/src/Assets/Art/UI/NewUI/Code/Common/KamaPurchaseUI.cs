@@ -5,10 +5,8 @@ using Assets.Code.Game.UI;
 using Assets.Code.Game.UI.Shop;
 using Assets.Code.Game.UI.Shop.OneClick;
 using Assets.Code.Game.Extensions;
-using Assets.Code.Core.Haapi.interfaces;
 using Assets.Code.Core.Haapi.model;
 using Assets.Code.Core.Haapi.model.shop;
-using Assets.Code.Common.AnkaCommon;
 using UnityEngine;
 
 namespace Assets.Art.UI.NewUI.Code.Common

@@ -1,7 +1,7 @@
 namespace Assets.Art.UI.NewUI.Code.MainMenu
 {
 using Pelnerix.Framework.Helpers.Extensions;
-using Pelnerix.OMG.Games.GamesCreationPublicProtocol;
+using static Pelnerix.OMG.Games.GamesCreationPublicProtocol;
 using UnityEngine;
 using UnityEngine.UI;
 using Assets.Art.UI.NewUI.Code.Common;

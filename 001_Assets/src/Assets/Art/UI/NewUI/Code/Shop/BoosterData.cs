@@ -1,5 +1,5 @@
 using System.Linq;
-using Pelnerix.OMG.Games.ShopPublicProtocol;
+using static Pelnerix.OMG.Games.ShopPublicProtocol;
 using Assets.Code.Core.Haapi.model.shop;
 
 namespace Assets.Art.UI.NewUI.Code.Shop

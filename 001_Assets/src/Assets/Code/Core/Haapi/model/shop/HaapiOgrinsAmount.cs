@@ -63,7 +63,7 @@ namespace Assets.Code.Core.Haapi.model.shop
                 switch (m_httpResponse.StatusCode)
                 {
                     case 200:
-                        Debug.Log("[HaapiOgrinsAmountResult] process result : " + m_httpResponse.DataAsText);
+                        UnityEngine.Debug.Log("[HaapiOgrinsAmountResult] process result : " + m_httpResponse.DataAsText);
                         Balance haapiOgrinsAmount = DeserializeResponse<Balance>(m_httpResponse.DataAsText);
                         if (haapiOgrinsAmount != null)
                         {
@@ -71,7 +71,7 @@ namespace Assets.Code.Core.Haapi.model.shop
                         }
                         else
                         {
-                            Debug.LogError("[HaapiOgrinsAmountResult] parsing error");
+                            UnityEngine.Debug.LogError("[HaapiOgrinsAmountResult] parsing error");
                             HaapiShopNoProcessResult(m_statusErrorAction, null, i18nTextKey.HAAPI_ERROR_500);
                         }
                         break;
@@ -80,12 +80,12 @@ namespace Assets.Code.Core.Haapi.model.shop
                         // status code and message are forwarded instead.
                         if (m_httpResponse.DataAsText == String.Empty)
                         {
-                            Debug.LogError("[HaapiOgrinsAmountResult] processResult : " + m_httpResponse.StatusCode + ": " + m_httpResponse.Message);
+                            UnityEngine.Debug.LogError("[HaapiOgrinsAmountResult] processResult : " + m_httpResponse.StatusCode + ": " + m_httpResponse.Message);
                             HaapiShopNoProcessResult(m_statusErrorAction, m_httpResponse.StatusCode, m_httpResponse.Message);
                         }
                         else
                         {
-                            Debug.LogError("[HaapiOgrinsAmountResult] processResult : " + m_httpResponse.DataAsText);
+                            UnityEngine.Debug.LogError("[HaapiOgrinsAmountResult] processResult : " + m_httpResponse.DataAsText);
                             HaapiShopStatusError status = DeserializeResponse<HaapiShopStatusError>(m_httpResponse.DataAsText);
                             if (status != null)
                             {
@@ -93,7 +93,7 @@ namespace Assets.Code.Core.Haapi.model.shop
                             }
                             else
                             {
-                                Debug.LogError("[HaapiOgrinsAmountResult] parsing error");
+                                UnityEngine.Debug.LogError("[HaapiOgrinsAmountResult] parsing error");
                                 // A body that does not parse as a status error is surfaced as a
                                 // generic 500 so the caller always gets exactly one callback.
                                 HaapiShopNoProcessResult(m_statusErrorAction, null, i18nTextKey.HAAPI_ERROR_500);
@@ -104,7 +104,7 @@ namespace Assets.Code.Core.Haapi.model.shop
             }
             else
             {
-                Debug.LogError("[HaapiOgrinsAmountResult] no processResult");
+                UnityEngine.Debug.LogError("[HaapiOgrinsAmountResult] no processResult");
                 HaapiShopNoProcessResult(m_statusErrorAction, null, i18nTextKey.SHOP_NO_RESPONSE);
             }
         }

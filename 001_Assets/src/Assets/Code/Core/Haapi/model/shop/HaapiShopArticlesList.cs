@@ -65,7 +65,7 @@ namespace Assets.Code.Core.Haapi.model.shop
                 switch (m_httpResponse.StatusCode)
                 {
                     case 200:
-                        Debug.Log("[HaapiShopArticlesListResult] process result : " + m_httpResponse.DataAsText);
+                        UnityEngine.Debug.Log("[HaapiShopArticlesListResult] process result : " + m_httpResponse.DataAsText);
                         List<Article> articles = DeserializeResponse<List<Article>>(m_httpResponse.DataAsText);
                         if (articles != null)
                         {
@@ -82,7 +82,7 @@ namespace Assets.Code.Core.Haapi.model.shop
                         }
                         else
                         {
-                            Debug.LogError("[HaapiShopArticlesListResult] parsing error");
+                            UnityEngine.Debug.LogError("[HaapiShopArticlesListResult] parsing error");
                             HaapiShopNoProcessResult(m_statusErrorAction, null, i18nTextKey.HAAPI_ERROR_500);
                         }
                         break;
@@ -91,12 +91,12 @@ namespace Assets.Code.Core.Haapi.model.shop
                         // there is no JSON to read.
                         if (m_httpResponse.DataAsText == String.Empty)
                         {
-                            Debug.LogError("[HaapiShopQuickBuyResult] processResult : " + m_httpResponse.StatusCode + ": " + m_httpResponse.Message);
+                            UnityEngine.Debug.LogError("[HaapiShopQuickBuyResult] processResult : " + m_httpResponse.StatusCode + ": " + m_httpResponse.Message);
                             HaapiShopNoProcessResult(m_statusErrorAction, m_httpResponse.StatusCode, m_httpResponse.Message);
                         }
                         else
                         {
-                            Debug.LogError("[HaapiShopArticlesListResult] processResult : " + m_httpResponse.DataAsText);
+                            UnityEngine.Debug.LogError("[HaapiShopArticlesListResult] processResult : " + m_httpResponse.DataAsText);
                             HaapiShopStatusError status = DeserializeResponse<HaapiShopStatusError>(m_httpResponse.DataAsText);
                             if (status != null)
                             {
@@ -104,7 +104,7 @@ namespace Assets.Code.Core.Haapi.model.shop
                             }
                             else
                             {
-                                Debug.LogError("[HaapiShopArticlesListResult] parsing error");
+                                UnityEngine.Debug.LogError("[HaapiShopArticlesListResult] parsing error");
                                 HaapiShopNoProcessResult(m_statusErrorAction, null, i18nTextKey.HAAPI_ERROR_500);
                             }
                         }
@@ -113,7 +113,7 @@ namespace Assets.Code.Core.Haapi.model.shop
             }
             else
             {
-                Debug.LogError("[HaapiShopArticlesListResult] no processResult");
+                UnityEngine.Debug.LogError("[HaapiShopArticlesListResult] no processResult");
                 HaapiShopNoProcessResult(m_statusErrorAction, null, i18nTextKey.SHOP_NO_RESPONSE);
             }
         }
@@ -182,7 +182,7 @@ namespace Assets.Code.Core.Haapi.model.shop
                 switch (m_httpResponse.StatusCode)
                 {
                     case 200:
-                        Debug.Log("[HaapiShopArticlesListByKeyResult] process result : " + m_httpResponse.DataAsText);
+                        UnityEngine.Debug.Log("[HaapiShopArticlesListByKeyResult] process result : " + m_httpResponse.DataAsText);
                         List<Article> articles = DeserializeResponse<List<Article>>(m_httpResponse.DataAsText);
                         if (articles != null)
                         {
@@ -217,19 +217,19 @@ namespace Assets.Code.Core.Haapi.model.shop
                         }
                         else
                         {
-                            Debug.LogError("[HaapiShopArticlesListByKeyResult] parsing error");
+                            UnityEngine.Debug.LogError("[HaapiShopArticlesListByKeyResult] parsing error");
                             HaapiShopNoProcessResult(m_statusErrorAction, null, i18nTextKey.HAAPI_ERROR_500);
                         }
                         break;
                     default:
                         if (m_httpResponse.DataAsText == String.Empty)
                         {
-                            Debug.LogError("[HaapiShopArticlesListByKeyResult] processResult : " + m_httpResponse.StatusCode + ": " + m_httpResponse.Message);
+                            UnityEngine.Debug.LogError("[HaapiShopArticlesListByKeyResult] processResult : " + m_httpResponse.StatusCode + ": " + m_httpResponse.Message);
                             HaapiShopNoProcessResult(m_statusErrorAction, m_httpResponse.StatusCode, m_httpResponse.Message);
                         }
                         else
                         {
-                            Debug.LogError("[HaapiShopArticlesListByKeyResult] processResult : " + m_httpResponse.DataAsText);
+                            UnityEngine.Debug.LogError("[HaapiShopArticlesListByKeyResult] processResult : " + m_httpResponse.DataAsText);
                             HaapiShopStatusError status = DeserializeResponse<HaapiShopStatusError>(m_httpResponse.DataAsText);
                             if (status != null)
                             {
@@ -237,7 +237,7 @@ namespace Assets.Code.Core.Haapi.model.shop
                             }
                             else
                             {
-                                Debug.LogError("[HaapiShopArticlesListByKeyResult] parsing error");
+                                UnityEngine.Debug.LogError("[HaapiShopArticlesListByKeyResult] parsing error");
                                 HaapiShopNoProcessResult(m_statusErrorAction, null, i18nTextKey.HAAPI_ERROR_500);
                             }
                         }
@@ -246,7 +246,7 @@ namespace Assets.Code.Core.Haapi.model.shop
             }
             else
             {
-                Debug.LogError("[HaapiShopArticlesListByKeyResult] no processResult");
+                UnityEngine.Debug.LogError("[HaapiShopArticlesListByKeyResult] no processResult");
                 HaapiShopNoProcessResult(m_statusErrorAction, null, i18nTextKey.SHOP_NO_RESPONSE);
             }
         }

@@ -82,7 +82,7 @@ namespace Assets.Code.Core.Haapi.model.shop
                 switch (m_httpResponse.StatusCode)
                 {
                     case 200:
-                        Debug.Log("[HaapiShopQuickBuyResult] process result : " + m_httpResponse.DataAsText);
+                        UnityEngine.Debug.Log("[HaapiShopQuickBuyResult] process result : " + m_httpResponse.DataAsText);
                         BuyResult result = DeserializeResponse<BuyResult>(m_httpResponse.DataAsText);
                         if (result != null)
                         {
@@ -93,7 +93,7 @@ namespace Assets.Code.Core.Haapi.model.shop
                         }
                         else
                         {
-                            Debug.LogError("[HaapiShopQuickBuyResult] parsing error");
+                            UnityEngine.Debug.LogError("[HaapiShopQuickBuyResult] parsing error");
                             HaapiShopNoProcessResult(m_statusErrorAction, null, i18nTextKey.HAAPI_ERROR_500);
                         }
                         break;
@@ -101,7 +101,7 @@ namespace Assets.Code.Core.Haapi.model.shop
                     // was refused, and are routed to the buy-error callback rather than the
                     // generic status handler.
                     case 602:
-                        Debug.Log("[HaapiShopQuickBuyResult] process result : " + m_httpResponse.DataAsText);
+                        UnityEngine.Debug.Log("[HaapiShopQuickBuyResult] process result : " + m_httpResponse.DataAsText);
                         BuyError error = DeserializeResponse<BuyError>(m_httpResponse.DataAsText);
                         if (error != null)
                         {
@@ -109,7 +109,7 @@ namespace Assets.Code.Core.Haapi.model.shop
                         }
                         else
                         {
-                            Debug.LogError("[HaapiShopQuickBuyResult] parsing error");
+                            UnityEngine.Debug.LogError("[HaapiShopQuickBuyResult] parsing error");
                             HaapiShopNoProcessResult(m_statusErrorAction, null, i18nTextKey.HAAPI_ERROR_500);
                         }
                         break;
@@ -118,7 +118,7 @@ namespace Assets.Code.Core.Haapi.model.shop
                         // and status-error handling below.
                         if (m_httpResponse.StatusCode > 602 && m_httpResponse.StatusCode < 700)
                         {
-                            Debug.Log("[HaapiShopQuickBuyResult] process result : " + m_httpResponse.DataAsText);
+                            UnityEngine.Debug.Log("[HaapiShopQuickBuyResult] process result : " + m_httpResponse.DataAsText);
                             BuyError buyError = DeserializeResponse<BuyError>(m_httpResponse.DataAsText);
                             if (buyError != null)
                             {
@@ -126,18 +126,18 @@ namespace Assets.Code.Core.Haapi.model.shop
                             }
                             else
                             {
-                                Debug.LogError("[HaapiShopQuickBuyResult] parsing error");
+                                UnityEngine.Debug.LogError("[HaapiShopQuickBuyResult] parsing error");
                                 HaapiShopNoProcessResult(m_statusErrorAction, null, i18nTextKey.HAAPI_ERROR_500);
                             }
                         }
                         else if (m_httpResponse.DataAsText == String.Empty)
                         {
-                            Debug.LogError("[HaapiShopQuickBuyResult] processResult : " + m_httpResponse.StatusCode + ": " + m_httpResponse.Message);
+                            UnityEngine.Debug.LogError("[HaapiShopQuickBuyResult] processResult : " + m_httpResponse.StatusCode + ": " + m_httpResponse.Message);
                             HaapiShopNoProcessResult(m_statusErrorAction, m_httpResponse.StatusCode, m_httpResponse.Message);
                         }
                         else
                         {
-                            Debug.LogError("[HaapiShopQuickBuyResult] processResult : " + m_httpResponse.DataAsText);
+                            UnityEngine.Debug.LogError("[HaapiShopQuickBuyResult] processResult : " + m_httpResponse.DataAsText);
                             HaapiShopStatusError status = DeserializeResponse<HaapiShopStatusError>(m_httpResponse.DataAsText);
                             if (status != null)
                             {
@@ -145,7 +145,7 @@ namespace Assets.Code.Core.Haapi.model.shop
                             }
                             else
                             {
-                                Debug.LogError("[HaapiShopQuickBuyResult] parsing error");
+                                UnityEngine.Debug.LogError("[HaapiShopQuickBuyResult] parsing error");
                                 HaapiShopNoProcessResult(m_statusErrorAction, null, i18nTextKey.HAAPI_ERROR_500);
                             }
                         }
@@ -154,7 +154,7 @@ namespace Assets.Code.Core.Haapi.model.shop
             }
             else
             {
-                Debug.LogError("[HaapiShopQuickBuyResult] no processResult");
+                UnityEngine.Debug.LogError("[HaapiShopQuickBuyResult] no processResult");
                 HaapiShopNoProcessResult(m_statusErrorAction, null, i18nTextKey.SHOP_NO_RESPONSE);
             }
         }

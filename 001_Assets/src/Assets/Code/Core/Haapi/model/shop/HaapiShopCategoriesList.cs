@@ -56,7 +56,7 @@ namespace Assets.Code.Core.Haapi.model.shop
                 switch (m_httpResponse.StatusCode)
                 {
                     case 200:
-                        Debug.Log("[HaapiShopCategoriesListResult] process result : " + m_httpResponse.DataAsText);
+                        UnityEngine.Debug.Log("[HaapiShopCategoriesListResult] process result : " + m_httpResponse.DataAsText);
                         // Only a body that fails to parse, yielding null, is treated as an error;
                         // a valid empty list passes through.
                         List<Category> categories = DeserializeResponse<List<Category>>(m_httpResponse.DataAsText);
@@ -66,7 +66,7 @@ namespace Assets.Code.Core.Haapi.model.shop
                         }
                         else
                         {
-                            Debug.LogError("[HaapiShopCategoriesListResult] parsing error");
+                            UnityEngine.Debug.LogError("[HaapiShopCategoriesListResult] parsing error");
                             HaapiShopNoProcessResult(m_statusErrorAction, null, i18nTextKey.HAAPI_ERROR_500);
                         }
                         break;
@@ -74,12 +74,12 @@ namespace Assets.Code.Core.Haapi.model.shop
                         // Error statuses without a body report the HTTP code and message directly.
                         if (m_httpResponse.DataAsText == String.Empty)
                         {
-                            Debug.LogError("[HaapiShopCategoriesListResult] processResult : " + m_httpResponse.StatusCode + ": " + m_httpResponse.Message);
+                            UnityEngine.Debug.LogError("[HaapiShopCategoriesListResult] processResult : " + m_httpResponse.StatusCode + ": " + m_httpResponse.Message);
                             HaapiShopNoProcessResult(m_statusErrorAction, m_httpResponse.StatusCode, m_httpResponse.Message);
                         }
                         else
                         {
-                            Debug.LogError("[HaapiShopCategoriesListResult] processResult : " + m_httpResponse.DataAsText);
+                            UnityEngine.Debug.LogError("[HaapiShopCategoriesListResult] processResult : " + m_httpResponse.DataAsText);
                             HaapiShopStatusError status = DeserializeResponse<HaapiShopStatusError>(m_httpResponse.DataAsText);
                             if (status != null)
                             {
@@ -87,7 +87,7 @@ namespace Assets.Code.Core.Haapi.model.shop
                             }
                             else
                             {
-                                Debug.LogError("[HaapiShopCategoriesListResult] parsing error");
+                                UnityEngine.Debug.LogError("[HaapiShopCategoriesListResult] parsing error");
                                 // Unparseable error bodies become a generic 500 so exactly one
                                 // callback always fires.
                                 HaapiShopNoProcessResult(m_statusErrorAction, null, i18nTextKey.HAAPI_ERROR_500);
@@ -98,7 +98,7 @@ namespace Assets.Code.Core.Haapi.model.shop
             }
             else
             {
-                Debug.LogError("[HaapiShopCategoriesListResult] no processResult");
+                UnityEngine.Debug.LogError("[HaapiShopCategoriesListResult] no processResult");
                 HaapiShopNoProcessResult(m_statusErrorAction, null, i18nTextKey.SHOP_NO_RESPONSE);
             }
         }

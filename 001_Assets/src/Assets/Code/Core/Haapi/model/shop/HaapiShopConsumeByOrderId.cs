@@ -62,7 +62,7 @@ namespace Assets.Code.Core.Haapi.model.shop
                 switch (m_httpResponse.StatusCode)
                 {
                     case 200:
-                        Debug.Log("[HaapiShopConsumeByOrderIdResult] process result : " + m_httpResponse.DataAsText);
+                        UnityEngine.Debug.Log("[HaapiShopConsumeByOrderIdResult] process result : " + m_httpResponse.DataAsText);
                         // The reply is a list because one order can yield several consumed
                         // entries; an empty list is still passed to the success callback.
                         List<KardConsume> kardConsumes = DeserializeResponse<List<KardConsume>>(m_httpResponse.DataAsText);
@@ -73,7 +73,7 @@ namespace Assets.Code.Core.Haapi.model.shop
                         }
                         else
                         {
-                            Debug.LogError("[HaapiShopConsumeByOrderIdResult] parsing error");
+                            UnityEngine.Debug.LogError("[HaapiShopConsumeByOrderIdResult] parsing error");
                             HaapiShopNoProcessResult(m_statusErrorAction, null, i18nTextKey.HAAPI_ERROR_500);
                         }
                         break;
@@ -81,12 +81,12 @@ namespace Assets.Code.Core.Haapi.model.shop
                         // Empty error body: fall back to the raw status code and message.
                         if (m_httpResponse.DataAsText == String.Empty)
                         {
-                            Debug.LogError("[HaapiShopQuickBuyResult] processResult : " + m_httpResponse.StatusCode + ": " + m_httpResponse.Message);
+                            UnityEngine.Debug.LogError("[HaapiShopQuickBuyResult] processResult : " + m_httpResponse.StatusCode + ": " + m_httpResponse.Message);
                             HaapiShopNoProcessResult(m_statusErrorAction, m_httpResponse.StatusCode, m_httpResponse.Message);
                         }
                         else
                         {
-                            Debug.LogError("[HaapiShopConsumeByOrderIdResult] processResult : " + m_httpResponse.DataAsText);
+                            UnityEngine.Debug.LogError("[HaapiShopConsumeByOrderIdResult] processResult : " + m_httpResponse.DataAsText);
                             HaapiShopStatusError status = DeserializeResponse<HaapiShopStatusError>(m_httpResponse.DataAsText);
                             if (status != null)
                             {
@@ -94,7 +94,7 @@ namespace Assets.Code.Core.Haapi.model.shop
                             }
                             else
                             {
-                                Debug.LogError("[HaapiShopConsumeByOrderIdResult] parsing error");
+                                UnityEngine.Debug.LogError("[HaapiShopConsumeByOrderIdResult] parsing error");
                                 HaapiShopNoProcessResult(m_statusErrorAction, null, i18nTextKey.HAAPI_ERROR_500);
                             }
                         }
@@ -105,7 +105,7 @@ namespace Assets.Code.Core.Haapi.model.shop
             {
                 // No response at all is reported as SHOP_NO_RESPONSE, separate from server-side
                 // failures.
-                Debug.LogError("[HaapiShopQuickBuyResult] no processResult");
+                UnityEngine.Debug.LogError("[HaapiShopQuickBuyResult] no processResult");
                 HaapiShopNoProcessResult(m_statusErrorAction, null, i18nTextKey.SHOP_NO_RESPONSE);
             }
         }

@@ -47,14 +47,14 @@ namespace Assets.Code.Core.Haapi.model.shop {
             if (m_httpResponse != null) {
                 switch (m_httpResponse.StatusCode) {
                     case 200:
-                        Debug.Log("[HaapiShopHome] process result : " + m_httpResponse.DataAsText);
+                        UnityEngine.Debug.Log("[HaapiShopHome] process result : " + m_httpResponse.DataAsText);
                         // Unlike the by-key article listing, no local store prices are applied
                         // here; the home result is passed on exactly as the server sent it.
                         HomeResult result = DeserializeResponse<HomeResult>(m_httpResponse.DataAsText);
                         if (result != null) {
                             m_onSuccess(result);
                         } else {
-                            Debug.LogError("[HaapiShopHome] parsing error");
+                            UnityEngine.Debug.LogError("[HaapiShopHome] parsing error");
                             HaapiShopNoProcessResult(m_statusErrorAction, null, i18nTextKey.HAAPI_ERROR_500);
                         }
                         break;
@@ -62,15 +62,15 @@ namespace Assets.Code.Core.Haapi.model.shop {
                         // No JSON body on an error status: forward the code and message as they
                         // are.
                         if (m_httpResponse.DataAsText == String.Empty) {
-                            Debug.LogError("[HaapiShopHome] processResult : " + m_httpResponse.StatusCode + ": " + m_httpResponse.Message);
+                            UnityEngine.Debug.LogError("[HaapiShopHome] processResult : " + m_httpResponse.StatusCode + ": " + m_httpResponse.Message);
                             HaapiShopNoProcessResult(m_statusErrorAction, m_httpResponse.StatusCode, m_httpResponse.Message);
                         } else {
-                            Debug.LogError("[HaapiShopHome] processResult : " + m_httpResponse.DataAsText);
+                            UnityEngine.Debug.LogError("[HaapiShopHome] processResult : " + m_httpResponse.DataAsText);
                             HaapiShopStatusError status = DeserializeResponse<HaapiShopStatusError>(m_httpResponse.DataAsText);
                             if (status != null) {
                                 m_statusErrorAction(status);
                             } else {
-                                Debug.LogError("[HaapiShopHome] parsing error");
+                                UnityEngine.Debug.LogError("[HaapiShopHome] parsing error");
                                 // Parsing failure of the error body is downgraded to a generic 500
                                 // so the caller is always notified.
                                 HaapiShopNoProcessResult(m_statusErrorAction, null, i18nTextKey.HAAPI_ERROR_500);
@@ -79,7 +79,7 @@ namespace Assets.Code.Core.Haapi.model.shop {
                         break;
                 }
             } else {
-                Debug.LogError("[HaapiShopHome] no processResult");
+                UnityEngine.Debug.LogError("[HaapiShopHome] no processResult");
                 HaapiShopNoProcessResult(m_statusErrorAction, null, i18nTextKey.SHOP_NO_RESPONSE);
             }
         }

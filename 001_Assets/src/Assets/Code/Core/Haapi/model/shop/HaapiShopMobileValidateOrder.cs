@@ -81,7 +81,7 @@ namespace Assets.Code.Core.Haapi.model.shop
                 {
                     case 200:
                     {
-                        Debug.Log("[HaapiShopMobileValidateOrderResult] process result : " + m_httpResponse.DataAsText);
+                        UnityEngine.Debug.Log("[HaapiShopMobileValidateOrderResult] process result : " + m_httpResponse.DataAsText);
                         BuyResult buyResult = DeserializeResponse<BuyResult>(m_httpResponse.DataAsText);
                         if (buyResult != null)
                         {
@@ -92,14 +92,14 @@ namespace Assets.Code.Core.Haapi.model.shop
                         }
                         else
                         {
-                            Debug.LogError("[HaapiShopMobileValidateOrderResult] parsing error");
+                            UnityEngine.Debug.LogError("[HaapiShopMobileValidateOrderResult] parsing error");
                             HaapiShopNoProcessResult(m_statusErrorAction,null, i18nTextKey.HAAPI_ERROR_500);
                         }
                         break;
                     }
                     case 602:
                     {
-                        Debug.Log("[HaapiShopMobileValidateOrderResult] process result : " + m_httpResponse.DataAsText);
+                        UnityEngine.Debug.Log("[HaapiShopMobileValidateOrderResult] process result : " + m_httpResponse.DataAsText);
                         BuyError buyErrorResult = DeserializeResponse<BuyError>(m_httpResponse.DataAsText);
                         if (buyErrorResult != null)
                         {
@@ -107,7 +107,7 @@ namespace Assets.Code.Core.Haapi.model.shop
                         }
                         else
                         {
-                            Debug.LogError("[HaapiShopMobileValidateOrderResult] parsing error");
+                            UnityEngine.Debug.LogError("[HaapiShopMobileValidateOrderResult] parsing error");
                             HaapiShopNoProcessResult(m_statusErrorAction,null, i18nTextKey.HAAPI_ERROR_500);
                         }
                         break;
@@ -117,7 +117,7 @@ namespace Assets.Code.Core.Haapi.model.shop
                         // 602 is taken by the case above, so this branch only sees 603 to 699.
                         if (m_httpResponse.StatusCode > 601 && m_httpResponse.StatusCode < 700)
                         {
-                            Debug.Log("[HaapiShopMobileValidateOrderResult] process result : " + m_httpResponse.DataAsText);
+                            UnityEngine.Debug.Log("[HaapiShopMobileValidateOrderResult] process result : " + m_httpResponse.DataAsText);
                             BuyError buyErrorResult = DeserializeResponse<BuyError>(m_httpResponse.DataAsText);
                             if (buyErrorResult != null)
                             {
@@ -125,7 +125,7 @@ namespace Assets.Code.Core.Haapi.model.shop
                             }
                             else
                             {
-                                Debug.LogError("[HaapiShopMobileValidateOrderResult] parsing error");
+                                UnityEngine.Debug.LogError("[HaapiShopMobileValidateOrderResult] parsing error");
                                 HaapiShopNoProcessResult(m_statusErrorAction,null, i18nTextKey.HAAPI_ERROR_500);
                             }
                         }
@@ -133,14 +133,14 @@ namespace Assets.Code.Core.Haapi.model.shop
                         {
                             // With no body, the raw status code and transport message are passed
                             // on unchanged.
-                            Debug.LogError("[HaapiShopMobileValidateOrderResult] processResult : " + m_httpResponse.StatusCode + ": " + m_httpResponse.Message);
+                            UnityEngine.Debug.LogError("[HaapiShopMobileValidateOrderResult] processResult : " + m_httpResponse.StatusCode + ": " + m_httpResponse.Message);
                             HaapiShopNoProcessResult(m_statusErrorAction,m_httpResponse.StatusCode, m_httpResponse.Message);
                         }
                         else
                         {
                             // Any other code that has a body is read as a structured service
                             // error.
-                            Debug.LogError("[HaapiShopMobileValidateOrderResult] processResult : " + m_httpResponse.DataAsText);
+                            UnityEngine.Debug.LogError("[HaapiShopMobileValidateOrderResult] processResult : " + m_httpResponse.DataAsText);
                             HaapiShopStatusError haapiShopStatusError = DeserializeResponse<HaapiShopStatusError>(m_httpResponse.DataAsText);
                             if (haapiShopStatusError != null)
                             {
@@ -148,7 +148,7 @@ namespace Assets.Code.Core.Haapi.model.shop
                             }
                             else
                             {
-                                Debug.LogError("[HaapiShopMobileValidateOrderResult] parsing error");
+                                UnityEngine.Debug.LogError("[HaapiShopMobileValidateOrderResult] parsing error");
                                 HaapiShopNoProcessResult(m_statusErrorAction,null, i18nTextKey.HAAPI_ERROR_500);
                             }
                         }
@@ -158,7 +158,7 @@ namespace Assets.Code.Core.Haapi.model.shop
             }
             else
             {
-                Debug.LogError("[HaapiShopMobileValidateOrderResult] no processResult");
+                UnityEngine.Debug.LogError("[HaapiShopMobileValidateOrderResult] no processResult");
                 // A missing response is reported with the shop's no-response text instead of a
                 // status code.
                 HaapiShopNoProcessResult(m_statusErrorAction,null, i18nTextKey.SHOP_NO_RESPONSE);

@@ -89,7 +89,7 @@ namespace Assets.Code.Core.Haapi.model.shop
                 {
                     case 200:
                     {
-                        Debug.Log("[HaapiShopOneClickBuy] process result : " + m_httpResponse.DataAsText);
+                        UnityEngine.Debug.Log("[HaapiShopOneClickBuy] process result : " + m_httpResponse.DataAsText);
                         BuyResult buyResult = DeserializeResponse<BuyResult>(m_httpResponse.DataAsText);
                         if (buyResult != null)
                         {
@@ -100,14 +100,14 @@ namespace Assets.Code.Core.Haapi.model.shop
                         }
                         else
                         {
-                            Debug.LogError("[HaapiShopOneClickBuy] parsing error");
+                            UnityEngine.Debug.LogError("[HaapiShopOneClickBuy] parsing error");
                             HaapiShopNoProcessResult(m_statusErrorAction,null, i18nTextKey.HAAPI_ERROR_500);
                         }
                         break;
                     }
                     case 602:
                     {
-                        Debug.Log("[HaapiShopOneClickBuy] process result : " + m_httpResponse.DataAsText);
+                        UnityEngine.Debug.Log("[HaapiShopOneClickBuy] process result : " + m_httpResponse.DataAsText);
                         BuyError buyErrorResult = DeserializeResponse<BuyError>(m_httpResponse.DataAsText);
                         if (buyErrorResult != null)
                         {
@@ -115,7 +115,7 @@ namespace Assets.Code.Core.Haapi.model.shop
                         }
                         else
                         {
-                            Debug.LogError("[HaapiShopOneClickBuy] parsing error");
+                            UnityEngine.Debug.LogError("[HaapiShopOneClickBuy] parsing error");
                             HaapiShopNoProcessResult(m_statusErrorAction,null, i18nTextKey.HAAPI_ERROR_500);
                         }
                         break;
@@ -126,7 +126,7 @@ namespace Assets.Code.Core.Haapi.model.shop
                         // purchase-error range.
                         if (m_httpResponse.StatusCode > 602 && m_httpResponse.StatusCode < 700)
                         {
-                            Debug.Log("[HaapiShopOneClickBuy] process result : " + m_httpResponse.DataAsText);
+                            UnityEngine.Debug.Log("[HaapiShopOneClickBuy] process result : " + m_httpResponse.DataAsText);
                             BuyError buyErrorResult = DeserializeResponse<BuyError>(m_httpResponse.DataAsText);
                             if (buyErrorResult != null)
                             {
@@ -134,7 +134,7 @@ namespace Assets.Code.Core.Haapi.model.shop
                             }
                             else
                             {
-                                Debug.LogError("[HaapiShopOneClickBuy] parsing error");
+                                UnityEngine.Debug.LogError("[HaapiShopOneClickBuy] parsing error");
                                 HaapiShopNoProcessResult(m_statusErrorAction,null, i18nTextKey.HAAPI_ERROR_500);
                             }
                         }
@@ -142,12 +142,12 @@ namespace Assets.Code.Core.Haapi.model.shop
                         {
                             // With no body, the status code and transport message are forwarded
                             // unchanged.
-                            Debug.LogError("[HaapiShopOneClickBuy] processResult : " + m_httpResponse.StatusCode + ": " + m_httpResponse.Message);
+                            UnityEngine.Debug.LogError("[HaapiShopOneClickBuy] processResult : " + m_httpResponse.StatusCode + ": " + m_httpResponse.Message);
                             HaapiShopNoProcessResult(m_statusErrorAction,m_httpResponse.StatusCode, m_httpResponse.Message);
                         }
                         else
                         {
-                            Debug.LogError("[HaapiShopOneClickBuy] processResult : " + m_httpResponse.DataAsText);
+                            UnityEngine.Debug.LogError("[HaapiShopOneClickBuy] processResult : " + m_httpResponse.DataAsText);
                             HaapiShopStatusError haapiShopStatusError = DeserializeResponse<HaapiShopStatusError>(m_httpResponse.DataAsText);
                             if (haapiShopStatusError != null)
                             {
@@ -155,7 +155,7 @@ namespace Assets.Code.Core.Haapi.model.shop
                             }
                             else
                             {
-                                Debug.LogError("[HaapiShopOneClickBuy] parsing error");
+                                UnityEngine.Debug.LogError("[HaapiShopOneClickBuy] parsing error");
                                 HaapiShopNoProcessResult(m_statusErrorAction,null, i18nTextKey.HAAPI_ERROR_500);
                             }
                         }
@@ -165,7 +165,7 @@ namespace Assets.Code.Core.Haapi.model.shop
             }
             else
             {
-                Debug.LogError("[HaapiShopOneClickBuy] no processResult");
+                UnityEngine.Debug.LogError("[HaapiShopOneClickBuy] no processResult");
                 // A missing response gets the shop's no-response text instead of a code.
                 HaapiShopNoProcessResult(m_statusErrorAction,null, i18nTextKey.SHOP_NO_RESPONSE);
             }

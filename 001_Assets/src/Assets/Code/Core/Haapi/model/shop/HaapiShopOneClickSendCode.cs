@@ -65,7 +65,7 @@ namespace Assets.Code.Core.Haapi.model.shop
                 {
                     case 200:
                     {
-                        Debug.Log("[HaapiShopOneClickSendCode] process result : " + m_httpResponse.DataAsText);
+                        UnityEngine.Debug.Log("[HaapiShopOneClickSendCode] process result : " + m_httpResponse.DataAsText);
                         Payment.Hk.CodeSendResult response = DeserializeResponse<Payment.Hk.CodeSendResult>(m_httpResponse.DataAsText);
                         // The deserialized result is passed on even when it is null, so the
                         // success callback must accept null.
@@ -77,7 +77,7 @@ namespace Assets.Code.Core.Haapi.model.shop
                         // The lower bound is inclusive, so 602 belongs to this range.
                         if (m_httpResponse.StatusCode >= 602 && m_httpResponse.StatusCode < 700)
                         {
-                            Debug.Log("[HaapiShopQuickBuyResult] process result : " + m_httpResponse.DataAsText);
+                            UnityEngine.Debug.Log("[HaapiShopQuickBuyResult] process result : " + m_httpResponse.DataAsText);
                             BuyError buyErrorResult = DeserializeResponse<BuyError>(m_httpResponse.DataAsText);
                             if (buyErrorResult != null)
                             {
@@ -85,21 +85,21 @@ namespace Assets.Code.Core.Haapi.model.shop
                             }
                             else
                             {
-                                Debug.LogError("[HaapiShopQuickBuyResult] parsing error");
+                                UnityEngine.Debug.LogError("[HaapiShopQuickBuyResult] parsing error");
                                 HaapiShopNoProcessResult(m_statusErrorAction, null, 
                                     i18nTextKey.HAAPI_ERROR_500);
                             }
                         }
                         else if (m_httpResponse.DataAsText == string.Empty)
                         {
-                            Debug.LogError("[HaapiShopOneClickSendCode] processResult : " + m_httpResponse.StatusCode + ": " + m_httpResponse.Message);
+                            UnityEngine.Debug.LogError("[HaapiShopOneClickSendCode] processResult : " + m_httpResponse.StatusCode + ": " + m_httpResponse.Message);
                             // With no body, the status code and transport message are forwarded
                             // unchanged.
                             HaapiShopNoProcessResult(m_statusErrorAction,m_httpResponse.StatusCode, m_httpResponse.Message);
                         }
                         else
                         {
-                            Debug.LogError("[HaapiShopOneClickSendCode] processResult : " + m_httpResponse.DataAsText);
+                            UnityEngine.Debug.LogError("[HaapiShopOneClickSendCode] processResult : " + m_httpResponse.DataAsText);
                             HaapiShopStatusError haapiShopStatusError = DeserializeResponse<HaapiShopStatusError>(m_httpResponse.DataAsText);
                             if (haapiShopStatusError != null)
                             {
@@ -107,7 +107,7 @@ namespace Assets.Code.Core.Haapi.model.shop
                             }
                             else
                             {
-                                Debug.LogError("[HaapiShopOneClickSendCode] parsing error");
+                                UnityEngine.Debug.LogError("[HaapiShopOneClickSendCode] parsing error");
                                 HaapiShopNoProcessResult(m_statusErrorAction,null, i18nTextKey.HAAPI_ERROR_500);
                             }
                         }
@@ -117,7 +117,7 @@ namespace Assets.Code.Core.Haapi.model.shop
             }
             else
             {
-                Debug.LogError("[HaapiShopOneClickSendCode] no processResult");
+                UnityEngine.Debug.LogError("[HaapiShopOneClickSendCode] no processResult");
                 // A missing response is reported with the shop's no-response text.
                 HaapiShopNoProcessResult(m_statusErrorAction,null, i18nTextKey.SHOP_NO_RESPONSE);
             }

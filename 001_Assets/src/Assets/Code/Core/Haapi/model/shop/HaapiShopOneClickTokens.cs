@@ -55,7 +55,7 @@ namespace Assets.Code.Core.Haapi.model.shop
                 {
                     case 200:
                     {
-                        Debug.Log("[HaapiShopOneClickTokens] process result : " + m_httpResponse.DataAsText);
+                        UnityEngine.Debug.Log("[HaapiShopOneClickTokens] process result : " + m_httpResponse.DataAsText);
                         OneClickToken[] response = DeserializeResponse<OneClickToken[]>(m_httpResponse.DataAsText);
                         // An empty JSON array parses to a zero-length array and still counts as
                         // success. Only a null result is treated as a parse failure.
@@ -65,7 +65,7 @@ namespace Assets.Code.Core.Haapi.model.shop
                         }
                         else
                         {
-                            Debug.LogError("[HaapiShopOneClickTokens] parsing error");
+                            UnityEngine.Debug.LogError("[HaapiShopOneClickTokens] parsing error");
                             HaapiShopNoProcessResult(m_statusErrorAction,null, i18nTextKey.HAAPI_ERROR_500);
                         }
                         break;
@@ -76,12 +76,12 @@ namespace Assets.Code.Core.Haapi.model.shop
                         // transport message. Otherwise, the body is read as a service error.
                         if (m_httpResponse.DataAsText == string.Empty)
                         {
-                            Debug.LogError("[HaapiShopOneClickTokens] processResult : " + m_httpResponse.StatusCode + ": " + m_httpResponse.Message);
+                            UnityEngine.Debug.LogError("[HaapiShopOneClickTokens] processResult : " + m_httpResponse.StatusCode + ": " + m_httpResponse.Message);
                             HaapiShopNoProcessResult(m_statusErrorAction,m_httpResponse.StatusCode, m_httpResponse.Message);
                         }
                         else
                         {
-                            Debug.LogError("[HaapiShopOneClickTokens] processResult : " + m_httpResponse.DataAsText);
+                            UnityEngine.Debug.LogError("[HaapiShopOneClickTokens] processResult : " + m_httpResponse.DataAsText);
                             HaapiShopStatusError haapiShopStatusError = DeserializeResponse<HaapiShopStatusError>(m_httpResponse.DataAsText);
                             if (haapiShopStatusError != null)
                             {
@@ -89,7 +89,7 @@ namespace Assets.Code.Core.Haapi.model.shop
                             }
                             else
                             {
-                                Debug.LogError("[HaapiShopOneClickTokens] parsing error");
+                                UnityEngine.Debug.LogError("[HaapiShopOneClickTokens] parsing error");
                                 HaapiShopNoProcessResult(m_statusErrorAction,null, i18nTextKey.HAAPI_ERROR_500);
                             }
                         }
@@ -99,7 +99,7 @@ namespace Assets.Code.Core.Haapi.model.shop
             }
             else
             {
-                Debug.LogError("[HaapiShopOneClickTokens] no processResult");
+                UnityEngine.Debug.LogError("[HaapiShopOneClickTokens] no processResult");
                 // A missing response is reported with the shop's no-response text.
                 HaapiShopNoProcessResult(m_statusErrorAction,null, i18nTextKey.SHOP_NO_RESPONSE);
             }

@@ -68,7 +68,7 @@ namespace Assets.Code.Core.Haapi.model.shop
                 {
                     case 200:
                     {
-                        Debug.Log("[HaapiShopOneClickValidateOrder] process result : " + m_httpResponse.DataAsText);
+                        UnityEngine.Debug.Log("[HaapiShopOneClickValidateOrder] process result : " + m_httpResponse.DataAsText);
                         BuyResult buyResult = DeserializeResponse<BuyResult>(m_httpResponse.DataAsText);
                         if (buyResult != null)
                         {
@@ -79,14 +79,14 @@ namespace Assets.Code.Core.Haapi.model.shop
                         }
                         else
                         {
-                            Debug.LogError("[HaapiShopOneClickValidateOrder] parsing error");
+                            UnityEngine.Debug.LogError("[HaapiShopOneClickValidateOrder] parsing error");
                             HaapiShopNoProcessResult(m_statusErrorAction,null, i18nTextKey.HAAPI_ERROR_500);
                         }
                         break;
                     }
                     case 601:
                     {
-                        Debug.Log("[HaapiShopOneClickValidateOrder] process result : " + m_httpResponse.DataAsText);
+                        UnityEngine.Debug.Log("[HaapiShopOneClickValidateOrder] process result : " + m_httpResponse.DataAsText);
                         BuyError buyErrorResult = DeserializeResponse<BuyError>(m_httpResponse.DataAsText);
                         if (buyErrorResult != null)
                         {
@@ -94,7 +94,7 @@ namespace Assets.Code.Core.Haapi.model.shop
                         }
                         else
                         {
-                            Debug.LogError("[HaapiShopOneClickValidateOrder] parsing error");
+                            UnityEngine.Debug.LogError("[HaapiShopOneClickValidateOrder] parsing error");
                             HaapiShopNoProcessResult(m_statusErrorAction,null, i18nTextKey.HAAPI_ERROR_500);
                         }
                         break;
@@ -104,7 +104,7 @@ namespace Assets.Code.Core.Haapi.model.shop
                         // 601 is taken by the case above, so this branch sees 602 to 699.
                         if (m_httpResponse.StatusCode > 601 && m_httpResponse.StatusCode < 700)
                         {
-                            Debug.Log("[HaapiShopOneClickValidateOrder] process result : " + m_httpResponse.DataAsText);
+                            UnityEngine.Debug.Log("[HaapiShopOneClickValidateOrder] process result : " + m_httpResponse.DataAsText);
                             BuyError buyErrorResult = DeserializeResponse<BuyError>(m_httpResponse.DataAsText);
                             if (buyErrorResult != null)
                             {
@@ -112,20 +112,20 @@ namespace Assets.Code.Core.Haapi.model.shop
                             }
                             else
                             {
-                                Debug.LogError("[HaapiShopOneClickValidateOrder] parsing error");
+                                UnityEngine.Debug.LogError("[HaapiShopOneClickValidateOrder] parsing error");
                                 HaapiShopNoProcessResult(m_statusErrorAction,null, i18nTextKey.HAAPI_ERROR_500);
                             }
                         }
                         else if (m_httpResponse.DataAsText == string.Empty)
                         {
-                            Debug.LogError("[HaapiShopOneClickValidateOrder] processResult : " + m_httpResponse.StatusCode + ": " + m_httpResponse.Message);
+                            UnityEngine.Debug.LogError("[HaapiShopOneClickValidateOrder] processResult : " + m_httpResponse.StatusCode + ": " + m_httpResponse.Message);
                             // With no body, the status code and transport message are forwarded
                             // unchanged.
                             HaapiShopNoProcessResult(m_statusErrorAction,m_httpResponse.StatusCode, m_httpResponse.Message);
                         }
                         else
                         {
-                            Debug.LogError("[HaapiShopOneClickValidateOrder] processResult : " + m_httpResponse.DataAsText);
+                            UnityEngine.Debug.LogError("[HaapiShopOneClickValidateOrder] processResult : " + m_httpResponse.DataAsText);
                             HaapiShopStatusError haapiShopStatusError = DeserializeResponse<HaapiShopStatusError>(m_httpResponse.DataAsText);
                             if (haapiShopStatusError != null)
                             {
@@ -133,7 +133,7 @@ namespace Assets.Code.Core.Haapi.model.shop
                             }
                             else
                             {
-                                Debug.LogError("[HaapiShopOneClickValidateOrder] parsing error");
+                                UnityEngine.Debug.LogError("[HaapiShopOneClickValidateOrder] parsing error");
                                 HaapiShopNoProcessResult(m_statusErrorAction,null, i18nTextKey.HAAPI_ERROR_500);
                             }
                         }
@@ -143,7 +143,7 @@ namespace Assets.Code.Core.Haapi.model.shop
             }
             else
             {
-                Debug.LogError("[HaapiShopOneClickValidateOrder] no processResult");
+                UnityEngine.Debug.LogError("[HaapiShopOneClickValidateOrder] no processResult");
                 // A missing response is reported with the shop's no-response text.
                 HaapiShopNoProcessResult(m_statusErrorAction,null, i18nTextKey.SHOP_NO_RESPONSE);
             }

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using Pelnerix.AUI;
 using Pelnerix.Framework.Helpers.Extensions;
 using Pelnerix.Framework.i18n;
 using Assets.Code.Core.Extensions;
-using Assets.Code.Game.Collections;
 using Assets.Code.Game.EvolutiveCards;
 using Assets.Code.Game.Offerings;
 using Assets.Code.Game.UI.Collection;

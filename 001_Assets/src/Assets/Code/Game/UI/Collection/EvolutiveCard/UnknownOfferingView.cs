@@ -1,6 +1,5 @@
 using Assets.Code.Game.Offerings;
 using System;
-using Assets.Code.Game.Collections;
 using Pelnerix.Framework.Helpers.Extensions;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,7 +1,6 @@
 using Assets.Code.Core.Extensions;
 using Assets.Code.Core.Haapi.model.shop;
 using Pelnerix.Framework.Helpers.Extensions;
-using Pelnerix.OMG.Protocol.Account;
 using UnityEngine;
 using UnityEngine.UI;
 

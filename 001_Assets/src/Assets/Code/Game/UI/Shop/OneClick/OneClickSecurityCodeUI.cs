@@ -3,7 +3,6 @@ using Assets.Code.Core.Haapi.model.shop;
 using Assets.Code.Game.Shop;
 using Pelnerix.Framework.Helpers.Extensions;
 using Pelnerix.Framework.i18n;
-using Pelnerix.OMG.Protocol.Account;
 using UnityEngine;
 using UnityEngine.UI;
 

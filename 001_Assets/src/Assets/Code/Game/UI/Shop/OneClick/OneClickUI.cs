@@ -1,8 +1,6 @@
 using System.Collections;
 using Assets.Code.Core.Haapi.model.shop;
-using Assets.Code.Core.Messages;
 using Assets.Code.Game.Shop;
-using Pelnerix.Cube.Sound;
 using Pelnerix.Framework.Helpers.Extensions;
 using Pelnerix.Framework.i18n;
 using UnityEngine;
@@ -256,13 +254,13 @@ namespace Assets.Code.Game.UI.Shop.OneClick
         void OnBuyError(BuyError obj)
         {
             EnableButtons = true;
-            Debug.Log(GameSingleton.GetText(obj.Reason.ToI18NTextKey()));
+            UnityEngine.Debug.Log(GameSingleton.GetText(obj.Reason.ToI18NTextKey()));
         }
 
         void OnGenericError(i18nTextKey obj)
         {
             EnableButtons = true;
-            Debug.Log(GameSingleton.GetText(obj));
+            UnityEngine.Debug.Log(GameSingleton.GetText(obj));
         }
     }
 }

@@ -1,7 +1,7 @@
 using System.Linq;
 using Pelnerix.Framework.Helpers.Extensions;
 using Pelnerix.Framework.UI;
-using Pelnerix.OMG.OmgPublicProtocol;
+using static Pelnerix.OMG.OmgPublicProtocol;
 using Assets.Code.Chat;
 using Assets.Code.Core.Extensions;
 using Assets.Code.Core.Haapi.model.shop;

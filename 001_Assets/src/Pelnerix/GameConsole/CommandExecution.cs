@@ -1,0 +1,7 @@
+namespace Pelnerix.GameConsole
+{
+    /// <summary>
+    /// Runs a command parsed from the user's input.
+    /// </summary>
+    public delegate void CommandExecution(ConsoleCommand cmd);
+}
