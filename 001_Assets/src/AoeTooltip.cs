@@ -10,14 +10,14 @@ public class AoeTooltip : FightObjectTooltip {
 		m_aoe = aoe;
 		// Prysm areas never get a card preview; they show a text hint instead, and the preview is
 		// skipped when no card tooltip parameters are given.
-		if (!m_aoe.Is(com.pelnerix.omg.data.AoeType.PRYSM) && null != cardTooltipParameters) {
+		if (!m_aoe.Is(com.pelnerix.omg.data.AoeType.Prism) && null != cardTooltipParameters) {
 			m_cardTooltip = new CardTooltip(cardTooltipParameters, aoe);
 		}
 	}
 
 	public override void Create() {
 		base.Create();
-		if (!m_aoe.Is(com.pelnerix.omg.data.AoeType.PRYSM)) {
+		if (!m_aoe.Is(com.pelnerix.omg.data.AoeType.Prism)) {
 			if (m_cardTooltip != null) {
 				m_cardTooltip.Create();
 			}

@@ -42,7 +42,7 @@ public class BaseCollectionState : MainStateBehaviour
 	{
 		if (GameSingleton.Instance.CanvasUITop)
 		{
-			UICreator.Instance.CurrencyCount.DisplayFragments = OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.Collection);
+			UICreator.Instance.CurrencyCount.DisplayFragments = OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.FirstFragments);
 		}
 		yield return null;
 	}

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using Pelnerix.Core;
-using Assets.Code.Common.Type;
 using Assets.Code.Game.Main;
 using com.pelnerix.omg.bundle;
 using com.pelnerix.omg.data;
@@ -487,7 +486,7 @@ public class Board : MonoBehaviour
 		{
 			switch(cardData.CastTarget)
 			{
-			case CastTarget.ANY_GOD: return new CardTargetGod(FightSide.Allied);
+			case CastTarget.AnyGod: return new CardTargetGod(FightSide.Allied);
 			default: return m_currentMouseTarget;
 			}
 		}
@@ -560,7 +559,7 @@ public class Board : MonoBehaviour
 	{
 		UpdateContainerCell(aoe);
 		
-		if (aoe.Is(AoeType.TRAP))
+		if (aoe.Is(AoeType.Trap))
 		{
 			m_cellCollection.ShowTrap(aoe.Parent);
 		}
@@ -571,7 +570,7 @@ public class Board : MonoBehaviour
 	
 	public void RemoveAoe(AoeController aoe)
 	{
-		if (aoe.Is(AoeType.TRAP))
+		if (aoe.Is(AoeType.Trap))
 		{
 			m_cellCollection.HideTrap(aoe.Parent);
 		}

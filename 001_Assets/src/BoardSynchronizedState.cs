@@ -215,8 +215,8 @@ public class BoardSynchronizedState
         {
             // The comparison coords reuse the aoe's own row, so only the column decides the
             // outcome.
-            if (!CellsBoardHelper.IsCellStrictlyGreaterThan(aoe.coords, new Coords(afterColumnIndex, aoe.coords.cellY), isMine)) continue;
-            yield return new CardTargetLocationPlayable(aoe.coords);
+            if (!BoardHelper.IsCellStrictlyGreaterThan(aoe.coords, new Coords(afterColumnIndex, aoe.coords.y), isMine)) continue;
+            yield return new CardTargetCell(aoe.coords);
         }
     }
 
@@ -267,96 +267,96 @@ public class BoardSynchronizedState
     public IEnumerable<CardTargetLocationPlayable> GetSummonLocations()
     {
         foreach (var s in m_summons)
-            yield return new CardTargetLocationPlayable(s.coords);
+            yield return new CardTargetCell(s.coords);
     }
 
     public IEnumerable<CardTargetLocationPlayable> GetSummonLocations(Predicate<SummonSynchronizedState> predicate)
     {
         foreach (var s in m_summons)
-            if (predicate(s)) yield return new CardTargetLocationPlayable(s.coords);
+            if (predicate(s)) yield return new CardTargetCell(s.coords);
     }
 
     public IEnumerable<CardTargetLocationPlayable> GetTargetableSummonLocations()
     {
         foreach (var s in m_summons)
-            yield return new CardTargetLocationPlayable(s.coords);
+            yield return new CardTargetCell(s.coords);
     }
 
     public IEnumerable<CardTargetLocationPlayable> GetTargetableSummonLocations(Predicate<SummonSynchronizedState> predicate)
     {
         foreach (var s in m_summons)
-            if (predicate(s)) yield return new CardTargetLocationPlayable(s.coords);
+            if (predicate(s)) yield return new CardTargetCell(s.coords);
     }
 
     public IEnumerable<CardTargetLocationPlayable> GetAOELocations()
     {
         foreach (var s in m_aoes)
-            yield return new CardTargetLocationPlayable(s.coords);
+            yield return new CardTargetCell(s.coords);
     }
 
     public IEnumerable<CardTargetLocationPlayable> GetAOELocations(Predicate<AoeSynchronizedState> predicate)
     {
         foreach (var s in m_aoes)
-            if (predicate(s)) yield return new CardTargetLocationPlayable(s.coords);
+            if (predicate(s)) yield return new CardTargetCell(s.coords);
     }
 
     public IEnumerable<CardTargetLocationPlayable> GetTargetableAOELocations()
     {
         foreach (var s in m_aoes)
-            yield return new CardTargetLocationPlayable(s.coords);
+            yield return new CardTargetCell(s.coords);
     }
 
     public IEnumerable<CardTargetLocationPlayable> GetTargetableAOELocations(Predicate<AoeSynchronizedState> predicate)
     {
         foreach (var s in m_aoes)
-            if (predicate(s)) yield return new CardTargetLocationPlayable(s.coords);
+            if (predicate(s)) yield return new CardTargetCell(s.coords);
     }
 
     public IEnumerable<CardTargetLocationPlayable> GetDofusLocations()
     {
         foreach (var s in m_dofus)
-            yield return new CardTargetLocationPlayable(s.coords);
+            yield return new CardTargetCell(s.coords);
     }
 
     public IEnumerable<CardTargetLocationPlayable> GetDofusLocations(Predicate<DofusSynchronizedState> predicate)
     {
         foreach (var s in m_dofus)
-            if (predicate(s)) yield return new CardTargetLocationPlayable(s.coords);
+            if (predicate(s)) yield return new CardTargetCell(s.coords);
     }
 
     public IEnumerable<CardTargetLocationPlayable> GetTargetableDofusLocations()
     {
         foreach (var s in m_dofus)
-            yield return new CardTargetLocationPlayable(s.coords);
+            yield return new CardTargetCell(s.coords);
     }
 
     public IEnumerable<CardTargetLocationPlayable> GetTargetableDofusLocations(Predicate<DofusSynchronizedState> predicate)
     {
         foreach (var s in m_dofus)
-            if (predicate(s)) yield return new CardTargetLocationPlayable(s.coords);
+            if (predicate(s)) yield return new CardTargetCell(s.coords);
     }
 
     public IEnumerable<CardTargetLocationPlayable> GetDestroyedDofusLocations()
     {
         foreach (var s in m_dofus)
-            yield return new CardTargetLocationPlayable(s.coords);
+            yield return new CardTargetCell(s.coords);
     }
 
     public IEnumerable<CardTargetLocationPlayable> GetDestroyedDofusLocations(Predicate<DofusSynchronizedState> predicate)
     {
         foreach (var s in m_dofus)
-            if (predicate(s)) yield return new CardTargetLocationPlayable(s.coords);
+            if (predicate(s)) yield return new CardTargetCell(s.coords);
     }
 
     public IEnumerable<CardTargetLocationPlayable> GetTargetableDestroyedDofusLocations()
     {
         foreach (var s in m_dofus)
-            yield return new CardTargetLocationPlayable(s.coords);
+            yield return new CardTargetCell(s.coords);
     }
 
     public IEnumerable<CardTargetLocationPlayable> GetTargetableDestroyedDofusLocations(Predicate<DofusSynchronizedState> predicate)
     {
         foreach (var s in m_dofus)
-            if (predicate(s)) yield return new CardTargetLocationPlayable(s.coords);
+            if (predicate(s)) yield return new CardTargetCell(s.coords);
     }
 }

@@ -166,7 +166,7 @@ public class BoosterUI : BaseMenu
 		{
 			return m_maxQuantity;
 		}
-		int num = OmgMain.PlayerProfile.GetPurchaseQuantity((ShopEntryId)item.Id);
+		int num = OmgMain.PlayerProfile.GetPurchaseQuantity((ShopEntryId)item.Id, 0);
 		// Remaining = limit minus the amount already bought; for example 5 - 2 = 3.
 		return (int)(item.PurchaseLimit - num);
 	}

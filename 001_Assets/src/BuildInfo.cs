@@ -116,7 +116,7 @@ public static class BuildInfo
             m_version = version.Major + "." + version.Minor + "." + version.Patch;
             if(version.HasBuild)
             {
-                m_version += "." + version.Build;
+                m_version += "." + version.Build_;
             }
             m_profile = version.Qualifier;
         }

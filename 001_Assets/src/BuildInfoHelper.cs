@@ -59,7 +59,7 @@ public static class BuildInfoHelper
         // {platformGroup} before {platform}, since "{platform}" is not a substring of
         // "{platformGroup}" either order works for those two.
         return url.Replace("{version}", BuildInfo.Version)
-                  .Replace("{build}", BuildInfo.AppVersionUsed.Build.ToString())
+                  .Replace("{build}", BuildInfo.AppVersionUsed.Build_.ToString())
                   .Replace("{platformGroup}", AssetBundleUtility.GetPlatformGroupName())
                   .Replace("{platform}", AssetBundleUtility.GetPlatformName());
     }

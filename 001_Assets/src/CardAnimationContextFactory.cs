@@ -22,7 +22,7 @@ public static class CardAnimationContextFactory
         {
             var isMine = OmgMain.FightInfo.GetSide(evt.ConcernedFighter).IsMine();
             var card = GameSingleton.Instance.GetTradingCard((TradingCardId) ctbEvt.TradingCardId);
-            var isGroundEffect = card != null && card.CardType == CardType.AREA_OF_EFFECT;
+            var isGroundEffect = card != null && card.CardType == CardType.Aoe;
             // The animation is skipped for the local player's own cards and for area-of-effect
             // cards.
             param.DoAnimation = !isMine && !isGroundEffect;
@@ -30,8 +30,8 @@ public static class CardAnimationContextFactory
             param.PlaygroundCardTargetLocation = GetCardTargetLocation(ctbEvt);
             return;
         }
-        if (param.Start == CardLocation.SUMMON ||
-            param.End == CardLocation.SUMMON)
+        if (param.Start == CardLocation.Playground ||
+            param.End == CardLocation.Playground)
         {
             // When no summon is found for the card, the draw and AOE checks below still apply.
             var summon = OmgMain.Playground.Board.GetSummonWithCardInstanceId(param.Card.CardInstanceId);
@@ -49,7 +49,7 @@ public static class CardAnimationContextFactory
              */
             var card = param.Card.TradingCard.CardData;
             // The cast assumes that token minions drawn here carry AoeCardData.
-            if (card.IsToken && card.CardType == CardType.MINION &&
+            if (card.IsToken && card.CardType == CardType.Summon &&
                 ((AoeCardData)card).AoeType == AoeType.SUMMON)
             {
                 param.DoAnimation = false;
@@ -58,7 +58,7 @@ public static class CardAnimationContextFactory
         }
         // A summon leaving through an activated AOE animates toward that AOE, and only when the
         // fight object is an AoeController.
-        if (parent.EventType == EventType.AOE_ACTIVATED && param.Start == CardLocation.SUMMON)
+        if (parent.EventType == EventType.A_O_E_ACTIVATED && param.Start == CardLocation.Playground)
         {
             param.AnimSuffix = "aoe";
             var fo = OmgMain.Playground.Board.GetFightObject(((AOEActivatedEvent) parent).ConcernedFightObject);
@@ -82,16 +82,16 @@ public static class CardAnimationContextFactory
     {
         switch (cardToBePlayedEvent.Location.LocType)
         {
-            case LocationType.PLAYER1_HERO:
+            case LocationType.FIRST_PLAYER_GOD:
                 return new CardTargetGod(OmgMain.FightInfo.GetSide(0));
-            case LocationType.PLAYER2_HERO:
+            case LocationType.SECOND_PLAYER_GOD:
                 return new CardTargetGod(OmgMain.FightInfo.GetSide(1));
             case LocationType.CELL:
                 var cell = cardToBePlayedEvent.Location.Cell;
                 return new CardTargetCell(new Coords(cell.X, cell.Y));
             // For summon areas, the column is the one in front of the concerned fighter's side,
             // and the row comes from the event.
-            case LocationType.SUMMON_AREA:
+            case LocationType.ROW:
                 var concernedFighter = OmgMain.FightInfo.GetFighter(cardToBePlayedEvent.ConcernedFighter);
                 var x = BoardHelper.GetInFrontOfDofusColumn(concernedFighter == OmgMain.FightInfo.Allied);
                 var y = cardToBePlayedEvent.Location.RowIndex;

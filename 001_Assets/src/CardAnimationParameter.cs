@@ -81,7 +81,7 @@ public class CardAnimationParameter
             PlaygroundCardTargetLocation = GetCardTargetLocation(cardPlayed);
             return;
         }
-        else if (Start == com.pelnerix.omg.data.CardLocation.Board || End == com.pelnerix.omg.data.CardLocation.Board)
+        else if (Start == com.pelnerix.omg.data.CardLocation.Playground || End == com.pelnerix.omg.data.CardLocation.Playground)
         {
             // With no summon for this card, execution falls through to the event-type checks
             // below.
@@ -94,7 +94,7 @@ public class CardAnimationParameter
             }
         }
         //card aoecard and multicardaoe last card to unboard
-        if (parent.EventType == Pelnerix.OMG.Games.Events.GameEventData.Types.EventType.TileExpired)
+        if (parent.EventType == Pelnerix.OMG.Games.Events.GameEventData.Types.EventType.FIGHT_OBJECT_REMOVED)
         {
             var card = Card.TradingCard.CardData;
             // The cast is reached only after CardType is checked to be Aoe, by short-circuit
@@ -104,7 +104,7 @@ public class CardAnimationParameter
                 DoAnimation = false;
             }
         }
-        if (parent.EventType == Pelnerix.OMG.Games.Events.GameEventData.Types.EventType.AOEActivated && Start == com.pelnerix.omg.data.CardLocation.Board)
+        if (parent.EventType == Pelnerix.OMG.Games.Events.GameEventData.Types.EventType.A_O_E_ACTIVATED && Start == com.pelnerix.omg.data.CardLocation.Playground)
         {
             AnimSuffix = "aoe";
             // AnimSuffix stays aoe even when the fight object is not an AoeController and the
@@ -149,21 +149,21 @@ public class CardAnimationParameter
 
 
     /// <summary>
-    /// Side1God and Side2God map to sides 0 and 1; any location type other than the four handled
+    /// FIRST_PLAYER_GOD and SECOND_PLAYER_GOD map to sides 0 and 1; any location type other than the four handled
     /// throws ArgumentOutOfRangeException.
     /// </summary>
     private static CardTargetLocationPlayable GetCardTargetLocation(CardToBePlayedEvent cardToBePlayedEvent)
     {
         switch (cardToBePlayedEvent.Location.LocType)
         {
-            case Pelnerix.OMG.Games.Common.Location.Types.LocationType.Side1God:
+            case Pelnerix.OMG.Games.Common.Location.Types.LocationType.FIRST_PLAYER_GOD:
                 return new CardTargetGod(OmgMain.FightInfo.GetSide(0));
-            case Pelnerix.OMG.Games.Common.Location.Types.LocationType.Side2God:
+            case Pelnerix.OMG.Games.Common.Location.Types.LocationType.SECOND_PLAYER_GOD:
                 return new CardTargetGod(OmgMain.FightInfo.GetSide(1));
-            case Pelnerix.OMG.Games.Common.Location.Types.LocationType.Cell:
+            case Pelnerix.OMG.Games.Common.Location.Types.LocationType.CELL:
                 Pelnerix.OMG.Games.Common.CellCoord eventCoord = cardToBePlayedEvent.Location.Cell;
                 return new CardTargetCell(new Coords(eventCoord.X, eventCoord.Y));
-            case Pelnerix.OMG.Games.Common.Location.Types.LocationType.InFrontOfGod:
+            case Pelnerix.OMG.Games.Common.Location.Types.LocationType.ROW:
                 Fighter fighter = OmgMain.FightInfo.GetFighter(cardToBePlayedEvent.ConcernedFighter);
                 // The column depends only on whether the concerned fighter is the allied one; the
                 // row comes from the event.

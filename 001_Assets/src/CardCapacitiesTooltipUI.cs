@@ -143,7 +143,7 @@ public class CardCapacitiesTooltipUI : MonoBehaviour {
                         }
                         // The preview card uses an invalid instance id, and its collider is turned
                         // off so it cannot be picked like a real card.
-                        var cardView = OmgMain.PrefabFactory.CreateCardView(new CardInstance(CardInstanceId.Invalid, GameSingleton.Instance.GetTradingCard((TradingCardId)entry.Value[c])), null, null);
+                        var cardView = OmgMain.PrefabFactory.CreateCardView(new CardInstance(0, GameSingleton.Instance.GetTradingCard((TradingCardId)entry.Value[c])), null, null);
                         cardView.EnableCollider(false);
 
                         m_linkedCardTooltip[i].transform.SetAsLastSibling();

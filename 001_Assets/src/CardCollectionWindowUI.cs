@@ -672,7 +672,7 @@ public class CardCollectionWindowUI : BaseMenu
                 var validity = DeckValidator.CanAddCard(card.TradingCard.Data.Id, m_deckWindow.Deck);
                 // A full deck still leaves the card drawn as selectable; only other rule failures
                 // or no free copy grey it out.
-                var color = ((validity == DeckValidator.CardValidity.OK || validity == DeckValidator.CardValidity.DeckFull) && count > 0) ? Color.white : m_unselectableCardColor;
+                var color = ((validity == DeckValidator.CardValidity.Valid || validity == DeckValidator.CardValidity.DeckFull) && count > 0) ? Color.white : m_unselectableCardColor;
                 card.ApplyEffectMaterial(null, null);
                 card.SetColor(color);
             }
@@ -876,7 +876,7 @@ public class CardCollectionWindowUI : BaseMenu
 
         var validity = DeckValidator.CanAddCard(tradingCardAsset.Data.Id, m_deckWindow.Deck);
         // DeckFull is accepted here as well as OK, so a full deck does not block adding.
-        if (validity == DeckValidator.CardValidity.OK || validity == DeckValidator.CardValidity.DeckFull)
+        if (validity == DeckValidator.CardValidity.Valid || validity == DeckValidator.CardValidity.DeckFull)
         {
             return true;
         }

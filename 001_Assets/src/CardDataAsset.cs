@@ -246,7 +246,7 @@ public class CardDataAsset : SerializableData<CardData>
 	{
 		get
 		{
-			return m_type == CardType.SUMMON || m_type == CardType.SPELL || m_type == CardType.AOE;
+			return m_type == CardType.Summon || m_type == CardType.Spell || m_type == CardType.Aoe;
 		}
 	}
 
@@ -284,13 +284,13 @@ public class CardDataAsset : SerializableData<CardData>
 
         switch (m_type) 
         {
-            case CardType.SUMMON:
+            case CardType.Summon:
                 yield return LoadSummonDefinition();
                 break;
-            case CardType.SPELL:
+            case CardType.Spell:
                 yield return LoadSpellDefinition();
                 break;
-            case CardType.AOE:
+            case CardType.Aoe:
                 yield return LoadAoeDefinition();
                 break;
             default:

@@ -12,19 +12,19 @@ public static class CardDataFactory
 
 		switch (type)
 		{
-			case CardType.SPELL:
+			case CardType.Spell:
 				cardData = new SpellCardData();
 				break;
-			case CardType.SUMMON:
+			case CardType.Summon:
 				cardData = new SummonCardData();
 				break;
-            case CardType.AOE:
+            case CardType.Aoe:
                 cardData = new AoeCardData();
                 break;
-            case CardType.DOFUS:
+            case CardType.Dofus:
                 cardData = new DofusCardData();
                 break;
-            case CardType.GAMERULES:
+            case CardType.GameRules:
                 cardData = new GameRulesCardData();
                 break;
             // Any type without a case here throws, so adding a CardType value needs a new case.

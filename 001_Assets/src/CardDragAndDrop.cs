@@ -98,7 +98,7 @@ public class CardDragAndDrop : MonoBehaviour {
         m_originalDragPosition = pos;
         m_originalDragScale = scale;
 
-        m_currentCardView.SetCardInstance(new CardInstance(CardInstanceId.EMPTY, tradingCardAsset), null, null);
+        m_currentCardView.SetCardInstance(new CardInstance(0, tradingCardAsset), null, null);
 
         m_currentCardView.gameObject.SetActive(true);
         m_currentCardView.SetAlpha(1F);

@@ -77,7 +77,7 @@ public class CardRewardUI: AbstractRewardUI
 
         God god = GameSingleton.Instance.GetTradingCard(cardId).CardData.GodType;
 		// Neutral cards use text with only the count; others also carry the upper-cased god name.
-		if (god == God.NONE)
+		if (god == God.None)
 		{
 		    m_shortText = GameSingleton.GetText(i18nTextKey.REWARD_CARD_TEXT_SHORT_NEUTRAL, cardCount);
 		    m_longText = GameSingleton.GetText(i18nTextKey.REWARD_CARD_TEXT_NEUTRAL, cardCount);

@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Pelnerix.Framework.Helpers.Extensions;
-using Pelnerix.Framework.Debugging;
 using UnityEngine.UI;
 using com.pelnerix.omg.data;
-using Logger = com.pelnerix.omg.io.Logger;
 
 /// <summary>
 /// Owns the off-screen cards: one hidden display per CardType, rendered by a private camera into

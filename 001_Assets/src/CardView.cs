@@ -357,8 +357,8 @@ public class CardView : MonoBehaviour
                     OverrideGraphicMaterial(m_rttableDisplay.Illustration, illustrationMaterial);
                 }
                 break;
-            case CardType.Action:
-            case CardType.Effect:
+            case CardType.Spell:
+            case CardType.Aoe:
                 Sprite sprite = config.GetCardFront(cardData.GodType);
                 m_rttableDisplay.SetBackgroundFrontSprite(sprite);
                 break;

@@ -136,17 +136,17 @@ public class CardViewRttableDisplay : MonoBehaviour
 
         switch (tradingCard.CardType)
         {
-            case com.pelnerix.omg.data.CardType.SUMMON:
+            case com.pelnerix.omg.data.CardType.Summon:
                 var summonCardData  = (com.pelnerix.omg.data.SummonCardData)cardData;
                 // Infinite-rarity summons pick their front by the evolutive card rank; other
                 // summons use their own front.
-                var background = cardData.Rarity == com.pelnerix.omg.data.CardRarity.INFINITE
+                var background = cardData.Rarity == com.pelnerix.omg.data.CardRarity.Infinite
                     ? deckConfig.GetInfiniteCardFront(CardView.GetEvolutiveCardRank(tradingCard.Id))
                     : deckConfig.GetSummonCardFront(summonCardData);
                 SetBackgroundFrontSprite(background);
                 break;
-            case com.pelnerix.omg.data.CardType.SPELL:
-            case com.pelnerix.omg.data.CardType.WEAPON:
+            case com.pelnerix.omg.data.CardType.Spell:
+            case com.pelnerix.omg.data.CardType.Aoe:
                 var spellBackground = deckConfig.GetCardFront(cardData.GodType);
                 SetBackgroundFrontSprite(spellBackground);
                 break;

@@ -99,11 +99,11 @@ public class ChallengeUI : MonoBehaviour
 			switch (m_info.QuestType)
 			{
 
-				case QuestType.DAILY:
+				case QuestType.Daily:
 					m_introText.text = GameSingleton.GetText(m_introTextForOther);
 					break;
-				case QuestType.ONCE:
-					if (m_info.HasQuestTag(QuestTag.TUTORIAL))
+				case QuestType.Once:
+					if (m_info.HasQuestTag(QuestTag.TUTO))
 					{
 						m_introText.text = GameSingleton.GetText(m_introTextForOnceTuto);
 					}
@@ -113,7 +113,7 @@ public class ChallengeUI : MonoBehaviour
 					}
 
 					break;
-				case QuestType.OTHER:
+				case QuestType.EveryDay:
 					m_introText.text = GameSingleton.GetText(m_introTextForEveryDay);
 					break;
 				default:
@@ -137,7 +137,7 @@ public class ChallengeUI : MonoBehaviour
 
 		if (m_tickImage)
 		{
-			m_tickImage.gameObject.SetActive(m_info.QuestState == QuestStatus.COMPLETE);
+			m_tickImage.gameObject.SetActive(m_info.QuestState == QuestStatus.Succeed);
 		}
 
 		// Gestion Reward GainText
@@ -177,7 +177,7 @@ public class ChallengeUI : MonoBehaviour
 
 		switch (m_info.QuestType)
 		{
-			case QuestType.DAILY:
+			case QuestType.Daily:
 			{
 				m_title.gameObject.SetActive(true);
 
@@ -189,7 +189,7 @@ public class ChallengeUI : MonoBehaviour
 				break;
 			}
 
-			case QuestType.ONCE:
+			case QuestType.Once:
 			{
 				m_title.gameObject.SetActive(true);
 				break;
@@ -218,11 +218,11 @@ public class ChallengeUI : MonoBehaviour
 		{
 			switch (m_info.QuestType)
 			{
-				case QuestType.ONCE:
+				case QuestType.Once:
 					m_challengeType.text = GameSingleton.GetText(i18nTextKey.QUEST_ONCE);
 					break;
 
-				case QuestType.DAILY:
+				case QuestType.Daily:
 					m_challengeType.text = GameSingleton.GetText(i18nTextKey.QUEST_DAILY);
 					break;
 			}
@@ -233,7 +233,7 @@ public class ChallengeUI : MonoBehaviour
 
 	private static bool IsResetable(PlayerQuest quest, bool dailyResetAvailable)
 	{
-		return quest.QuestType == QuestType.DAILY && quest.QuestState == QuestStatus.INCOMPLETE && dailyResetAvailable;
+		return quest.QuestType == QuestType.Daily && quest.QuestState == QuestStatus.Started && dailyResetAvailable;
 	}
 
 	private void UpdateProgress(bool display)
@@ -245,7 +245,7 @@ public class ChallengeUI : MonoBehaviour
 
 		QuestProgression progression = OmgMain.QuestManager.GetPlayerProgression(m_info.Uuid);
 
-		m_progressText.text = m_info.QuestState == QuestStatus.COMPLETE ? GameSingleton.GetText(i18nTextKey.QUEST_COMPLETE) : ("" + progression.Current + "/" + progression.Max);
+		m_progressText.text = m_info.QuestState == QuestStatus.Succeed ? GameSingleton.GetText(i18nTextKey.QUEST_COMPLETE) : ("" + progression.Current + "/" + progression.Max);
 		// Integer values are cast first so the ratio is fractional; a Max of 0 yields NaN or
 		// infinity.
 		m_progressBar.value = (float) progression.Current / progression.Max;

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
-using Pelnerix.Framework.Helpers.Types;
 using Pelnerix.OMG.Network;
-using Pelnerix.Spin.AuthProtocol;
+using static Pelnerix.Spin.AuthProtocol;
 using Pelnerix.Spin.Connector;
-using Pelnerix.Spin.Connector.Authentication.Selector;
-using Pelnerix.Spin.SimpleAuthProtocol;
+using static Pelnerix.Spin.SimpleAuthProtocol;
 using static Pelnerix.Spin.Sessions.PelnerixAuthProtocol;
 using static com.pelnerix.chat.Protocol;
 

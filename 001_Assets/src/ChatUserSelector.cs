@@ -6,7 +6,6 @@ using Assets.Art.UI.NewUI.Code.Common.Input;
 using Assets.Code.Chat;
 using Assets.Code.Core.UI;
 using Assets.Code.Game.UI.Chat.Conversation.InputField;
-using Assets.Code.Game.UI.Common.InputField;
 using UnityEngine;
 using UnityEngine.UI;
 using Object = UnityEngine.Object;

@@ -10,17 +10,13 @@ using Assets.Code.Core.Extensions;
 using Assets.Code.Game.Datas.Cards;
 using Assets.Code.Game.EvolutiveCards;
 using Assets.Code.Game.UI.Common;
-using com.pelnerix.omg.miscellaneous.quest;
 using UnityEngine;
 using UnityEngine.Assertions;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
-using OMG.Profile;
-using OMG.Resources;
 using TypesExtensions = Pelnerix.Framework.Helpers.Extensions.TypesExtensions;
 using com.pelnerix.omg.bundle;
-using com.pelnerix.omg.resources;
 
 // -------------------------
 // OMG/UI
@@ -295,7 +291,7 @@ public class CollectionCardZoomPopupUI : AnimatedMenu
 	{
 		EvolutiveCardAsset evolutiveCardAsset = GetEvolutiveCardAsset();
 		// The first level's related trading card is the one treated as the source to open.
-		TradingCardFragmentManifest tradingCardFragmentManifest = evolutiveCardAsset.Data.Levels[0];
+		EvolutiveCardLevelData tradingCardFragmentManifest = evolutiveCardAsset.Data.Levels[0];
 		m_nextTradingCardId = tradingCardFragmentManifest.RelatedTradingCardId;
 
 		OnCloseComplete += ShowNextSource;
@@ -420,7 +416,7 @@ public class CollectionCardZoomPopupUI : AnimatedMenu
 			m_cardViews.Add(m_cardViewPool.getFreeItem(m_tradingCard.CardType, out newObject));
 			m_cardViews[i].gameObject.SetActive(true);
 			m_cardViews[i].transform.SetParent(m_cardDummies[i], Vector3.zero, Vector3.one);
-			m_cardViews[i].SetCardInstance(new CardInstance(CardInstanceId.InvalidId, m_tradingCard));
+			m_cardViews[i].SetCardInstance(new CardInstance(0, m_tradingCard));
 			m_cardViews[i].EnableCollider(false);
 		}
 

@@ -12,6 +12,16 @@ using Pelnerix.Framework.Helpers.Extensions;
 public class CollectionMenuUI : BaseMenu
 {
     #region events
+    /// <summary>
+    /// The tabs, by their index for setTabIndex.
+    /// </summary>
+    public enum MenuType
+    {
+        Card = 0,
+        Deck = 1,
+        Offering = 2,
+    }
+
     public event System.Action OnCardMenuSelect;
     public event System.Action OnDeckMenuSelect;
     public event System.Action OnOfferingMenuSelect;

@@ -313,9 +313,9 @@ public class CurrencyCountUI : MonoBehaviourUI
 
         // The first real nonzero fragment change unlocks the fragment display tutorial block, and
         // only while that block is not yet done.
-        if (current != previous && current != 0 && !OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.BLOCK_DISPLAY_FRAGMENTS))
+        if (current != previous && current != 0 && !OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.FirstFragments))
         {
-            TutoHelper.UnlockTutoBlock(TutorialBlock.BLOCK_DISPLAY_FRAGMENTS);
+            TutoHelper.UnlockTutoBlock(TutorialBlock.FirstFragments);
         }
 
         if (fromReward)
@@ -413,7 +413,7 @@ public class CurrencyCountUI : MonoBehaviourUI
     /// </summary>
     private bool IsReady()
     {
-        if (OmgMain.PlayerProfile.TutoStep < TutorialStep.FIRST_EVENT_CARD)
+        if (OmgMain.PlayerProfile.TutoStep < TutorialStep.Tuto3CompleteReward)
         {
             return false;
         }

@@ -47,18 +47,18 @@ public class CustomisationDictionary : ScriptableObject
     /// checks below walk them in this order.
     /// </summary>
     public static readonly CustomisationSlotType[] DIALOG_SLOTS = new[]{
+        CustomisationSlotType.Chat0,
         CustomisationSlotType.Chat1,
         CustomisationSlotType.Chat2,
         CustomisationSlotType.Chat3,
         CustomisationSlotType.Chat4,
-        CustomisationSlotType.Chat5,
-        CustomisationSlotType.Chat6
+        CustomisationSlotType.Chat5
     };
     public static readonly CustomisationSlotType[] EMOTE_SLOTS = new[]{
+        CustomisationSlotType.Emote0,
         CustomisationSlotType.Emote1,
         CustomisationSlotType.Emote2,
-        CustomisationSlotType.Emote3,
-        CustomisationSlotType.Emote4
+        CustomisationSlotType.Emote3
     };
 
     public static readonly int DIALOGS_COUNT = DIALOG_SLOTS.Length;
@@ -96,16 +96,16 @@ public class CustomisationDictionary : ScriptableObject
 
                 switch (custo.GetCustomType())
                 {
-                    case CustomisationType.PEDESTAL:
+                    case CustomisationType.Pedestal:
                         m_pedestalCustomisations.Add(key, custo as PedestalCustomisation);
                         break;
-                    case CustomisationType.TROPHY:
+                    case CustomisationType.Trophy:
                         m_trophyCustomisations.Add(key, custo as TrophyCustomisation);
                         break;
-                    case CustomisationType.CHAT_DIALOG:
+                    case CustomisationType.ChatDialog:
                         m_chatDialogCustomisations.Add(key, custo as ChatDialogCustomisation);
                         break;
-                    case CustomisationType.CHAT_EMOTE:
+                    case CustomisationType.ChatEmote:
                         m_chatEmoteCustomisations.Add(key, custo as ChatEmoteCustomisation);
                         break;
 
@@ -197,37 +197,37 @@ public class CustomisationDictionary : ScriptableObject
     }
 
     /// <summary>
-    /// Unknown entries log an error and fall back to Chat1 rather than throwing.
+    /// Unknown entries log an error and fall back to Chat0 rather than throwing.
     /// </summary>
     public static CustomisationSlotType GetFastChatSlotType(FastChatEntry chatEntry)
     {
         switch (chatEntry)
         {
-            case FastChatEntry.EMOTE1:
+            case FastChatEntry.EMOTE_1:
+                return CustomisationSlotType.Emote0;
+            case FastChatEntry.EMOTE_2:
                 return CustomisationSlotType.Emote1;
-            case FastChatEntry.EMOTE2:
+            case FastChatEntry.EMOTE_3:
                 return CustomisationSlotType.Emote2;
-            case FastChatEntry.EMOTE3:
+            case FastChatEntry.EMOTE_4:
                 return CustomisationSlotType.Emote3;
-            case FastChatEntry.EMOTE4:
-                return CustomisationSlotType.Emote4;
 
-            case FastChatEntry.CHAT_MY_TURN:
+            case FastChatEntry.TEXT_1:
+                return CustomisationSlotType.Chat0;
+            case FastChatEntry.TEXT_2:
                 return CustomisationSlotType.Chat1;
-            case FastChatEntry.CHAT_THANKS:
+            case FastChatEntry.TEXT_3:
                 return CustomisationSlotType.Chat2;
-            case FastChatEntry.CHAT_NICE:
+            case FastChatEntry.TEXT_4:
                 return CustomisationSlotType.Chat3;
-            case FastChatEntry.CHAT_HELLO:
+            case FastChatEntry.TEXT_5:
                 return CustomisationSlotType.Chat4;
-            case FastChatEntry.CHAT_WELL_DONE:
+            case FastChatEntry.TEXT_6:
                 return CustomisationSlotType.Chat5;
-            case FastChatEntry.CHAT_GOOD_GAME:
-                return CustomisationSlotType.Chat6;
 
             default:
                 Debug.LogError("[CustoDictionary.DefaultCustos] FastChatEntry not supported : " + chatEntry);
-                return CustomisationSlotType.Chat1;
+                return CustomisationSlotType.Chat0;
         }
     }
 
@@ -249,7 +249,7 @@ public class CustomisationDictionary : ScriptableObject
         }
 
         // pedestal
-        Customisation.Customisation pedestalCusto = GetCustomisation(customisationSlots[CustomisationSlotType.PEDESTAL]);
+        Customisation.Customisation pedestalCusto = GetCustomisation(customisationSlots[CustomisationSlotType.Pedestal]);
         // Only the pedestal is required among single slots; the trophy id is never looked up here.
         if (pedestalCusto == null)
             return SlotsValidity.PedestalSlotEmpty;
@@ -329,7 +329,7 @@ public class CustomisationDictionary : ScriptableObject
             {
                 CustomisationData data = m_defaultUnlocked[i].Data;
                 // Entries are applied in dictionary order, so when two defaults target the same
-                // god and slot, the later one wins. Entries for God.NONE are written to every god,
+                // god and slot, the later one wins. Entries for God.None are written to every god,
                 // which can overwrite a god-specific default set earlier.
                 SetDefaultSlot(data.God, GetSlotType(m_defaultUnlocked[i]), m_defaultUnlocked[i]);
             }
@@ -337,9 +337,9 @@ public class CustomisationDictionary : ScriptableObject
 
         public Customisation.Customisation GetCusto(God god, CustomisationSlotType slot)
         {
-            // God.NONE has no row of its own; a god value missing from the table throws
+            // God.None has no row of its own; a god value missing from the table throws
             // KeyNotFoundException.
-            if (god == God.NONE)
+            if (god == God.None)
                 return null;
 
             // Returns null for a slot that has no default.
@@ -350,37 +350,37 @@ public class CustomisationDictionary : ScriptableObject
         {
             switch (custo.Data.Type)
             {
-                case CustomisationType.PEDESTAL:
-                    return CustomisationSlotType.PEDESTAL;
-                case CustomisationType.TROPHY:
-                    return CustomisationSlotType.TROPHY;
+                case CustomisationType.Pedestal:
+                    return CustomisationSlotType.Pedestal;
+                case CustomisationType.Trophy:
+                    return CustomisationSlotType.Trophy;
 
-                case CustomisationType.CHAT_DIALOG:
-                    // A default chat keeps its set position; any other dialog falls back to Chat1
-                    // and an emote to Emote1.
+                case CustomisationType.ChatDialog:
+                    // A default chat keeps its set position; any other dialog falls back to Chat0
+                    // and an emote to Emote0.
                     if (custo.Data.Unlock is ChatUnlockedByDefault)
                     {
                         var unlockby = custo.Data.Unlock as ChatUnlockedByDefault;
                         return CustomisationDictionary.GetFastChatSlotType(unlockby.DefaultPosition);
                     }
-                    return CustomisationSlotType.Chat1;
-                case CustomisationType.CHAT_EMOTE:
+                    return CustomisationSlotType.Chat0;
+                case CustomisationType.ChatEmote:
                     if (custo.Data.Unlock is ChatUnlockedByDefault)
                     {
                         var unlockby = custo.Data.Unlock as ChatUnlockedByDefault;
                         return CustomisationDictionary.GetFastChatSlotType(unlockby.DefaultPosition);
                     }
-                    return CustomisationSlotType.Emote1;
+                    return CustomisationSlotType.Emote0;
             }
 
             Debug.LogError("[CustoDictionary.DefaultCustos] CustomisationType not supported : " + custo.Data.Type);
             // An unsupported type logs an error and is placed in the trophy slot.
-            return CustomisationSlotType.TROPHY;
+            return CustomisationSlotType.Trophy;
         }
 
         private void SetDefaultSlot(God god, CustomisationSlotType slot, Customisation.Customisation custo)
         {
-            if (god == God.NONE)
+            if (god == God.None)
             {
                 foreach (var item in m_defaultSlots)
                     item.Value[slot] = custo;
@@ -396,7 +396,7 @@ public class CustomisationDictionary : ScriptableObject
 
             // Each real god gets a row with every slot set to null, so later writes never need to
             // add keys.
-            IEnumerable<God> gods = Enums.GetValues<God>().Where(g => g != God.NONE);
+            IEnumerable<God> gods = Enums.GetValues<God>().Where(g => g != God.None);
             IEnumerable<CustomisationSlotType> slots = Enums.GetValues<CustomisationSlotType>();
 
             foreach (var god in gods)

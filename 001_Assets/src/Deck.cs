@@ -125,14 +125,14 @@ public class Deck
             for (var i = 0; i < deck.CardGuids.Count; i++)
             {
                 var card = GameSingleton.Instance.GetTradingCard(deck.CardGuids[i]);
-                // CHARACTER and EPIC cards count as spells and MINION cards as summons. Cards of
+                // Spell and Aoe cards count as spells and Summon cards as summons. Cards of
                 // any other type still count in nbCardByCost.
-                if (card.CardType == CardType.CHARACTER || card.CardType == CardType.EPIC)
+                if (card.CardType == CardType.Spell || card.CardType == CardType.Aoe)
                 {
                     nbSpell++;
                     nbSpellByCost[Math.Min(card.CardData.CostAP, nbSpellByCost.Length - 1)]++;
                 }
-                else if (card.CardType == CardType.MINION)
+                else if (card.CardType == CardType.Summon)
                 {
                     nbSummon++;
                     nbSummonByCost[Math.Min(card.CardData.CostAP, nbSummonByCost.Length - 1)]++;

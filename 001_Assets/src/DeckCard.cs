@@ -120,17 +120,17 @@ public class DeckCard : MonoBehaviour, IPointerClickHandler, IAssetBundleLoaderU
         Count = count;
 
         m_IlluImage.sprite = tradingCardAsset.LoadIllustrationImmediate();
-        // Heroes always use their god background; other cards use INFINITE first, then their god,
+        // Dofus always use their god background; other cards use INFINITE first, then their god,
         // then neutral.
-        if (tradingCardAsset.CardType == CardType.CT_HERO)
+        if (tradingCardAsset.CardType == CardType.Dofus)
         {
             setGodBackground(tradingCardAsset.CardData.GodType);
         }
-        else if (tradingCardAsset.CardData.Rarity == CardRarity.INFINITE)
+        else if (tradingCardAsset.CardData.Rarity == CardRarity.Infinite)
         {
             m_backgroundImage.sprite = m_resources.InfiniteBackground;
         }
-        else if (tradingCardAsset.CardData.GodType != God.NONE)
+        else if (tradingCardAsset.CardData.GodType != God.None)
         {
             setGodBackground(tradingCardAsset.CardData.GodType);
         }

@@ -1,7 +1,6 @@
 using com.pelnerix.omg.data;
 using UnityEngine;
 using UnityEngine.UI;
-using Assets.Code.Core.Assets;
 
 /// <summary>
 /// Enlarged preview of one card with its capacities tooltip, placed next to a point and kept inside
@@ -156,7 +155,7 @@ public class DeckCardPreview : MonoBehaviour
         CardView cardView = m_cardViewPool.getFreeItem(card.CardType, out created); // creating cards with the proper type
         cardView.transform.SetParent(m_cardScaleDummy, false);
         cardView.transform.localScale = Vector3.one;
-        cardView.SetCardInstance(new CardInstance(CardInstanceId.Invalid, card), null);
+        cardView.SetCardInstance(new CardInstance(0, card), null);
         cardView.gameObject.SetActive(true);
         // Only new pool items are set to be non-interactive and to let raycasts through; reused
         // items keep that state.

@@ -7,7 +7,7 @@ using UnityEngine;
 
 /// <summary>
 /// Deck rules and card prices (the DeckConfigData in "deckConfig.json" of the data bundle), with
-/// the preset decks, the playable gods, the card backs and the rarity gems of the game.
+/// the preset decks, the playable gods, the card backs, the card fronts and the gems of the game.
 /// </summary>
 public class DeckConfiguration : SerializableData<DeckConfigData>
 {
@@ -28,6 +28,39 @@ public class DeckConfiguration : SerializableData<DeckConfigData>
 	/// </summary>
 	[SerializeField]
 	private RarityGemData m_allRaritiesGem;
+
+	[Serializable]
+	public class GodCardFronts
+	{
+		public God god;
+		public SpritePath spellFront;
+		public SpritePath summonFront;
+	}
+
+	[Serializable]
+	public class CardGem
+	{
+		public CardRarity rarity;
+		public God god;
+		public SpritePath sprite;
+	}
+
+	/// <summary>
+	/// Card pictures, read from the prefab factories bundle, which stays loaded.
+	/// </summary>
+	private const string k_loadingKey = "factories/prefab_factories";
+
+	[SerializeField]
+	private List<GodCardFronts> m_cardFronts = new List<GodCardFronts>();
+
+	/// <summary>
+	/// Fronts of the evolutive (infinite) summons, by rank from 1.
+	/// </summary>
+	[SerializeField]
+	private List<SpritePath> m_infiniteCardFronts = new List<SpritePath>();
+
+	[SerializeField]
+	private List<CardGem> m_cardGems = new List<CardGem>();
 
 	private List<Deck> m_decks;
 
@@ -166,6 +199,46 @@ public class DeckConfiguration : SerializableData<DeckConfigData>
 			Debug.LogError("[DeckConfiguration] Unknown card back " + id + ".");
 		}
 		return cardBack;
+	}
+
+	/// <summary>
+	/// Front of the god's spells; null when none.
+	/// </summary>
+	public Sprite GetCardFront(God god)
+	{
+		GodCardFronts fronts = m_cardFronts.Find(f => f.god == god);
+		return Load(fronts == null ? null : fronts.spellFront);
+	}
+
+	/// <summary>
+	/// Front of a summon, by its god; null when none.
+	/// </summary>
+	public Sprite GetSummonCardFront(SummonCardData summon)
+	{
+		GodCardFronts fronts = m_cardFronts.Find(f => f.god == summon.GodType);
+		return Load(fronts == null ? null : fronts.summonFront);
+	}
+
+	/// <summary>
+	/// Front of an evolutive summon of this rank (1 to 3); null for another rank.
+	/// </summary>
+	public Sprite GetInfiniteCardFront(int rank)
+	{
+		return (rank < 1 || rank > m_infiniteCardFronts.Count) ? null : Load(m_infiniteCardFronts[rank - 1]);
+	}
+
+	/// <summary>
+	/// The gem a card of this rarity and god shows; null when none.
+	/// </summary>
+	public Sprite GetCardGem(CardRarity rarity, God god)
+	{
+		CardGem gem = m_cardGems.Find(g => g.rarity == rarity && g.god == god);
+		return Load(gem == null ? null : gem.sprite);
+	}
+
+	private static Sprite Load(SpritePath path)
+	{
+		return path == null ? null : path.LoadImmediate(k_loadingKey);
 	}
 
 	public RarityGemData GetAllRarityGemData()

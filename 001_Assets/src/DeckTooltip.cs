@@ -10,8 +10,8 @@ public class DeckTooltip : ITooltip {
 
 	public void Create() {
 		string info; 
-		// Any pile type other than DECK is treated as a graveyard.
-		if (m_deck.Type == BoardPile.DeckType.DECK) {
+		// Any pile type other than Deck is treated as a graveyard.
+		if (m_deck.Type == BoardPile.PileType.Deck) {
 			// The card count is read from fight info at hover time, so the text is not refreshed
 			// while it stays open.
 			info = m_deck.IsMine ? GameSingleton.GetText(i18nTextKey.DECK_ALLIED, OmgMain.FightInfo.Allied.deckCardCount) : GameSingleton.GetText(i18nTextKey.DECK_OPPONENT, OmgMain.FightInfo.Opponent.deckCardCount);

@@ -54,8 +54,8 @@ public class DeckValidator
             return CardValidity.CardUnknown;
         }
 
-        // Cards of God.Random fit any deck.
-        if (card.CardData.GodType != God.Random && card.CardData.GodType != deck.God)
+        // Cards of God.None fit any deck.
+        if (card.CardData.GodType != God.None && card.CardData.GodType != deck.God)
         {
             return CardValidity.InvalidGod;
         }

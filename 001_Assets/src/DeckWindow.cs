@@ -509,7 +509,7 @@ public class DeckWindow : MonoBehaviour, IAssetBundleLoaderUI
             int compare = x.TradingCardAsset.CardData.GodType.CompareTo(y.TradingCardAsset.CardData.GodType);
             if (compare != 0)
             {
-                return x.TradingCardAsset.CardData.GodType == God.GodNone ? 1 : -1;
+                return x.TradingCardAsset.CardData.GodType == God.None ? 1 : -1;
             }
 
             // Within the same god, cheaper cards come first, then names are compared

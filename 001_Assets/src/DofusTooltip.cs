@@ -16,7 +16,7 @@ public class DofusTooltip : FightObjectTooltip {
 			string info;
 			// A destroyed dofus takes precedence over the tutorial and ownership texts.
 			if (m_dofus.IsDead) {
-				info = m_dofus.Type == DofusType.FAKE ? GameSingleton.GetText(i18nTextKey.DOFUS_DESTROYED_FAKE) : GameSingleton.GetText(i18nTextKey.DOFUS_DESTROYED);
+				info = m_dofus.Type == DofusType.Fake ? GameSingleton.GetText(i18nTextKey.DOFUS_DESTROYED_FAKE) : GameSingleton.GetText(i18nTextKey.DOFUS_DESTROYED);
 			} else if (OmgMain.FightInfo.FightConfig.IsTuto) {
 				info = m_dofus.IsMine ? GameSingleton.GetText(i18nTextKey.TUTO_DOFUS_MINE) : GameSingleton.GetText(i18nTextKey.TUTO_DOFUS_OPPONENT);
 			} else {

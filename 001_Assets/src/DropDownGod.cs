@@ -40,7 +40,7 @@ public class DropDownGod : DropDownCardFiltrer
             m_dropDown = GetComponent<DropDownUI>();
         }
 
-        CardFilterPredicate anyGodFilter = (x) => godAvailable.Contains(x.CardData.GodType) || IsCardForGod(x, God.NO_GOD);
+        CardFilterPredicate anyGodFilter = (x) => godAvailable.Contains(x.CardData.GodType) || IsCardForGod(x, God.None);
         // Set without the property so rebuilding does not notify listeners.
         m_predicate = anyGodFilter;
 
@@ -51,12 +51,12 @@ public class DropDownGod : DropDownCardFiltrer
         m_defaultSelection.OnSelect += () => Predicate = anyGodFilter;
 
         var neutralCardsElement = m_dropDown.addElement(GameSingleton.GetText(i18nTextKey.UI_FILTER_NEUTRALS_CARDS));
-        neutralCardsElement.OnSelect += () => Predicate = (x) => IsCardForGod(x, God.NO_GOD);
-        m_elementsByGod[God.NO_GOD] = neutralCardsElement;
+        neutralCardsElement.OnSelect += () => Predicate = (x) => IsCardForGod(x, God.None);
+        m_elementsByGod[God.None] = neutralCardsElement;
 
         // Neutral cards already have their own entry, so NO_GOD is removed here to avoid a second
         // one.
-        var godsWithoutNone = godAvailable.Where(g => !(g == God.NO_GOD)).ToArray();
+        var godsWithoutNone = godAvailable.Where(g => !(g == God.None)).ToArray();
         for (int i = 0; i < godsWithoutNone.Length; i++)
         {
             var god = godsWithoutNone[i];

@@ -107,9 +107,9 @@ public class EndResultWaiter
         if (endState != EndFight.Win)
         {
             // on simule une reception de win par le channel End of match pour débloquer si un perdant est le seul joueur connecté
-            if (m_barriers.Any(b => b.BarrierType == GameFinishedEvent.Types.ResultHandlerType.EndOfMatch))
+            if (m_barriers.Any(b => b.BarrierType == GameFinishedEvent.Types.ResultHandlerType.END_OF_MATCH))
             {
-                Update(GameFinishedEvent.Types.ResultHandlerType.EndOfMatch);
+                Update(GameFinishedEvent.Types.ResultHandlerType.END_OF_MATCH);
             }
         }
     }

@@ -1,16 +1,13 @@
 using Pelnerix.Framework.Helpers;
 using Pelnerix.Framework.Helpers.Extensions;
-using org.pelnerix.protocol_DataStructures;
 using UnityEngine;
 using UnityEngine.UI;
 using System;
 using System.Collections;
 using System.Linq;
-using Assets.Code.Core.Debug;
 using Assets.Code.Core.Extensions;
 using Assets.Code.Core.UI;
 using Assets.Code.Game.Main;
-using Assets.Code.Game.Main.Helpers;
 using Assets.Code.Game.UI.FastChat;
 using static Pelnerix.OMG.Games.GamesPlayingPublicProtocol;
 using JetBrains.Annotations;

@@ -2,7 +2,6 @@ using Pelnerix.Framework.Helpers.Extensions;
 using Pelnerix.Framework.i18n;
 using Assets.Code.Game.Main;
 using com.pelnerix.omg.bundle;
-using com.pelnerix.omg.common;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -109,7 +108,7 @@ public class FrontGameUI : AnimatedMenu
 
                 // The rank widget is shown only in MasterMatch games, though its values are set in
                 // every game type.
-                m_rank.gameObject.SetActive(fightInfo.FightConfig.GameType == GameType.MasterMatch);
+                m_rank.gameObject.SetActive(fightInfo.FightConfig.GameType == GameType.RANDOM_RANKED);
             }
         }
 

@@ -17,8 +17,6 @@ using Assets.Code.Game.Main;
 using Assets.Code.Game.Datas.Boosters;
 using Assets.Code.Game.Datas.Configurations;
 using Assets.Code.Game.Datas.EvolutiveCard;
-using Assets.Code.Game.Datas.God;
-using Assets.Code.Game.Datas.Quests;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
@@ -301,7 +299,7 @@ public class GameSingleton : MonoBehaviour {
 
 			// The version is compared only when the app version has a nonzero build number. With
 			// build 0, a mismatch between the manifest and the client version is let through.
-			if (crcManifest.build != BuildInfo.Version && BuildInfo.AppVersionUsed.Build != 0) 
+			if (crcManifest.build != BuildInfo.Version && BuildInfo.AppVersionUsed.Build_ != 0) 
 			{
 				Debug.LogError("[Initialization] Client is out of date and needs to be updated.");
 				HandleOutOfDateClientError();
@@ -1435,7 +1433,7 @@ public class GameSingleton : MonoBehaviour {
 		transition.OnApiToken = token => {
 			// A missing token or any error code is passed to the caller as null, so callers must
 			// check for null.
-			if (token.Token == null || token.Error != ApiToken.ErrorCode.Success) {
+			if (token.Token == null || token.Error != ApiToken.ErrorEnum.NoError) {
 				Debug.LogError("apitoken error: " + token.Error + " hasToken=" + (token.Token != null));
 				onApiToken(null);
 			} else {

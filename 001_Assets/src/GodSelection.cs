@@ -1,6 +1,7 @@
 using System;
 using Pelnerix.Framework.Helpers.Extensions;
 using com.pelnerix.omg.data;
+using Assets.Art.UI.NewUI.Code.MainMenu;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -69,8 +70,8 @@ public class GodSelection : MonoBehaviour
         {
             if (index < m_godButtons.Length)
             {
-                // A god that isPlayable accepts shows UNLOCKED. Any other god shows PRECOLOCKED.
-                m_godButtons[index].setState(isPlayable.Invoke(god) ? GodButton.State.UNLOCKED : GodButton.State.PRECOLOCKED, false);
+                // A god that isPlayable accepts shows PLAYABLE. Any other god shows LOCKED.
+                m_godButtons[index].setState(isPlayable.Invoke(god) ? GodButton.State.PLAYABLE : GodButton.State.LOCKED, false);
                 m_godButtons[index].setInfo(god);
                 m_godButtons[index].Selected = false;
             }

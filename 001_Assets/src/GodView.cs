@@ -6,12 +6,10 @@ using com.pelnerix.omg.data;
 
 using Assets.Code.Core;
 using Assets.Code.Core.Graphics;
-using Assets.Code.Game.Common;
 using Assets.Code.Game.Main;
 
 using GAF.Core;
 using GAF.Custom;
-using GAFInternal.Core;
 
 using UnityEngine;
 
@@ -147,7 +145,7 @@ public class GodView : MonoBehaviour, AnimatedObject, WithCardTargetLocation, Wi
     {
         get
         {
-            return m_isMine ? FightSide.Left : FightSide.Right;
+            return m_isMine ? FightSide.Allied : FightSide.Opponent;
         }
     }
 

@@ -194,7 +194,7 @@ public class History
 
         switch (gameEvent.EventType)
         {
-            case GameEventData.Types.EventType.CardToBePlayed:
+            case GameEventData.Types.EventType.CARD_TO_BE_PLAYED:
                 Pelnerix.OMG.Games.Data.Events.CardToBePlayedEvent cardPlayedEvent = (Pelnerix.OMG.Games.Data.Events.CardToBePlayedEvent)gameEvent;
                 FightSide side = OmgMain.FightInfo.GetSide(cardPlayedEvent.ConcernedFighter);
                 uint tradingCardToDisplay = OmgMain.MatchPrefabsFactory.getTradingCardIdToDisplay(side, (TradingCardId)cardPlayedEvent.TradingCardId).Value;
@@ -205,7 +205,7 @@ public class History
                 card.Cost = 0;
                 for (int a = 0; a < cardPlayedEvent.TriggeredEvents.Count; ++a)
                 {
-                    if (cardPlayedEvent.TriggeredEvents[a].EventType == GameEventData.Types.EventType.ActionPointsUsed)
+                    if (cardPlayedEvent.TriggeredEvents[a].EventType == GameEventData.Types.EventType.ACTION_POINTS_USED)
                     {
                         ActionPointsUsedEvent pm = (cardPlayedEvent.TriggeredEvents[a] as ActionPointsUsedEvent);
                         card.Cost += Mathf.Abs(pm.Modif.Modification);
@@ -215,7 +215,7 @@ public class History
                 OnCardToBePlayedEvent.SafeInvoke(cardPlayedEvent);
                 break;
 
-            case GameEventData.Types.EventType.FightStarted:
+            case GameEventData.Types.EventType.FIGHT_STARTED:
                 FightStartedEvent fightEvent = (FightStartedEvent)gameEvent;
                 HistoryObject attacker = getHistoryObjectFromPlayground(fightEvent.Attacker);
                 HistoryObject defender = getHistoryObjectFromPlayground(fightEvent.Defender);
@@ -239,7 +239,7 @@ public class History
 
                 AddEvent(new HistoryEventFight(attacker, defender));
                 break;
-            case GameEventData.Types.EventType.NewSummon:
+            case GameEventData.Types.EventType.NEW_SUMMON:
                 NewSummonEvent summonEvent = ((NewSummonEvent)gameEvent);
                 FightSide sumSide = OmgMain.FightInfo.GetSide(summonEvent.OwnerFighter);
                 HistoryCardObject summon = new HistoryCardObject(sumSide.IsMine(), summonEvent.CardInstanceId, (uint)summonEvent.TradingCardId);
@@ -252,7 +252,7 @@ public class History
 
                 AddEvent(new HistoryEvent(sumTriggerer, summon));
                 break;
-            case GameEventData.Types.EventType.NewAOE:
+            case GameEventData.Types.EventType.NEW_A_O_E:
                 NewAOEEvent aoeEvent = ((NewAOEEvent)gameEvent);
 
                 TradingCardAsset tradingCard = GameSingleton.Instance.GetTradingCard((TradingCardId)aoeEvent.TradingCardId);
@@ -277,7 +277,7 @@ public class History
 
                 AddEvent(new HistoryEvent(aoeTriggerer, aoe));
                 break;
-            case GameEventData.Types.EventType.CardMoved:
+            case GameEventData.Types.EventType.CARD_MOVED:
 
                 CardMovedEvent cardMovedEvent = ((CardMovedEvent)gameEvent);
                 
@@ -289,17 +289,17 @@ public class History
                 }
 
                 // ignore if distribution
-                if (parent.EventType == GameEventData.Types.EventType.GettingCard_Deck)
+                if (parent.EventType == GameEventData.Types.EventType.TURN_STARTED)
                 {
                     return;
                 }
                 // ignore if init (when first card are in hand, bind to fighter created)
-                if (parent.EventType == GameEventData.Types.EventType.FightObjectCreated)
+                if (parent.EventType == GameEventData.Types.EventType.FIGHT_STARTED)
                 {
                     return;
                 }
                 // ignore if played
-                if (parent.EventType == GameEventData.Types.EventType.CardToBePlayed)
+                if (parent.EventType == GameEventData.Types.EventType.CARD_TO_BE_PLAYED)
                 {
                     Pelnerix.OMG.Games.Data.Events.CardToBePlayedEvent played = parent as Pelnerix.OMG.Games.Data.Events.CardToBePlayedEvent;
                     if (played.Card == cardMovedEvent.Card)
@@ -308,7 +308,7 @@ public class History
                     }
                 }
                 // ignore if this summon is killed
-                if (parent.EventType == GameEventData.Types.EventType.FightObjectRemoved)
+                if (parent.EventType == GameEventData.Types.EventType.FIGHT_OBJECT_REMOVED)
                 {
                     Pelnerix.OMG.Games.Data.Events.FightObjectRemovedEvent FObjRm = parent as Pelnerix.OMG.Games.Data.Events.FightObjectRemovedEvent;
                     
@@ -346,7 +346,7 @@ public class History
                 AddEvent(new HistoryEvent(cardMovedEventTriggerer, target));
                 break;
 
-            case GameEventData.Types.EventType.FightObjectRemoved:
+            case GameEventData.Types.EventType.FIGHT_OBJECT_REMOVED:
                 FightObjectRemovedEvent removedEvent = gameEvent as FightObjectRemovedEvent;
                 // Removals that are not kills are not recorded.
                 if(removedEvent.Killed == false)
@@ -369,7 +369,7 @@ public class History
                 AddEvenWithConcernedFightObject(gameEvent);
                 break;
 
-            case GameEventData.Types.EventType.DamageReflectionRegistration:
+            case GameEventData.Types.EventType.DAMAGE_REFLECTION_REGISTRATION:
                 DamageReflectionRegistrationEvent damageReflectionRegistration = gameEvent as DamageReflectionRegistrationEvent;
                 HistoryObject protector = getHistoryObjectFromPlayground(damageReflectionRegistration.FightObjectProtecting);
                 HistoryObject damageProtected = getHistoryObjectFromPlayground(damageReflectionRegistration.FightObjectProtected);
@@ -389,39 +389,20 @@ public class History
                 AddEvent(new HistoryEvent(protector, damageProtected));
                 break;
 
-            // Damage shared event is an overkill (Juste too much damages)
-            case GameEventData.Types.EventType.DamageShared:
-
-                // get SharedDamage events inside DamageSharedEvent
-                List<GameEvent> damagesEvents = new List<GameEvent>();
-                getChildrenEvents(gameEvent, ref damagesEvents, (g) => { return (g.EventType == GameEventData.Types.EventType.SharedDamage); });
-
-                // The SharedDamage children at any depth are blacklisted, so only their parent
-                // counts for the overkill, and the later SharedDamage arrivals are dropped.
-                m_blackListEvents.AddRange(damagesEvents);
-                break;
-
-            case GameEventData.Types.EventType.SummonFamiliesModified:
+            case GameEventData.Types.EventType.SUMMON_FAMILIES_MODIFIED:
                 SummonFamiliesModifiedEvent summonFamilies = (gameEvent as SummonFamiliesModifiedEvent);
                 AddEvent(gameEvent, summonFamilies.ConcernedFightObject);
                 break;
 
 
             // next events can be Added directly
-            case GameEventData.Types.EventType.Magic:
-            case GameEventData.Types.EventType.Heal:
-            case GameEventData.Types.EventType.SharedDamage:
-            case GameEventData.Types.EventType.Poison:
-            case GameEventData.Types.EventType.Damage:
-            case GameEventData.Types.EventType.FinalHealth:
-            case GameEventData.Types.EventType.Armor:
-            case GameEventData.Types.EventType.Movement:
-            case GameEventData.Types.EventType.Health:
-            case GameEventData.Types.EventType.ShooterRange:
-            case GameEventData.Types.EventType.Resistance:
-            case GameEventData.Types.EventType.Present_Register_DamageDrain:
-            case GameEventData.Types.EventType.Present_Register_DamageReflectionRegistration:
-            case GameEventData.Types.EventType.Attack:
+            case GameEventData.Types.EventType.LIFE_HEALED:
+            case GameEventData.Types.EventType.DAMAGE:
+            case GameEventData.Types.EventType.ARMOR_GAINED:
+            case GameEventData.Types.EventType.MOVEMENT_POINT_BOOST:
+            case GameEventData.Types.EventType.SHOOTER_RANGE:
+            case GameEventData.Types.EventType.RESISTANCE:
+            case GameEventData.Types.EventType.ATTACK_GAINED:
                 AddEvenWithConcernedFightObject(gameEvent);
                 break;
         }
@@ -438,11 +419,10 @@ public class History
         switch (gameEvent.EventType)
         {
             // Heal and Poison need no value rewrite, but they still get an entry below.
-            case GameEventData.Types.EventType.Heal:
-            case GameEventData.Types.EventType.Poison:
+            case GameEventData.Types.EventType.LIFE_HEALED:
                 break;
             // Val after = val...
-            case GameEventData.Types.EventType.Attack:
+            case GameEventData.Types.EventType.ATTACK_GAINED:
                 AttackGainedEvent attack = gameEvent as AttackGainedEvent;
                 SummonSynchronizedState matchSummon = OmgMain.BoardSynchronizedState.Get<SummonSynchronizedState>(attack.ConcernedFightObject);
                 if(matchSummon == null)
@@ -451,7 +431,7 @@ public class History
                 }
                 attack.Value = new ValueModif(matchSummon.attack, attack.Value.ValueAfter, attack.Value.ValueAfter - matchSummon.attack);
                 break;
-            case GameEventData.Types.EventType.Armor:
+            case GameEventData.Types.EventType.ARMOR_GAINED:
                 ArmorGainedEvent armor = gameEvent as ArmorGainedEvent;
                 var matchSummon1 = OmgMain.BoardSynchronizedState.Get<SummonSynchronizedState>(armor.ConcernedFightObject);
                 if (matchSummon1 == null)
@@ -460,7 +440,7 @@ public class History
                 }
                 armor.Value = new ValueModif(matchSummon1.armor, armor.Value.ValueAfter, armor.Value.ValueAfter - matchSummon1.armor);
                 break;
-            case GameEventData.Types.EventType.Movement:
+            case GameEventData.Types.EventType.MOVEMENT_POINT_BOOST:
                 MovementPointBoostEvent movePointBoost = gameEvent as MovementPointBoostEvent;
                 var matchSummon2 = OmgMain.BoardSynchronizedState.Get<SummonSynchronizedState>(movePointBoost.ConcernedFightObject);
                 if (matchSummon2 == null)
@@ -469,7 +449,7 @@ public class History
                 }
                 movePointBoost.Value = new ValueModif(matchSummon2.movement, movePointBoost.Value.ValueAfter, movePointBoost.Value.ValueAfter - matchSummon2.movement);
                 break;
-            case GameEventData.Types.EventType.Resistance:
+            case GameEventData.Types.EventType.RESISTANCE:
                 ResistanceEvent resistance = gameEvent as ResistanceEvent;
                 var matchSummon3 = OmgMain.BoardSynchronizedState.Get<SummonSynchronizedState>(resistance.ConcernedFightObject);
                 if (matchSummon3 == null)
@@ -478,7 +458,7 @@ public class History
                 }
                 resistance.Modif = new ValueModif(matchSummon3.resistance, resistance.Modif.ValueAfter, resistance.Modif.ValueAfter - matchSummon3.resistance);
                 break;
-            case GameEventData.Types.EventType.ShooterRange:
+            case GameEventData.Types.EventType.SHOOTER_RANGE:
                 ShooterRangeEvent shooterRange = gameEvent as ShooterRangeEvent;
                 var matchSummon4 = OmgMain.BoardSynchronizedState.Get<SummonSynchronizedState>(shooterRange.ConcernedFightObject);
                 if (matchSummon4 == null)
@@ -494,7 +474,7 @@ public class History
                 shooterRange.RangeMin = new ValueModif(matchSummon4.range.Value.Min, shooterRange.RangeMin.ValueAfter, shooterRange.RangeMin.ValueAfter - matchSummon4.range.Value.Min);
                 shooterRange.RangeMax = new ValueModif(matchSummon4.range.Value.Max, shooterRange.RangeMax.ValueAfter, shooterRange.RangeMax.ValueAfter - matchSummon4.range.Value.Max);
                 break;
-            case GameEventData.Types.EventType.SummonFamiliesModified:
+            case GameEventData.Types.EventType.SUMMON_FAMILIES_MODIFIED:
                 HistoryObject praetorianTrig = GetStopEventTriggererObject(gameEvent);
                 if (praetorianTrig == null)
                 {
@@ -514,7 +494,7 @@ public class History
                 // path below.
                 return;
 
-            case GameEventData.Types.EventType.DamageReflectionRegistration:
+            case GameEventData.Types.EventType.DAMAGE_REFLECTION_REGISTRATION:
                 return;
             default:
                 return;
@@ -666,7 +646,7 @@ public class History
     {
         // get FightAttack event
         GameEvent fightAttackEvent = getChildEvent(fightEvent, (e) =>
-        { return (e.EventType == GameEventData.Types.EventType.FightAttack && (e as FightAttackEvent).Attacker == fighterId); });
+        { return (e.EventType == GameEventData.Types.EventType.FIGHT_ATTACK && (e as FightAttackEvent).Attacker == fighterId); });
 
         if (fightAttackEvent == null)
         {
@@ -674,7 +654,7 @@ public class History
         }
 
         GameEvent damageEvent = getChildEvent(fightAttackEvent, (e) =>
-        { return (e.EventType == GameEventData.Types.EventType.Damage && (e as DamageEvent).Damager == fighterId); });
+        { return (e.EventType == GameEventData.Types.EventType.DAMAGE && (e as DamageEvent).Damager == fighterId); });
 
         if (damageEvent == null)
         {
@@ -691,8 +671,8 @@ public class History
         {
             // Enemy health changes are attached to the fight; the local side's health changes are
             // not, so those still appear through their own events.
-            if ((damageEvent.TriggeredEvents[a].EventType == GameEventData.Types.EventType.FightObjectRemoved)
-                || ((damageEvent.TriggeredEvents[a].EventType == GameEventData.Types.EventType.Health) && !historyObj.IsMine))
+            if ((damageEvent.TriggeredEvents[a].EventType == GameEventData.Types.EventType.FIGHT_OBJECT_REMOVED)
+                || ((damageEvent.TriggeredEvents[a].EventType == GameEventData.Types.EventType.DAMAGE) && !historyObj.IsMine))
             {
                 historyObj.AddEffect(damageEvent.TriggeredEvents[a]);
                 m_blackListEvents.Add(damageEvent.TriggeredEvents[a]);

@@ -28,21 +28,15 @@ public abstract class HistoryObject
 	public static List<GameEventData.Types.EventType[]> m_mergeableEvent = new List<GameEventData.Types.EventType[]>
 	{
 		new [] { 
-			GameEventData.Types.EventType.FIGHTER_ENERGY,
-			GameEventData.Types.EventType.FIGHTER_GAINED_AOE_POINTS,
-			GameEventData.Types.EventType.FIGHTER_LOST_AOE_POINTS,
-			GameEventData.Types.EventType.FIGHTER_LIFE,
-			GameEventData.Types.EventType.FIGHTER_ARMOR,
-			GameEventData.Types.EventType.FIGHTER_MOVEMENT,
-			GameEventData.Types.EventType.CARD_ATTACK,
-			GameEventData.Types.EventType.CARD_LIFE,
-			GameEventData.Types.EventType.CARD_ARMOR,
-			GameEventData.Types.EventType.DEALT_COSTLESS,
-			GameEventData.Types.EventType.CARD_COST
+			GameEventData.Types.EventType.LIFE_HEALED,
+			GameEventData.Types.EventType.ARMOR_GAINED,
+			GameEventData.Types.EventType.MOVEMENT_POINT_BOOST,
+			GameEventData.Types.EventType.ATTACK_GAINED,
+			GameEventData.Types.EventType.PLAYER_CARD_COST_MODIFIED
 		},
 		new [] { 
 			GameEventData.Types.EventType.DAMAGE,
-			GameEventData.Types.EventType.SUMMON_LEAVE,
+			GameEventData.Types.EventType.FIGHT_OBJECT_REMOVED,
 			GameEventData.Types.EventType.DOFUS_REVEALED
 		}
 	};

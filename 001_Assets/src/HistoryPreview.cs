@@ -380,7 +380,7 @@ public class HistoryPreview : MonoBehaviour
 		
 		switch (gameEvent.EventType)
 		{
-			case GameEventData.Types.EventType.CARD_CHANGED_LOCATION:
+			case GameEventData.Types.EventType.CARD_MOVED:
 				return Instantiate(m_cardMovedEffectPrefab);
 		}
 		

@@ -84,7 +84,7 @@ public class HistoryVisualEffectDammage : HistoryVisualEffect
 				    // several hits show as one total.
 				    data.Dammages += damage.LifeLoss.GetTrueValueModif() + damage.ArmorLoss.GetTrueValueModif();
 					break;
-				case GameEventData.Types.EventType.SUMMON_LEAVE:
+				case GameEventData.Types.EventType.FIGHT_OBJECT_REMOVED:
 					data.IsKilled = true;
 					break;
 			}

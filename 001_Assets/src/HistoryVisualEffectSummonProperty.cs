@@ -103,7 +103,7 @@ public class HistoryVisualEffectSummonProperty : HistoryVisualEffect
             GameEvent e = events[i];
             switch (e.EventType)
             {
-                case GameEventData.Types.EventType.SILENCE:
+                case GameEventData.Types.EventType.FIGHT_OBJECT_SILENCED:
                     d.Silenced = true;
                     break;
                 case GameEventData.Types.EventType.ATTACK_GAINED:

@@ -106,8 +106,8 @@ public class HistoryVisualObjectDofus : HistoryVisualObject
         {
             m_flagText.gameObject.SetActive(true);
             m_flag.gameObject.SetActive(true);
-            m_flag.sprite = type == DofusType.BAD ? m_flagBadSprite : m_flagGoodSprite;
-            m_flagText.text = GameSingleton.GetText(type == DofusType.BAD ? "game.dofus.bad" : "game.dofus.good");
+            m_flag.sprite = type == DofusType.Fake ? m_flagBadSprite : m_flagGoodSprite;
+            m_flagText.text = GameSingleton.GetText(type == DofusType.Fake ? "game.dofus.bad" : "game.dofus.good");
             m_displayFlag = true;
         }
         else

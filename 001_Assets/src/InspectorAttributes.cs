@@ -64,7 +64,7 @@ public class InspectorSliderAttribute : PropertyAttribute
 	/// <summary>
 	/// min and max are the slider bounds; MethodName and Args name the method the inspector calls.
 	/// </summary>
-	public InspectorSliderAttribute (float min, float max, string MethodName, params object[] args)
+	public InspectorSliderAttribute (float min, float max, string MethodName = null, params object[] args)
 	{
 		this.MethodName = MethodName;
 		this.Args		= args;

@@ -55,7 +55,7 @@ public class InstructionTeleport : BaseInstruction
                 else
                 {
                     var aoe = boardObject as AoeController;
-                    if (null != aoe && aoe.Is(AoeType.TRAP))
+                    if (null != aoe && aoe.Is(AoeType.Trap))
                     {
                         // The trap is hidden and shown around the move so its display follows the
                         // new cell.

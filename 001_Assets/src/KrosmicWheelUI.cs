@@ -87,7 +87,7 @@ public class KrosmicWheelUI : AnimatedMenu
         // After the tutorial, the wheel closes by itself once the last token is spent.
         OnRewardClosed += () =>
         {
-            if (OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.WHEEL_OF_KROSMIC) && OmgMain.PlayerProfile.WheelTokens <= 0)
+            if (OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.KrosmicWheel) && OmgMain.PlayerProfile.WheelTokens <= 0)
             {
                 Close();
             }
@@ -265,7 +265,7 @@ public class KrosmicWheelUI : AnimatedMenu
         );
 
         // Unlocking the block allows the auto-close when tokens run out.
-        TutoHelper.UnlockTutoBlock(TutorialBlock.WHEEL_OF_KROSMIC);
+        TutoHelper.UnlockTutoBlock(TutorialBlock.KrosmicWheel);
     }
 
     /// <summary>

@@ -1,4 +1,4 @@
-using Pelnerix.OMG.Leaderboard.LeaderboardPublicProtocol;
+using static Pelnerix.OMG.Leaderboard.LeaderboardPublicProtocol;
 using System.Collections.Generic;
 using UnityEngine;
 

@@ -70,10 +70,9 @@ public class LoginUI : BaseMenu
 				OnServerSelectionChanged(SelectedServer);
 		});
 
-		m_tutoStepDropdown.ClearOptions();
-		List<string> tutoStepNames = new List<string> { "-" };
-		tutoStepNames.AddRange(m_tutoSteps.Select(step => step.ToString()));
-		m_tutoStepDropdown.AddOptions(tutoStepNames);
+		List<Dropdown.OptionData> tutoStepOptions = new List<Dropdown.OptionData> { new Dropdown.OptionData("-") };
+		tutoStepOptions.AddRange(m_tutoSteps.Select(step => new Dropdown.OptionData(step.ToString())));
+		m_tutoStepDropdown.options = tutoStepOptions;
 		m_tutoStepDropdown.value = 0;
 
 		// Connect is enabled once the menu has opened.
@@ -134,8 +133,7 @@ public class LoginUI : BaseMenu
 		m_servers.Clear();
 		m_servers.AddRange(servers);
 
-		m_serverDropdown.ClearOptions();
-		m_serverDropdown.AddOptions(m_servers.Select(server => server.Name).ToList());
+		m_serverDropdown.options = m_servers.Select(server => new Dropdown.OptionData(server.Name)).ToList();
 
 		int selected = m_servers.FindIndex(server => server.Name == lastServer);
 		m_serverDropdown.value = Math.Max(selected, 0);

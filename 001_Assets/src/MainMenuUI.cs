@@ -302,9 +302,9 @@ public class MainMenuUI : BaseMenu
         m_dailyResetAvailable = dailyResetAvailable;
         // Before tutorial step 34 the counter shows how many quests are displayable; from that
         // step on it shows zero.
-        m_newQuestCounter.SetValue(OmgMain.PlayerProfile.TutoStep < TutorialStep.STEP_34_TUTO_WIN_LONGQUEST_SHORTQUEST ? m_questList.Count : 0);
+        m_newQuestCounter.SetValue(OmgMain.PlayerProfile.TutoStep < TutorialStep.TutoDone ? m_questList.Count : 0);
 
-        if (OmgMain.PlayerProfile.TutoStep < TutorialStep.STEP_34_TUTO_WIN_LONGQUEST_SHORTQUEST)
+        if (OmgMain.PlayerProfile.TutoStep < TutorialStep.TutoDone)
         {
             // During the tutorial the daily reset is not offered, whatever the caller passed.
             m_dailyResetAvailable = false;
@@ -329,11 +329,11 @@ public class MainMenuUI : BaseMenu
     /// </summary>
     private void CheckTutoState()
     {
-        if (!OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.KROSMIC_WHEEL) && OmgMain.PlayerProfile.WheelTokens > 0 && CanLaunchKrosmicWheelTuto)
+        if (!OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.KrosmicWheel) && OmgMain.PlayerProfile.WheelTokens > 0 && CanLaunchKrosmicWheelTuto)
         {
             StartCoroutine(TutoKrosmicWheel());
         }
-        else if (OmgMain.PlayerProfile.TutoStep >= TutorialStep.STEP_34_TUTO_WIN_LONGQUEST_SHORTQUEST && !OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.DAILIES) && m_questList.Count > 0 && CanLaunchDailiesTuto)
+        else if (OmgMain.PlayerProfile.TutoStep >= TutorialStep.TutoDone && !OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.DailyQuests) && m_questList.Count > 0 && CanLaunchDailiesTuto)
         {
             StartCoroutine(TutoDailies());
         }
@@ -342,13 +342,13 @@ public class MainMenuUI : BaseMenu
     private static List<PlayerQuest> GetDisplayableQuest()
     {
         // Claimed and hidden quests are never displayed.
-        Predicate<PlayerQuest> canBeDisplayed = q => q.QuestState != QuestStatus.Claimed && !q.IsHidden();
+        Predicate<PlayerQuest> canBeDisplayed = q => q.QuestState != QuestStatus.Rewarded && !q.IsHidden();
         // From tutorial step 34 only completed long-term quests are listed; before it, every
         // displayable daily quest is listed.
-        if (OmgMain.PlayerProfile.TutoStep >= TutorialStep.STEP_34_TUTO_WIN_LONGQUEST_SHORTQUEST)
+        if (OmgMain.PlayerProfile.TutoStep >= TutorialStep.TutoDone)
         {
-            var playerQuests = OmgMain.QuestManager.GetPlayerQuests(QuestType.Longterm);
-            return playerQuests.Where(quest => canBeDisplayed(quest) && quest.QuestState == QuestStatus.Completed).ToList();
+            var playerQuests = OmgMain.QuestManager.GetPlayerQuests(QuestType.Once);
+            return playerQuests.Where(quest => canBeDisplayed(quest) && quest.QuestState == QuestStatus.Succeed).ToList();
         }
         return OmgMain.QuestManager.GetPlayerQuests(QuestType.Daily).Where(quest => canBeDisplayed(quest)).ToList();
     }
@@ -406,7 +406,7 @@ public class MainMenuUI : BaseMenu
         // starts this tutorial when the quest list is not empty.
         TutoTooltipUI.Display(GameSingleton.GetText(i18nTextKey.TUTO_STATE_DAILIES_2), m_questListUI[0].GetComponent<RectTransform>(), new Vector2(0.5f, 1), Vector2.zero, false, null, 2);
         // The DAILIES block is unlocked as soon as the quest panel opens during this tutorial.
-        TutoHelper.UnlockTutoBlock(TutorialBlock.DAILIES);
+        TutoHelper.UnlockTutoBlock(TutorialBlock.DailyQuests);
     }
 
     private void CleanAllTutos()

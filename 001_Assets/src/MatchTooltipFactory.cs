@@ -298,7 +298,7 @@ public class MatchTooltipFactory : MonoBehaviour
                     Vector3 isoCoords = new Vector3(cell.x, cell.y, 0);
                     snappedPosition = IsoWorld.IsoToWorld(isoCoords);
                     // Movement arrow
-                    if (ShowSummonMovementTooltips && cardData.CardType == CardType.SUMMON_CARD)
+                    if (ShowSummonMovementTooltips && cardData.CardType == CardType.Summon)
                     {
                         int movementPoints = ((SummonCardData)cardData).MovementPoint;
                         DisplayMovementTooltip(movementPoints, FightSide.Allied, cell);
@@ -339,7 +339,7 @@ public class MatchTooltipFactory : MonoBehaviour
                 m_draggedCard.Snapped = true;
                 m_draggedCard.SnappedPosition = snappedPosition;
 
-                if (cardData.CardType == CardType.SPELL_CARD)
+                if (cardData.CardType == CardType.Spell)
                 {
                     var targetsToHighlightOnCast = cardInstance.TradingCard.CardData.TargetsToHighlightOnCast;
                     int count = targetsToHighlightOnCast.Count;

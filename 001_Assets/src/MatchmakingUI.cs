@@ -4,6 +4,7 @@ using System.Linq;
 using Pelnerix.Framework.Helpers.Extensions;
 using static Pelnerix.OMG.Games.GamesCreationPublicProtocol;
 using Assets.Art.UI.NewUI.Code.Common;
+using Assets.Art.UI.NewUI.Code.MainMenu;
 using Assets.Code.Game.Datas.Customisation;
 using Assets.Code.Game.Main;
 using Assets.Code.Game.Main.TutoStates;
@@ -268,7 +269,7 @@ public class MatchmakingUI : BaseMenu
         updateWaitInfoVisibility();
         // The god is restored only if none is chosen yet, so a god the player already picked is
         // kept.
-        if (m_godSelection.God == God.UNDEFINED)
+        if (m_godSelection.God == God.None)
         {
             m_godSelection.OnGodSelected -= OnGodSelected;
             m_godSelection.setSelectedGod(getLastSelectedGod());
@@ -284,7 +285,7 @@ public class MatchmakingUI : BaseMenu
     private void updateDeckList(God god)
     {
         // The deck panel stays hidden until a god is set and both lists have arrived.
-        if (god == God.UNDEFINED || m_waitingForDeckList || m_waitingForAvailableGod)
+        if (god == God.None || m_waitingForDeckList || m_waitingForAvailableGod)
         {
             m_deckSelection.gameObject.SetActive(false);
             return;
@@ -321,15 +322,15 @@ public class MatchmakingUI : BaseMenu
         // Returning UNDEFINED keeps the deck panel hidden in updateDeckList.
         if (m_waitingForDeckList)
         {
-            return God.UNDEFINED;
+            return God.None;
         }
         var lastDeck = OmgMain.PlayerProfile.GetDeck(this.GetLastSelectedDeckId.Invoke());
         if (lastDeck != null)
         {
             return lastDeck.God;
         }
-        // Falls back to PELNERIX when no saved deck exists.
-        return God.PELNERIX;
+        // Falls back to Iop when no saved deck exists.
+        return God.Iop;
     }
 
     private Deck getLastSelectedDeck(God god)
@@ -379,7 +380,7 @@ public class MatchmakingUI : BaseMenu
                 this.ButtonPlayInteractable(false);
                 m_playInfoText.text = GameSingleton.GetText(Pelnerix.Framework.i18n.i18nTextKey.MATCHMAKING_PLAY_NO_DECK_SELECTED);
             }
-            else if(DeckValidator.IsDeckValid(m_deckSelection.SelectedDeck) != DeckValidator.ErrorType.NONE)
+            else if(DeckValidator.IsDeckValid(m_deckSelection.SelectedDeck) != DeckValidator.DeckValidity.Valid)
             {
                 this.ButtonPlayInteractable(false);
                 m_playInfoText.text = GameSingleton.GetText(Pelnerix.Framework.i18n.i18nTextKey.MATCHMAKING_PLAY_DECK_NOT_VALID);
@@ -393,7 +394,7 @@ public class MatchmakingUI : BaseMenu
 
     private void UpdateRankVisibility()
     {
-        m_rankImage.gameObject.SetActive(this.GameType == CreateGameCmd.Types.GameType.SingleRanked);
+        m_rankImage.gameObject.SetActive(this.GameType == CreateGameCmd.Types.GameType.RANDOM_RANKED);
     }
 
     public void ButtonPlayInteractable(bool interactable)
@@ -438,8 +439,8 @@ public class MatchmakingUI : BaseMenu
         bool isGodUnlock = m_decksProvider.IsPrecoDeckUnlocked(god);
         var dict = OmgMain.CustomisationDictionary;
 
-        uint idPedestal = PlayerPreferences.GetSelectedCusto(god, CustomisationSlotType.EPIC);
-        uint idTrophy = PlayerPreferences.GetSelectedCusto(god, CustomisationSlotType.RARE);
+        uint idPedestal = PlayerPreferences.GetSelectedCusto(god, CustomisationSlotType.Pedestal);
+        uint idTrophy = PlayerPreferences.GetSelectedCusto(god, CustomisationSlotType.Trophy);
 
         // Both previews start their BeforeSwitch and their load together. Each one's finish calls
         // onUpdateGodFinished, and Switch runs only when both report IsLoaded.
@@ -487,19 +488,19 @@ public class MatchmakingUI : BaseMenu
             yield break;
         }
 
-        if (!OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.MATCHMAKING_TRAINING))
+        if (!OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.TrainingFight))
         {
-            TutoHelper.UnlockTutoBlock(TutorialBlock.MATCHMAKING_TRAINING);
+            TutoHelper.UnlockTutoBlock(TutorialBlock.TrainingFight);
             m_gameTypeSelection.HighlightTrainingButton(true);
             TutoTooltipUI.Display(GameSingleton.GetText(Pelnerix.Framework.i18n.i18nTextKey.TUTO_STATE_MATCHMAKING_TRAIN), m_gameTypeSelection.TrainingButton.GetComponent<RectTransform>(), new Vector2(0.5f, 1), Vector2.zero, true, null, 1);
         }
-        else if (!OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.MATCHMAKING_GAME_OPTIONS))
+        else if (!OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.TrainingFightDone))
         {
-            TutoHelper.UnlockTutoBlock(TutorialBlock.MATCHMAKING_GAME_OPTIONS);
+            TutoHelper.UnlockTutoBlock(TutorialBlock.TrainingFightDone);
             m_returnButton.Highlightable(true);
         }
 
-        if (!OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.MATCHMAKING_PLAY_GOD))
+        if (!OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.MatchmakingBuyGod))
         {
             m_godSelection.OnGodSelected += TutoOnGodSelected;
         }
@@ -515,7 +516,7 @@ public class MatchmakingUI : BaseMenu
         }
         TutoTooltipUI.Display(GameSingleton.GetText(Pelnerix.Framework.i18n.i18nTextKey.TUTO_STATE_MATCHMAKING_PLAY_GOD), m_deckSelection.DeckPrecoSlot.GetComponent<RectTransform>(), new Vector2(0, 0.5f), Vector2.zero, true, null, 1);
 
-        TutoHelper.UnlockTutoBlock(TutorialBlock.MATCHMAKING_PLAY_GOD);
+        TutoHelper.UnlockTutoBlock(TutorialBlock.MatchmakingBuyGod);
         m_godSelection.OnGodSelected -= TutoOnGodSelected;
     }
 

@@ -599,8 +599,8 @@ public class MulliganUI : BaseMenu
 			// With DoAnimation false the card goes straight from deck to hand. m_cards remains the
 			// source of the final hand order.
 			CardAnimationParameter anim = new CardAnimationParameter(mulliganCard.CardView,
-																	 CardLocation.DECK,
-																	 CardLocation.HAND);
+																	 CardLocation.OwnPile,
+																	 CardLocation.OwnHand);
 			anim.DoAnimation = false;
 			anim.Compute(null);
 			

@@ -41,7 +41,7 @@ public class OfferingRewardUI : AbstractRewardUI
 	{
 		// Every offering starts on its locked side so a later SwitchSides can turn it over.
 		m_currentStatus = Assets.Code.Game.Offerings.OfferingStatus.Locked;
-		m_offeringItem = OmgMain.OfferingsFactory.CreateItem(offering, interactable: false);
+		m_offeringItem = OmgMain.OfferingsFactory.CreateItem(offering, inCollection: false);
 		// If the factory returns null the texts are still set; only the card graphic is missing.
 		if (m_offeringItem != null)
 		{

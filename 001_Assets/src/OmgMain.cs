@@ -15,7 +15,6 @@ using Assets.Code.Game.Shop;
 using Assets.Code.Game.UI.Defy;
 using Assets.Code.Game.Quests;
 using Assets.Art.UI.NewUI.Code.Chat.Notifications;
-using Assets.Code.Game.UI.Greetings;
 using UnityEngine;
 
 /// <summary>
@@ -295,13 +294,13 @@ public static class OmgMain
 
     public static void InstantiateCardInOwnHand(CardInstance card, bool doAnimation = false)
     {
-        // Own cards move from DECK to HAND; the opponent's cards go to OPPONENT_HAND instead.
-        InstantiateCard(card, FightInfo.Allied, com.pelnerix.omg.data.CardLocation.DECK, com.pelnerix.omg.data.CardLocation.HAND, doAnimation);
+        // Own cards move from OwnPile to OwnHand; the opponent's cards go from OpponentPile to OpponentHand instead.
+        InstantiateCard(card, FightInfo.Allied, com.pelnerix.omg.data.CardLocation.OwnPile, com.pelnerix.omg.data.CardLocation.OwnHand, doAnimation);
     }
 
     public static void InstantiateCardInOpponentHand(CardInstance card, bool doAnimation = false)
     {
-        InstantiateCard(card, FightInfo.Opponent, com.pelnerix.omg.data.CardLocation.DECK, com.pelnerix.omg.data.CardLocation.OPPONENT_HAND, doAnimation);
+        InstantiateCard(card, FightInfo.Opponent, com.pelnerix.omg.data.CardLocation.OpponentPile, com.pelnerix.omg.data.CardLocation.OpponentHand, doAnimation);
     }
 
     #region PlayerProfile

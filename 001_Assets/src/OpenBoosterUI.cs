@@ -1,9 +1,7 @@
 using System.Collections.Generic;
-using Pelnerix.AUI;
 using com.pelnerix.omg.data;
 using Assets.Code.Core.Extensions;
 using Assets.Code.Game.UI.Shop;
-using Pelnerix.Cube.Sound;
 using Pelnerix.Framework.Helpers.Extensions;
 using UnityEngine;
 using UnityEngine.EventSystems;

@@ -3,7 +3,6 @@ using static Pelnerix.OMG.Games.GamesCreationPublicProtocol;
 using Pelnerix.OMG.Network;
 using Assets.Code.Core.Extensions;
 using Assets.Code.Game.Main;
-using com.pelnerix.sphere.configuration.graphics;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -499,7 +498,7 @@ public static class PlayerPreferences
     {
         var emotes = new List<uint>();
 
-        for (int index = (int) CustomisationSlotType.Emote1; index <= (int) CustomisationSlotType.Emote4; index++)
+        for (int index = (int) CustomisationSlotType.Emote0; index <= (int) CustomisationSlotType.Emote3; index++)
         {
             emotes.Add(GetSelectedCusto(god, (CustomisationSlotType) index));
         }
@@ -509,7 +508,7 @@ public static class PlayerPreferences
     public static List<uint> GetSelectedDialogsCustos(God god)
     {
         var dialogs = new List<uint>();
-        for (int index = (int)CustomisationSlotType.Dialog1; index <= (int)CustomisationSlotType.Dialog6; index++)
+        for (int index = (int)CustomisationSlotType.Chat0; index <= (int)CustomisationSlotType.Chat5; index++)
         {
             dialogs.Add(GetSelectedCusto(god, (CustomisationSlotType)index));
         }
@@ -612,7 +611,7 @@ public static class PlayerPreferences
         var custoTypes = Enums.GetValues<CustomisationSlotType>();
         foreach (var god in gods)
         {
-            if (god == God.Unset)
+            if (god == God.None)
             {
                 continue;
             }
@@ -871,7 +870,7 @@ public class PreferencesOnServer
     public PreferencesOnServer()
     {
         LastMainMenu = MainMenuGameType.Play;
-        LastGameType = GameType.Ranked;
+        LastGameType = GameType.RANDOM_RANKED;
         LastSelectedDeck = Guid.Empty;
         LastTournamentDeck = Guid.Empty;
     }

@@ -94,7 +94,7 @@ public class QuestRewardDisplay
     private IEnumerator OnUpdatePlayerQuestEvent(UpdatePlayerQuestEvent msg)
     {
         // Only answers to a reward claim are handled; other quest updates are ignored.
-        if (msg.Reason != UpdatePlayerQuestEvent.Types.UpdateReason.REASON_CLAIM_REWARD)
+        if (msg.Reason != UpdatePlayerQuestEvent.Types.UpdateReason.CLAIM_REWARD)
         {
             yield break;
         }

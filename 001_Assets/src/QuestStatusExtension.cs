@@ -10,15 +10,15 @@ public static class QuestStatusExtension
     {
         switch (state)
         {
-            case UpdatePlayerQuestEvent.Types.QuestState.STATE_EVOLVING:
-                return QuestStatus.INCOMPLETE;
-            case UpdatePlayerQuestEvent.Types.QuestState.STATE_COMPLETED:
-                return QuestStatus.SUCCEED;
-            case UpdatePlayerQuestEvent.Types.QuestState.STATE_CLAIMED:
-                return QuestStatus.CLAIMED;
-            // Unknown protocol states fall back to INCOMPLETE.
+            case UpdatePlayerQuestEvent.Types.QuestState.RUNNING:
+                return QuestStatus.Started;
+            case UpdatePlayerQuestEvent.Types.QuestState.DONE:
+                return QuestStatus.Succeed;
+            case UpdatePlayerQuestEvent.Types.QuestState.REWARDED:
+                return QuestStatus.Rewarded;
+            // Unknown protocol states fall back to Started.
             default:
-                return QuestStatus.INCOMPLETE;
+                return QuestStatus.Started;
         }
     }
 
@@ -26,16 +26,16 @@ public static class QuestStatusExtension
     {
         switch (status)
         {
-            case QuestStatus.INCOMPLETE:
-                return UpdatePlayerQuestEvent.Types.QuestState.STATE_EVOLVING;
-            case QuestStatus.SUCCEED:
-                return UpdatePlayerQuestEvent.Types.QuestState.STATE_COMPLETED;
-            case QuestStatus.CLAIMED:
-                return UpdatePlayerQuestEvent.Types.QuestState.STATE_CLAIMED;
-            // Unknown client statuses map to STATE_COMPLETED, so the mapping is not symmetric for
+            case QuestStatus.Started:
+                return UpdatePlayerQuestEvent.Types.QuestState.RUNNING;
+            case QuestStatus.Succeed:
+                return UpdatePlayerQuestEvent.Types.QuestState.DONE;
+            case QuestStatus.Rewarded:
+                return UpdatePlayerQuestEvent.Types.QuestState.REWARDED;
+            // Unknown client statuses map to DONE, so the mapping is not symmetric for
             // unknown values.
             default:
-                return UpdatePlayerQuestEvent.Types.QuestState.STATE_COMPLETED;
+                return UpdatePlayerQuestEvent.Types.QuestState.DONE;
         }
     }
 }

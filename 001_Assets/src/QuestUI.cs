@@ -72,10 +72,10 @@ public class QuestUI: MonoBehaviourUI
     {
         switch (m_quests[m_index].QuestType)
         {
-            case com.pelnerix.omg.data.QuestType.WEEKLY:
+            case com.pelnerix.omg.data.QuestType.Once:
                 m_questTypeTitle.text = GameSingleton.GetText(Pelnerix.Framework.i18n.i18nTextKey.QUEST_UNLOCK);
                 break;
-            case com.pelnerix.omg.data.QuestType.DAILY:
+            case com.pelnerix.omg.data.QuestType.Daily:
                 m_questTypeTitle.text = GameSingleton.GetText(Pelnerix.Framework.i18n.i18nTextKey.DAILY_QUEST_UNLOCK);
                 break;
             // Other quest types keep whatever title was shown before.

@@ -122,7 +122,7 @@ public class RewardDisplayHelper
 	public static EndOfGameGains createEvolutiveCardGain(EvolutiveCardsModifications modifications)
 	{
 		EndOfGameGains gains = new EndOfGameGains();
-		gains.SetEvolutiveCards(modifications, fromReward: true);
+		gains.SetEvolutiveCards(modifications, onlyUseForOfferings: true);
 		return gains;
 	}
 }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using GooglePlayGames;
 using GooglePlayGames.BasicApi;
-using Newtonsoft.Json.Utilities;
+using Assets.Code.Core.Extensions;
 using UnityEngine;
 using UnityEngine.SocialPlatforms;
 using UnityEngine.SocialPlatforms.GameCenter;
@@ -181,7 +181,7 @@ public class SocialManager
 
         // Keeps at most one queued entry per achievement id, replacing it when the new progress is
         // higher.
-        int index = m_achievementsToSubmit.IndexOf(submit => submit.id == achievement.id);
+        int index = m_achievementsToSubmit.FirstIndexOf(submit => submit.id == achievement.id);
         if (index == -1 || !m_achievementsToSubmit[index].SameProgressionOrHigher(progression, achievement.step))
         {
             // Index 0 is kept while a submission is in flight, because the callback still expects

@@ -65,7 +65,7 @@ public class TournamentMatchResult : MonoBehaviour
         m_turnText.text = result.TurnCount.ToString();
         m_timeText.text = new TimeSpan(0, 0, result.TimeSeconds).ToString();
 
-        m_resultText.text = GameSingleton.GetText(result.Win ? Pelnerix.Framework.i18n.i18nTextKey.TOURNAMENT_UI_POUR_VICTOIRE : Pelnerix.Framework.i18n.i18nTextKey.TOURNAMENT_UI_POUR_DEFAITE);
+        m_resultText.text = GameSingleton.GetText(result.Win ? Pelnerix.Framework.i18n.i18nTextKey.UI_TOURNAMENT_VICTORY : Pelnerix.Framework.i18n.i18nTextKey.UI_TOURNAMENT_DEFEAT);
 
         // The socle and icon follow the win flag, using the victory or defeat variant of the
         // current modifier.

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Assets.Code.Core;
 using Assets.Code.Core.Extensions;
 using com.pelnerix.omg.data;
-using GAF.Rendering;
 using UnityEngine;
 using com.pelnerix.omg.bundle;
 

@@ -22,7 +22,7 @@ public class TutoIntroUI : AbstractTutoUI
     [HideInInspector] public UnityEvent onPopGods = null;
     [HideInInspector] public UnityEvent onSubtitleText = null;
 
-    private TutorialStep m_step = TutorialStep.STEP_0;
+    private TutorialStep m_step = TutorialStep.Tuto1;
     private GodsSpeech m_speech = GodsSpeech.INTRO_1_BEGIN;
 
     private enum GodsSpeech
@@ -63,7 +63,7 @@ public class TutoIntroUI : AbstractTutoUI
     public override void Init(TutorialStep step)
     {
         m_step = step;
-        if(m_step == TutorialStep.STEP_0)
+        if(m_step == TutorialStep.Tuto1)
         {
             m_speech = GodsSpeech.INTRO_1_BEGIN;
             OnOpenComplete += NextStep;

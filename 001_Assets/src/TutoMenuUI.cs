@@ -24,7 +24,7 @@ public class TutoMenuUI : AbstractTutoUI
     [HideInInspector] public UnityEvent onBadgeFinal = null;
     [HideInInspector] public UnityEvent onButtonAppear = null;
 
-    private TutorialStep m_step = TutorialStep.STEP_0;
+    private TutorialStep m_step = TutorialStep.Tuto1;
     /// <summary>
     /// m_event is the position in the dialog script; Init sets where it starts for each saved step.
     /// </summary>
@@ -119,7 +119,7 @@ public class TutoMenuUI : AbstractTutoUI
     /// </summary>
     public override void Open()
     {
-        if(m_step == TutorialStep.STEP_0)
+        if(m_step == TutorialStep.Tuto1)
         {
             UnlockDeck();
         }
@@ -137,21 +137,21 @@ public class TutoMenuUI : AbstractTutoUI
     {
         switch (m_step)
         {
-            case TutorialStep.STEP_0:
+            case TutorialStep.Tuto1:
                 Animator.SetTrigger("TournamentStep1");
                 break;
-            case TutorialStep.STEP_1:
-            case TutorialStep.STEP_2:
+            case TutorialStep.Tuto2:
+            case TutorialStep.Tuto2Reward:
                 Animator.SetTrigger("TournamentStep2");
                 break;
-            case TutorialStep.STEP_3:
-            case TutorialStep.STEP_4:
+            case TutorialStep.Tuto3:
+            case TutorialStep.Tuto3Reward:
                 Animator.SetTrigger("TournamentStep3");
                 break;
-            case TutorialStep.STEP_5:
+            case TutorialStep.Tuto3Complete:
                 Animator.SetTrigger("TournamentStep4");
                 break;
-            case TutorialStep.STEP_6:
+            case TutorialStep.Tuto3CompleteReward:
                 NextStep();
                 break;
         }
@@ -171,25 +171,25 @@ public class TutoMenuUI : AbstractTutoUI
         // reward has then already been granted, so it is not shown again.
         switch (m_step)
         {
-            case TutorialStep.STEP_0:
+            case TutorialStep.Tuto1:
                 m_event = TutorialEvent.STEP_1_BEGIN;
                 break;
-            case TutorialStep.STEP_1:
+            case TutorialStep.Tuto2:
                 m_event = TutorialEvent.STEP_2_BEGIN;
                 break;
-            case TutorialStep.STEP_2:
+            case TutorialStep.Tuto2Reward:
                 m_event = TutorialEvent.STEP_2_REWARD;
                 break;
-            case TutorialStep.STEP_3:
+            case TutorialStep.Tuto3:
                 m_event = TutorialEvent.STEP_3_BEGIN;
                 break;
-            case TutorialStep.STEP_4:
+            case TutorialStep.Tuto3Reward:
                 m_event = TutorialEvent.STEP_3_REWARD;
                 break;
-            case TutorialStep.STEP_5:
+            case TutorialStep.Tuto3Complete:
                 m_event = TutorialEvent.STEP_4_BEGIN;
                 break;
-            case TutorialStep.STEP_6:
+            case TutorialStep.Tuto3CompleteReward:
                 m_event = TutorialEvent.STEP_4_HIDE_TOURNAMENT;
                 break;
         }
@@ -309,7 +309,7 @@ public class TutoMenuUI : AbstractTutoUI
     private void UnlockDeck()
     {
         EnableClickZone = false;
-        Deck d = OmgMain.DeckConfiguration.GetDeckPreset(God.God_Cra);
+        Deck d = OmgMain.DeckConfiguration.GetDeckPreset(God.Cra);
         if(m_rewardDisplay == null)
         {
             m_rewardDisplay = new RewardDisplayHelper();
@@ -327,7 +327,7 @@ public class TutoMenuUI : AbstractTutoUI
         List<TradingCardId> cards = new List<TradingCardId>();
         switch (m_step)
         {
-            case TutorialStep.STEP_1:
+            case TutorialStep.Tuto2:
                 foreach (KeyValuePair<TradingCardId, int> pair in STEP_2_CARDS)
                 {
                     // Each card id is added once per copy, so the gain list holds duplicates, for
@@ -338,7 +338,7 @@ public class TutoMenuUI : AbstractTutoUI
                     }
                 }
                 break;
-            case TutorialStep.STEP_3:
+            case TutorialStep.Tuto3:
                 foreach (KeyValuePair<TradingCardId, int> pair in STEP_3_CARDS)
                 {
                     for (int i = 0, c = pair.Value; i < c; i++)
@@ -347,7 +347,7 @@ public class TutoMenuUI : AbstractTutoUI
                     }
                 }
                 break;
-            case TutorialStep.STEP_5:
+            case TutorialStep.Tuto3Complete:
                 foreach (KeyValuePair<TradingCardId, int> pair in STEP_3_COMPLETE_CARDS)
                 {
                     for (int i = 0, c = pair.Value; i < c; i++)
@@ -373,17 +373,17 @@ public class TutoMenuUI : AbstractTutoUI
     private void OnRewardEnd()
     {
         UICreator.Instance.CurrencyCount.Hide = true;
-        if(m_step == TutorialStep.STEP_1)
+        if(m_step == TutorialStep.Tuto2)
         {
-            TutoHelper.UpdateTutoState(TutorialStep.STEP_2);
+            TutoHelper.UpdateTutoState(TutorialStep.Tuto2Reward);
         }
-        if (m_step == TutorialStep.STEP_3)
+        if (m_step == TutorialStep.Tuto3)
         {
-            TutoHelper.UpdateTutoState(TutorialStep.STEP_4);
+            TutoHelper.UpdateTutoState(TutorialStep.Tuto3Reward);
         }
-        if (m_step == TutorialStep.STEP_5)
+        if (m_step == TutorialStep.Tuto3Complete)
         {
-            TutoHelper.UpdateTutoState(TutorialStep.STEP_6);
+            TutoHelper.UpdateTutoState(TutorialStep.Tuto3CompleteReward);
         }
         NextStep();
     }
@@ -398,15 +398,15 @@ public class TutoMenuUI : AbstractTutoUI
         EnableClickZone = false;
         switch (m_step)
         {
-            case TutorialStep.STEP_0:
+            case TutorialStep.Tuto1:
                 Animator.SetTrigger("ButtonStep1Open");
                 break;
-            case TutorialStep.STEP_1:
-            case TutorialStep.STEP_2:
+            case TutorialStep.Tuto2:
+            case TutorialStep.Tuto2Reward:
                 Animator.SetTrigger("ButtonStep2Open");
                 break;
-            case TutorialStep.STEP_3:
-            case TutorialStep.STEP_4:
+            case TutorialStep.Tuto3:
+            case TutorialStep.Tuto3Reward:
                 Animator.SetTrigger("ButtonStep3Open");
                 break;
         }
@@ -419,11 +419,11 @@ public class TutoMenuUI : AbstractTutoUI
     {
         switch (m_step)
         {
-            case TutorialStep.STEP_0:
-            case TutorialStep.STEP_1:
-            case TutorialStep.STEP_2:
-            case TutorialStep.STEP_3:
-            case TutorialStep.STEP_4:
+            case TutorialStep.Tuto1:
+            case TutorialStep.Tuto2:
+            case TutorialStep.Tuto2Reward:
+            case TutorialStep.Tuto3:
+            case TutorialStep.Tuto3Reward:
                 Close();
                 break;
         }

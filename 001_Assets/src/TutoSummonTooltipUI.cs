@@ -40,7 +40,7 @@ public class TutoSummonTooltipUI : MonoBehaviour
     public void Open(SummonController controller)
     {
         Vector3 top = controller.GetTopBoundPos();
-        m_tooltipName.setInfo(GameSingleton.GetText((controller.IsMine) ? i18nTextKey.TUTO_SUMMON_ME : i18nTextKey.TUTO_SUMMON_ENEMY));
+        m_tooltipName.setInfo(GameSingleton.GetText((controller.IsMine) ? i18nTextKey.TUTO_SUMMON_MINE : i18nTextKey.TUTO_SUMMON_OPPONENT));
         m_tooltipName.transform.position = top.WithZ(transform.position.z);
 
         gameObject.SetActive(true);

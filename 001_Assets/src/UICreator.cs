@@ -8,7 +8,6 @@ using Assets.Art.UI.NewUI.Code.Common;
 using Assets.Code.Core.Extensions;
 using Assets.Code.Game.UI.Defy;
 using com.pelnerix.omg.bundle;
-using GameLogic;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,17 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using Pelnerix.Framework.Bundle;
 using Pelnerix.OMG;
-using Pelnerix.OMG.DREAMWEB;
 using Pelnerix.OMG.Network;
-using Pelnerix.OMG.Ssl;
 using Pelnerix.Spin.Connector;
 using Pelnerix.Spin.Connector.Network;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
-using com.pelnerix.omg.notifications.protocol;
-using Assets.Code.Game.Gameplay;
 
 /// <summary>
 /// Service endpoints, deserialized with Json.NET; string values may contain the ${dyn.ip}

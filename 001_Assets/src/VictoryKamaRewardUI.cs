@@ -57,7 +57,7 @@ public class VictoryKamaRewardUI : AbstractRewardUI
         m_longText = GameSingleton.GetText(i18nTextKey.REWARD_KAMA_TEXT, quantity);
         m_text.text = m_shortText;
 
-        m_textTitle.text = GameSingleton.GetText(count == maxCount ? i18nTextKey.REWARD_PLAYER_KAMA_MAX : i18nTextKey.REWARD_PLAYER_KAMA_NEXT_VETERAN);
+        m_textTitle.text = GameSingleton.GetText(count == maxCount ? i18nTextKey.LAST_VICTORY_REWARD : i18nTextKey.VICTORY_REWARD);
 
         // Each step of the bar is one separator sprite wide.
         float partWidth = m_separator.sprite.rect.width;

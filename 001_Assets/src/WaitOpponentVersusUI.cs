@@ -170,7 +170,7 @@ public class WaitOpponentVersusUI : BaseMenu
 		PlayerRank playerRank = playerProfile.PlayerRank;
 		m_alliedInfos.Level.text = RankPictos.getRank(playerRank.Level, playerRank.Ranking);
 		m_alliedInfos.RankImage.sprite = m_rankPictos.getSprite(playerRank.Level);
-		m_alliedInfos.RankObject.SetActive(gameType == GameType.RANKED);
+		m_alliedInfos.RankObject.SetActive(gameType == GameType.RANDOM_RANKED);
 		yield return GameSingleton.Instance.StartCoroutine(setGodPreview(m_allieddummy, selectedGod, true));
 	}
 
@@ -185,12 +185,12 @@ public class WaitOpponentVersusUI : BaseMenu
 		m_alliedInfos.Nickname.text = fightInfo.Allied.Nickname;
 		m_alliedInfos.Level.text = RankPictos.getRank(fightInfo.Allied.Level, fightInfo.Allied.Ranking);
 		m_alliedInfos.RankImage.sprite = m_rankPictos.getSprite(fightInfo.Allied.Level);
-		m_alliedInfos.RankObject.SetActive(fightInfo.FightConfig.GameType == GameType.RANKED);
+		m_alliedInfos.RankObject.SetActive(fightInfo.FightConfig.GameType == GameType.RANDOM_RANKED);
 
 		m_opponentInfos.Nickname.text = fightInfo.OpponentNickname;
 		m_opponentInfos.Level.text = RankPictos.getRank(opponent.Level, opponent.Ranking);
 		m_opponentInfos.RankImage.sprite = m_rankPictos.getSprite(fightInfo.Opponent.Level);
-		m_opponentInfos.RankObject.SetActive(fightInfo.FightConfig.GameType == GameType.RANKED);
+		m_opponentInfos.RankObject.SetActive(fightInfo.FightConfig.GameType == GameType.RANDOM_RANKED);
 
 		// Background keys are fetched once per menu instance from the allied god of the first
 		// fight and reused afterwards.

@@ -9,7 +9,7 @@ namespace UnityEngine
     {
         OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11,
         LinuxPlayer = 13, LinuxEditor = 16, WebGLPlayer = 17, WSAPlayerX86 = 18, WSAPlayerX64 = 19, WSAPlayerARM = 20,
-        PS4 = 25, XboxOne = 27, tvOS = 31, Switch = 32
+        PS4 = 25, XboxOne = 27, tvOS = 31, Switch = 32, OSXDashboardPlayer = 4, WP8Player = 26, MetroPlayerX86 = 18, BlackBerryPlayer = 22, TizenPlayer = 23
     }
 
     public enum SystemLanguage
@@ -50,7 +50,9 @@ namespace UnityEngine
             try
             {
                 logMessageReceivedThreaded?.Invoke(condition, stackTrace, type);
-                logMessageReceived?.Invoke(condition, stackTrace, type);
+                // As in the engine, logMessageReceived runs on the main thread only.
+                if (EngineLoop.IsMainThread) logMessageReceived?.Invoke(condition, stackTrace, type);
+                else if (logMessageReceived != null) EngineLoop.Post(() => RaiseMain(condition, stackTrace, type));
             }
             catch (Exception ex)
             {
@@ -59,7 +61,15 @@ namespace UnityEngine
             finally { s_inLog = false; }
         }
 
+        static void RaiseMain(string condition, string stackTrace, LogType type)
+        {
+            s_inLog = true;
+            try { logMessageReceived?.Invoke(condition, stackTrace, type); }
+            finally { s_inLog = false; }
+        }
+
         static string s_root;
+        internal static void ResetRunFolder() { s_root = null; }
 
         /// <summary>Folder of the run that holds the data paths ($UNITY_STANDIN_DATA, else ./run).</summary>
         internal static string RunFolder
@@ -133,6 +143,10 @@ namespace UnityEngine
         /// <summary>Stand-in only: the exit code given to Quit.</summary>
         public static int ExitCode { get; private set; }
 
+        public static bool webSecurityEnabled { get { return false; } }
+        public static string webSecurityHostUrl { get { return ""; } }
+        public static StackTraceLogType GetStackTraceLogType(LogType logType) { return StackTraceLogType.ScriptOnly; }
+        public static void SetStackTraceLogType(LogType logType, StackTraceLogType stackTraceType) { }
         public static void OpenURL(string url) { }
         public static void ExternalCall(string functionName, params object[] args) { }
         public static void ExternalEval(string script) { }
@@ -147,6 +161,8 @@ namespace UnityEngine
         internal static void RaiseFocus(bool f) { focusChanged?.Invoke(f); }
         internal static void RaiseLowMemory() { lowMemory?.Invoke(); }
     }
+
+    public enum StackTraceLogType { None, ScriptOnly, Full }
 
     public enum UserAuthorization { WebCam = 1, Microphone = 2 }
 }

@@ -50,9 +50,16 @@ namespace UnityEngine
 
         /// <summary>A prefab (not in the scene) named <paramref name="name"/> holding a component of the given type
         /// (or none for GameObject), its serialized fields filled with placeholders.</summary>
+        /// <summary>At most this many placeholder objects are made for one prefab (beyond it fields stay null).</summary>
+        public static int MaxObjectsPerPrefab = 400;
+
+        [ThreadStatic] static int s_budget;
+        [ThreadStatic] static int s_prefabDepth;
+
         public static GameObject Prefab(Type componentType, string name)
         {
             GameObject.s_buildingAsset++;
+            if (s_prefabDepth++ == 0) s_budget = MaxObjectsPerPrefab;
             try
             {
                 var go = new GameObject(name, typeof(RectTransform));
@@ -64,7 +71,7 @@ namespace UnityEngine
                 }
                 return go;
             }
-            finally { GameObject.s_buildingAsset--; }
+            finally { GameObject.s_buildingAsset--; s_prefabDepth--; }
         }
 
         /// <summary>Creates a scene object from a placeholder prefab (Awake/OnEnable run) and returns its component.</summary>
@@ -93,9 +100,20 @@ namespace UnityEngine
         }
 
         /// <summary>A concrete type to stand for an abstract engine-object type (first non-abstract subclass found).</summary>
+        static readonly Dictionary<Type, Type> s_concrete = new Dictionary<Type, Type>();
+
         internal static Type Concrete(Type type)
         {
             if (!type.IsAbstract && !type.IsInterface) return type;
+            lock (s_concrete)
+            {
+                if (!s_concrete.TryGetValue(type, out var c)) s_concrete[type] = c = FindConcrete(type);
+                return c;
+            }
+        }
+
+        static Type FindConcrete(Type type)
+        {
             if (type == typeof(Component) || type == typeof(Behaviour) || type == typeof(MonoBehaviour)) return null;
             foreach (var asm in new[] { s_engine, type.Assembly }.Concat(AppDomain.CurrentDomain.GetAssemblies()).Distinct())
             {
@@ -157,6 +175,7 @@ namespace UnityEngine
 
         static Object MakeFor(Type ft, string label, Component owner, int depth)
         {
+            if (s_prefabDepth > 0 && s_budget-- <= 0) return null;
             if (ft == typeof(GameObject) || typeof(Component).IsAssignableFrom(ft))
             {
                 if (owner == null)
@@ -301,7 +320,8 @@ namespace UnityEngine
         internal static void Populate(string json, object target)
         {
             if (string.IsNullOrWhiteSpace(json)) return;
-            JsonConvert.PopulateObject(json, target, Settings);
+            try { JsonConvert.PopulateObject(json, target, Settings); }
+            catch (JsonException ex) { Debug.LogWarning("JSON (" + target.GetType().Name + "): " + ex.Message); }
         }
 
         internal static string Write(object value) { return JsonConvert.SerializeObject(value, Formatting.Indented, Settings); }
@@ -520,6 +540,11 @@ namespace UnityEngine
 
         internal AssetBundle() { RegisterOther(); }
 
+        static AssetBundle()
+        {
+            EngineLoop.Resetting += () => { lock (s_loaded) s_loaded.Clear(); };
+        }
+
         public bool isStreamedSceneAssetBundle { get { return false; } }
         public Object mainAsset { get { return null; } }
 
@@ -610,6 +635,7 @@ namespace UnityEngine
         {
             if (m_destroyed) return null;
             if (type == null) type = typeof(Object);
+            if (type == typeof(Object) && Entry(name, out var en) != null) type = TaggedType(en) ?? type;
             var key = (Key(name), type);
             if (m_loadedAssets.TryGetValue(key, out var o) && !IsNull(o)) return o;
             var label = Key(name);
@@ -640,13 +666,58 @@ namespace UnityEngine
         public Object[] LoadAllAssets() { return LoadAllAssets(typeof(Object)); }
         public T[] LoadAllAssets<T>() where T : Object { return LoadAllAssets(typeof(T)).Cast<T>().ToArray(); }
 
+        // An entry kept in a folder named after an asset type (e.g. "CardDataAsset/x.json") is of that type.
+        static Type TaggedType(string entryName)
+        {
+            var parts = entryName.Split('/');
+            for (int i = parts.Length - 2; i >= 0; i--)
+            {
+                var t = FindType(parts[i]);
+                if (t != null) return t;
+            }
+            return null;
+        }
+
+        static readonly Dictionary<string, Type> s_typeByName = new Dictionary<string, Type>();
+
+        static Type FindType(string name)
+        {
+            lock (s_typeByName)
+            {
+                if (s_typeByName.TryGetValue(name, out var t)) return t;
+                foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
+                {
+                    Type[] types;
+                    try { types = asm.GetTypes(); } catch (ReflectionTypeLoadException ex) { types = ex.Types.Where(x => x != null).ToArray(); }
+                    t = types.FirstOrDefault(x => x.Name == name && typeof(Object).IsAssignableFrom(x));
+                    if (t != null) break;
+                }
+                s_typeByName[name] = t;
+                return t;
+            }
+        }
+
+        static bool IsJsonObject(byte[] d)
+        {
+            foreach (var b in d)
+            {
+                if (b == 0xEF || b == 0xBB || b == 0xBF || b == ' ' || b == '\t' || b == '\r' || b == '\n') continue;
+                return b == '{';
+            }
+            return false;
+        }
+
         public Object[] LoadAllAssets(Type type)
         {
             var list = new List<Object>();
             foreach (var name in m_entries.Keys.ToArray())
             {
                 if (name.EndsWith(".manifest", StringComparison.OrdinalIgnoreCase)) continue;
-                var o = LoadAsset(name, type);
+                var tag = TaggedType(name);
+                if (tag != null && !type.IsAssignableFrom(tag)) continue;
+                // Data assets are JSON objects: other entries are not of a data type.
+                if (typeof(ScriptableObject).IsAssignableFrom(tag ?? type) && !IsJsonObject(m_entries[name])) continue;
+                var o = LoadAsset(name, tag ?? type);
                 if (o != null && type.IsInstanceOfType(o)) list.Add(o);
             }
             return list.ToArray();

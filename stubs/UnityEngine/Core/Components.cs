@@ -397,6 +397,24 @@ namespace UnityEngine
             public MinMaxCurve frameOverTime { get { return m_ps.m_settings.frameOverTime; } set { m_ps.m_settings.frameOverTime = value; } }
         }
 
+        public struct CollisionModule
+        {
+            internal ParticleSystem m_ps;
+            internal CollisionModule(ParticleSystem ps) { m_ps = ps; }
+            public bool enabled { get { return m_ps.m_collision; } set { m_ps.m_collision = value; } }
+            public float dampenMultiplier { get; set; }
+            public float bounceMultiplier { get; set; }
+            public float lifetimeLossMultiplier { get; set; }
+            public LayerMask collidesWith { get; set; }
+            public bool sendCollisionMessages { get; set; }
+            public int maxPlaneCount { get { return 6; } }
+            public void SetPlane(int index, Transform transform) { m_ps.m_collisionPlanes[index] = transform; }
+            public Transform GetPlane(int index) { return m_ps.m_collisionPlanes[index]; }
+        }
+
+        internal readonly Transform[] m_collisionPlanes = new Transform[6];
+
+        internal bool m_collision;
         bool m_playing, m_paused, m_emitting;
         float m_time;
         uint m_seed;
@@ -405,6 +423,7 @@ namespace UnityEngine
         public EmissionModule emission { get { return new EmissionModule(this); } }
         public ShapeModule shape { get { return new ShapeModule(this); } }
         public TextureSheetAnimationModule textureSheetAnimation { get { return new TextureSheetAnimationModule(this); } }
+        public CollisionModule collision { get { return new CollisionModule(this); } }
 
         public bool isPlaying { get { return m_playing && !m_paused; } }
         public bool isEmitting { get { return m_playing && m_emitting && !m_paused; } }
@@ -418,6 +437,7 @@ namespace UnityEngine
         [Obsolete] public float duration { get { return m_settings.duration; } }
         [Obsolete] public bool loop { get { return m_settings.loop; } set { m_settings.loop = value; } }
         [Obsolete] public bool playOnAwake { get { return m_settings.playOnAwake; } set { m_settings.playOnAwake = value; } }
+        [Obsolete] public float startDelay { get { return m_settings.startDelay.constantMax; } set { m_settings.startDelay = value; } }
         [Obsolete] public float startLifetime { get { return m_settings.startLifetime.constantMax; } set { m_settings.startLifetime = value; } }
         [Obsolete] public float startSize { get { return m_settings.startSize.constantMax; } set { m_settings.startSize = value; } }
         [Obsolete] public Color startColor { get { return m_settings.startColor.colorMax; } set { m_settings.startColor = value; } }

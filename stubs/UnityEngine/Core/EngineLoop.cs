@@ -26,6 +26,11 @@ namespace UnityEngine
         /// <summary>Raised by Reset, so other stand-ins can drop their state.</summary>
         public static event Action Resetting;
 
+        static int s_mainThread = System.Threading.Thread.CurrentThread.ManagedThreadId;
+
+        /// <summary>True on the thread that runs the frames (the first to call Step).</summary>
+        public static bool IsMainThread { get { return System.Threading.Thread.CurrentThread.ManagedThreadId == s_mainThread; } }
+
         internal static bool s_inFrame;
         internal static bool s_pastEndOfFrame;
         static bool s_started;
@@ -64,6 +69,7 @@ namespace UnityEngine
                 if (!s_started)
                 {
                     s_started = true;
+                    s_mainThread = System.Threading.Thread.CurrentThread.ManagedThreadId;
                     RunInitializeMethods(RuntimeInitializeLoadType.BeforeSceneLoad);
                     RunInitializeMethods(RuntimeInitializeLoadType.AfterSceneLoad);
                 }
@@ -172,6 +178,8 @@ namespace UnityEngine
             Time.ResetTime();
             QuitRequested = false;
             s_started = false;
+            Application.ResetRunFolder();
+            PlayerPrefs.Reload();
             Guard(() => Resetting?.Invoke());
         }
 

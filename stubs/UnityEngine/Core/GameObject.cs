@@ -198,7 +198,7 @@ namespace UnityEngine
 
         public Component GetComponentInChildren(Type type, bool includeInactive)
         {
-            return GetComponentsInChildren(type, includeInactive).FirstOrDefault();
+            return GetComponentsInChildren(type, includeInactive).FirstOrDefault() ?? (m_placeholder ? PlaceholderComponent(type) : null);
         }
 
         public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }

@@ -242,6 +242,29 @@ namespace UnityEngine
             cursorIndex = selectIndex = Mathf.Clamp(cursorIndex, 0, text.Length) + (replace ?? "").Length;
         }
 
+        static bool Word(char c) { return char.IsLetterOrDigit(c) || c == '_'; }
+
+        int NextWordStart(int i)
+        {
+            while (i < text.Length && Word(text[i])) i++;
+            while (i < text.Length && !Word(text[i])) i++;
+            return i;
+        }
+
+        int PreviousWordEnd(int i)
+        {
+            while (i > 0 && !Word(text[i - 1])) i--;
+            while (i > 0 && Word(text[i - 1])) i--;
+            return i;
+        }
+
+        public void MoveToStartOfNextWord() { cursorIndex = selectIndex = NextWordStart(Math.Max(cursorIndex, selectIndex)); }
+        public void MoveToEndOfPreviousWord() { cursorIndex = selectIndex = PreviousWordEnd(Math.Min(cursorIndex, selectIndex)); }
+        public void SelectToStartOfNextWord() { cursorIndex = NextWordStart(cursorIndex); }
+        public void SelectToEndOfPreviousWord() { cursorIndex = PreviousWordEnd(cursorIndex); }
+        public void MoveWordRight() { MoveToStartOfNextWord(); }
+        public void MoveWordLeft() { MoveToEndOfPreviousWord(); }
+
         public void Insert(char c) { ReplaceSelection(c.ToString()); }
         public bool Backspace() { if (DeleteSelection()) return true; if (cursorIndex <= 0) return false; text = text.Remove(cursorIndex - 1, 1); cursorIndex = selectIndex = cursorIndex - 1; return true; }
         public bool Delete() { if (DeleteSelection()) return true; if (cursorIndex >= text.Length) return false; text = text.Remove(cursorIndex, 1); return true; }

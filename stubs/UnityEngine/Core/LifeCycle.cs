@@ -172,6 +172,7 @@ namespace UnityEngine
             var list = new List<GameObject>();
             Subtree(t.gameObject, list);
             foreach (var g in list) Send(g, "OnTransformParentChanged");
+            foreach (var g in list) Send(g, "OnCanvasHierarchyChanged");
             if (t.m_parent != null) Send(t.m_parent.gameObject, "OnTransformChildrenChanged");
         }
 
@@ -193,6 +194,22 @@ namespace UnityEngine
                     if (c is RectTransform crt) RectChanged(crt);
             }
             finally { s_rectDepth--; }
+        }
+
+        internal static void BeforeParentChange(Transform t)
+        {
+            if (t.gameObject == null || t.gameObject.m_isAsset) return;
+            var list = new List<GameObject>();
+            Subtree(t.gameObject, list);
+            foreach (var g in list) Send(g, "OnBeforeTransformParentChanged");
+        }
+
+        internal static void SendDown(GameObject root, string message)
+        {
+            if (root.m_isAsset) return;
+            var list = new List<GameObject>();
+            Subtree(root, list);
+            foreach (var g in list) Send(g, message);
         }
 
         static void Send(GameObject g, string message)

@@ -158,7 +158,7 @@ namespace UnityEngine.Networking
         public const string kHttpVerbCREATE = "CREATE";
         public const string kHttpVerbDELETE = "DELETE";
 
-        static readonly HttpClient s_client = new HttpClient(new HttpClientHandler { UseCookies = false, AllowAutoRedirect = true }) { Timeout = Timeout.InfiniteTimeSpan };
+        static readonly HttpClient s_client = new HttpClient(new HttpClientHandler { UseCookies = false, AllowAutoRedirect = true, UseProxy = false }) { Timeout = Timeout.InfiniteTimeSpan };
 
         readonly Dictionary<string, string> m_requestHeaders = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         Dictionary<string, string> m_responseHeaders;

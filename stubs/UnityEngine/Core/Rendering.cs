@@ -191,6 +191,9 @@ namespace UnityEngine
         public RenderTextureFormat format { get; set; }
         public int antiAliasing { get; set; } = 1;
         public bool useMipMap { get; set; }
+        public bool autoGenerateMips { get; set; } = true;
+        [Obsolete] public bool generateMips { get { return autoGenerateMips; } set { autoGenerateMips = value; } }
+        public void GenerateMips() { }
         public static RenderTexture active { get; set; }
         public bool Create() { return true; }
         public void Release() { }
@@ -439,6 +442,9 @@ namespace UnityEngine
         public RenderTexture targetTexture { get; set; }
         public Rect rect { get; set; } = new Rect(0f, 0f, 1f, 1f);
         public bool allowHDR { get; set; }
+        [Obsolete] public bool hdr { get { return allowHDR; } set { allowHDR = value; } }
+        public RenderingPath renderingPath { get; set; } = RenderingPath.UsePlayerSettings;
+        public RenderingPath actualRenderingPath { get { return RenderingPath.Forward; } }
         public bool allowMSAA { get; set; }
         public bool useOcclusionCulling { get; set; }
         public DepthTextureMode depthTextureMode { get; set; }
@@ -607,10 +613,16 @@ namespace UnityEngine
 
     public sealed class CanvasGroup : Behaviour
     {
-        public float alpha { get; set; } = 1f;
-        public bool interactable { get; set; } = true;
-        public bool blocksRaycasts { get; set; } = true;
-        public bool ignoreParentGroups { get; set; }
+        float m_alpha = 1f;
+        bool m_interactable = true, m_blocksRaycasts = true, m_ignoreParentGroups;
+
+        // As in the engine: the scripts below a group hear OnCanvasGroupChanged when it changes.
+        void Changed() { if (gameObject != null) LifeCycle.SendDown(gameObject, "OnCanvasGroupChanged"); }
+
+        public float alpha { get { return m_alpha; } set { if (m_alpha == value) return; m_alpha = value; Changed(); } }
+        public bool interactable { get { return m_interactable; } set { if (m_interactable == value) return; m_interactable = value; Changed(); } }
+        public bool blocksRaycasts { get { return m_blocksRaycasts; } set { if (m_blocksRaycasts == value) return; m_blocksRaycasts = value; Changed(); } }
+        public bool ignoreParentGroups { get { return m_ignoreParentGroups; } set { if (m_ignoreParentGroups == value) return; m_ignoreParentGroups = value; Changed(); } }
         public bool IsRaycastLocationValid(Vector2 sp, Camera eventCamera) { return blocksRaycasts; }
     }
 

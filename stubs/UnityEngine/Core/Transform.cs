@@ -49,6 +49,7 @@ namespace UnityEngine
             for (var t = p; t != null; t = t.m_parent)
                 if (t == this) { Debug.LogError("Cannot make a transform a child of itself"); return; }
             Vector3 wp = position; Quaternion wr = rotation; Vector3 ws = lossyScale;
+            LifeCycle.BeforeParentChange(this);
             Action change = () =>
             {
                 if (m_parent != null) m_parent.m_children.Remove(this);

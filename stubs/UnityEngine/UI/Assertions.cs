@@ -18,31 +18,15 @@ namespace UnityEngine.Assertions
             if (!condition) throw new AssertionException("Value was False", message);
         }
 
-        public static void IsFalse(bool condition, string message = null)
-        {
-            if (condition) throw new AssertionException("Value was True", message);
-        }
-
         public static void IsNotNull(object value, string message = null)
         {
             if (value == null || (value is Object o && o == null)) throw new AssertionException("Value was Null", message);
-        }
-
-        public static void IsNull(object value, string message = null)
-        {
-            if (!(value == null || (value is Object o && o == null))) throw new AssertionException("Value was not Null", message);
         }
 
         public static void AreEqual<T>(T expected, T actual, string message = null)
         {
             if (!EqualityComparer<T>.Default.Equals(expected, actual))
                 throw new AssertionException("Values are not equal.\nExpected: " + expected + " == " + actual, message);
-        }
-
-        public static void AreNotEqual<T>(T expected, T actual, string message = null)
-        {
-            if (EqualityComparer<T>.Default.Equals(expected, actual))
-                throw new AssertionException("Values are equal.\nExpected: " + expected + " != " + actual, message);
         }
     }
 }

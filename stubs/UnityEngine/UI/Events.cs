@@ -15,13 +15,13 @@ namespace UnityEngine.Events
     {
         private readonly List<Delegate> m_Calls = new List<Delegate>();
 
-        protected void AddCall(Delegate call)
+        internal void AddCall(Delegate call)
         {
             if (call != null)
                 m_Calls.Add(call);
         }
 
-        protected void RemoveCall(Delegate call)
+        internal void RemoveCall(Delegate call)
         {
             // Removes every registration of the same target and method.
             m_Calls.RemoveAll(c => c.Equals(call));
@@ -32,14 +32,14 @@ namespace UnityEngine.Events
             m_Calls.Clear();
         }
 
-        protected void InvokeAll(params object[] args)
+        internal void InvokeAll(params object[] args)
         {
             // A copy: a listener may add or remove listeners while running.
             foreach (var call in m_Calls.ToArray())
                 Dispatch(call, args);
         }
 
-        protected abstract void Dispatch(Delegate call, object[] args);
+        internal abstract void Dispatch(Delegate call, object[] args);
     }
 
     [Serializable]
@@ -48,7 +48,7 @@ namespace UnityEngine.Events
         public void AddListener(UnityAction call) { AddCall(call); }
         public void RemoveListener(UnityAction call) { RemoveCall(call); }
         public void Invoke() { InvokeAll(); }
-        protected override void Dispatch(Delegate call, object[] args) { ((UnityAction)call)(); }
+        internal override void Dispatch(Delegate call, object[] args) { ((UnityAction)call)(); }
     }
 
     [Serializable]
@@ -57,15 +57,14 @@ namespace UnityEngine.Events
         public void AddListener(UnityAction<T0> call) { AddCall(call); }
         public void RemoveListener(UnityAction<T0> call) { RemoveCall(call); }
         public void Invoke(T0 arg0) { InvokeAll(arg0); }
-        protected override void Dispatch(Delegate call, object[] args) { ((UnityAction<T0>)call)((T0)args[0]); }
+        internal override void Dispatch(Delegate call, object[] args) { ((UnityAction<T0>)call)((T0)args[0]); }
     }
 
     [Serializable]
     public abstract class UnityEvent<T0, T1, T2> : UnityEventBase
     {
         public void AddListener(UnityAction<T0, T1, T2> call) { AddCall(call); }
-        public void RemoveListener(UnityAction<T0, T1, T2> call) { RemoveCall(call); }
         public void Invoke(T0 arg0, T1 arg1, T2 arg2) { InvokeAll(arg0, arg1, arg2); }
-        protected override void Dispatch(Delegate call, object[] args) { ((UnityAction<T0, T1, T2>)call)((T0)args[0], (T1)args[1], (T2)args[2]); }
+        internal override void Dispatch(Delegate call, object[] args) { ((UnityAction<T0, T1, T2>)call)((T0)args[0], (T1)args[1], (T2)args[2]); }
     }
 }

@@ -11,11 +11,6 @@ namespace UnityEngine.UI
         void ModifyMesh(VertexHelper verts);
     }
 
-    public interface IMaskable
-    {
-        void RecalculateMasking();
-    }
-
     public interface ILayoutElement
     {
         void CalculateLayoutInputHorizontal();
@@ -33,7 +28,7 @@ namespace UnityEngine.UI
     [RequireComponent(typeof(RectTransform))]
     public abstract class Graphic : UIBehaviour
     {
-        protected static Material s_DefaultUI;
+        private static Material s_DefaultUI;
         protected static Texture2D s_WhiteTexture;
         private static Mesh s_Mesh;
 
@@ -101,19 +96,15 @@ namespace UnityEngine.UI
             }
         }
 
-        public virtual Material materialForRendering { get { return material; } }
-
         public virtual Texture mainTexture { get { return s_WhiteTexture; } }
 
-        // Nothing is drawn: the dirty marks are kept for nobody.
+        // Nothing is drawn: no rebuild follows a change.
         public virtual void SetAllDirty()
         {
-            SetLayoutDirty();
             SetVerticesDirty();
             SetMaterialDirty();
         }
 
-        public virtual void SetLayoutDirty() { }
         public virtual void SetVerticesDirty() { }
         public virtual void SetMaterialDirty() { }
 
@@ -123,35 +114,19 @@ namespace UnityEngine.UI
 
         public virtual void SetNativeSize() { }
 
-        public virtual bool Raycast(Vector2 sp, Camera eventCamera)
-        {
-            return isActiveAndEnabled;
-        }
-
-        public Rect GetPixelAdjustedRect()
-        {
-            return rectTransform != null ? rectTransform.rect : new Rect();
-        }
-
         // Fades end at once: the graphic's renderer takes the target color.
         public virtual void CrossFadeColor(Color targetColor, float duration, bool ignoreTimeScale, bool useAlpha)
         {
-            CrossFadeColor(targetColor, duration, ignoreTimeScale, useAlpha, true);
-        }
-
-        public virtual void CrossFadeColor(Color targetColor, float duration, bool ignoreTimeScale, bool useAlpha, bool useRGB)
-        {
-            if (!useRGB && !useAlpha) return;
-            var current = canvasRenderer.GetColor();
             var c = targetColor;
-            if (!useRGB) c = new Color(current.r, current.g, current.b, targetColor.a);
-            if (!useAlpha) c.a = current.a;
+            if (!useAlpha) c.a = canvasRenderer.GetColor().a;
             canvasRenderer.SetColor(c);
         }
 
         public virtual void CrossFadeAlpha(float alpha, float duration, bool ignoreTimeScale)
         {
-            CrossFadeColor(new Color(1f, 1f, 1f, alpha), duration, ignoreTimeScale, true, false);
+            var c = canvasRenderer.GetColor();
+            c.a = alpha;
+            canvasRenderer.SetColor(c);
         }
 
         protected override void OnEnable()
@@ -161,24 +136,17 @@ namespace UnityEngine.UI
         }
     }
 
-    public abstract class MaskableGraphic : Graphic, IMaskable
+    public abstract class MaskableGraphic : Graphic
     {
         [SerializeField] private bool m_Maskable = true;
 
         public bool maskable { get { return m_Maskable; } set { m_Maskable = value; } }
-
-        public virtual void RecalculateMasking() { }
-
-        [Serializable]
-        public class CullStateChangedEvent : UnityEngine.Events.UnityEvent<bool> { }
-
-        public CullStateChangedEvent onCullStateChanged = new CullStateChangedEvent();
     }
 
     public class Text : MaskableGraphic, ILayoutElement
     {
-        [SerializeField] private FontData m_FontData = FontData.defaultFontData;
-        [TextArea(3, 10)] [SerializeField] protected string m_Text = String.Empty;
+        [SerializeField] private FontData m_FontData = new FontData();
+        [TextArea(3, 10)] [SerializeField] private string m_Text = String.Empty;
 
         private TextGenerator m_TextCache;
         private TextGenerator m_TextCacheForLayout;
@@ -194,26 +162,39 @@ namespace UnityEngine.UI
             get { return m_TextCacheForLayout ?? (m_TextCacheForLayout = new TextGenerator()); }
         }
 
+        public virtual string text
+        {
+            get { return m_Text; }
+            set
+            {
+                if (value == null) value = "";
+                if (m_Text == value) return;
+                m_Text = value;
+                SetVerticesDirty();
+            }
+        }
+
+        public Font font { get { return m_FontData.font; } set { m_FontData.font = value; } }
+        public int fontSize { get { return m_FontData.fontSize; } set { m_FontData.fontSize = value; } }
+        public TextAnchor alignment { get { return m_FontData.alignment; } set { m_FontData.alignment = value; } }
+
+        public float pixelsPerUnit
+        {
+            get
+            {
+                var c = canvas;
+                return c != null ? c.scaleFactor : 1f;
+            }
+        }
+
         public TextGenerationSettings GetGenerationSettings(Vector2 extents)
         {
+            // No line is wrapped, so the extents change nothing.
             return new TextGenerationSettings
             {
-                generationExtents = extents,
-                font = font,
-                fontSize = fontSize,
-                fontStyle = fontStyle,
-                textAnchor = alignment,
-                lineSpacing = lineSpacing,
-                richText = supportRichText,
-                color = color,
-                scaleFactor = pixelsPerUnit,
-                resizeTextForBestFit = resizeTextForBestFit,
-                resizeTextMinSize = resizeTextMinSize,
-                resizeTextMaxSize = resizeTextMaxSize,
-                horizontalOverflow = horizontalOverflow,
-                verticalOverflow = verticalOverflow,
-                pivot = rectTransform != null ? rectTransform.pivot : new Vector2(0.5f, 0.5f),
-                generateOutOfBounds = false
+                fontSize = m_FontData.fontSize,
+                lineSpacing = m_FontData.lineSpacing,
+                scaleFactor = pixelsPerUnit
             };
         }
 
@@ -234,46 +215,9 @@ namespace UnityEngine.UI
             }
         }
 
-        public virtual string text
-        {
-            get { return m_Text; }
-            set
-            {
-                if (value == null) value = "";
-                if (m_Text == value) return;
-                m_Text = value;
-                SetVerticesDirty();
-                SetLayoutDirty();
-            }
-        }
-
-        public Font font { get { return m_FontData.font; } set { m_FontData.font = value; } }
-        public int fontSize { get { return m_FontData.fontSize; } set { m_FontData.fontSize = value; } }
-        public FontStyle fontStyle { get { return m_FontData.fontStyle; } set { m_FontData.fontStyle = value; } }
-        public TextAnchor alignment { get { return m_FontData.alignment; } set { m_FontData.alignment = value; } }
-        public bool supportRichText { get { return m_FontData.richText; } set { m_FontData.richText = value; } }
-        public bool resizeTextForBestFit { get { return m_FontData.bestFit; } set { m_FontData.bestFit = value; } }
-        public int resizeTextMinSize { get { return m_FontData.minSize; } set { m_FontData.minSize = value; } }
-        public int resizeTextMaxSize { get { return m_FontData.maxSize; } set { m_FontData.maxSize = value; } }
-        public float lineSpacing { get { return m_FontData.lineSpacing; } set { m_FontData.lineSpacing = value; } }
-        public HorizontalWrapMode horizontalOverflow { get { return m_FontData.horizontalOverflow; } set { m_FontData.horizontalOverflow = value; } }
-        public VerticalWrapMode verticalOverflow { get { return m_FontData.verticalOverflow; } set { m_FontData.verticalOverflow = value; } }
-
-        public float pixelsPerUnit
-        {
-            get
-            {
-                var c = canvas;
-                return c != null ? c.scaleFactor : 1f;
-            }
-        }
-
-        public override Texture mainTexture { get { return s_WhiteTexture; } }
-
+        // Layout sizes (read through LayoutUtility by the layout groups): the text generator's estimate, no font is rendered.
         public virtual void CalculateLayoutInputHorizontal() { }
         public virtual void CalculateLayoutInputVertical() { }
-
-        // No font is rendered: the sizes are the text generator's estimate.
         public virtual float minWidth { get { return 0; } }
         public virtual float preferredWidth { get { return cachedTextGeneratorForLayout.GetPreferredWidth(m_Text, GetGenerationSettings(Vector2.zero)) / pixelsPerUnit; } }
         public virtual float flexibleWidth { get { return -1; } }
@@ -288,39 +232,15 @@ namespace UnityEngine.UI
     {
         public Font font;
         public int fontSize = 14;
-        public FontStyle fontStyle = FontStyle.Normal;
-        public bool bestFit;
-        public int minSize = 10;
-        public int maxSize = 40;
         public TextAnchor alignment = TextAnchor.UpperLeft;
-        public bool alignByGeometry;
-        public bool richText = true;
-        public HorizontalWrapMode horizontalOverflow = HorizontalWrapMode.Wrap;
-        public VerticalWrapMode verticalOverflow = VerticalWrapMode.Truncate;
         public float lineSpacing = 1f;
-
-        public static FontData defaultFontData { get { return new FontData(); } }
     }
 
-    public class Image : MaskableGraphic, ICanvasRaycastFilter, ILayoutElement
+    public class Image : MaskableGraphic
     {
-        public enum Type { Simple, Sliced, Tiled, Filled }
-        public enum FillMethod { Horizontal, Vertical, Radial90, Radial180, Radial360 }
-        public enum OriginHorizontal { Left, Right }
-        public enum OriginVertical { Bottom, Top }
-        public enum Origin90 { BottomLeft, TopLeft, TopRight, BottomRight }
-        public enum Origin180 { Bottom, Left, Top, Right }
-        public enum Origin360 { Bottom, Right, Top, Left }
-
         [SerializeField] private Sprite m_Sprite;
-        [NonSerialized] private Sprite m_OverrideSprite;
-        [SerializeField] private Type m_Type = Type.Simple;
-        [SerializeField] private bool m_PreserveAspect;
         [SerializeField] private bool m_FillCenter = true;
-        [SerializeField] private FillMethod m_FillMethod = FillMethod.Radial360;
         [Range(0, 1)] [SerializeField] private float m_FillAmount = 1.0f;
-        [SerializeField] private bool m_FillClockwise = true;
-        [SerializeField] private int m_FillOrigin;
 
         public Sprite sprite
         {
@@ -333,75 +253,38 @@ namespace UnityEngine.UI
             }
         }
 
-        public Sprite overrideSprite
-        {
-            get { return m_OverrideSprite != null ? m_OverrideSprite : sprite; }
-            set { m_OverrideSprite = value; SetAllDirty(); }
-        }
-
-        public Type type { get { return m_Type; } set { m_Type = value; SetVerticesDirty(); } }
-        public bool preserveAspect { get { return m_PreserveAspect; } set { m_PreserveAspect = value; } }
         public bool fillCenter { get { return m_FillCenter; } set { m_FillCenter = value; } }
-        public FillMethod fillMethod { get { return m_FillMethod; } set { m_FillMethod = value; m_FillOrigin = 0; } }
         public float fillAmount { get { return m_FillAmount; } set { m_FillAmount = Mathf.Clamp01(value); } }
-        public bool fillClockwise { get { return m_FillClockwise; } set { m_FillClockwise = value; } }
-        public int fillOrigin { get { return m_FillOrigin; } set { m_FillOrigin = value; } }
-        public float alphaHitTestMinimumThreshold { get; set; }
 
-        public bool hasBorder { get { return overrideSprite != null && overrideSprite.border.sqrMagnitude > 0f; } }
-
-        public float pixelsPerUnit
+        private float pixelsPerUnit
         {
             get
             {
-                float spritePixelsPerUnit = 100;
-                if (overrideSprite != null) spritePixelsPerUnit = overrideSprite.pixelsPerUnit;
-                float referencePixelsPerUnit = 100;
-                if (canvas != null) referencePixelsPerUnit = canvas.referencePixelsPerUnit;
+                float spritePixelsPerUnit = m_Sprite != null ? m_Sprite.pixelsPerUnit : 100;
+                var c = canvas;
+                float referencePixelsPerUnit = c != null ? c.referencePixelsPerUnit : 100;
                 return spritePixelsPerUnit / referencePixelsPerUnit;
             }
         }
 
-        public override Texture mainTexture
-        {
-            get
-            {
-                if (overrideSprite == null)
-                {
-                    if (material != null && material.mainTexture != null) return material.mainTexture;
-                    return s_WhiteTexture;
-                }
-                return overrideSprite.texture;
-            }
-        }
-
+        /// <summary>The rect takes the sprite's size in canvas units.</summary>
         public override void SetNativeSize()
         {
-            if (overrideSprite == null || rectTransform == null) return;
-            float w = overrideSprite.rect.width / pixelsPerUnit;
-            float h = overrideSprite.rect.height / pixelsPerUnit;
+            if (m_Sprite == null || rectTransform == null) return;
+            float w = m_Sprite.rect.width / pixelsPerUnit;
+            float h = m_Sprite.rect.height / pixelsPerUnit;
             rectTransform.anchorMax = rectTransform.anchorMin;
             rectTransform.sizeDelta = new Vector2(w, h);
             SetAllDirty();
         }
-
-        public virtual bool IsRaycastLocationValid(Vector2 screenPoint, Camera eventCamera) { return true; }
-
-        public virtual void CalculateLayoutInputHorizontal() { }
-        public virtual void CalculateLayoutInputVertical() { }
-        public virtual float minWidth { get { return 0; } }
-        public virtual float preferredWidth { get { return overrideSprite == null ? 0 : overrideSprite.rect.size.x / pixelsPerUnit; } }
-        public virtual float flexibleWidth { get { return -1; } }
-        public virtual float minHeight { get { return 0; } }
-        public virtual float preferredHeight { get { return overrideSprite == null ? 0 : overrideSprite.rect.size.y / pixelsPerUnit; } }
-        public virtual float flexibleHeight { get { return -1; } }
-        public virtual int layoutPriority { get { return 0; } }
     }
 
     public class RawImage : MaskableGraphic
     {
         [SerializeField] private Texture m_Texture;
         [SerializeField] private Rect m_UVRect = new Rect(0f, 0f, 1f, 1f);
+
+        public Rect uvRect { get { return m_UVRect; } set { m_UVRect = value; SetVerticesDirty(); } }
 
         public Texture texture
         {
@@ -413,8 +296,6 @@ namespace UnityEngine.UI
                 SetMaterialDirty();
             }
         }
-
-        public Rect uvRect { get { return m_UVRect; } set { m_UVRect = value; SetVerticesDirty(); } }
 
         public override Texture mainTexture
         {
@@ -428,26 +309,15 @@ namespace UnityEngine.UI
                 return m_Texture;
             }
         }
-
-        public override void SetNativeSize()
-        {
-            var tex = mainTexture;
-            if (tex == null || rectTransform == null) return;
-            rectTransform.anchorMax = rectTransform.anchorMin;
-            rectTransform.sizeDelta = new Vector2(tex.width * uvRect.width, tex.height * uvRect.height);
-        }
     }
 
-    /// <summary>The vertex and index lists a mesh effect edits (no mesh is drawn from them here).</summary>
-    public class VertexHelper : IDisposable
+    /// <summary>The vertex list a mesh effect edits (no mesh is drawn from it here).</summary>
+    public class VertexHelper
     {
         private readonly List<UIVertex> m_Verts = new List<UIVertex>();
         private readonly List<int> m_Indices = new List<int>();
 
-        public VertexHelper() { }
-
         public int currentVertCount { get { return m_Verts.Count; } }
-        public int currentIndexCount { get { return m_Indices.Count; } }
 
         public void Clear()
         {
@@ -458,52 +328,15 @@ namespace UnityEngine.UI
         public void PopulateUIVertex(ref UIVertex vertex, int i) { vertex = m_Verts[i]; }
         public void SetUIVertex(UIVertex vertex, int i) { m_Verts[i] = vertex; }
 
-        public void AddVert(UIVertex v) { m_Verts.Add(v); }
-
-        public void AddVert(Vector3 position, Color32 color, Vector2 uv0)
-        {
-            var v = UIVertex.simpleVert;
-            v.position = position;
-            v.color = color;
-            v.uv0 = uv0;
-            m_Verts.Add(v);
-        }
-
-        public void AddTriangle(int idx0, int idx1, int idx2)
-        {
-            m_Indices.Add(idx0);
-            m_Indices.Add(idx1);
-            m_Indices.Add(idx2);
-        }
-
         public void AddUIVertexQuad(UIVertex[] verts)
         {
-            int start = currentVertCount;
-            for (int i = 0; i < 4; i++) AddVert(verts[i]);
-            AddTriangle(start, start + 1, start + 2);
-            AddTriangle(start + 2, start + 3, start);
+            int start = m_Verts.Count;
+            for (int i = 0; i < 4; i++) m_Verts.Add(verts[i]);
+            m_Indices.AddRange(new[] { start, start + 1, start + 2, start + 2, start + 3, start });
         }
 
-        public void AddUIVertexTriangleStream(List<UIVertex> verts)
-        {
-            if (verts == null) return;
-            for (int i = 0; i < verts.Count; i++)
-            {
-                m_Verts.Add(verts[i]);
-                m_Indices.Add(m_Verts.Count - 1);
-            }
-        }
-
-        public void GetUIVertexStream(List<UIVertex> stream)
-        {
-            if (stream == null) return;
-            stream.Clear();
-            foreach (var i in m_Indices) stream.Add(m_Verts[i]);
-        }
-
+        // The mesh stays as it is: nothing is drawn.
         public void FillMesh(Mesh mesh) { }
-
-        public void Dispose() { Clear(); }
     }
 
     [ExecuteInEditMode]
@@ -516,18 +349,6 @@ namespace UnityEngine.UI
             get { return m_Graphic != null ? m_Graphic : (m_Graphic = GetComponent<Graphic>()); }
         }
 
-        protected override void OnEnable()
-        {
-            base.OnEnable();
-            if (graphic != null) graphic.SetVerticesDirty();
-        }
-
-        protected override void OnDisable()
-        {
-            if (graphic != null) graphic.SetVerticesDirty();
-            base.OnDisable();
-        }
-
         public abstract void ModifyMesh(VertexHelper vh);
     }
 
@@ -535,11 +356,9 @@ namespace UnityEngine.UI
     {
         [SerializeField] private Color m_EffectColor = new Color(0f, 0f, 0f, 0.5f);
         [SerializeField] private Vector2 m_EffectDistance = new Vector2(1f, -1f);
-        [SerializeField] private bool m_UseGraphicAlpha = true;
 
         public Color effectColor { get { return m_EffectColor; } set { m_EffectColor = value; if (graphic != null) graphic.SetVerticesDirty(); } }
         public Vector2 effectDistance { get { return m_EffectDistance; } set { m_EffectDistance = value; if (graphic != null) graphic.SetVerticesDirty(); } }
-        public bool useGraphicAlpha { get { return m_UseGraphicAlpha; } set { m_UseGraphicAlpha = value; } }
 
         // No mesh is drawn here, so the effect leaves the vertices as they are.
         public override void ModifyMesh(VertexHelper vh) { }

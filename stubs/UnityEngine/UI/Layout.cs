@@ -1,6 +1,6 @@
-// Plain stand-in for the game engine's UI layout, scrolling, masking and canvas helpers (UnityEngine.UI), written for this
-// project (not the real engine): the components keep their settings; sizes are read from the layout elements, children
-// are not moved (nothing is drawn), and a scroll view keeps its normalized position and reports its changes.
+// Plain stand-in for the game engine's UI layout, scrolling and canvas helpers (UnityEngine.UI), written for this project
+// (not the real engine): the components keep their settings; a layout pass computes the groups' sizes from the layout
+// elements but moves no child (nothing is drawn); a scroll view keeps its normalized position and reports its changes.
 using System;
 using System.Collections.Generic;
 using UnityEngine.Events;
@@ -14,32 +14,22 @@ namespace UnityEngine.UI
         void SetLayoutVertical();
     }
 
-    public interface ILayoutGroup : ILayoutController { }
-    public interface ILayoutSelfController : ILayoutController { }
-
-    public interface ILayoutIgnorer
-    {
-        bool ignoreLayout { get; }
-    }
-
     public static class LayoutUtility
     {
-        public static float GetMinSize(RectTransform rect, int axis) { return axis == 0 ? GetMinWidth(rect) : GetMinHeight(rect); }
-        public static float GetPreferredSize(RectTransform rect, int axis) { return axis == 0 ? GetPreferredWidth(rect) : GetPreferredHeight(rect); }
-        public static float GetFlexibleSize(RectTransform rect, int axis) { return axis == 0 ? GetFlexibleWidth(rect) : GetFlexibleHeight(rect); }
+        public static float GetMinSize(RectTransform rect, int axis) { return GetLayoutProperty(rect, e => axis == 0 ? e.minWidth : e.minHeight); }
 
-        public static float GetMinWidth(RectTransform rect) { return GetLayoutProperty(rect, e => e.minWidth, 0); }
-        public static float GetMinHeight(RectTransform rect) { return GetLayoutProperty(rect, e => e.minHeight, 0); }
-        public static float GetPreferredWidth(RectTransform rect) { return Mathf.Max(GetMinWidth(rect), GetLayoutProperty(rect, e => e.preferredWidth, 0)); }
-        public static float GetPreferredHeight(RectTransform rect) { return Mathf.Max(GetMinHeight(rect), GetLayoutProperty(rect, e => e.preferredHeight, 0)); }
-        public static float GetFlexibleWidth(RectTransform rect) { return GetLayoutProperty(rect, e => e.flexibleWidth, 0); }
-        public static float GetFlexibleHeight(RectTransform rect) { return GetLayoutProperty(rect, e => e.flexibleHeight, 0); }
+        public static float GetPreferredSize(RectTransform rect, int axis)
+        {
+            return Mathf.Max(GetMinSize(rect, axis), GetLayoutProperty(rect, e => axis == 0 ? e.preferredWidth : e.preferredHeight));
+        }
+
+        public static float GetFlexibleSize(RectTransform rect, int axis) { return GetLayoutProperty(rect, e => axis == 0 ? e.flexibleWidth : e.flexibleHeight); }
 
         /// <summary>The value of the enabled layout element of highest priority that sets it (a negative value sets nothing).</summary>
-        public static float GetLayoutProperty(RectTransform rect, Func<ILayoutElement, float> property, float defaultValue)
+        private static float GetLayoutProperty(RectTransform rect, Func<ILayoutElement, float> property)
         {
             if (rect == null) return 0;
-            float result = defaultValue;
+            float result = 0;
             int priority = int.MinValue;
             foreach (var c in rect.GetComponents<Component>())
             {
@@ -75,8 +65,6 @@ namespace UnityEngine.UI
             SetLayouts(layoutRoot, false);
         }
 
-        public static void MarkLayoutForRebuild(RectTransform rect) { }
-
         private static void CalculateInputs(Transform t, bool horizontal)
         {
             if (!t.gameObject.activeInHierarchy) return;
@@ -109,10 +97,10 @@ namespace UnityEngine.UI
     }
 
     [RequireComponent(typeof(RectTransform))]
-    public abstract class LayoutGroup : UIBehaviour, ILayoutElement, ILayoutGroup
+    public abstract class LayoutGroup : UIBehaviour, ILayoutElement, ILayoutController
     {
-        [SerializeField] protected RectOffset m_Padding = new RectOffset();
-        [SerializeField] protected TextAnchor m_ChildAlignment = TextAnchor.UpperLeft;
+        [SerializeField] private RectOffset m_Padding = new RectOffset();
+        [SerializeField] private TextAnchor m_ChildAlignment = TextAnchor.UpperLeft;
 
         private readonly List<RectTransform> m_RectChildren = new List<RectTransform>();
         private Vector2 m_TotalMinSize = Vector2.zero;
@@ -122,26 +110,18 @@ namespace UnityEngine.UI
         public RectOffset padding { get { return m_Padding; } set { m_Padding = value; } }
         public TextAnchor childAlignment { get { return m_ChildAlignment; } set { m_ChildAlignment = value; } }
 
-        protected RectTransform rectTransform { get { return GetComponent<RectTransform>(); } }
         protected List<RectTransform> rectChildren { get { return m_RectChildren; } }
 
+        /// <summary>Collects the active child rects (the horizontal pass runs first, the vertical one reuses them).</summary>
         public virtual void CalculateLayoutInputHorizontal()
         {
             m_RectChildren.Clear();
-            var rt = rectTransform;
+            var rt = GetComponent<RectTransform>();
             if (rt == null) return;
             for (int i = 0; i < rt.childCount; i++)
             {
                 var child = rt.GetChild(i) as RectTransform;
-                if (child == null || !child.gameObject.activeInHierarchy) continue;
-                bool ignore = false;
-                foreach (var c in child.GetComponents<Component>())
-                {
-                    var ig = c as ILayoutIgnorer;
-                    var b = c as Behaviour;
-                    if (ig != null && ig.ignoreLayout && (b == null || b.isActiveAndEnabled)) { ignore = true; break; }
-                }
-                if (!ignore) m_RectChildren.Add(child);
+                if (child != null && child.gameObject.activeInHierarchy) m_RectChildren.Add(child);
             }
         }
 
@@ -149,17 +129,13 @@ namespace UnityEngine.UI
         public abstract void SetLayoutHorizontal();
         public abstract void SetLayoutVertical();
 
-        public virtual float minWidth { get { return GetTotalMinSize(0); } }
-        public virtual float preferredWidth { get { return GetTotalPreferredSize(0); } }
-        public virtual float flexibleWidth { get { return GetTotalFlexibleSize(0); } }
-        public virtual float minHeight { get { return GetTotalMinSize(1); } }
-        public virtual float preferredHeight { get { return GetTotalPreferredSize(1); } }
-        public virtual float flexibleHeight { get { return GetTotalFlexibleSize(1); } }
+        public virtual float minWidth { get { return m_TotalMinSize.x; } }
+        public virtual float preferredWidth { get { return m_TotalPreferredSize.x; } }
+        public virtual float flexibleWidth { get { return m_TotalFlexibleSize.x; } }
+        public virtual float minHeight { get { return m_TotalMinSize.y; } }
+        public virtual float preferredHeight { get { return m_TotalPreferredSize.y; } }
+        public virtual float flexibleHeight { get { return m_TotalFlexibleSize.y; } }
         public virtual int layoutPriority { get { return 0; } }
-
-        protected float GetTotalMinSize(int axis) { return m_TotalMinSize[axis]; }
-        protected float GetTotalPreferredSize(int axis) { return m_TotalPreferredSize[axis]; }
-        protected float GetTotalFlexibleSize(int axis) { return m_TotalFlexibleSize[axis]; }
 
         protected void SetLayoutInputForAxis(float totalMin, float totalPreferred, float totalFlexible, int axis)
         {
@@ -167,26 +143,16 @@ namespace UnityEngine.UI
             m_TotalPreferredSize[axis] = totalPreferred;
             m_TotalFlexibleSize[axis] = totalFlexible;
         }
-
-        protected void SetDirty() { }
     }
 
     public abstract class HorizontalOrVerticalLayoutGroup : LayoutGroup
     {
-        [SerializeField] protected float m_Spacing;
-        [SerializeField] protected bool m_ChildForceExpandWidth = true;
-        [SerializeField] protected bool m_ChildForceExpandHeight = true;
-        [SerializeField] protected bool m_ChildControlWidth = true;
-        [SerializeField] protected bool m_ChildControlHeight = true;
+        [SerializeField] private float m_Spacing;
 
         public float spacing { get { return m_Spacing; } set { m_Spacing = value; } }
-        public bool childForceExpandWidth { get { return m_ChildForceExpandWidth; } set { m_ChildForceExpandWidth = value; } }
-        public bool childForceExpandHeight { get { return m_ChildForceExpandHeight; } set { m_ChildForceExpandHeight = value; } }
-        public bool childControlWidth { get { return m_ChildControlWidth; } set { m_ChildControlWidth = value; } }
-        public bool childControlHeight { get { return m_ChildControlHeight; } set { m_ChildControlHeight = value; } }
 
         /// <summary>Sizes of the group on an axis: summed along the group's own axis with spacing, the largest child across it.</summary>
-        protected void CalcAlongAxis(int axis, bool isVertical)
+        internal void CalcAlongAxis(int axis, bool isVertical)
         {
             float pad = axis == 0 ? padding.horizontal : padding.vertical;
             bool alongOtherAxis = isVertical ^ (axis == 1);
@@ -214,19 +180,6 @@ namespace UnityEngine.UI
         }
     }
 
-    public class HorizontalLayoutGroup : HorizontalOrVerticalLayoutGroup
-    {
-        public override void CalculateLayoutInputHorizontal()
-        {
-            base.CalculateLayoutInputHorizontal();
-            CalcAlongAxis(0, false);
-        }
-
-        public override void CalculateLayoutInputVertical() { CalcAlongAxis(1, false); }
-        public override void SetLayoutHorizontal() { }
-        public override void SetLayoutVertical() { }
-    }
-
     public class VerticalLayoutGroup : HorizontalOrVerticalLayoutGroup
     {
         public override void CalculateLayoutInputHorizontal()
@@ -242,24 +195,19 @@ namespace UnityEngine.UI
 
     public class GridLayoutGroup : LayoutGroup
     {
-        public enum Corner { UpperLeft = 0, UpperRight = 1, LowerLeft = 2, LowerRight = 3 }
-        public enum Axis { Horizontal = 0, Vertical = 1 }
         public enum Constraint { Flexible = 0, FixedColumnCount = 1, FixedRowCount = 2 }
 
-        [SerializeField] protected Corner m_StartCorner = Corner.UpperLeft;
-        [SerializeField] protected Axis m_StartAxis = Axis.Horizontal;
-        [SerializeField] protected Vector2 m_CellSize = new Vector2(100, 100);
-        [SerializeField] protected Vector2 m_Spacing = Vector2.zero;
-        [SerializeField] protected Constraint m_Constraint = Constraint.Flexible;
-        [SerializeField] protected int m_ConstraintCount = 2;
+        [SerializeField] private Vector2 m_CellSize = new Vector2(100, 100);
+        [SerializeField] private Vector2 m_Spacing = Vector2.zero;
+        [SerializeField] private Constraint m_Constraint = Constraint.Flexible;
+        [SerializeField] private int m_ConstraintCount = 2;
 
-        public Corner startCorner { get { return m_StartCorner; } set { m_StartCorner = value; } }
-        public Axis startAxis { get { return m_StartAxis; } set { m_StartAxis = value; } }
         public Vector2 cellSize { get { return m_CellSize; } set { m_CellSize = value; } }
         public Vector2 spacing { get { return m_Spacing; } set { m_Spacing = value; } }
         public Constraint constraint { get { return m_Constraint; } set { m_Constraint = value; } }
         public int constraintCount { get { return m_ConstraintCount; } set { m_ConstraintCount = Mathf.Max(1, value); } }
 
+        /// <summary>Cells on an axis: the constraint's count on its own axis, the rest on the other; all in one row when flexible.</summary>
         private int Lines(int axis)
         {
             int n = rectChildren.Count;
@@ -290,18 +238,15 @@ namespace UnityEngine.UI
     }
 
     [RequireComponent(typeof(RectTransform))]
-    public class LayoutElement : UIBehaviour, ILayoutElement, ILayoutIgnorer
+    public class LayoutElement : UIBehaviour, ILayoutElement
     {
-        [SerializeField] private bool m_IgnoreLayout;
         [SerializeField] private float m_MinWidth = -1;
         [SerializeField] private float m_MinHeight = -1;
         [SerializeField] private float m_PreferredWidth = -1;
         [SerializeField] private float m_PreferredHeight = -1;
         [SerializeField] private float m_FlexibleWidth = -1;
         [SerializeField] private float m_FlexibleHeight = -1;
-        [SerializeField] private int m_LayoutPriority = 1;
 
-        public virtual bool ignoreLayout { get { return m_IgnoreLayout; } set { m_IgnoreLayout = value; } }
         public virtual void CalculateLayoutInputHorizontal() { }
         public virtual void CalculateLayoutInputVertical() { }
         public virtual float minWidth { get { return m_MinWidth; } set { m_MinWidth = value; } }
@@ -310,11 +255,11 @@ namespace UnityEngine.UI
         public virtual float preferredHeight { get { return m_PreferredHeight; } set { m_PreferredHeight = value; } }
         public virtual float flexibleWidth { get { return m_FlexibleWidth; } set { m_FlexibleWidth = value; } }
         public virtual float flexibleHeight { get { return m_FlexibleHeight; } set { m_FlexibleHeight = value; } }
-        public virtual int layoutPriority { get { return m_LayoutPriority; } set { m_LayoutPriority = value; } }
+        public virtual int layoutPriority { get { return 1; } }
     }
 
     [RequireComponent(typeof(RectTransform))]
-    public class AspectRatioFitter : UIBehaviour, ILayoutSelfController
+    public class AspectRatioFitter : UIBehaviour
     {
         public enum AspectMode { None, WidthControlsHeight, HeightControlsWidth, FitInParent, EnvelopeParent }
 
@@ -323,30 +268,18 @@ namespace UnityEngine.UI
 
         public AspectMode aspectMode { get { return m_AspectMode; } set { m_AspectMode = value; } }
         public float aspectRatio { get { return m_AspectRatio; } set { m_AspectRatio = value; } }
-
-        public virtual void SetLayoutHorizontal() { }
-        public virtual void SetLayoutVertical() { }
     }
 
     [RequireComponent(typeof(Canvas))]
     public class CanvasScaler : UIBehaviour
     {
         public enum ScaleMode { ConstantPixelSize, ScaleWithScreenSize, ConstantPhysicalSize }
-        public enum ScreenMatchMode { MatchWidthOrHeight = 0, Expand = 1, Shrink = 2 }
 
         [SerializeField] private ScaleMode m_UiScaleMode = ScaleMode.ConstantPixelSize;
         [SerializeField] private Vector2 m_ReferenceResolution = new Vector2(800, 600);
-        [SerializeField] private ScreenMatchMode m_ScreenMatchMode = ScreenMatchMode.MatchWidthOrHeight;
-        [Range(0, 1)] [SerializeField] private float m_MatchWidthOrHeight;
-        [SerializeField] protected float m_ScaleFactor = 1;
-        [SerializeField] protected float m_ReferencePixelsPerUnit = 100;
 
         public ScaleMode uiScaleMode { get { return m_UiScaleMode; } set { m_UiScaleMode = value; } }
         public Vector2 referenceResolution { get { return m_ReferenceResolution; } set { m_ReferenceResolution = value; } }
-        public ScreenMatchMode screenMatchMode { get { return m_ScreenMatchMode; } set { m_ScreenMatchMode = value; } }
-        public float matchWidthOrHeight { get { return m_MatchWidthOrHeight; } set { m_MatchWidthOrHeight = value; } }
-        public float scaleFactor { get { return m_ScaleFactor; } set { m_ScaleFactor = Mathf.Max(0.01f, value); } }
-        public float referencePixelsPerUnit { get { return m_ReferencePixelsPerUnit; } set { m_ReferencePixelsPerUnit = value; } }
     }
 
     /// <summary>Finds nothing under the pointer by itself (nothing is drawn); EventSystem.RaycastAll answers for the host's pointer.</summary>
@@ -356,10 +289,8 @@ namespace UnityEngine.UI
         [Flags]
         public enum BlockingObjects { None = 0, TwoD = 1, ThreeD = 2, All = 3 }
 
-        [SerializeField] private bool m_IgnoreReversedGraphics = true;
         [SerializeField] private BlockingObjects m_BlockingObjects = BlockingObjects.None;
 
-        public bool ignoreReversedGraphics { get { return m_IgnoreReversedGraphics; } set { m_IgnoreReversedGraphics = value; } }
         public BlockingObjects blockingObjects { get { return m_BlockingObjects; } set { m_BlockingObjects = value; } }
 
         public override Camera eventCamera
@@ -371,37 +302,14 @@ namespace UnityEngine.UI
                 return c.worldCamera;
             }
         }
-
-        public override void Raycast(PointerEventData eventData, List<RaycastResult> resultAppendList) { }
     }
 
-    public class Mask : UIBehaviour
+    public class ScrollRect : UIBehaviour
     {
-        [SerializeField] private bool m_ShowMaskGraphic = true;
-
-        public bool showMaskGraphic { get { return m_ShowMaskGraphic; } set { m_ShowMaskGraphic = value; } }
-        public RectTransform rectTransform { get { return GetComponent<RectTransform>(); } }
-        public Graphic graphic { get { return GetComponent<Graphic>(); } }
-
-        public virtual bool MaskEnabled() { return IsActive() && graphic != null; }
-    }
-
-    public class ScrollRect : UIBehaviour, IInitializePotentialDragHandler, IBeginDragHandler, IEndDragHandler, IDragHandler, IScrollHandler
-    {
-        public enum MovementType { Unrestricted, Elastic, Clamped }
-        public enum ScrollbarVisibility { Permanent, AutoHide, AutoHideAndExpandViewport }
-
         [Serializable]
         public class ScrollRectEvent : UnityEvent<Vector2> { }
 
         [SerializeField] private RectTransform m_Content;
-        [SerializeField] private bool m_Horizontal = true;
-        [SerializeField] private bool m_Vertical = true;
-        [SerializeField] private MovementType m_MovementType = MovementType.Elastic;
-        [SerializeField] private float m_Elasticity = 0.1f;
-        [SerializeField] private bool m_Inertia = true;
-        [SerializeField] private float m_DecelerationRate = 0.135f;
-        [SerializeField] private float m_ScrollSensitivity = 1.0f;
         [SerializeField] private RectTransform m_Viewport;
         [SerializeField] private ScrollRectEvent m_OnValueChanged = new ScrollRectEvent();
 
@@ -409,16 +317,8 @@ namespace UnityEngine.UI
         private Vector2 m_NormalizedPosition = new Vector2(0f, 1f);
 
         public RectTransform content { get { return m_Content; } set { m_Content = value; } }
-        public bool horizontal { get { return m_Horizontal; } set { m_Horizontal = value; } }
-        public bool vertical { get { return m_Vertical; } set { m_Vertical = value; } }
-        public MovementType movementType { get { return m_MovementType; } set { m_MovementType = value; } }
-        public float elasticity { get { return m_Elasticity; } set { m_Elasticity = value; } }
-        public bool inertia { get { return m_Inertia; } set { m_Inertia = value; } }
-        public float decelerationRate { get { return m_DecelerationRate; } set { m_DecelerationRate = value; } }
-        public float scrollSensitivity { get { return m_ScrollSensitivity; } set { m_ScrollSensitivity = value; } }
         public RectTransform viewport { get { return m_Viewport; } set { m_Viewport = value; } }
         public ScrollRectEvent onValueChanged { get { return m_OnValueChanged; } set { m_OnValueChanged = value; } }
-        public Vector2 velocity { get; set; }
 
         public Vector2 normalizedPosition
         {
@@ -443,13 +343,5 @@ namespace UnityEngine.UI
             get { return m_NormalizedPosition.y; }
             set { normalizedPosition = new Vector2(m_NormalizedPosition.x, value); }
         }
-
-        public virtual void StopMovement() { velocity = Vector2.zero; }
-
-        public virtual void OnInitializePotentialDrag(PointerEventData eventData) { velocity = Vector2.zero; }
-        public virtual void OnBeginDrag(PointerEventData eventData) { }
-        public virtual void OnDrag(PointerEventData eventData) { }
-        public virtual void OnEndDrag(PointerEventData eventData) { }
-        public virtual void OnScroll(PointerEventData data) { }
     }
 }

@@ -22,23 +22,19 @@ namespace UnityEngine.Purchasing
 
     public class ProductDefinition
     {
-        public ProductDefinition(string id, string storeSpecificId, ProductType type)
+        internal ProductDefinition(string id, ProductType type)
         {
             this.id = id;
-            this.storeSpecificId = storeSpecificId;
             this.type = type;
         }
 
-        public ProductDefinition(string id, ProductType type) : this(id, id, type) { }
-
         public string id { get; private set; }
-        public string storeSpecificId { get; private set; }
         public ProductType type { get; private set; }
     }
 
     public class ProductMetadata
     {
-        public ProductMetadata(string priceString, string title, string description, string currencyCode, decimal localizedPrice)
+        internal ProductMetadata(string priceString, string title, string description, string currencyCode, decimal localizedPrice)
         {
             localizedPriceString = priceString;
             localizedTitle = title;
@@ -77,9 +73,7 @@ namespace UnityEngine.Purchasing
         internal ProductCollection(Product[] products) { m_Products = products; }
 
         public Product[] all { get { return m_Products; } }
-        public HashSet<Product> set { get { return new HashSet<Product>(m_Products); } }
         public Product WithID(string id) { return m_Products.FirstOrDefault(p => p.definition.id == id); }
-        public Product WithStoreSpecificID(string id) { return m_Products.FirstOrDefault(p => p.definition.storeSpecificId == id); }
     }
 
     public class PurchaseEventArgs
@@ -101,7 +95,6 @@ namespace UnityEngine.Purchasing
     public interface IAppleExtensions : IStoreExtension
     {
         void RestoreTransactions(Action<bool> callback);
-        void RefreshAppReceipt(Action<string> successCallback, Action errorCallback);
     }
 
     public interface IExtensionProvider
@@ -136,12 +129,10 @@ namespace UnityEngine.Purchasing
             return new ConfigurationBuilder();
         }
 
-        public HashSet<ProductDefinition> products { get { return new HashSet<ProductDefinition>(m_Products); } }
-
         public ConfigurationBuilder AddProduct(string id, ProductType type)
         {
             m_Products.RemoveAll(p => p.id == id);
-            m_Products.Add(new ProductDefinition(id, id, type));
+            m_Products.Add(new ProductDefinition(id, type));
             return this;
         }
 
@@ -215,11 +206,6 @@ namespace UnityEngine.Purchasing
             {
                 // Nothing was ever bought, so there is nothing to restore.
                 if (callback != null) callback(true);
-            }
-
-            public void RefreshAppReceipt(Action<string> successCallback, Action errorCallback)
-            {
-                if (errorCallback != null) errorCallback();
             }
         }
     }

@@ -12,16 +12,12 @@ namespace UnityEngine.SocialPlatforms
     public interface ILocalUser
     {
         bool authenticated { get; }
-        string userName { get; }
-        string id { get; }
         void Authenticate(Action<bool> callback);
     }
 
     internal sealed class OfflineLocalUser : ILocalUser
     {
         public bool authenticated { get { return false; } }
-        public string userName { get { return ""; } }
-        public string id { get { return "0"; } }
 
         // No service to sign in to: the answer is a failure.
         public void Authenticate(Action<bool> callback)
@@ -51,8 +47,8 @@ namespace UnityEngine
 
 namespace UnityEngine.SocialPlatforms.GameCenter
 {
+    // No Game Center here: nothing to call.
     public static class GameCenterPlatform
     {
-        public static void ShowDefaultAchievementCompletionBanner(bool value) { }
     }
 }

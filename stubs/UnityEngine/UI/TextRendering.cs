@@ -9,10 +9,6 @@ namespace UnityEngine
 
     public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
 
-    public enum HorizontalWrapMode { Wrap, Overflow }
-
-    public enum VerticalWrapMode { Truncate, Overflow }
-
     public interface ICanvasRaycastFilter
     {
         bool IsRaycastLocationValid(Vector2 sp, Camera eventCamera);
@@ -21,52 +17,24 @@ namespace UnityEngine
     public struct UIVertex
     {
         public Vector3 position;
-        public Vector3 normal;
-        public Vector4 tangent;
         public Color32 color;
-        public Vector2 uv0;
-        public Vector2 uv1;
-        public Vector2 uv2;
-        public Vector2 uv3;
-
-        public static UIVertex simpleVert = new UIVertex
-        {
-            position = Vector3.zero, normal = Vector3.back, tangent = new Vector4(1f, 0f, 0f, -1f),
-            color = new Color32(255, 255, 255, 255), uv0 = Vector2.zero, uv1 = Vector2.zero, uv2 = Vector2.zero, uv3 = Vector2.zero
-        };
     }
 
     public struct UILineInfo
     {
         public int startCharIdx;
         public int height;
-        public float topY;
-        public float leading;
     }
 
     public struct TextGenerationSettings
     {
-        public Font font;
-        public Color color;
         public int fontSize;
         public float lineSpacing;
-        public bool richText;
         public float scaleFactor;
-        public FontStyle fontStyle;
-        public TextAnchor textAnchor;
-        public bool alignByGeometry;
-        public bool resizeTextForBestFit;
-        public int resizeTextMinSize;
-        public int resizeTextMaxSize;
-        public bool updateBounds;
-        public VerticalWrapMode verticalOverflow;
-        public HorizontalWrapMode horizontalOverflow;
-        public Vector2 generationExtents;
-        public Vector2 pivot;
-        public bool generateOutOfBounds;
     }
 
-    /// <summary>Lays text out without a font: every character is half the font size wide, every line one font size high.</summary>
+    /// <summary>Lays text out without a font: every character is half the font size wide, every line
+    /// one font size (times the line spacing) high; no line is wrapped.</summary>
     public sealed class TextGenerator
     {
         private readonly List<UIVertex> m_Verts = new List<UIVertex>();
@@ -74,8 +42,6 @@ namespace UnityEngine
 
         public IList<UIVertex> verts { get { return m_Verts; } }
         public IList<UILineInfo> lines { get { return m_Lines; } }
-        public int lineCount { get { return m_Lines.Count; } }
-        public int characterCount { get { return m_Verts.Count / 4; } }
 
         private static int Size(TextGenerationSettings settings) { return settings.fontSize > 0 ? settings.fontSize : 14; }
 
@@ -101,19 +67,12 @@ namespace UnityEngine
             m_Lines.Clear();
             int start = 0;
             int height = Size(settings);
-            float spacing = settings.lineSpacing > 0 ? settings.lineSpacing : 1f;
             foreach (var line in SplitLines(str))
             {
-                m_Lines.Add(new UILineInfo { startCharIdx = start, height = height, topY = -m_Lines.Count * height * spacing });
+                m_Lines.Add(new UILineInfo { startCharIdx = start, height = height });
                 start += line.Length + 1;
             }
             return true;
-        }
-
-        public void Invalidate()
-        {
-            m_Verts.Clear();
-            m_Lines.Clear();
         }
     }
 }

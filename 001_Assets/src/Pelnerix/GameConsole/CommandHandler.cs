@@ -1,5 +1,5 @@
 using System.Linq;
-using Pelnerix.OMG.Games.AdminPublicProtocol;
+using static Pelnerix.OMG.Games.AdminPublicProtocol;
 using Pelnerix.OMG.Network;
 
 namespace Pelnerix.GameConsole

@@ -25,8 +25,7 @@ namespace Pelnerix.GameConsole
                 m_children = new List<INode>();
             }
             m_children.Add(commandNode);
-            // Children are kept sorted. List.Sort needs the node types to be comparable and throws
-            // InvalidOperationException otherwise.
+            // Children are kept sorted by label (INode compares labels).
             m_children.Sort();
         }
 

@@ -3,7 +3,7 @@ namespace Pelnerix.GameConsole
     using System;
     using System.Linq;
 
-    using Pelnerix.OMG.Games.AdminPublicProtocol;
+    using static Pelnerix.OMG.Games.AdminPublicProtocol;
     using Pelnerix.OMG.Network;
 
     using UnityEngine;

@@ -18,7 +18,7 @@ namespace Pelnerix.Scripting
         /// </summary>
         protected Vector3 m_offset;
 
-        [EditionClass(typeof(ConstantGameObjectSelectorGUI))]
+        [EditionClass("ConstantGameObjectSelectorGUI")]
         protected string m_prefab;
 
         /// <summary>

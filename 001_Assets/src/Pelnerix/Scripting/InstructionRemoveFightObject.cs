@@ -14,7 +14,7 @@ namespace Pelnerix.Scripting
         [SerializeField]
         protected Vector3 m_defaultDeathParticleOffset;
 
-        [EditionClass(typeof(ConstantGameObjectSelectorGUI))]
+        [EditionClass("ConstantGameObjectSelectorGUI")]
         [SerializeField]
         protected string m_defaultDeathParticlePrefab;
 

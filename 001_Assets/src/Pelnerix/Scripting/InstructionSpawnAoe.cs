@@ -12,7 +12,7 @@ namespace Pelnerix.Scripting
         [SerializeField]
         protected Vector3 m_defaulSpawnParticleOffset;
 
-        [EditionClass(typeof(ConstantGameObjectSelectorGUI))]
+        [EditionClass("ConstantGameObjectSelectorGUI")]
         [EditionHide("InstantiateFx", EditionHideComparator.EQUAL, 0)]
         [SerializeField]
         protected string m_defaultSpawnParticlePrefab;

@@ -1,14 +1,9 @@
 using System.Collections;
-using Pelnerix.OMG.Protocol;
 using com.pelnerix.chat;
 using UnityEngine;
 using static Pelnerix.Spin.CommonMessages;
-using Pelnerix.Spin.CustomDatabase;
 using static com.pelnerix.chat.Protocol;
-using Pelnerix.Spin.Impl.SOAP.Serializers.Dto;
-using Pelnerix.Spin.Impl.SOAP.Serializers.RequestResponse;
 using Google.ProtocolBuffers;
-using OMG.Network;
 using static UrlsConf;
 
 namespace Assets.Code.Chat

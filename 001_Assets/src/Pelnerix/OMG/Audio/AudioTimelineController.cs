@@ -1,35 +1,17 @@
-using System;
 using UnityEngine;
 
 namespace Pelnerix.OMG.Audio
 {
 	/// <summary>
-	/// Plays sounds at set points of a progress source (an animation for instance). Each track is
-	/// a list of sounds with the normalized time (0 to 1) they play at; the subclass picks the
-	/// track and feeds the progress through Run(from, to).
+	/// Plays the sounds of an AudioTimelineData at their points of a progress source (an animation
+	/// for instance); the subclass picks the track and feeds the progress through Run(from, to).
 	/// </summary>
 	public abstract class AudioTimelineController : MonoBehaviour
 	{
-		[Serializable]
-		public class TrackEvent
-		{
-			public float time;
-
-			public FMODAsset asset;
-		}
-
-		[Serializable]
-		public class Track
-		{
-			public string name;
-
-			public TrackEvent[] events;
-		}
-
 		[SerializeField]
-		protected Track[] m_tracks;
+		protected AudioTimelineData m_data;
 
-		protected TrackEvent[] m_currentTrackData;
+		protected AudioTimelineData.TrackEvent[] m_currentTrackData;
 
 		protected bool m_initialized;
 
@@ -84,7 +66,7 @@ namespace Pelnerix.OMG.Audio
 
 			for (int i = 0; i < m_currentTrackData.Length; i++)
 			{
-				TrackEvent trackEvent = m_currentTrackData[i];
+				AudioTimelineData.TrackEvent trackEvent = m_currentTrackData[i];
 				if (from < trackEvent.time && trackEvent.time <= to)
 				{
 					audioManager.PlayAsset(trackEvent.asset, transform, true);
@@ -97,20 +79,7 @@ namespace Pelnerix.OMG.Audio
 		/// </summary>
 		protected void LoadTrackData(string trackName)
 		{
-			m_currentTrackData = null;
-			if (null == m_tracks)
-			{
-				return;
-			}
-
-			for (int i = 0; i < m_tracks.Length; i++)
-			{
-				if (m_tracks[i].name == trackName)
-				{
-					m_currentTrackData = m_tracks[i].events;
-					return;
-				}
-			}
+			m_currentTrackData = null == m_data ? null : m_data.GetTrack(trackName);
 		}
 	}
 }

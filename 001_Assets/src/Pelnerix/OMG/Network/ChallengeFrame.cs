@@ -1,7 +1,7 @@
 using System.Collections;
 using Pelnerix.Framework.Helpers.Extensions;
 using Pelnerix.Framework.i18n;
-using Pelnerix.OMG.Games.GamesCreationPublicProtocol.FriendlyGameCreationAbortedEvent.Types;
+using static Pelnerix.OMG.Games.GamesCreationPublicProtocol.FriendlyGameCreationAbortedEvent.Types;
 using Pelnerix.OMG.Network;
 using System.Collections.Generic;
 using Assets.Code.Game.Main;

@@ -10,10 +10,10 @@ namespace Pelnerix.OMG.Network
 		public static ClientSpecs GetClientSpecs()
 		{
 			var specs = ClientSpecs.CreateBuilder()
-				.SetClientType(ClientSpecs.Types.ClientType.PELNERIX_GAMES)
+				.SetClientType(ClientSpecs.Types.ClientType.STANDALONE)
 				.SetDevice(Application.isMobilePlatform
-					? ClientSpecs.Types.Device.PHONE
-					: ClientSpecs.Types.Device.COMPUTER);
+					? ClientSpecs.Types.Device.MOBILE
+					: ClientSpecs.Types.Device.PC);
 			switch(Application.platform)
 			{
 			case RuntimePlatform.Android:
@@ -28,7 +28,7 @@ namespace Pelnerix.OMG.Network
 			case RuntimePlatform.OSXEditor:
 			case RuntimePlatform.OSXPlayer:
 			case RuntimePlatform.OSXDashboardPlayer:
-				specs.SetOs(ClientSpecs.Types.OS.MAC);
+				specs.SetOs(ClientSpecs.Types.OS.MACOS);
 				break;
 			case RuntimePlatform.WindowsPlayer:
 			case RuntimePlatform.WindowsEditor:
@@ -38,7 +38,7 @@ namespace Pelnerix.OMG.Network
 			case RuntimePlatform.WSAPlayerX64:
 			case RuntimePlatform.WSAPlayerARM:
 			case RuntimePlatform.WP8Player:
-				specs.SetOs(ClientSpecs.Types.OS.WINDOWS_PHONE);
+				specs.SetOs(ClientSpecs.Types.OS.WINDOWSPHONE);
 				break;
 			}
 			return specs.Build();

@@ -4,7 +4,7 @@ namespace Pelnerix.OMG.Network
     using Assets.Code.Game.Main;
     using static Assets.Code.Network.ConnectionMethod.CredentialProvider;
     using Pelnerix.Framework.i18n;
-    using Pelnerix.Spin.AuthProtocol;
+    using static Pelnerix.Spin.AuthProtocol;
     using Pelnerix.Spin.Connector.Network;
     using static Pelnerix.Spin.ProxyProtocol;
     using UnityEngine;

@@ -14,8 +14,8 @@ using static Pelnerix.OMG.Games.GamesInitPublicProtocol;
 using Pelnerix.OMG.Games.GameServerMaintenance;
 using static Pelnerix.OMG.Games.GamesPlayingPublicProtocol;
 using static Pelnerix.OMG.Games.GamesPublicProtocol;
-using Pelnerix.OMG.Games.GamesSpectatorPublicProtocol;
-using Pelnerix.OMG.Games.TutorialPublicProtocol;
+using static Pelnerix.OMG.Games.GamesSpectatorPublicProtocol;
+using static Pelnerix.OMG.Games.TutorialPublicProtocol;
 using Pelnerix.OMG.Player.Data;
 using static Pelnerix.OMG.Player.PlayerPublicProtocol;
 using static Pelnerix.OMG.Quests.QuestsPublicProtocol;
@@ -227,11 +227,11 @@ namespace Pelnerix.OMG.Network
 
             switch (msg.Result)
             {
-                case GameFinishedEvent.Types.Result.Win:
-                    return thisSideWins ? EndFight.Victory : EndFight.Lose;
-                case GameFinishedEvent.Types.Result.Draw:
+                case GameFinishedEvent.Types.Result.WIN_LOSE:
+                    return thisSideWins ? EndFight.Win : EndFight.Lose;
+                case GameFinishedEvent.Types.Result.DRAW:
                     return EndFight.Draw;
-                case GameFinishedEvent.Types.Result.Cancel:
+                case GameFinishedEvent.Types.Result.CANCELLED:
                     return EndFight.Cancelled;
                 default:
                     throw new InvalidEnumArgumentException();
@@ -240,7 +240,7 @@ namespace Pelnerix.OMG.Network
 
         private IEnumerator OnPlayerSeasonalRankUpdateEvent(PlayerSeasonalRankUpdateEvent msg)
         {
-            OmgMain.EndFight.Update(GameFinishedEvent.Types.ResultHandlerType.PlayerSeasonalUpdate);
+            OmgMain.EndFight.Update(GameFinishedEvent.Types.ResultHandlerType.RANK);
             OmgMain.EndFight.Gains.setPlayerRank(
                 PlayerRank.From(msg.PreviousRank),
                 PlayerRank.From(msg.NewRank),
@@ -251,40 +251,40 @@ namespace Pelnerix.OMG.Network
         }
         private IEnumerator OnPlayerGodStatisticsUpdateEvent(PlayerGodStatisticsUpdateEvent msg)
         {
-            OmgMain.EndFight.Update(GameFinishedEvent.Types.ResultHandlerType.GodUpdate);
+            OmgMain.EndFight.Update(GameFinishedEvent.Types.ResultHandlerType.GOD_STAT);
             yield break;
         }
 
         private IEnumerator OnTutorialStateEvent(TutorialStateEvent msg)
         {
-            OmgMain.EndFight.Update(GameFinishedEvent.Types.ResultHandlerType.TutorialUpdate);
+            OmgMain.EndFight.Update(GameFinishedEvent.Types.ResultHandlerType.TUTORIAL_STEP);
             yield break;
         }
 
         private IEnumerator OnUpdatePlayerQuestEvent(UpdatePlayerQuestEvent evt)
         {
-            OmgMain.EndFight.Update(GameFinishedEvent.Types.ResultHandlerType.QuestUpdate);
+            OmgMain.EndFight.Update(GameFinishedEvent.Types.ResultHandlerType.QUEST);
             yield break;
         }
 
         private IEnumerator OnWinningUpdateEvent(WinningUpdateEvent msg)
         {
             OmgMain.EndFight.Gains.setDailyWins(msg.Kamas, msg.DailyWins, msg.MaxDailyWinsCount);
-            OmgMain.EndFight.Update(GameFinishedEvent.Types.ResultHandlerType.WinningUpdate);
+            OmgMain.EndFight.Update(GameFinishedEvent.Types.ResultHandlerType.WINNING);
             yield break;
         }
 
         private IEnumerator OnWinningStreakUpdateEvent(WinningStreakUpdateEvent msg)
         {
             OmgMain.EndFight.Gains.SetStreak(msg.OldStreak, msg.NewStreak);
-            OmgMain.EndFight.Update(GameFinishedEvent.Types.ResultHandlerType.WinningStreakUpdate);
+            OmgMain.EndFight.Update(GameFinishedEvent.Types.ResultHandlerType.WINNING_STREAK);
             yield break;
         }
 
         private void OnEvolutiveCardsUpdate(EvolutiveCardsModifications modifications)
         {
             OmgMain.EndFight.Gains.SetEvolutiveCards(modifications, false);
-            OmgMain.EndFight.Update(GameFinishedEvent.Types.ResultHandlerType.CardUpdate);
+            OmgMain.EndFight.Update(GameFinishedEvent.Types.ResultHandlerType.EVOLUTIVE_CARDS);
         }
 
         public override void Dispose()

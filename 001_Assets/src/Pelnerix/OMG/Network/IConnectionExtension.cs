@@ -15,7 +15,7 @@ namespace Pelnerix.OMG.Network
         /// </summary>
         public static IRequestor Ask<T>(this IConnection conn, IMessageLite message, ServiceId serviceId, System.Action<T> onMessageReceived) where T : class, IMessageLite
         {
-            return PrepareRequest(conn, message, serviceId, t => Requestor<T>.Yieldable(onMessageReceived, t));
+            return PrepareRequest<T>(conn, message, serviceId, t => Requestor<T>.Yieldable(onMessageReceived, t));
         }
         /// <summary>
         /// Waits for the next T without sending anything.

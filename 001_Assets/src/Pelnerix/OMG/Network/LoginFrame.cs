@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using Pelnerix.Framework.Helpers.Extensions;
-using Pelnerix.OMG.Game.Lobby;
 using static Pelnerix.OMG.Player.PlayerPublicProtocol;
 using UnityEngine;
 

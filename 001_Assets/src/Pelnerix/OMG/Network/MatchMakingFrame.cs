@@ -28,15 +28,15 @@ namespace Pelnerix.OMG.Network
 
             switch (evt.Status)
             {
-                case GameCreationStatusEvent.Types.CreationStatus.GcsOk:
+                case GameCreationStatusEvent.Types.CreationStatus.CREATED:
                     GameCreationSuccess.SafeInvoke();
                     break;
 
-                case GameCreationStatusEvent.Types.CreationStatus.GcsCancelled:
+                case GameCreationStatusEvent.Types.CreationStatus.CANCELLED:
                     GameCreationCancelled.SafeInvoke();
                     break;
 
-                case GameCreationStatusEvent.Types.CreationStatus.GcsError:
+                case GameCreationStatusEvent.Types.CreationStatus.ERROR:
                     UnityEngine.Debug.LogError("Error creating game : " + AppErrors.GetMessage(evt.ErrorId.ToGuid()));
                     GameCreationError.SafeInvoke(evt.ErrorId.ToGuid());
                     break;

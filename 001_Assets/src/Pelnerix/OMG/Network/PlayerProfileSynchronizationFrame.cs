@@ -9,7 +9,7 @@ using Assets.Code.Core;
 using Assets.Code.Core.Extensions;
 using Assets.Code.Game.Datas.Customisation;
 using Assets.Code.Game.Main;
-using Pelnerix.OMG.Games.TutorialPublicProtocol;
+using static Pelnerix.OMG.Games.TutorialPublicProtocol;
 using static Pelnerix.OMG.Player.PlayerPublicProtocol;
 using com.pelnerix.omg.data;
 using Google.ProtocolBuffers;
@@ -326,7 +326,7 @@ namespace Pelnerix.OMG.Network
             for (int i = 0; i < cards.Count; i++)
             {
                 TradingCardId cardId = cards[i];
-                if (DeckValidator.CanAddCard(cardId, deck) == ECardCanBeAdded.DO_ADD)
+                if (DeckValidator.CanAddCard(cardId, deck) == DeckValidator.CardValidity.Valid)
                 {
                     deck.addCard(cardId);
                 }
@@ -546,7 +546,7 @@ namespace Pelnerix.OMG.Network
             IEnumerable<God> gods = Enums.GetValues<God>();
             foreach (God god in gods)
             {
-                if (god == God.NONE)
+                if (god == God.None)
                 {
                     continue;
                 }
@@ -557,7 +557,7 @@ namespace Pelnerix.OMG.Network
                 // When the slot layout is valid, only slots whose id no longer exists in the
                 // dictionary are reset. Otherwise every slot that has a default is reset. A slot
                 // with no default keeps its value either way.
-                if (sV == CustomisationDictionary.SlotsValidity.SlotsValid)
+                if (sV == CustomisationDictionary.SlotsValidity.Valid)
                 {
                     foreach (var pCusto in currentlySelectedCustos)
                     {

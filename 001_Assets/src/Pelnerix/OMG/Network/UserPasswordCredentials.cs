@@ -4,7 +4,7 @@ using System.Security.Cryptography;
 using System.Text;
 using Pelnerix.OMG.Network;
 using static Pelnerix.Spin.Sessions.PelnerixAuthProtocol;
-using Pelnerix.Spin.SimpleAuthProtocol;
+using static Pelnerix.Spin.SimpleAuthProtocol;
 using Google.ProtocolBuffers;
 
 namespace Pelnerix.OMG.Network

@@ -38,6 +38,9 @@ namespace Pelnerix.OMG.Games {
           WINNING = 5,
           EVOLUTIVE_CARDS = 6,
           TUTORIAL_STEP = 7,
+          WHEEL = 8,
+          PLAYER_INFO = 9,
+          END_OF_MATCH = 10,
         }
       }
       #endregion

@@ -751,7 +751,7 @@ namespace Pelnerix.OMG.Games {
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
       public static partial class Types {
         public enum BuyError {
-          NOT_ENOUGH_KAMAS = 1,
+          NOT_ENOUGH_MONEY = 1,
           UNKNOWN_ITEM = 2,
         }
 
@@ -770,7 +770,7 @@ namespace Pelnerix.OMG.Games {
 
       public const int ErrorFieldNumber = 2;
       private bool hasError;
-      private global::Pelnerix.OMG.Games.ShopPublicProtocol.BuyItemResultEvent.Types.BuyError error_ = global::Pelnerix.OMG.Games.ShopPublicProtocol.BuyItemResultEvent.Types.BuyError.NOT_ENOUGH_KAMAS;
+      private global::Pelnerix.OMG.Games.ShopPublicProtocol.BuyItemResultEvent.Types.BuyError error_ = global::Pelnerix.OMG.Games.ShopPublicProtocol.BuyItemResultEvent.Types.BuyError.NOT_ENOUGH_MONEY;
       public bool HasError {
         get { return hasError; }
       }
@@ -1041,7 +1041,7 @@ namespace Pelnerix.OMG.Games {
         public Builder ClearError() {
           PrepareBuilder();
           result.hasError = false;
-          result.error_ = global::Pelnerix.OMG.Games.ShopPublicProtocol.BuyItemResultEvent.Types.BuyError.NOT_ENOUGH_KAMAS;
+          result.error_ = global::Pelnerix.OMG.Games.ShopPublicProtocol.BuyItemResultEvent.Types.BuyError.NOT_ENOUGH_MONEY;
           return this;
         }
       }

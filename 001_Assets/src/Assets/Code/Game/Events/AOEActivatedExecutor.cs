@@ -44,7 +44,7 @@ namespace Assets.Code.Game.Events
                 AoeController aoeController = aoeControllerOpt.Value;
                 // Only an opponent's trap has its real card revealed; own traps and other AOE
                 // types skip this.
-                if (!aoeController.IsMine && aoeController.Is(AoeType.AOE_TRAP))
+                if (!aoeController.IsMine && aoeController.Is(AoeType.Trap))
                 {
                     yield return ShowActualTrapCard(evt, aoeController);
                 }

@@ -52,7 +52,7 @@ namespace Assets.Code.Game.Events
             Fighter fighter = OmgMain.FightInfo.GetFighter(evt.FightObject);
             if (fighter != null)
             {
-                fighter.UpdateActionPointReserveUI();
+                fighter.UpdateActionPointReserveUI(true);
             }
 
             yield return base.Execute(evt, parent);

@@ -27,8 +27,8 @@ namespace Assets.Code.Game.Events
 		{
 			// Locations are rewritten from the local player's point of view, so Allied always
 			// refers to this client's side.
-			var from = relativeToMe(evt.CardLocationFrom, evt.ConcernedFighter);
-			var to = relativeToMe(evt.CardLocationTo, evt.ConcernedFighter);
+			var from = relativeToMe((com.pelnerix.omg.data.CardLocation)evt.CardLocationFrom, evt.ConcernedFighter);
+			var to = relativeToMe((com.pelnerix.omg.data.CardLocation)evt.CardLocationTo, evt.ConcernedFighter);
 
 			// A move within the same location leaves the counts and the hand costs unchanged.
 			if (from != to)
@@ -38,19 +38,19 @@ namespace Assets.Code.Game.Events
 				// Remove cards from previous location
 				switch (from)
 				{
-					case com.pelnerix.omg.data.CardLocation.AlliedHand:
+					case com.pelnerix.omg.data.CardLocation.OwnHand:
 						fightInfo.Allied.RemoveCardInstanceIdFromHand(evt.Card);
 						break;
-					case com.pelnerix.omg.data.CardLocation.AlliedDeck:
+					case com.pelnerix.omg.data.CardLocation.OwnPile:
 						--fightInfo.Allied.deckCardCount;
 						break;
-					case com.pelnerix.omg.data.CardLocation.AlliedGraveyard:
+					case com.pelnerix.omg.data.CardLocation.OwnGraveyard:
 						--fightInfo.Allied.graveyardCardCount;
 						break;
 					case com.pelnerix.omg.data.CardLocation.OpponentHand:
 						fightInfo.Opponent.RemoveCardInstanceIdFromHand(evt.Card);
 						break;
-					case com.pelnerix.omg.data.CardLocation.OpponentDeck:
+					case com.pelnerix.omg.data.CardLocation.OpponentPile:
 						--fightInfo.Opponent.deckCardCount;
 						break;
 					case com.pelnerix.omg.data.CardLocation.OpponentGraveyard:
@@ -61,19 +61,19 @@ namespace Assets.Code.Game.Events
 				// Add cards to new location
 				switch (to)
 				{
-					case com.pelnerix.omg.data.CardLocation.AlliedHand:
+					case com.pelnerix.omg.data.CardLocation.OwnHand:
 						fightInfo.Allied.AddCardInstanceIdToHand(evt.Card);
 						break;
-					case com.pelnerix.omg.data.CardLocation.AlliedDeck:
+					case com.pelnerix.omg.data.CardLocation.OwnPile:
 						++fightInfo.Allied.deckCardCount;
 						break;
-					case com.pelnerix.omg.data.CardLocation.AlliedGraveyard:
+					case com.pelnerix.omg.data.CardLocation.OwnGraveyard:
 						++fightInfo.Allied.graveyardCardCount;
 						break;
 					case com.pelnerix.omg.data.CardLocation.OpponentHand:
 						fightInfo.Opponent.AddCardInstanceIdToHand(evt.Card);
 						break;
-					case com.pelnerix.omg.data.CardLocation.OpponentDeck:
+					case com.pelnerix.omg.data.CardLocation.OpponentPile:
 						++fightInfo.Opponent.deckCardCount;
 						break;
 					case com.pelnerix.omg.data.CardLocation.OpponentGraveyard:
@@ -83,7 +83,7 @@ namespace Assets.Code.Game.Events
 
 				// If cards can be played from anywhere in the graveyard, update the view of all cards in player hand.
 				// Same if we are moving up or down a card from the graveyard (and extremely unlikely case).
-				if ((to == com.pelnerix.omg.data.CardLocation.AlliedGraveyard || from == com.pelnerix.omg.data.CardLocation.AlliedGraveyard) &&
+				if ((to == com.pelnerix.omg.data.CardLocation.OwnGraveyard || from == com.pelnerix.omg.data.CardLocation.OwnGraveyard) &&
 						fightInfo.Allied.HasProperty(com.pelnerix.omg.data.SummonProperty.CanPlayCardsFromAnywhereInGraveyard))
 				{
 					OmgMain.FrontGameUI.PlayerHandView.RefreshCardsActionPoints();
@@ -99,11 +99,11 @@ namespace Assets.Code.Game.Events
 
 		protected override ScriptContext CreateScriptContext(CardMovedEvent evt)
 		{
-			var from = relativeToMe(evt.CardLocationFrom, evt.ConcernedFighter);
+			var from = relativeToMe((com.pelnerix.omg.data.CardLocation)evt.CardLocationFrom, evt.ConcernedFighter);
 
 			switch (from)
 			{
-				case com.pelnerix.omg.data.CardLocation.AlliedHand:
+				case com.pelnerix.omg.data.CardLocation.OwnHand:
 					// Cards leaving a hand reuse the existing hand view as the script target;
 					// every other source gets a plain context.
 					return new ScriptContextCardView(evt, OmgMain.FrontGameUI.PlayerHandView.GetCardView(evt.Card));
@@ -116,8 +116,8 @@ namespace Assets.Code.Game.Events
 
 		protected override IEnumerator Execute(CardMovedEvent evt, GameEvent eventParent)
 		{
-			var from = relativeToMe(evt.CardLocationFrom, evt.ConcernedFighter);
-			var to = relativeToMe(evt.CardLocationTo, evt.ConcernedFighter);
+			var from = relativeToMe((com.pelnerix.omg.data.CardLocation)evt.CardLocationFrom, evt.ConcernedFighter);
+			var to = relativeToMe((com.pelnerix.omg.data.CardLocation)evt.CardLocationTo, evt.ConcernedFighter);
 
 			// Looked up before the hooks run so the card view can be checked against, and
 			// corrected by, the asset the server sent.
@@ -144,22 +144,22 @@ namespace Assets.Code.Game.Events
 			{
 				// Cards coming from the void or from an effect have no view yet, so a hidden one
 				// is created for the event's own fighter.
-				case com.pelnerix.omg.data.CardLocation.Void:
+				case com.pelnerix.omg.data.CardLocation.Nowhere:
 					cardView = CreateCardView(evt, tradingCardAsset, defaultOwner);
 					cardViewOwner = defaultOwner;
 					break;
-				case com.pelnerix.omg.data.CardLocation.AlliedHand:
+				case com.pelnerix.omg.data.CardLocation.OwnHand:
 					cardView = frontGameUI.PlayerHandView.GetCardView(evt.Card);
 					cardViewOwner = fightInfo.Allied;
 					break;
-				case com.pelnerix.omg.data.CardLocation.AlliedDeck:
+				case com.pelnerix.omg.data.CardLocation.OwnPile:
 					// The pile counter is decremented before the view is built; the destination
 					// switch increments the target pile.
 					RemoveCardFromDeck(FightSide.Allied);
 					cardView = GetCardFromDeck(evt, fightInfo.Allied, tradingCardAsset);
 					cardViewOwner = fightInfo.Allied;
 					break;
-				case com.pelnerix.omg.data.CardLocation.AlliedGraveyard:
+				case com.pelnerix.omg.data.CardLocation.OwnGraveyard:
 					RemoveCardFromGraveyard(FightSide.Allied, evt.Card);
 					cardView = CreateCardView(evt, tradingCardAsset, fightInfo.Allied);
 					cardViewOwner = fightInfo.Allied;
@@ -168,7 +168,7 @@ namespace Assets.Code.Game.Events
 					cardView = frontGameUI.OpponentHandView.GetCardView(evt.Card);
 					cardViewOwner = fightInfo.Opponent;
 					break;
-				case com.pelnerix.omg.data.CardLocation.OpponentDeck:
+				case com.pelnerix.omg.data.CardLocation.OpponentPile:
 					RemoveCardFromDeck(FightSide.Opponent);
 					cardView = GetCardFromDeck(evt, fightInfo.Opponent, tradingCardAsset);
 					cardViewOwner = fightInfo.Opponent;
@@ -178,7 +178,7 @@ namespace Assets.Code.Game.Events
 					cardView = CreateCardView(evt, tradingCardAsset, fightInfo.Opponent);
 					cardViewOwner = fightInfo.Opponent;
 					break;
-				case com.pelnerix.omg.data.CardLocation.Effect:
+				case com.pelnerix.omg.data.CardLocation.Playground:
 					cardView = CreateCardView(evt, tradingCardAsset, defaultOwner);
 					cardViewOwner = defaultOwner;
 					break;
@@ -256,7 +256,7 @@ namespace Assets.Code.Game.Events
 				switch (toSide)
 				{
 					case FightSide.Allied:
-						if (to == com.pelnerix.omg.data.CardLocation.AlliedHand && cardViewOwner != fightInfo.Allied)
+						if (to == com.pelnerix.omg.data.CardLocation.OwnHand && cardViewOwner != fightInfo.Allied)
 						{
 							yield return cardView.ChangeCardBack(fightInfo.Allied.Customisations.cardBack);
 						}
@@ -273,24 +273,24 @@ namespace Assets.Code.Game.Events
 			// Destination
 			switch (to)
 			{
-				case com.pelnerix.omg.data.CardLocation.Void:
-				case com.pelnerix.omg.data.CardLocation.Effect:
+				case com.pelnerix.omg.data.CardLocation.Nowhere:
+				case com.pelnerix.omg.data.CardLocation.Playground:
 					break;
-				case com.pelnerix.omg.data.CardLocation.AlliedHand:
+				case com.pelnerix.omg.data.CardLocation.OwnHand:
 					// Clears any removal mark set when the card left, since it stays in a hand.
 					cardView.CancelRemovalMark();
 					frontGameUI.PlayerHandView.RefreshCardUsability(cardView);
 					break;
-				case com.pelnerix.omg.data.CardLocation.AlliedDeck:
+				case com.pelnerix.omg.data.CardLocation.OwnPile:
 					AddCardToDeck(FightSide.Allied);
 					break;
-				case com.pelnerix.omg.data.CardLocation.AlliedGraveyard:
+				case com.pelnerix.omg.data.CardLocation.OwnGraveyard:
 					AddCardToGraveyard(FightSide.Allied, cardView.CardInstance);
 					break;
 				case com.pelnerix.omg.data.CardLocation.OpponentHand:
 					cardView.CancelRemovalMark();
 					break;
-				case com.pelnerix.omg.data.CardLocation.OpponentDeck:
+				case com.pelnerix.omg.data.CardLocation.OpponentPile:
 					AddCardToDeck(FightSide.Opponent);
 					break;
 				case com.pelnerix.omg.data.CardLocation.OpponentGraveyard:
@@ -324,17 +324,17 @@ namespace Assets.Code.Game.Events
 				switch (cardLocation)
 				{
 					case com.pelnerix.omg.data.CardLocation.OpponentGraveyard:
-						return com.pelnerix.omg.data.CardLocation.AlliedGraveyard;
+						return com.pelnerix.omg.data.CardLocation.OwnGraveyard;
 					case com.pelnerix.omg.data.CardLocation.OpponentHand:
-						return com.pelnerix.omg.data.CardLocation.AlliedHand;
-					case com.pelnerix.omg.data.CardLocation.OpponentDeck:
-						return com.pelnerix.omg.data.CardLocation.AlliedDeck;
-					case com.pelnerix.omg.data.CardLocation.AlliedGraveyard:
+						return com.pelnerix.omg.data.CardLocation.OwnHand;
+					case com.pelnerix.omg.data.CardLocation.OpponentPile:
+						return com.pelnerix.omg.data.CardLocation.OwnPile;
+					case com.pelnerix.omg.data.CardLocation.OwnGraveyard:
 						return com.pelnerix.omg.data.CardLocation.OpponentGraveyard;
-					case com.pelnerix.omg.data.CardLocation.AlliedHand:
+					case com.pelnerix.omg.data.CardLocation.OwnHand:
 						return com.pelnerix.omg.data.CardLocation.OpponentHand;
-					case com.pelnerix.omg.data.CardLocation.AlliedDeck:
-						return com.pelnerix.omg.data.CardLocation.OpponentDeck;
+					case com.pelnerix.omg.data.CardLocation.OwnPile:
+						return com.pelnerix.omg.data.CardLocation.OpponentPile;
 					default:
 						return cardLocation;
 				}
@@ -348,13 +348,13 @@ namespace Assets.Code.Game.Events
 		{
 			switch (cardLocation)
 			{
-				case com.pelnerix.omg.data.CardLocation.AlliedHand:
-				case com.pelnerix.omg.data.CardLocation.AlliedGraveyard:
-				case com.pelnerix.omg.data.CardLocation.AlliedDeck:
+				case com.pelnerix.omg.data.CardLocation.OwnHand:
+				case com.pelnerix.omg.data.CardLocation.OwnGraveyard:
+				case com.pelnerix.omg.data.CardLocation.OwnPile:
 					return FightSide.Allied;
 				case com.pelnerix.omg.data.CardLocation.OpponentHand:
 				case com.pelnerix.omg.data.CardLocation.OpponentGraveyard:
-				case com.pelnerix.omg.data.CardLocation.OpponentDeck:
+				case com.pelnerix.omg.data.CardLocation.OpponentPile:
 					return FightSide.Opponent;
 				default:
 					// Void, Effect and any other location that belongs to no pile fall back to

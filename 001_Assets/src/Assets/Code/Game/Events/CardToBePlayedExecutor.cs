@@ -142,7 +142,7 @@ namespace Assets.Code.Game.Events
 			GameEventLogicExecutor.ContextStack.Push(context, evt);
 
 			// The spell preview is shown before the play script runs and is cleared by a one-shot
-			// callback after the next CastSpellEffect event.
+			// callback after the next CardPlayed event.
 			if (null != tradingCardAsset && tradingCardAsset.CardType == com.pelnerix.omg.data.CardType.Spell)
 			{
 				yield return StartOpponentSpellPreview(evt, playedCard.CardInstance);
@@ -177,7 +177,7 @@ namespace Assets.Code.Game.Events
 			ExecutionCallback callback = new ExecutionCallback();
 			callback.mode = ExecutionCallback.Mode.Once;
 			callback.function = StopOpponentSpellPreview;
-			GameEventLogicExecutor.Current.AddPostExecutionCallback(evt, Pelnerix.OMG.Games.Events.GameEventData.Types.EventType.CastSpellEffect, callback);
+			GameEventLogicExecutor.Current.AddPostExecutionCallback(evt, Pelnerix.OMG.Games.Events.GameEventData.Types.EventType.CARD_PLAYED, callback);
 
 			yield return OmgMain.MatchTooltipFactory.DisplayOpponentSpellPreview(cardInstance);
 		}

@@ -61,7 +61,7 @@ namespace Assets.Code.Game.Events
             // A level change plays the level-up effect; otherwise the plain XP effect plays. A
             // negative change that lowers the level also takes the level-up branch.
             FightObjectEventEffect type = newCard.m_level != evolutiveCard.m_level ? FightObjectEventEffect.EvolutiveCardLevelUp : FightObjectEventEffect.EvolutiveCardXpGagined;
-            ScriptContextIsoObject context = ContextStack.Get<ScriptContextIsoObject>(evt);
+            ScriptContextIsoObject context = GameEventLogicExecutor.ContextStack.Get<ScriptContextIsoObject>(evt);
             if (context != null)
             {
                 ScriptSequence script = OmgMain.FightObjectScriptDictionary.Get(type);

@@ -484,7 +484,7 @@ namespace Assets.Code.Game.Events
 
 			switch (first.EventType)
 			{
-				case GameEventData.Types.EventType.FightObjectMoved:
+				case GameEventData.Types.EventType.FIGHT_OBJECT_MOVED:
 					FightObjectMovedEvent firstFOM = (FightObjectMovedEvent)first;
 					FightObjectMovedEvent secondFOM = (FightObjectMovedEvent)second;
 
@@ -499,7 +499,7 @@ namespace Assets.Code.Game.Events
 					}
 					break;
 
-				case GameEventData.Types.EventType.DamageGained:
+				case GameEventData.Types.EventType.DAMAGE_GAINED:
 					DamageGainedEvent firstDG = (DamageGainedEvent)first;
 					DamageGainedEvent secondDG = (DamageGainedEvent)second;
 
@@ -514,7 +514,7 @@ namespace Assets.Code.Game.Events
 					}
 					break;
 
-				case GameEventData.Types.EventType.ArmorGained:
+				case GameEventData.Types.EventType.ARMOR_GAINED:
 					ArmorGainedEvent firstAG = (ArmorGainedEvent)first;
 					ArmorGainedEvent secondAG = (ArmorGainedEvent)second;
 
@@ -527,7 +527,7 @@ namespace Assets.Code.Game.Events
 					}
 					break;
 
-				case GameEventData.Types.EventType.LifeHealed:
+				case GameEventData.Types.EventType.LIFE_HEALED:
 					LifeHealedEvent firstLHE = (LifeHealedEvent)first;
 					LifeHealedEvent secondLHE = (LifeHealedEvent)second;
 
@@ -540,7 +540,7 @@ namespace Assets.Code.Game.Events
 					}
 					break;
 
-				case GameEventData.Types.EventType.MovementPointBoost:
+				case GameEventData.Types.EventType.MOVEMENT_POINT_BOOST:
 					MovementPointBoostEvent firstMPB = (MovementPointBoostEvent)first;
 					MovementPointBoostEvent secondMPB = (MovementPointBoostEvent)second;
 
@@ -568,8 +568,8 @@ namespace Assets.Code.Game.Events
 				if (evt is CardMovedEvent cardMovedEvent)
 				{
 					switch ((CardLocation)cardMovedEvent.CardLocationTo) {
-						case CardLocation.Board:
-						case CardLocation.Hand:
+						case CardLocation.Playground:
+						case CardLocation.OwnHand:
 							return false;
 						default:
 							return true;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Pelnerix.Omg.Protocol.Requests;
 using Pelnerix.OMG.Core;
 using Pelnerix.OMG.Games.Data.Events;
 using com.pelnerix.omg.data;

@@ -36,7 +36,7 @@ namespace Assets.Code.Game.Events
 
         protected override IEnumerator Execute(FightAttackEvent evt, GameEvent parent)
         {
-            ScriptContextIsoObject scriptContext = ContextStack.Get<ScriptContextIsoObject>(evt);
+            ScriptContextIsoObject scriptContext = GameEventLogicExecutor.ContextStack.Get<ScriptContextIsoObject>(evt);
             if (scriptContext != null)
             {
                 // Assumes an attack event always has a FightStartedEvent as its parent; any other

@@ -71,7 +71,7 @@ namespace Assets.Code.Game.Events
 
         protected override IEnumerator Execute(FightObjectMovedEvent evt, GameEvent parent)
         {
-            ScriptContextIsoObjectMovement scriptContext = ContextStack.Get<ScriptContextIsoObjectMovement>(evt);
+            ScriptContextIsoObjectMovement scriptContext = GameEventLogicExecutor.ContextStack.Get<ScriptContextIsoObjectMovement>(evt);
             if (scriptContext != null)
             {
                 FightObject fightObject = (FightObject)scriptContext.isoObject;
@@ -89,19 +89,19 @@ namespace Assets.Code.Game.Events
 
                 switch (evt.MoveType)
                 {
-                    case MovementType.Move:
+                    case MovementType.WALK:
                         yield return ExecuteMove(evt, fightObject, scriptContext);
                         break;
 
-                    case MovementType.Run:
+                    case MovementType.RUN:
                         yield return ExecuteRun(evt, fightObject, scriptContext);
                         break;
 
-                    case MovementType.Teleport:
+                    case MovementType.TELEPORT:
                         yield return ExecuteTeleport(evt, fightObject, scriptContext);
                         break;
 
-                    case MovementType.Slide:
+                    case MovementType.SLIDE:
                         yield return ExecuteSlide(evt, fightObject, scriptContext);
                         break;
 

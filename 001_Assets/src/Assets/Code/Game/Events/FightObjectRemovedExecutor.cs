@@ -59,7 +59,7 @@ namespace Assets.Code.Game.Events
         protected override IEnumerator Execute(FightObjectRemovedEvent evt, GameEvent parent)
         {
             // Retrieve script context
-            ScriptContextIsoObject scriptContext = ContextStack.Get<ScriptContextIsoObject>(evt);
+            ScriptContextIsoObject scriptContext = GameEventLogicExecutor.ContextStack.Get<ScriptContextIsoObject>(evt);
             if (scriptContext != null)
             {
                 FightObject fightObject = (FightObject)scriptContext.isoObject;

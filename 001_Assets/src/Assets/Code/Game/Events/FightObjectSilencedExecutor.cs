@@ -54,7 +54,7 @@ namespace Assets.Code.Game.Events
 
         protected override IEnumerator Execute(FightObjectSilencedEvent evt, GameEvent parent)
         {
-            ScriptContextIsoObject context = ContextStack.Get<ScriptContextIsoObject>(evt);
+            ScriptContextIsoObject context = GameEventLogicExecutor.ContextStack.Get<ScriptContextIsoObject>(evt);
             if (context != null)
             {
                 FightObject fightObject = (FightObject)context.isoObject;

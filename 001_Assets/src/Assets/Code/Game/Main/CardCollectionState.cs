@@ -125,21 +125,21 @@ namespace Assets.Code.Game.Main
         void Tutorial()
         {
             // Crafting is affordable when recycling yields something and that value plus current
-            // fragments reaches the buying price of a MONSTER-rarity card. For example, with a
+            // fragments reaches the buying price of a Common card. For example, with a
             // price of 40, 10 fragments and a recycle value of 30, crafting is suggested.
-            var craftingcost = OmgMain.DeckConfiguration.GetBuyingPrice(CardRarity.MONSTER, false);
+            var craftingcost = OmgMain.DeckConfiguration.GetBuyingPrice(CardRarity.Common, false);
 
-            if (!OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.T_COLLECTION_CHEST) && OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.T_COFFER))
+            if (!OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.CollectionOfferings) && OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.TrainingFightDone))
             {
                 StartCoroutine(TutorialOffering());
                 return;
             }
 
-            if (!OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.T_COLLECTION_IDLE) || !OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.T_CRAFTING_WIN))
+            if (!OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.Recycling) || !OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.Crafting))
             {
                 var recycleVal = RecycleHelper.TotalRecycleValue();
 
-                var doCrafting = recycleVal > 0 && recycleVal + OmgMain.PlayerProfile.Fragments >= craftingcost && !OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.T_CRAFTING_WIN);
+                var doCrafting = recycleVal > 0 && recycleVal + OmgMain.PlayerProfile.Fragments >= craftingcost && !OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.Crafting);
 
                 if (doCrafting)
                 {
@@ -148,7 +148,7 @@ namespace Assets.Code.Game.Main
                 }
 
                 // The recycle hint needs something to recycle; with a zero value it is skipped.
-                if (!OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.T_COLLECTION_IDLE) && recycleVal > 0)
+                if (!OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.Recycling) && recycleVal > 0)
                 {
                     StartCoroutine(TutoRecycling());
                 }
@@ -166,11 +166,11 @@ namespace Assets.Code.Game.Main
 
             // The block is marked done before the hint shows, so leaving mid-tutorial does not
             // replay it.
-            TutoHelper.UnlockTutoBlock(TutorialBlock.T_COLLECTION_CHEST);
+            TutoHelper.UnlockTutoBlock(TutorialBlock.CollectionOfferings);
 
-            // First throws if the player owns no INFINITE-rarity card. This branch therefore
+            // First throws if the player owns no Infinite card. This branch therefore
             // relies on the coffer step having granted one.
-            var entry = OmgMain.PlayerProfile.Cards.First(pair => GameSingleton.Instance.GetTradingCard(pair.Key).CardDataAsset.Data.Rarity == CardRarity.INFINITE);
+            var entry = OmgMain.PlayerProfile.Cards.First(pair => GameSingleton.Instance.GetTradingCard(pair.Key).CardDataAsset.Data.Rarity == CardRarity.Infinite);
             TradingCardAsset card = GameSingleton.Instance.GetTradingCard(entry.Key);
 
             m_cardUI.GotoCard(card);
@@ -256,7 +256,7 @@ namespace Assets.Code.Game.Main
             {
                 TutoTooltipUI.Display(GameSingleton.GetText(i18nTextKey.TUTO_STATE_CRAFT), m_cardUI.GetComponent<RectTransform>(),
                     new Vector2(0.5f, 0.5f), new Vector2(0f, 0f), true, CleanTuto, 1);
-                TutoHelper.UnlockTutoBlock(TutorialBlock.T_COLLECTION_IDLE);
+                TutoHelper.UnlockTutoBlock(TutorialBlock.Recycling);
             }
         }
 

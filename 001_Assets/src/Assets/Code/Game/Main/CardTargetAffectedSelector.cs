@@ -43,7 +43,7 @@ namespace Assets.Code.Game.Main
         {
             switch (castTarget)
             {
-                case CastTarget.LINE:
+                case CastTarget.AnyRow:
                     {
                         // A line effect aimed at anything other than a cell falls through to the
                         // normal valid-target lookup below.

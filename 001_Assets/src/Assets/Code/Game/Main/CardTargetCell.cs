@@ -72,7 +72,7 @@ namespace Assets.Code.Game.Main
         public Pelnerix.OMG.Games.Common.Location ToProto()
         {
             return Pelnerix.OMG.Games.Common.Location.CreateBuilder()
-                .SetLocType(Location.Types.LocationType.Cell)
+                .SetLocType(Location.Types.LocationType.CELL)
                 .SetCell(CellCoord.CreateBuilder().SetX(Coords.x).SetY(Coords.y))
                 .Build();
         }

@@ -46,14 +46,14 @@ namespace Assets.Code.Game.Main
                 if (OmgMain.FightInfo.PlayerIsFirst)
                 {
                     return m_fightSide == FightSide.Allied
-                        ? Pelnerix.OMG.Games.Common.Location.Types.LocationType.PlayerAvatar
-                        : Pelnerix.OMG.Games.Common.Location.Types.LocationType.EnemyAvatar;
+                        ? Pelnerix.OMG.Games.Common.Location.Types.LocationType.FIRST_PLAYER_GOD
+                        : Pelnerix.OMG.Games.Common.Location.Types.LocationType.SECOND_PLAYER_GOD;
                 }
                 else
                 {
                     return m_fightSide == FightSide.Opponent
-                        ? Pelnerix.OMG.Games.Common.Location.Types.LocationType.PlayerAvatar
-                        : Pelnerix.OMG.Games.Common.Location.Types.LocationType.EnemyAvatar;
+                        ? Pelnerix.OMG.Games.Common.Location.Types.LocationType.FIRST_PLAYER_GOD
+                        : Pelnerix.OMG.Games.Common.Location.Types.LocationType.SECOND_PLAYER_GOD;
                 }
             }
         }

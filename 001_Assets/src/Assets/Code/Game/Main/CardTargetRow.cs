@@ -33,7 +33,7 @@ namespace Assets.Code.Game.Main
         public Pelnerix.OMG.Games.Common.Location ToProto()
         {
             return Pelnerix.OMG.Games.Common.Location.CreateBuilder()
-                .SetLocType(Pelnerix.OMG.Games.Common.Location.Types.LocationType.Row)
+                .SetLocType(Pelnerix.OMG.Games.Common.Location.Types.LocationType.ROW)
                 .SetRowIndex(m_rowIndex)
                 .Build();
         }

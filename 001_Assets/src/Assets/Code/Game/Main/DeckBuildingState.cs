@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using Pelnerix.Core;
-using Pelnerix.Framework.Helpers;
+using Pelnerix.Framework.Helpers.Extensions;
 using Pelnerix.Framework.i18n;
 using Assets.Art.UI.NewUI.Code.Common;
 using Assets.Code.Core.FSM;
@@ -459,7 +459,7 @@ namespace Assets.Code.Game.Main
             m_cardUI.HighlightCreatures();
             yield return new WaitForSeconds(0.5f);
 
-            m_cardUI.FilterGod(God.NEUTRAL);
+            m_cardUI.FilterGod(God.None);
             m_cardUI.FilterCreature(true);
         }
 
@@ -559,7 +559,7 @@ namespace Assets.Code.Game.Main
         /// </summary>
         private void OnTutoDeckSave(Deck obj)
         {
-            TutoHelper.UnlockTutoBlock(TutorialBlock.DECK_MANAGER);
+            TutoHelper.UnlockTutoBlock(TutorialBlock.CollectionDeck);
             CleanTuto();
         }
 

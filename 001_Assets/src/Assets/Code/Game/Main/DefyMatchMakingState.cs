@@ -3,7 +3,7 @@ using static Pelnerix.OMG.Games.GamesCreationPublicProtocol;
 using com.pelnerix.omg.data;
 using System;
 using System.Collections;
-
+using Assets.Code.Core.Extensions;
 using Pelnerix.Framework.Helpers.Extensions;
 using Pelnerix.Framework.i18n;
 using Assets.Code.Chat;
@@ -85,7 +85,7 @@ namespace Assets.Code.Game.Main
                 return m_matchmakingUIHelper.UI.God.UnlockGameType();
             // Challenges are always custom unranked unless the god's starter deck still has to be
             // unlocked.
-            return CreateGameCmd.Types.GameType.CUSTOM_PARTY_UNRANKED;
+            return CreateGameCmd.Types.GameType.FRIENDLY;
         }
 
         protected override void CreateGame(CreateGameCmd.Types.GameType selectedGameType, Deck selectedDeck)

@@ -37,10 +37,10 @@ namespace Assets.Code.Game.Main
             {
                 // Default config is solo against the IA on a 10 by 5 board, with summoning
                 // sickness, 10 max action points and 5 base life.
-                return new Config(GameType.SOLO_VS_IA, new Vector2(10, 5), true, 10, 5);
+                return new Config(GameType.VERSUS_IA, new Vector2(10, 5), true, 10, 5);
             }
 
-            public bool IsTuto => GameType == GameType.TUTORIAL_ZERO || GameType == GameType.TUTORIAL_ONE || GameType == GameType.TUTORIAL_TWO;
+            public bool IsTuto => GameType == GameType.TUTORIAL_STEP_1 || GameType == GameType.TUTORIAL_STEP_2 || GameType == GameType.TUTORIAL_STEP_3;
         }
 
         #endregion //nested
@@ -74,19 +74,19 @@ namespace Assets.Code.Game.Main
             {
                 switch (FightConfig.GameType)
                 {
-                    case GameType.SOLO_VS_IA:
-                    case GameType.DAILY_BONTA:
-                    case GameType.DAILY_BRAKMAR:
-                    case GameType.DAILY_AMAKNA:
-                    case GameType.DAILY_SRAM:
-                    case GameType.DAILY_SADIDA:
-                    case GameType.DAILY_SACRIER:
-                    case GameType.DAILY_STEAMER:
+                    case GameType.VERSUS_IA:
+                    case GameType.UNLOCK_CRA:
+                    case GameType.UNLOCK_ECAFLIP:
+                    case GameType.UNLOCK_ENIRIPSA:
+                    case GameType.UNLOCK_SRAM:
+                    case GameType.UNLOCK_SADIDA:
+                    case GameType.UNLOCK_SACRIER:
+                    case GameType.UNLOCK_XELOR:
                         return GameSingleton.GetText(i18nTextKey.FIGHT_IA_NICKNAME);
 
-                    case GameType.TUTORIAL_ZERO:
-                    case GameType.TUTORIAL_ONE:
-                    case GameType.TUTORIAL_TWO:
+                    case GameType.TUTORIAL_STEP_1:
+                    case GameType.TUTORIAL_STEP_2:
+                    case GameType.TUTORIAL_STEP_3:
                         return i18n.DisplayedText(Opponent.God);
 
                     default:
@@ -217,8 +217,8 @@ namespace Assets.Code.Game.Main
             var myDeckData = (myDeck == null) ? DeckInstance.Empty : DeckInstance.Create(myDeck.Data.TradingCardIds);
             var oppDeckData = (opponentDeck == null) ? DeckInstance.Empty : DeckInstance.Create(opponentDeck.Data.TradingCardIds);
 
-            var myGod = (myDeck == null) ? God.STEAMER : myDeck.God;
-            var oppGod = (opponentDeck == null) ? God.SRAM : opponentDeck.God;
+            var myGod = (myDeck == null) ? God.Iop : myDeck.God;
+            var oppGod = (opponentDeck == null) ? God.Sram : opponentDeck.God;
 
             var allied = new Fighter("j1", myGod, default(Fighter.Stats), isFirst ? 0 : 1, new Fighter.Customisation
             {

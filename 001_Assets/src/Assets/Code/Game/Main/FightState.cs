@@ -191,7 +191,7 @@ namespace Assets.Code.Game.Main
 			{
 				GameMenuUI gameMenu = UICreator.Instance.GameMenu;
 				gameMenu.interactable = true;
-				gameMenu.setState(fightInfo.FightConfig.IsTuto ? GameMenuUI.State.InMatchTuto : GameMenuUI.State.InMatch);
+				gameMenu.setState(fightInfo.FightConfig.IsTuto ? GameMenuUI.State.TutoFight : GameMenuUI.State.Fight);
 			}
 
 			// Show FrontGame
@@ -233,17 +233,17 @@ namespace Assets.Code.Game.Main
 
 			EventLogicCollection eventLogics = new EventLogicCollection();
 
-			AssetBundleLoadAssetOperation cardScriptDictOperation = AssetBundleManager.LoadAssetAsync("Assets/GameDesigns/CardScriptingDictionaryObject.asset", typeof(CardScriptingDictionaryObject));
+			AssetBundleLoadAssetOperation cardScriptDictOperation = AssetBundleManager.LoadAssetAsync("Assets/GameDesigns/CardScriptingDictionaryObject.asset", typeof(CardScriptDictionary));
 			{
 				yield return cardScriptDictOperation;
 			}
-			OmgMain.CardScriptDictionary = cardScriptDictOperation.GetAsset<CardScriptingDictionaryObject>();
+			OmgMain.CardScriptDictionary = cardScriptDictOperation.GetAsset<CardScriptDictionary>();
 
-			AssetBundleLoadAssetOperation fightObjectScriptDictOp = AssetBundleManager.LoadAssetAsync("Assets/GameDesigns/FightObjectScriptingDictionaryObject.asset", typeof(FightObjectScriptingDictionaryObject));
+			AssetBundleLoadAssetOperation fightObjectScriptDictOp = AssetBundleManager.LoadAssetAsync("Assets/GameDesigns/FightObjectScriptingDictionaryObject.asset", typeof(FightObjectScriptDictionary));
 			{
 				yield return fightObjectScriptDictOp;
 			}
-			OmgMain.FightObjectScriptDictionary = fightObjectScriptDictOp.GetAsset<FightObjectScriptingDictionaryObject>();
+			OmgMain.FightObjectScriptDictionary = fightObjectScriptDictOp.GetAsset<FightObjectScriptDictionary>();
 
 			EventLogicExecutor eventLogicExecutor = new EventLogicExecutor(eventLogics);
 			// The executor is pushed before the board exists; SetView then attaches the board to
@@ -352,7 +352,7 @@ namespace Assets.Code.Game.Main
 			operation = boardLoadOp.LoadAssetAsync("Prefabs/BoardCellEffectsFactories.prefab");
 			yield return operation;
 			GameObject boardCellEffectFactoriesInstance = UnityEngine.GameObject.Instantiate(operation.Result) as GameObject;
-			OmgMain.BoardCellEffectDictionary = boardCellEffectFactoriesInstance.GetComponentInChildren<MatchCellEffectFactory>();
+			OmgMain.BoardCellEffectDictionary = boardCellEffectFactoriesInstance.GetComponentInChildren<BoardCellEffectDictionary>();
 
 			yield return base.StartCoroutine(OmgMain.FrontGameUI.CreateCardHoverMenu());
 
@@ -360,7 +360,7 @@ namespace Assets.Code.Game.Main
 			operation = boardLoadOp.LoadAssetAsync("Prefabs/BoardAvatarHoverMenu.prefab");
 			yield return operation;
 			GameObject boardAvatarHover = UnityEngine.GameObject.Instantiate(operation.Result) as GameObject;
-			OmgMain.DofusDictionary = boardAvatarHover.GetComponent<BoardAvatarHoverMenuDictionary>();
+			OmgMain.DofusDictionary = boardAvatarHover.GetComponent<DofusDictionary>();
 
 			// ----- Audio
 

@@ -247,7 +247,7 @@ namespace Assets.Code.Game.Main
 		{
 			if (HasProperty(SummonProperty.Few4Many))
 			{
-				return CheckCardCostAvailability(CardLocation.Graveyard, value);
+				return CheckCardCostAvailability(CardLocation.OwnGraveyard, value);
 			}
 			return value <= actionPoints;
 		}
@@ -313,21 +313,21 @@ namespace Assets.Code.Game.Main
 		{
 			switch(from)
 			{
-				case CardLocation.None:
+				case CardLocation.Nowhere:
 					return false;
-				case CardLocation.HandAlliedPlayer:
+				case CardLocation.OwnHand:
 					return OmgMain.FightInfo.Allied.handCardCount >= quantity;
-				case CardLocation.DeckAlliedPlayer:
+				case CardLocation.OwnPile:
 					return OmgMain.FightInfo.Allied.deckCardCount >= quantity;
-				case CardLocation.Graveyard:
+				case CardLocation.OwnGraveyard:
 					return OmgMain.FightInfo.Allied.graveyardCardCount >= quantity;
-				case CardLocation.HandOpponentPlayer:
+				case CardLocation.OpponentHand:
 					return OmgMain.FightInfo.Opponent.handCardCount >= quantity;
-				case CardLocation.DeckOpponentPlayer:
+				case CardLocation.OpponentPile:
 					return OmgMain.FightInfo.Opponent.deckCardCount >= quantity;
 				case CardLocation.OpponentGraveyard:
 					return OmgMain.FightInfo.Opponent.graveyardCardCount >= quantity;
-				case CardLocation.Limbo:
+				case CardLocation.Playground:
 					return false;
 				default:
 					return true;

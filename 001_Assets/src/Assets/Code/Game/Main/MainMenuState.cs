@@ -8,7 +8,7 @@ using Assets.Code.Game.UI.Collection;
 using UnityEngine;
 using Pelnerix.Framework.i18n;
 using com.pelnerix.omg.data;
-using Pelnerix.OMG.Leaderboard.LeaderboardPublicProtocol;
+using static Pelnerix.OMG.Leaderboard.LeaderboardPublicProtocol;
 using Pelnerix.OMG.UI;
 using Assets.Code.Game.UI.Tournament;
 using System.Collections.Generic;
@@ -16,7 +16,6 @@ using Assets.Code.Core.Haapi.model.shop;
 using static Pelnerix.OMG.Games.RewardPublicProtocol;
 using Option = Pelnerix.Core.Option<Assets.Code.Game.Main.MainStateBehaviour>;
 using Pelnerix.Core;
-using Pelnerix.OMG.Protocol;
 
 namespace Assets.Code.Game.Main
 {
@@ -250,7 +249,7 @@ namespace Assets.Code.Game.Main
         void OnCardsUpdate()
         {
             // Display 'recycle' button tuto
-            if (!OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.RECYCLE_CARD) && !m_questManagerUI.Running)
+            if (!OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.Recycling) && !m_questManagerUI.Running)
             {
                 InitUiFromTutorialStep();
             }
@@ -263,35 +262,35 @@ namespace Assets.Code.Game.Main
         void InitUiFromTutorialStep()
         {
             // The wheel button stays visible after its first-launch tutorial even with 0 tokens.
-            bool hasWheelToken = OmgMain.PlayerProfile.WheelTokens > 0 || OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.WHEEL_FIRST_LAUNCH);
+            bool hasWheelToken = OmgMain.PlayerProfile.WheelTokens > 0 || OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.KrosmicWheel);
             m_ui.WheelButton.gameObject.SetActive(hasWheelToken);
 
             TutorialBlock tutoBlock;
-            if (!OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.TRAINING_FIGHT))
+            if (!OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.TrainingFight))
             {
-                tutoBlock = TutorialBlock.TRAINING_FIGHT;
+                tutoBlock = TutorialBlock.TrainingFight;
             }
-            else if (!OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.FIRST_BOOSTER_OPENING) && OmgMain.PlayerProfile.TotalBoosters > 0)
+            else if (!OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.FirstBooster) && OmgMain.PlayerProfile.TotalBoosters > 0)
             {
-                tutoBlock = TutorialBlock.FIRST_BOOSTER_OPENING;
+                tutoBlock = TutorialBlock.FirstBooster;
             }
-            else if (!OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.SHOP_WITH_KAMAS) && OmgMain.PlayerProfile.Kamas >= 200)
+            else if (!OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.ShopWithKama) && OmgMain.PlayerProfile.Kamas >= 200)
             {
-                tutoBlock = TutorialBlock.SHOP_WITH_KAMAS;
+                tutoBlock = TutorialBlock.ShopWithKama;
             }
-            else if (OmgMain.PlayerProfile.WheelTokens > 0 && !OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.WHEEL_FIRST_LAUNCH))
+            else if (OmgMain.PlayerProfile.WheelTokens > 0 && !OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.KrosmicWheel))
             {
                 // do not display wheel token before battle
                 m_ui.CanLaunchKrosmicWheelTuto = true;
                 return;
             }
-            else if (OmgMain.PlayerProfile.TutoStep >= TutorialStep.TUTORIAL_END && !OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.WELCOME_DAILIES))
+            else if (OmgMain.PlayerProfile.TutoStep >= TutorialStep.TutoDone && !OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.DailyQuests))
             {
                 // do not display daily tuto before wheel
                 m_ui.CanLaunchDailiesTuto = true;
                 return;
             }
-            else if (OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.FIRST_RARE_BOOSTER_PACK) && !OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.RECYCLE_CARD))
+            else if (OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.FirstBooster) && !OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.Recycling))
             {
                 // Card list not loaded yet. The request is sent and this returns; OnCardsUpdate
                 // calls back here once cards arrive.
@@ -304,18 +303,18 @@ namespace Assets.Code.Game.Main
                 // The recycle tutorial is shown only if recycling gives something and, with
                 // current fragments, reaches the price of one common card. Example: value 30 plus
                 // fragments 20 against a price of 40 shows it.
-                if (totalRecycleValue > 0 && totalRecycleValue + OmgMain.PlayerProfile.Fragments >= OmgMain.DeckConfiguration.GetBuyingPrice(CardRarity.COMMON))
+                if (totalRecycleValue > 0 && totalRecycleValue + OmgMain.PlayerProfile.Fragments >= OmgMain.DeckConfiguration.GetBuyingPrice(CardRarity.Common))
                 {
-                    tutoBlock = TutorialBlock.RECYCLE_CARD;
+                    tutoBlock = TutorialBlock.Recycling;
                 }
                 else
                 {
                     return;
                 }
             }
-            else if (!OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.SAVE_YOUR_ACCOUNT) && OmgMain.PlayerProfile.IsGuest)
+            else if (!OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.ValidateGuest) && OmgMain.PlayerProfile.IsGuest)
             {
-                tutoBlock = TutorialBlock.SAVE_YOUR_ACCOUNT;
+                tutoBlock = TutorialBlock.ValidateGuest;
             }
             else
             {
@@ -333,19 +332,19 @@ namespace Assets.Code.Game.Main
             // Starting one twice stacks highlights and handlers.
             switch (tutoBlock)
             {
-                case TutorialBlock.FIRST_BOOSTER_OPENING:
+                case TutorialBlock.FirstBooster:
                     StartCoroutine(TutoFirstBooster());
                     break;
-                case TutorialBlock.SHOP_WITH_KAMAS:
+                case TutorialBlock.ShopWithKama:
                     StartCoroutine(TutoShopWithKamas());
                     break;
-                case TutorialBlock.TRAINING_FIGHT:
+                case TutorialBlock.TrainingFight:
                     StartCoroutine(TutoTrainingFight());
                     break;
-                case TutorialBlock.RECYCLE_CARD:
+                case TutorialBlock.Recycling:
                     StartCoroutine(TutoRecycling());
                     break;
-                case TutorialBlock.SAVE_YOUR_ACCOUNT:
+                case TutorialBlock.ValidateGuest:
                     StartCoroutine(OpenValidateGuestWindow());
                     break;
             }
@@ -450,7 +449,7 @@ namespace Assets.Code.Game.Main
                 yield return null;
             }
             m_validateGuest.OpenWindow();
-            TutoHelper.UnlockTutoBlock(TutorialBlock.SAVE_YOUR_ACCOUNT);
+            TutoHelper.UnlockTutoBlock(TutorialBlock.ValidateGuest);
         }
 
         private void LoadHaapiShop()

@@ -1,7 +1,5 @@
 using Assets.Code.Chat;
 using Assets.Code.Core.FSM;
-using GAF.Core.MC;
-using GAFPlayer;
 using UnityEngine.UI;
 using Pelnerix.OMG.UI;
 using com.pelnerix.omg.data;
@@ -19,7 +17,7 @@ namespace Assets.Code.Game.Main
         {
             get
             {
-                if (OmgMain.PlayerProfile != null && OmgMain.PlayerProfile.TutoStep >= TutorialStep.TUTORIAL_SHOP1)
+                if (OmgMain.PlayerProfile != null && OmgMain.PlayerProfile.TutoStep >= TutorialStep.Tuto3CompleteReward)
                 {
                     return ChatOccupation.Idle;
                 }

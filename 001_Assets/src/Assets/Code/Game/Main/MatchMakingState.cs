@@ -250,9 +250,9 @@ namespace Assets.Code.Game.Main
 
         private void SetLastCurrentGameType()
         {
-            // Only ranked deck, 1v1 and 2v2 types are kept as the default, so friendly or unlock
+            // Only ranked games are kept as the default, so friendly or unlock
             // games never replace it.
-            if (m_currentGameType == CreateGameCmd.Types.GameType.DECK_PARTY_RANKED || m_currentGameType == CreateGameCmd.Types.GameType.FREQUENCE_1V1_RANKED || m_currentGameType == CreateGameCmd.Types.GameType.FREQUENCE_2V2_RANKED)
+            if (m_currentGameType == CreateGameCmd.Types.GameType.RANDOM_RANKED)
                 PlayerPreferences.LastGameType = m_currentGameType;
         }
 

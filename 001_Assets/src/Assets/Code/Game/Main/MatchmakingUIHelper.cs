@@ -152,7 +152,7 @@ namespace Assets.Code.Game.Main
             // is next opened.
             if (m_custoUI != null && m_custoUIOpen)
             {
-                m_custoUI.refreshCustos(m_deckSelectionUI.God);
+                m_custoUI.refreshCustos(m_deckSelectionUI.God, null);
             }
         }
 

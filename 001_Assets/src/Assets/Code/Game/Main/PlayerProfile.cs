@@ -6,19 +6,15 @@ using static Pelnerix.OMG.Player.PlayerPublicProtocol;
 using Assets.Code.Core;
 using static Assets.Code.Core.ActionsDelaying;
 using Assets.Code.Core.Extensions;
-using Assets.Code.Game.AssetBundles;
 using Assets.Code.Game.Datas.Customisation;
 using Assets.Code.Game.EvolutiveCards;
 using Assets.Code.Game.Leaderboard;
 using Assets.Code.Game.Shop;
-using Assets.Code.Game.Zone.Menu;
 using Pelnerix.Framework.Helpers.Extensions;
 using static Pelnerix.OMG.Games.RewardPublicProtocol;
 using static Pelnerix.OMG.Games.ShopPublicProtocol;
 using com.pelnerix.omg.data;
-using ComDriver;
 using Google.ProtocolBuffers;
-using Pelnerix.OMG.Protocol.ProtocolPublicGen;
 using UnityEngine;
 using Item = Pelnerix.OMG.Games.ShopPublicProtocol.ItemListEvent.Types.Item;
 
@@ -55,7 +51,7 @@ namespace Assets.Code.Game.Main
         public event Action OnCustomisationUpdate;
         public event Action OnCustomisationInventoryUpdate;
 
-        private TutorialStep tutoStep = TutorialStep.INTRODUCTION_PLAY_BEGINNING;
+        private TutorialStep tutoStep = TutorialStep.Tuto1;
         private readonly HashSet<TutorialBlock> tutorialBlocks = new HashSet<TutorialBlock>();
 
         private uint m_wheelTokens;
@@ -276,7 +272,7 @@ namespace Assets.Code.Game.Main
 
         /// <summary>
         /// This is an iterator, so the dictionary lookups happen only when the result is
-        /// enumerated. The god's own ids come first, then the neutral ones. Passing God.NEUTRAL
+        /// enumerated. The god's own ids come first, then the neutral ones. Passing God.None
         /// with includeNeutral lists the neutral ids twice.
         /// </summary>
         public IEnumerable<CustomisationId> GetCustomisations(God god, CustomisationType type, bool includeNeutral = true)
@@ -287,7 +283,7 @@ namespace Assets.Code.Game.Main
 
             if (includeNeutral)
             {
-                IList<CustomisationId> lNeutralCustomisations = m_unlockedCustomisations[God.NEUTRAL][type];
+                IList<CustomisationId> lNeutralCustomisations = m_unlockedCustomisations[God.None][type];
                 foreach (CustomisationId neutralCustomisation in lNeutralCustomisations)
                     yield return neutralCustomisation;
             }

@@ -8,8 +8,6 @@ using Assets.Art.UI.NewUI.Code.Common;
 using Google.ProtocolBuffers;
 using com.pelnerix.omg.data;
 using UnityEngine.UI;
-using Assets.Code.Common;
-using Assets.Art.UI.NewUI.Scripts;
 
 namespace Assets.Code.Game.Main
 {
@@ -95,7 +93,7 @@ namespace Assets.Code.Game.Main
 
 		private void InitUiFromTutorialStep()
 		{
-			if (!OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.SHOP_CARDS_STEP))
+			if (!OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.ShopCards))
 			{
 				StartCoroutine(TutoShopCards());
 			}
@@ -111,7 +109,7 @@ namespace Assets.Code.Game.Main
 
 			TutoTooltipUI.Display(GameSingleton.GetText(i18nTextKey.TUTO_STATE_SHOP_CARDS), m_ui.GetComponent<RectTransform>(), new Vector2(0.5f, 0.5F), new Vector2(0, -300), true, null, 2);
 			// Marked done once it is displayed, so the hint shows only on the first visit.
-			TutoStates.TutoHelper.UnlockTutoBlock(TutorialBlock.SHOP_CARDS_STEP);
+			TutoStates.TutoHelper.UnlockTutoBlock(TutorialBlock.ShopCards);
 		}
 
 
@@ -123,7 +121,7 @@ namespace Assets.Code.Game.Main
 			}
 
 
-			if (OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.SHOP_TUTORIAL))
+			if (OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.FirstBooster))
 			{
 				return;
 			}
@@ -180,7 +178,7 @@ namespace Assets.Code.Game.Main
 			{
 				Pelnerix.OMG.Games.ShopPublicProtocol.BuyItemResultEvent.Builder builder = BuyItemResultEvent.CreateBuilder();
 				builder.SetSuccess(false);
-				builder.SetError(BuyItemResultEvent.Types.BuyError.NOT_ENOUGH_KAMAS);
+				builder.SetError(BuyItemResultEvent.Types.BuyError.NOT_ENOUGH_MONEY);
 				OmgMain.PlayerProfile.OnBuyItemResultEvent(builder.Build());
 			}
 			else

@@ -120,7 +120,7 @@ namespace Assets.Code.Game.Main
 		private void InitUiFromTutorialStep()
 		{
 			// The hint only makes sense when the player has at least one booster to click.
-			if (!OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.SHOP_TUTORIAL) && OmgMain.PlayerProfile.TotalBoosters > 0)
+			if (!OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.FirstBooster) && OmgMain.PlayerProfile.TotalBoosters > 0)
 			{
 				StartCoroutine(TutoFirstBooster());
 			}
@@ -156,7 +156,7 @@ namespace Assets.Code.Game.Main
 		{
 			if (m_revealedInifinite != null)
 			{
-				m_revealedInifinite.TweenHighlightAlpha(0f);
+				m_revealedInifinite.TweenHighlightAlpha(0f, 0.2f);
 				m_revealedInifinite = null;
 			}
 
@@ -167,7 +167,7 @@ namespace Assets.Code.Game.Main
 		private void OnCardRevealed(CardView cardView)
 		{
 			// Only the first Infinite card ever revealed gets the hint; later reveals return here.
-			if (OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.OPEN_BOOSTER_INFINITE_TUTORIAL))
+			if (OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.FirstInfinite))
 			{
 				return;
 			}
@@ -178,11 +178,11 @@ namespace Assets.Code.Game.Main
 			}
 
 			m_revealedInifinite = cardView;
-			m_revealedInifinite.TweenHighlightAlpha(1f);
+			m_revealedInifinite.TweenHighlightAlpha(1f, 0.2f);
 
 			// Marked done at once, so another Infinite in the same booster does not overwrite
 			// m_revealedInifinite.
-			TutoHelper.UnlockTutoBlock(TutorialBlock.OPEN_BOOSTER_INFINITE_TUTORIAL);
+			TutoHelper.UnlockTutoBlock(TutorialBlock.FirstInfinite);
 
 			// Keeps the revealed cards on screen while the tooltip points at one of them.
 			m_ui.LockDestruction = true;
@@ -200,9 +200,9 @@ namespace Assets.Code.Game.Main
 		private void OnOpeningComplete()
 		{
 			// The shop tutorial counts as done after the first complete opening.
-			if (!OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.SHOP_TUTORIAL))
+			if (!OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.FirstBooster))
 			{
-				TutoHelper.UnlockTutoBlock(TutorialBlock.SHOP_TUTORIAL);
+				TutoHelper.UnlockTutoBlock(TutorialBlock.FirstBooster);
 			}
 		}
 

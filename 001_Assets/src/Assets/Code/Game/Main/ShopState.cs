@@ -1,12 +1,8 @@
 using System;
 using System.Collections;
 using Pelnerix.Core;
-using Pelnerix.Framework.Config;
 using Pelnerix.Framework.Helpers.Extensions;
-using Pelnerix.OMG.Resource.Common;
-using Assets.Art.UI.NewUI.Scripts;
 using Assets.Code.Chat;
-using Assets.Code.Common;
 using Assets.Code.Core.FSM;
 using Assets.Code.Game.Main.TutoStates.TutoDsl;
 using Assets.Code.Network;
@@ -309,7 +305,7 @@ namespace Assets.Code.Game.Main
 
 		private void TutoShopWithKamas()
 		{
-			TutoStates.TutoHelper.UnlockTutoBlock(TutorialBlock.SHOP_WITH_KAMAS_TUTORIAL);
+			TutoStates.TutoHelper.UnlockTutoBlock(TutorialBlock.ShopWithKama);
 
 			m_ui.BoosterPurchaseButton.Highlightable(true);
 		}
@@ -322,7 +318,7 @@ namespace Assets.Code.Game.Main
 			}
 
 			// The hint shows only when the player has at least 200 kamas to spend.
-			if (!OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.SHOP_WITH_KAMAS_TUTORIAL) && (OmgMain.PlayerProfile.Kamas >= 200))
+			if (!OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.ShopWithKama) && (OmgMain.PlayerProfile.Kamas >= 200))
 			{
 				TutoShopWithKamas();
 			}

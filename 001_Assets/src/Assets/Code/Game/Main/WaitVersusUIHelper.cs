@@ -28,13 +28,13 @@ namespace Assets.Code.Game.Main
         /// Game types for which the wait screen's HUD is shown.
         /// </summary>
         static List<CreateGameCmd.Types.GameType> CancelableGameTypes = new List<CreateGameCmd.Types.GameType>{
-            Pelnerix.OMG.Games.GamesCreationPublicProtocol.CreateGameCmd.Types.GameType.CUSTOM_PARTY_UNRANKED,
-            Pelnerix.OMG.Games.GamesCreationPublicProtocol.CreateGameCmd.Types.GameType.FREQUENCE_1V1_RANKED,
-            Pelnerix.OMG.Games.GamesCreationPublicProtocol.CreateGameCmd.Types.GameType.FREQUENCE_2V2_RANKED,
-            Pelnerix.OMG.Games.GamesCreationPublicProtocol.CreateGameCmd.Types.GameType.CUSTOM_PARTY_FRIENDLY,
-            Pelnerix.OMG.Games.GamesCreationPublicProtocol.CreateGameCmd.Types.GameType.DECK_PARTY_FRIENDLY,
-            Pelnerix.OMG.Games.GamesCreationPublicProtocol.CreateGameCmd.Types.GameType.FREQUENCE_2V2_R_H,
-            Pelnerix.OMG.Games.GamesCreationPublicProtocol.CreateGameCmd.Types.GameType.FREQUENCE_4V4_R_H,
+            Pelnerix.OMG.Games.GamesCreationPublicProtocol.CreateGameCmd.Types.GameType.FRIENDLY,
+            Pelnerix.OMG.Games.GamesCreationPublicProtocol.CreateGameCmd.Types.GameType.RANDOM_RANKED,
+            Pelnerix.OMG.Games.GamesCreationPublicProtocol.CreateGameCmd.Types.GameType.RANDOM_RANKED,
+            Pelnerix.OMG.Games.GamesCreationPublicProtocol.CreateGameCmd.Types.GameType.FRIENDLY,
+            Pelnerix.OMG.Games.GamesCreationPublicProtocol.CreateGameCmd.Types.GameType.FRIENDLY,
+            Pelnerix.OMG.Games.GamesCreationPublicProtocol.CreateGameCmd.Types.GameType.RANDOM_UNRANKED,
+            Pelnerix.OMG.Games.GamesCreationPublicProtocol.CreateGameCmd.Types.GameType.RANDOM_UNRANKED,
         };
 
         //Behaviour
@@ -66,7 +66,7 @@ namespace Assets.Code.Game.Main
 
             // Custom unranked parties are waiting for a named challenger, so the search text is
             // replaced. It is never reset, so later openings keep this text.
-            if (selectedGameType == Pelnerix.OMG.Games.GamesCreationPublicProtocol.CreateGameCmd.Types.GameType.CUSTOM_PARTY_UNRANKED)
+            if (selectedGameType == Pelnerix.OMG.Games.GamesCreationPublicProtocol.CreateGameCmd.Types.GameType.FRIENDLY)
                 m_waitVersusUI.SearchingText = GameSingleton.GetText(Pelnerix.Framework.i18n.i18nTextKey.MATCHMAKING_WAITING_CHALLENGER);
 
             m_waitOpponent = true;

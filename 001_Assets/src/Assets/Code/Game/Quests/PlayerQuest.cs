@@ -4,7 +4,6 @@ using UnityEngine;
 
 using static Pelnerix.OMG.Quests.QuestsPublicProtocol;
 using com.pelnerix.omg.data;
-using Assets.Code.Build.Data.Game;
 
 namespace Assets.Code.Game.Quests
 {
@@ -26,11 +25,11 @@ namespace Assets.Code.Game.Quests
             _data = data;
             // Only an evolving quest keeps the server value; completed or claimed quests show the
             // maximum, so progress reads full.
-            _value = questInfo.State == UpdatePlayerQuestEvent.Types.QuestState.STATE_EVOLVING ?
+            _value = questInfo.State == UpdatePlayerQuestEvent.Types.QuestState.RUNNING ?
                 questInfo.Value : QuestManager.GetMax(data);
             _questState = questInfo.State.ToStatus();
             // A claimed quest always counts as seen, whatever the server flag says.
-            _seen = questInfo.State == UpdatePlayerQuestEvent.Types.QuestState.STATE_CLAIMED || questInfo.Seen;
+            _seen = questInfo.State == UpdatePlayerQuestEvent.Types.QuestState.REWARDED || questInfo.Seen;
             // Creation time in ticks, used to order quests oldest first.
             LastUpdate = DateTime.UtcNow.Ticks;
         }

@@ -70,12 +70,12 @@ namespace Assets.Code.Game.Quests
         public PlayerQuest[] GetSucceedPlayerQuests()
         {
             // Quests with no displayable reward are left out, so they never go through claiming.
-            return GetPlayerQuests(q => q.QuestState == QuestStatus.SUCCEED && q.FirstReward() != null).ToArray();
+            return GetPlayerQuests(q => q.QuestState == QuestStatus.Succeed && q.FirstReward() != null).ToArray();
         }
 
         public PlayerQuest[] GetNewPlayerQuests()
         {
-            return GetPlayerQuests(q => q.QuestState == QuestStatus.INCOMPLETE && !q.Seen && !q.IsHidden()).ToArray();
+            return GetPlayerQuests(q => q.QuestState == QuestStatus.Started && !q.Seen && !q.IsHidden()).ToArray();
         }
 
         private IEnumerable<PlayerQuest> GetPlayerQuests(Func<PlayerQuest, bool> predicate)
@@ -147,7 +147,7 @@ namespace Assets.Code.Game.Quests
             // For quests that need every god, the max is the number of god enum values except
             // GOD_NONE, not the trigger count.
             int max = usingEachGodCondition
-                ? Enums.GetValues<God>().Count(g => g != God.GOD_NONE)
+                ? Enums.GetValues<God>().Count(g => g != God.None)
                 : quest.Data.Trigger.Count;
             return max;
         }

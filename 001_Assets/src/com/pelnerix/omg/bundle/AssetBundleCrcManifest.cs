@@ -11,6 +11,7 @@ namespace com.pelnerix.omg.bundle
 	/// build is the client version the bundles were built for, crc the manifest bundle's CRC and
 	/// bundles the CRC of each bundle (0 or missing: no check).
 	/// </summary>
+	[JsonObject(MemberSerialization.OptIn)]
 	public class AssetBundleCrcManifest
 	{
 		[JsonProperty("build")]

@@ -67,6 +67,12 @@ namespace com.pelnerix.omg.bundle
 		{
 			if (null == s_instance)
 			{
+				// A new manager (first start, or the old one destroyed) starts with nothing loaded.
+				s_loadedAssetBundles.Clear();
+				s_downloadingAssetBundles.Clear();
+				s_downloadingReferences.Clear();
+				s_inProgressOperations.Clear();
+
 				GameObject managerObject = new GameObject("AssetBundleManager");
 				s_instance = managerObject.AddComponent<AssetBundleManager>();
 				DontDestroyOnLoad(managerObject);
@@ -385,6 +391,9 @@ namespace com.pelnerix.omg.bundle
 					return;
 				}
 
+				// The engine names a downloaded bundle after the last segment of its URL; the
+				// operations read the full bundle name from it.
+				loadOperation.assetBundle.name = name;
 				s_loadedAssetBundles[name] = new LoadedAssetBundle
 				{
 					assetBundle = loadOperation.assetBundle,

@@ -1,4 +1,3 @@
-using Pelnerix.OMG.Bundle;
 using Assets.Code.Game.Offerings;
 using com.pelnerix.omg.data;
 using UnityEngine;

@@ -1,4 +1,3 @@
-using Pelnerix.OMG.Bundle;
 using com.pelnerix.omg.data;
 using UnityEngine;
 using UnityEngine.Serialization;
@@ -35,9 +34,9 @@ namespace Assets.Code.Game.Datas.Customisation
         /// </summary>
         public override CustomisationData CreateNewData()
         {
-            // New data starts with no god (God.Null) and a default quest unlock, typed by the
+            // New data starts with no god (God.None) and a default quest unlock, typed by the
             // subclass through GetCustomType.
-            return new CustomisationData(Id, GetCustomType(), God.Null, new UnlockWithQuestData());
+            return new CustomisationData(Id, GetCustomType(), God.None, new UnlockWithQuestData());
         }
     }
 }

@@ -45,7 +45,7 @@ namespace Assets.Code.Game.Datas.EvolutiveCard
 				asset.LoadData();
 				if (asset.Data == null || m_cards.ContainsKey(asset.Id))
 				{
-					Debug.LogError("[Initialization] Failed to load evolutive card '" + asset.name + "'.");
+					UnityEngine.Debug.LogError("[Initialization] Failed to load evolutive card '" + asset.name + "'.");
 					return false;
 				}
 

@@ -76,13 +76,13 @@ namespace Assets.Code.Game.Main.TutoStates
 			var allied = msg.HasWinnerPlayer && msg.WinnerPlayer == OmgMain.FightInfo.Allied.Index;
 			switch (msg.Result)
 			{
-				case GameFinishedEvent.Types.Result.WIN:
-					m_endFight = allied ? EndFight.Win : EndFight.Lost;
+				case GameFinishedEvent.Types.Result.WIN_LOSE:
+					m_endFight = allied ? EndFight.Win : EndFight.Lose;
 					break;
 				case GameFinishedEvent.Types.Result.DRAW:
 					m_endFight = EndFight.Draw;
 					break;
-				case GameFinishedEvent.Types.Result.CANCELED:
+				case GameFinishedEvent.Types.Result.CANCELLED:
 					m_endFight = EndFight.Cancelled;
 					break;
 			}
@@ -104,15 +104,15 @@ namespace Assets.Code.Game.Main.TutoStates
 		{
 			switch (OmgMain.PlayerProfile.TutoStep)
 			{
-				case com.pelnerix.omg.data.TutorialStep.TutorialStep_IDLE:
+				case com.pelnerix.omg.data.TutorialStep.Tuto1:
 					return new Tuto1Executor();
-				case com.pelnerix.omg.data.TutorialStep.TutorialStep_MOVE:
+				case com.pelnerix.omg.data.TutorialStep.Tuto2:
 					return new Tuto2Executor();
-				case com.pelnerix.omg.data.TutorialStep.TutorialStep_ATTACK:
+				case com.pelnerix.omg.data.TutorialStep.Tuto2Reward:
 					return new Tuto2Executor();
-				case com.pelnerix.omg.data.TutorialStep.TutorialStep_HERO_USE_CARD:
+				case com.pelnerix.omg.data.TutorialStep.Tuto3:
 					return new Tuto3Executor();
-				case com.pelnerix.omg.data.TutorialStep.TutorialStep_USE_ANIM_BLOCK_CARD:
+				case com.pelnerix.omg.data.TutorialStep.Tuto3Reward:
 					return new Tuto3Executor();
 				default:
 					throw new System.ComponentModel.InvalidEnumArgumentException("TutoStep not handled " + OmgMain.PlayerProfile.TutoStep);

@@ -1,4 +1,4 @@
-using Pelnerix.OMG.Games.TutorialPublicProtocol;
+using static Pelnerix.OMG.Games.TutorialPublicProtocol;
 using Pelnerix.OMG.Network;
 using com.adjust.sdk;
 
@@ -24,7 +24,7 @@ namespace Assets.Code.Game.Main.TutoStates
 			OmgMain.Connection.Send(request, OmgServerConnection.PLAYER_SERVICE_ID);
 
 			// The tracking event fires once, when the TUT_B_END step is first reached.
-			if (step == com.pelnerix.omg.data.TutorialStep.TutorialStep_TUT_B_END)
+			if (step == com.pelnerix.omg.data.TutorialStep.Tuto3Complete)
 			{
 				Adjust.trackEvent(new AdjustEvent("ADJUST_EVENT_TOKEN"));
 			}

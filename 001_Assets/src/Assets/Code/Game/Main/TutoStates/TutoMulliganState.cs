@@ -20,13 +20,13 @@ namespace Assets.Code.Game.Main.TutoStates
 
 		private static bool UseTutoMulligan()
 		{
-			return OmgMain.PlayerProfile.TutoStep == com.pelnerix.omg.data.TutorialStep.TutorialStep_IDLE
-				|| OmgMain.PlayerProfile.TutoStep == com.pelnerix.omg.data.TutorialStep.TutorialStep_MOVE
-				|| OmgMain.PlayerProfile.TutoStep == com.pelnerix.omg.data.TutorialStep.TutorialStep_ATTACK;
+			return OmgMain.PlayerProfile.TutoStep == com.pelnerix.omg.data.TutorialStep.Tuto1
+				|| OmgMain.PlayerProfile.TutoStep == com.pelnerix.omg.data.TutorialStep.Tuto2
+				|| OmgMain.PlayerProfile.TutoStep == com.pelnerix.omg.data.TutorialStep.Tuto2Reward;
 		}
 
 		//On ne remplit pas la main si on joue contre un bot
-		private static bool PushCardToHand => OmgMain.FightInfo.FightConfig.GameType != CreateGameCmd.Types.GameType.BOT;
+		private static bool PushCardToHand => OmgMain.FightInfo.FightConfig.GameType != CreateGameCmd.Types.GameType.VERSUS_IA;
 
 		public override IEnumerator Enter()
 		{
@@ -38,7 +38,7 @@ namespace Assets.Code.Game.Main.TutoStates
 				m_playerCardList = m_startWithCard;
 				// The choice is sent without waiting for input, so the tutorial hand is kept as
 				// dealt.
-				m_frame.MulliganChoiceCmd();
+				m_frame.MulliganChoiceCmd(new List<CardInstanceId>());
 			}
 			else
 			{
@@ -133,7 +133,7 @@ namespace Assets.Code.Game.Main.TutoStates
 			{
 				foreach (CardInstance card in m_playerCardList)
 				{
-					OmgMain.InstantiateCard(card, OmgMain.FightInfo.Allied, CardLocation.PILE_DECK, CardLocation.PILE_HAND, true);
+					OmgMain.InstantiateCard(card, OmgMain.FightInfo.Allied, CardLocation.OwnPile, CardLocation.OwnHand, true);
 				}
 			}
 
@@ -165,7 +165,7 @@ namespace Assets.Code.Game.Main.TutoStates
 			{
 				foreach (CardInstance card in m_opponentCardList)
 				{
-					OmgMain.InstantiateCard(card, OmgMain.FightInfo.Opponent, CardLocation.PILE_DECK_AI, CardLocation.PILE_HAND_AI, true);
+					OmgMain.InstantiateCard(card, OmgMain.FightInfo.Opponent, CardLocation.OpponentPile, CardLocation.OpponentHand, true);
 				}
 			}
 

@@ -1,4 +1,3 @@
-using Pelnerix.Framework.Debugging;
 using Pelnerix.Framework.Helpers.Extensions;
 using Pelnerix.Framework.i18n;
 using com.pelnerix.omg.bundle;
@@ -8,7 +7,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using R = com.pelnerix.omg.r;
 
 namespace Assets.Code.Game.UI.Custo {
 	/// <summary>
@@ -138,29 +136,29 @@ namespace Assets.Code.Game.UI.Custo {
             CustomisationDictionary custoDico = OmgMain.CustomisationDictionary;
 
             List<Datas.Customisation.PedestalCustomisation> pedestals = new List<Datas.Customisation.PedestalCustomisation>();
-            foreach(CustomisationId custoId in playerProfile.GetCustomisations(god, CustomisationType.CustomisationPedestal, true)) {
+            foreach(CustomisationId custoId in playerProfile.GetCustomisations(god, CustomisationType.Pedestal, true)) {
                 pedestals.Add(custoDico.GetPedestal(custoId.Value));
             }
 
-            uint selectedPedestal = PlayerPreferences.GetSelectedCusto(god, CustomisationSlotType.CustomisationSlotPedestal);
+            uint selectedPedestal = PlayerPreferences.GetSelectedCusto(god, CustomisationSlotType.Pedestal);
 
             List<Datas.Customisation.TrophyCustomisation> trophies = new List<Datas.Customisation.TrophyCustomisation>();
-            foreach(CustomisationId custoId in playerProfile.GetCustomisations(god, CustomisationType.CustomisationTrophy, true)) {
+            foreach(CustomisationId custoId in playerProfile.GetCustomisations(god, CustomisationType.Trophy, true)) {
                 trophies.Add(custoDico.GetTrophy(custoId.Value));
             }
 
-            uint selectedTrophy = PlayerPreferences.GetSelectedCusto(god, CustomisationSlotType.CustomisationSlotTrophy);
+            uint selectedTrophy = PlayerPreferences.GetSelectedCusto(god, CustomisationSlotType.Trophy);
 
 
             List<Datas.Customisation.ChatDialogCustomisation> chatDialogs = new List<Datas.Customisation.ChatDialogCustomisation>();
-            foreach (CustomisationId custoId in playerProfile.GetCustomisations(god, CustomisationType.CustomisationChatDialog, true)) {
+            foreach (CustomisationId custoId in playerProfile.GetCustomisations(god, CustomisationType.ChatDialog, true)) {
                 chatDialogs.Add(custoDico.GetChatDialog(custoId.Value));
             }
 
             List<uint> selectedChatDialogs = PlayerPreferences.GetSelectedDialogsCustos(god);
 
             List<Datas.Customisation.ChatEmoteCustomisation> chatEmotes = new List<Datas.Customisation.ChatEmoteCustomisation>();
-            foreach (CustomisationId custoId in playerProfile.GetCustomisations(god, CustomisationType.CustomisationChatEmote, true)) {
+            foreach (CustomisationId custoId in playerProfile.GetCustomisations(god, CustomisationType.ChatEmote, true)) {
                 chatEmotes.Add(custoDico.GetChatEmote(custoId.Value));
             }
 
@@ -213,7 +211,7 @@ namespace Assets.Code.Game.UI.Custo {
         #region Pedestal
         private void OnPedestalElementChanged(Datas.Customisation.PedestalCustomisation pedestal) {
             // uint.MaxValue marks an empty slot, used when the selection is cleared.
-            setTempCustomisationSlot(CustomisationSlotType.CustomisationSlotPedestal, pedestal == null ? uint.MaxValue : pedestal.Id.Value);
+            setTempCustomisationSlot(CustomisationSlotType.Pedestal, pedestal == null ? uint.MaxValue : pedestal.Id.Value);
             m_godCustoPreview.updatePedestal(pedestal);
 
             OnPedestalChanged.SafeInvoke(pedestal);
@@ -221,7 +219,7 @@ namespace Assets.Code.Game.UI.Custo {
         #endregion
         #region Trophy
         private void OnTrophyElementChanged(Datas.Customisation.TrophyCustomisation trophy) {
-            setTempCustomisationSlot(CustomisationSlotType.CustomisationSlotTrophy, trophy == null ? uint.MaxValue : trophy.Id.Value);
+            setTempCustomisationSlot(CustomisationSlotType.Trophy, trophy == null ? uint.MaxValue : trophy.Id.Value);
             m_godCustoPreview.updateTrophy(trophy);
 
             OnTrophyChanged.SafeInvoke(trophy);
@@ -349,7 +347,7 @@ namespace Assets.Code.Game.UI.Custo {
             // If validation fails, nothing is written and the temporary map is kept, so a later
             // Close tries the save again.
             CustomisationDictionary.SlotsValidity validity = OmgMain.CustomisationDictionary.CheckSlotsValidity(m_customisationSlotTemp);
-            if(validity != CustomisationDictionary.SlotsValidity.VALID) {
+            if(validity != CustomisationDictionary.SlotsValidity.Valid) {
                 UnityEngine.Debug.LogWarning("[CustoUI] Can't save custo slots : " + validity);
             } else {
                 foreach(KeyValuePair<CustomisationSlotType, uint> pair in m_customisationSlotTemp) {

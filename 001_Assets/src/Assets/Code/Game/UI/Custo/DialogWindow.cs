@@ -10,8 +10,6 @@ using System.IO;
 using UnityEngine;
 using UnityEngine.UI;
 using IOPath = System.IO.Path;
-using Path = com.pelnerix.omg.bundle.Path;
-using R = com.pelnerix.omg.r;
 
 namespace Assets.Code.Game.UI.Custo {
 	public class DialogWindow : CustoWindow {

@@ -143,11 +143,11 @@ namespace Assets.Code.Game.UI.Shop
             {
                 InitEntry(GameSingleton.GetText(i18nTextKey.SHOP_BOOSTER_DETAILS_TITLE, cardsCount), null);
                 if (goldQuantity > 0)
-                    InitDetailsEntry(com.pelnerix.omg.data.CardRarity.LEGENDARY, GameSingleton.GetText(i18nTextKey.SHOP_BOOSTER_DETAILS_INFINITE, goldQuantity));
+                    InitDetailsEntry(com.pelnerix.omg.data.CardRarity.Infinite, GameSingleton.GetText(i18nTextKey.SHOP_BOOSTER_DETAILS_INFINITE, goldQuantity));
                 if (silverQuantity > 0)
-                    InitDetailsEntry(com.pelnerix.omg.data.CardRarity.EPIC, GameSingleton.GetText(i18nTextKey.SHOP_BOOSTER_DETAILS_KROSMIC, silverQuantity));
+                    InitDetailsEntry(com.pelnerix.omg.data.CardRarity.Krosmic, GameSingleton.GetText(i18nTextKey.SHOP_BOOSTER_DETAILS_KROSMIC, silverQuantity));
                 if (bronzeQuantity > 0)
-                    InitDetailsEntry(com.pelnerix.omg.data.CardRarity.RARE, GameSingleton.GetText(i18nTextKey.SHOP_BOOSTER_DETAILS_RARE, bronzeQuantity));
+                    InitDetailsEntry(com.pelnerix.omg.data.CardRarity.Gold, GameSingleton.GetText(i18nTextKey.SHOP_BOOSTER_DETAILS_RARE, bronzeQuantity));
             }
             else
             {

@@ -4,6 +4,7 @@ using UnityEngine.UI;
 using Pelnerix.Framework.Helpers.Extensions;
 using Pelnerix.Framework.i18n;
 using Assets.Code.Core.Haapi.model.shop;
+using Assets.Code.Game.Shop;
 
 namespace Assets.Code.Game.UI.Shop
 {

@@ -23,7 +23,7 @@ namespace Assets.Art.UI.NewUI.Code.Common
         [SerializeField]
         private Button m_button;
         [SerializeField]
-        private Image m_image;
+        private UnityEngine.UI.Image m_image;
         [SerializeField]
         private GameObject m_descriptionContainer;
         [SerializeField]

@@ -39,7 +39,7 @@ public class GameTypeSelection : MonoBehaviour
 	/// Training is the default; OnEnable applies the stored type again, so the animator matches it
 	/// each time the picker is enabled.
 	/// </summary>
-	private CreateGameCmd.Types.GameType m_gameType = CreateGameCmd.Types.GameType.TRAINING;
+	private CreateGameCmd.Types.GameType m_gameType = CreateGameCmd.Types.GameType.VERSUS_IA;
 
 	public Button TrainingButton => m_leftTopButton;
 
@@ -68,15 +68,15 @@ public class GameTypeSelection : MonoBehaviour
 	{
 		m_leftTopButton.onClick.AddListener(delegate
 		{
-			setGameType(CreateGameCmd.Types.GameType.TRAINING);
+			setGameType(CreateGameCmd.Types.GameType.VERSUS_IA);
 		});
 		m_leftButton.onClick.AddListener(delegate
 		{
-			setGameType(CreateGameCmd.Types.GameType.FAST);
+			setGameType(CreateGameCmd.Types.GameType.RANDOM_UNRANKED);
 		});
 		m_rightButton.onClick.AddListener(delegate
 		{
-			setGameType(CreateGameCmd.Types.GameType.RANKED);
+			setGameType(CreateGameCmd.Types.GameType.RANDOM_RANKED);
 		});
 	}
 
@@ -91,21 +91,21 @@ public class GameTypeSelection : MonoBehaviour
 		Animator.ResetTrigger("None");
 		switch (gameType)
 		{
-		case CreateGameCmd.Types.GameType.FAST:
+		case CreateGameCmd.Types.GameType.RANDOM_UNRANKED:
 			Animator.SetTrigger("LeftSelected");
 			if (!@bool)
 			{
 				Animator.SetBool("Show", value: true);
 			}
 			break;
-		case CreateGameCmd.Types.GameType.RANKED:
+		case CreateGameCmd.Types.GameType.RANDOM_RANKED:
 			Animator.SetTrigger("RightSelected");
 			if (!@bool)
 			{
 				Animator.SetBool("Show", value: true);
 			}
 			break;
-		case CreateGameCmd.Types.GameType.TRAINING:
+		case CreateGameCmd.Types.GameType.VERSUS_IA:
 			Animator.SetTrigger("LeftTopSelected");
 			if (!@bool)
 			{
@@ -113,11 +113,10 @@ public class GameTypeSelection : MonoBehaviour
 			}
 			break;
 		// These modes keep the picker shown with no button highlighted.
-		case CreateGameCmd.Types.GameType.CUSTOM:
-		case CreateGameCmd.Types.GameType.BOTLEARNING:
-		case CreateGameCmd.Types.GameType.CLIENTDEBUGGING:
-		case CreateGameCmd.Types.GameType.DUEL:
-		case CreateGameCmd.Types.GameType.TUTO:
+		case CreateGameCmd.Types.GameType.FRIENDLY:
+		case CreateGameCmd.Types.GameType.TUTORIAL_STEP_1:
+		case CreateGameCmd.Types.GameType.TUTORIAL_STEP_2:
+		case CreateGameCmd.Types.GameType.TUTORIAL_STEP_3:
 			Animator.SetTrigger("None");
 			if (!@bool)
 			{
@@ -125,13 +124,14 @@ public class GameTypeSelection : MonoBehaviour
 			}
 			break;
 		// These modes hide the picker.
-		case CreateGameCmd.Types.GameType.FIGHTMOTION:
-		case CreateGameCmd.Types.GameType.LEVELUP:
-		case CreateGameCmd.Types.GameType.DORBOX:
-		case CreateGameCmd.Types.GameType.DEBUGDECKBUILDER:
-		case CreateGameCmd.Types.GameType.ARENA:
-		case CreateGameCmd.Types.GameType.GAUNTLET:
-		case CreateGameCmd.Types.GameType.GAMEMODEPREPARATION:
+		case CreateGameCmd.Types.GameType.TOURNAMENT:
+		case CreateGameCmd.Types.GameType.UNLOCK_CRA:
+		case CreateGameCmd.Types.GameType.UNLOCK_ECAFLIP:
+		case CreateGameCmd.Types.GameType.UNLOCK_ENIRIPSA:
+		case CreateGameCmd.Types.GameType.UNLOCK_SACRIER:
+		case CreateGameCmd.Types.GameType.UNLOCK_XELOR:
+		case CreateGameCmd.Types.GameType.UNLOCK_SRAM:
+		case CreateGameCmd.Types.GameType.UNLOCK_SADIDA:
 			if (@bool)
 			{
 				Animator.SetBool("Show", value: false);

@@ -27,11 +27,11 @@ namespace Assets.Art.UI.NewUI.Code.Shop
                 switch (Type)
                 {
                     case BoosterType.BACKOFFICE:
-                        return Article.currency == 0 ? ItemListEvent.Types.Currency.PremiumCurrency : ItemListEvent.Types.Currency.RegularCurrency;
+                        return Article.currency == 0 ? ItemListEvent.Types.Currency.OGRINE : ItemListEvent.Types.Currency.KAMA;
                     case BoosterType.REGULAR:
                         return ShopItem.Currency;
                     default:
-                        return ItemListEvent.Types.Currency.RegularCurrency;
+                        return ItemListEvent.Types.Currency.KAMA;
                 }
             }
         }

@@ -12,7 +12,7 @@ namespace Assets.Code.Game.UI.Shop.OneClick
 	public class OneClickConfirmPurchaseUI : MonoBehaviour
 	{
 		[SerializeField]
-		private Image m_articleImage;
+		private UnityEngine.UI.Image m_articleImage;
 
 		[SerializeField]
 		private Text m_articleName;

@@ -1,4 +1,5 @@
 using Assets.Code.Core.Extensions;
+using Assets.Code.Core.Haapi.model.shop;
 using Assets.Code.Game.Shop;
 using Pelnerix.Framework.Helpers.Extensions;
 using Pelnerix.Framework.i18n;
@@ -13,7 +14,7 @@ namespace Assets.Code.Game.UI.Shop.OneClick
 	public class OneClickResultUI : MonoBehaviour
 	{
 		[SerializeField]
-		private Image m_articleImage;
+		private UnityEngine.UI.Image m_articleImage;
 
 		[SerializeField]
 		private Text m_title;

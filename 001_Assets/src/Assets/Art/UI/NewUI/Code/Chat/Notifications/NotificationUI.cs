@@ -1,6 +1,5 @@
 using System.Linq;
 using Pelnerix.Framework.Helpers.Extensions;
-using Pelnerix.Framework.UI;
 using static Pelnerix.OMG.OmgPublicProtocol;
 using Assets.Code.Chat;
 using Assets.Code.Core.Extensions;

@@ -56,7 +56,7 @@ namespace Assets.Art.UI.NewUI.Code.Common.DropDown
             {
                 // A new lambda is created each time, so the base setter always sees a change and
                 // raises OnFilterChange.
-                Predicate = card => card.CardData.CardType != CardType.CREATURE_C;
+                Predicate = card => card.CardData.CardType != CardType.Summon;
             }
             else
             {

@@ -59,7 +59,7 @@ namespace Assets.Art.UI.NewUI.Code.Common.DropDown
                 Predicate =
                     new CardFilterPredicate(
                         card =>
-                            card.CardData.CardType != CardType.Spell && card.CardData.CardType != CardType.Ritual);
+                            card.CardData.CardType != CardType.Spell && card.CardData.CardType != CardType.Aoe);
                 return;
             }
             Predicate = new CardFilterPredicate(card => { return true; });

@@ -1,0 +1,91 @@
+// The start program: the engine host's part only. It starts the server stand-in, prepares the run
+// folder, creates the boot scene's root objects, runs frames (about 30 a second) and passes the
+// player's commands typed on standard input to the UI:
+//   click <path>         a click on the object (path: '/'-separated names, or the end of one)
+//   type <path> <text>   types the text into the input field at path
+//   tree                 prints the open UI with its texts, fields and buttons
+//   wait <seconds|path>  holds the next commands for a while, or until the object is shown (60 s at most)
+//   quit                 quits the application
+using System;
+using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.Threading;
+using UnityEngine;
+using UnityEngine.EventSystems;
+
+namespace Pelnerix.Boot
+{
+    public static class Program
+    {
+        public static int Main(string[] args)
+        {
+            using (var server = BootScene.StartServer(BootScene.ConfiguredHttpPort()))
+            {
+                Console.WriteLine("[Boot] server stand-in on 127.0.0.1: http " + server.HttpPort + ", tcp " + server.TcpPort
+                    + "; accounts player/player, admin/admin, newbie/newbie (no nickname yet)");
+                BootScene.PrepareRunFolder(server.HttpPort);
+                BootScene.CreateRootObjects();
+
+                var lines = new BlockingCollection<string>();
+                new Thread(() =>
+                {
+                    string line;
+                    while ((line = Console.ReadLine()) != null) lines.Add(line);
+                    lines.Add("quit");
+                }) { IsBackground = true }.Start();
+
+                var clock = Stopwatch.StartNew();
+                double waitUntil = 0;
+                string waitFor = null;
+                while (!EngineLoop.QuitRequested)
+                {
+                    double frameStart = clock.Elapsed.TotalSeconds;
+                    if (waitFor != null && (BootScene.Find(waitFor) != null || frameStart > waitUntil)) waitFor = null;
+                    if (waitFor == null && frameStart >= waitUntil && lines.TryTake(out var command))
+                        Execute(command.Trim(), frameStart, ref waitUntil, ref waitFor);
+                    if (EngineLoop.QuitRequested) break;
+                    EngineLoop.Step();
+                    int rest = (int)((frameStart + EngineLoop.FrameStep - clock.Elapsed.TotalSeconds) * 1000);
+                    if (rest > 0) Thread.Sleep(rest);
+                }
+            }
+            return Application.ExitCode;
+        }
+
+        static void Execute(string command, double now, ref double waitUntil, ref string waitFor)
+        {
+            if (command.Length == 0) return;
+            var parts = command.Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
+            Console.WriteLine("> " + command);
+            switch (parts[0])
+            {
+                case "tree":
+                    Console.Write(BootScene.Tree());
+                    return;
+                case "quit":
+                    Application.Quit();
+                    return;
+                case "wait" when parts.Length > 1:
+                    if (double.TryParse(parts[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var seconds))
+                        waitUntil = now + seconds;
+                    else
+                    {
+                        waitFor = command.Substring(5).Trim();
+                        waitUntil = now + 60;
+                    }
+                    return;
+                case "click" when parts.Length > 1:
+                case "type" when parts.Length > 1:
+                    var target = BootScene.Find(parts[1]);
+                    bool done = target != null && (parts[0] == "click"
+                        ? EventSystem.SimulateClick(target)
+                        : EventSystem.SimulateType(target, parts.Length > 2 ? parts[2] : ""));
+                    if (!done) Console.WriteLine(target == null ? "no shown object at " + parts[1] : parts[0] + " did not reach " + parts[1]);
+                    return;
+                default:
+                    Console.WriteLine("commands: click <path> | type <path> <text> | tree | wait <seconds|path> | quit");
+                    return;
+            }
+        }
+    }
+}
