@@ -50,7 +50,7 @@ public static class CardAnimationContextFactory
             var card = param.Card.TradingCard.CardData;
             // The cast assumes that token minions drawn here carry AoeCardData.
             if (card.IsToken && card.CardType == CardType.Summon &&
-                ((AoeCardData)card).AoeType == AoeType.SUMMON)
+                ((AoeCardData)card).AoeType == AoeType.Summon)
             {
                 param.DoAnimation = false;
                 return;

@@ -103,20 +103,17 @@ public class CardAnimationController : MonoBehaviour
     /// </summary>
     private IEnumerator Execute(CardAnimationParameter parameters)
     {
-        CardMovementIdentifier movementIdentifier = parameters;
+        CardMovementIdentifier movementIdentifier = parameters.Key;
         CardView card = parameters.Card;
         CardInstanceId cardId = card.CardInstanceId;
-        Transform cardTransform = card.Transform;
+        Transform cardTransform = card.transform;
         CardAnimationMovement movement = parameters.Movement;
-        var canvasGroup = card.CanvasGroup;
+        var canvasGroup = card.GetComponent<CanvasGroup>();
 
         CardKeyLocation keyLocation = CardKeyLocation.None;
 
-        var cardSoundId = card.CardSoundId;
-        if (cardSoundId > 0)
-        {
-            m_cardAudio.Play(parameters.Movement.Key.MovementType, cardSoundId);
-        }
+        m_cardAudio.PlaySound(parameters.Start, false);
+        m_cardAudio.PlaySound(parameters.End, true);
 
         DoPreMovement(parameters);
 

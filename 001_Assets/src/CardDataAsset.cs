@@ -242,6 +242,14 @@ public class CardDataAsset : SerializableData<CardData>
 		}
 	}
 
+	/// <summary>
+	/// True when the card has capacities or linked cards to show in its capacities tooltip.
+	/// </summary>
+	public bool HasCapacities()
+	{
+		return (m_capacities != null && m_capacities.Count > 0) || (m_linkedCardCapacities != null && m_linkedCardCapacities.Count > 0);
+	}
+
 	public bool IsSpellOrSummonOrAoe
 	{
 		get

@@ -115,7 +115,7 @@ public class CardPlayedHistory : MonoBehaviour {
     }
 
     private CardPlayedHistoryItem createItem(CardInstance cardInstance) {
-        CardPlayedHistoryItem item = cardInstance.TradingCard.CardType == CardType.Summon ? m_summonItemPrefab : m_spellItemPrefab;
+        CardPlayedHistoryItem item = cardInstance.TradingCard.CardType == com.pelnerix.omg.data.CardType.Summon ? m_summonItemPrefab : m_spellItemPrefab;
         CardPlayedHistoryItem newItem = GameObject.Instantiate<CardPlayedHistoryItem>(item);
         newItem.transform.SetParent(m_content, false);
         newItem.gameObject.SetActive(false);

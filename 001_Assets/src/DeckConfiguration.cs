@@ -62,6 +62,9 @@ public class DeckConfiguration : SerializableData<DeckConfigData>
 	[SerializeField]
 	private List<CardGem> m_cardGems = new List<CardGem>();
 
+	[SerializeField]
+	private CardPaResources m_cardPaResources = new CardPaResources();
+
 	private List<Deck> m_decks;
 
 	public override DeckConfigData CreateNewData()
@@ -87,6 +90,14 @@ public class DeckConfiguration : SerializableData<DeckConfigData>
 	public int MaxEvolutiveCardVersionsPerDeck
 	{
 		get { return Data.MaxInfiniteCardVersions; }
+	}
+
+	/// <summary>
+	/// Pictures of the bonus action-point card.
+	/// </summary>
+	public CardPaResources CardPaResources
+	{
+		get { return m_cardPaResources; }
 	}
 
 	public God[] AvailableGods

@@ -60,19 +60,19 @@ public class EnvironmentDefinition : ScriptableObject
         }
         switch (type)
         {
-            case DofusType.FAKE:
+            case DofusType.Fake:
                 return dofusFake;
-            case DofusType.EBONY:
+            case DofusType.Ebony:
                 return dofusEbony;
-            case DofusType.EMERALD:
+            case DofusType.Emerald:
                 return dofusEmerald;
-            case DofusType.IVORY:
+            case DofusType.Ivory:
                 return dofusIvory;
-            case DofusType.OCHRE:
+            case DofusType.Ochre:
                 return dofusOchre;
-            case DofusType.CARDINAL_RED:
+            case DofusType.CardinalRed:
                 return dofusCardinalRed;
-            case DofusType.TURQUOISE:
+            case DofusType.Turquoise:
                 return dofusTurquoise;
             default:
                 return null;

@@ -437,7 +437,7 @@ public class FrontGameUI : AnimatedMenu
         // The end-of-turn button starts disabled. While m_alliedTurn is still true its label reads
         // as the local turn, or as the opponent's turn for a spectator.
         m_currentPlayerHud.EndOfTurnButton.Interactable = false;
-        m_currentPlayerHud.EndOfTurnButton.Text = GameSingleton.GetText((m_alliedTurn ? (OmgMain.FightInfo.IsSpectator ? i18nTextKey.FIGHT_SPECTATOR_OPPONENT_TURN : i18nTextKey.FIGHT_MY_TURN) : i18nTextKey.FIGHT_OPPONENT_TURN));
+        m_currentPlayerHud.EndOfTurnButton.Text = GameSingleton.GetText((m_alliedTurn ? (OmgMain.FightInfo.IsSpectator ? i18nTextKey.FIGHT_END_TURN_SPECTATOR : i18nTextKey.FIGHT_END_TURN) : i18nTextKey.FIGHT_OPPONENT_TURN));
 
         if (m_currentPlayerHud.BonusPaButton != null)
         {
@@ -630,7 +630,7 @@ public class FrontGameUI : AnimatedMenu
             m_currentPlayerHud.PlayerInfos.Desaturate = false;
             m_currentOpponentHud.PlayerInfos.Desaturate = true;
 
-            m_currentPlayerHud.EndOfTurnButton.Text = GameSingleton.GetText((OmgMain.FightInfo.IsSpectator ? i18nTextKey.FIGHT_SPECTATOR_OPPONENT_TURN : i18nTextKey.FIGHT_MY_TURN));
+            m_currentPlayerHud.EndOfTurnButton.Text = GameSingleton.GetText((OmgMain.FightInfo.IsSpectator ? i18nTextKey.FIGHT_END_TURN_SPECTATOR : i18nTextKey.FIGHT_END_TURN));
         }
         else
         {
@@ -850,7 +850,7 @@ public class FrontGameUI : AnimatedMenu
             yield break;
         }
 
-        m_turnFeedbackText.text = GameSingleton.GetText(OmgMain.FightInfo.IsSpectator ? i18nTextKey.TUTO_01_INFORMATION_EACH_TURN_MSG__SPECTATOR : i18nTextKey.TUTO_01_INFORMATION_EACH_TURN_MSG);
+        m_turnFeedbackText.text = GameSingleton.GetText(OmgMain.FightInfo.IsSpectator ? i18nTextKey.FIGHT_TURN_FEEDBACK_FRIEND : i18nTextKey.FIGHT_TURN_FEEDBACK_ALLIED);
         m_turnFeedback.Open();
 
         // The banner stays up for one second and the coroutine returns once it has closed, so a
@@ -943,7 +943,7 @@ public class FrontGameUI : AnimatedMenu
             yield break;
         }
         
-        yield return UICreator.Instance.CreateUIAsync<HistoryUI>(ResourcesLoader.UIMenu.HistoryUI, UICreator.CanvasLevel.Standard, showBannerCapacityUI:false);
+        yield return UICreator.Instance.CreateUIAsync<HistoryUI>(ResourcesLoader.UIMenu.HistoryUI, UICreator.CanvasLevel.Standard);
         m_historyUI = UICreator.Instance.GetUI<HistoryUI>(ResourcesLoader.UIMenu.HistoryUI);
 
         m_historyUI.setInfo(m_history);
@@ -1065,7 +1065,7 @@ public class FrontGameUI : AnimatedMenu
             yield break;
         }
 
-        yield return UICreator.Instance.CreateUIAsync<GraveyardUI>(ResourcesLoader.UIMenu.GraveyardUI, UICreator.CanvasLevel.Standard, showBannerCapacityUI: false);
+        yield return UICreator.Instance.CreateUIAsync<GraveyardUI>(ResourcesLoader.UIMenu.GraveyardUI, UICreator.CanvasLevel.Standard);
         m_graveyardUI = UICreator.Instance.GetUI<GraveyardUI>(ResourcesLoader.UIMenu.GraveyardUI);
 
         m_graveyardUI.setInfo(fighter.GraveyardCards,

@@ -31,9 +31,9 @@ public class GodTooltip : ITooltip {
 
 	private i18nTextKey GetTooltipKey(bool mine, bool man) {
 		if (mine) {
-			return man ? i18nTextKey.TOOLTIP_GOD_ALLIED_MAN : i18nTextKey.TOOLTIP_GOD_ALLIED_WOMEN;
+			return man ? i18nTextKey.TOOLTIP_GOD_ALLIED_MAN : i18nTextKey.TOOLTIP_GOD_ALLIED_WOMAN;
 		} else {
-			return man ? i18nTextKey.TOOLTIP_GOD_OPPONENT_MAN : i18nTextKey.TOOLTIP_GOD_OPPONENT_WOMEN;
+			return man ? i18nTextKey.TOOLTIP_GOD_OPPONENT_MAN : i18nTextKey.TOOLTIP_GOD_OPPONENT_WOMAN;
 		}
 	}
 }

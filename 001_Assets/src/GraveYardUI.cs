@@ -40,7 +40,7 @@ public class GraveyardUI : BaseMenu
     {
         m_side = side;
 
-        m_title.text = GameSingleton.GetText(m_side.IsMine() ? i18nTextKey.Client_GraveYardTitleMine : i18nTextKey.Client_GraveYardTitle);
+        m_title.text = GameSingleton.GetText(m_side.IsMine() ? i18nTextKey.GRAVEYARD_ALLIED : i18nTextKey.GRAVEYARD_OPPONENT);
         m_pile.setCards(cards);
 
         // Exactly one of the pile and the empty text is active, so an empty list shows only the

@@ -259,7 +259,7 @@ public class History
                 var tradingCardIdToDisplay = aoeEvent.TradingCardId;
                 var aoeCardData = (AoeCardData)tradingCard.CardData;
                 // Graveyard AOEs are never shown as history entries.
-                if(aoeCardData.AoeType == com.pelnerix.omg.data.AoeType.GRAVEYARD)
+                if(aoeCardData.AoeType == com.pelnerix.omg.data.AoeType.Graveyard)
                 {
                     return;
                 }
@@ -360,7 +360,7 @@ public class History
                 // chose strictement impossible
                 if(aoeSynchroniser != null)
                 {
-                    if(aoeSynchroniser.type == AoeType.GRAVEYARD)
+                    if(aoeSynchroniser.type == AoeType.Graveyard)
                     {
                         return;
                     }
@@ -597,7 +597,7 @@ public class History
                 HistoryObject cardHistory = getHistoryObjectFromPlayground(toto.Value.id);
                 if (cardHistory != null)
                 {
-                    if(!(cardHistory is HistoryAoeObject) || (cardHistory as HistoryAoeObject).Type != AoeType.GRAVEYARD)
+                    if(!(cardHistory is HistoryAoeObject) || (cardHistory as HistoryAoeObject).Type != AoeType.Graveyard)
                     {
                         return cardHistory;
                     }

@@ -23,9 +23,9 @@ public class HistoryVisualEffectCardMoved : HistoryVisualEffect
 		// Locations are turned to the local player's point of view before the icon is picked.
 		CardLocation locationFrom = CardMovedExecutor.relativeToMe((CardLocation) cardMovedEvent.CardLocationFrom, cardMovedEvent.ConcernedFighter);
 		CardLocation locationTo = CardMovedExecutor.relativeToMe((CardLocation) cardMovedEvent.CardLocationTo, cardMovedEvent.ConcernedFighter);
-		if (locationTo == CardLocation.HAND || locationTo == CardLocation.TEMPORARY_HAND)
+		if (locationTo == CardLocation.OwnHand || locationTo == CardLocation.OpponentHand || locationTo == CardLocation.TemporaryHand)
 		{
-			if (locationFrom == CardLocation.DECK_PREVIEW)
+			if (locationFrom == CardLocation.DeckPreview)
 			{ // Generate
 				createIcon(m_drawIconPrefab);
 			}
@@ -34,11 +34,11 @@ public class HistoryVisualEffectCardMoved : HistoryVisualEffect
 				createIcon(m_drawIconPrefab);
 			}
 		}
-		else if (locationTo == CardLocation.DISCARD || locationTo == CardLocation.DISCARD_SENT)
+		else if (locationTo == CardLocation.OwnGraveyard || locationTo == CardLocation.OpponentGraveyard || locationTo == CardLocation.DiscardSent)
 		{
 			createIcon(m_discardIconPrefab);
 		}
-		else if (locationTo == CardLocation.BANNED)
+		else if (locationTo == CardLocation.Banned)
 		{
 			createIcon(m_banishIconPrefab);
 		}

@@ -67,7 +67,8 @@ public class IAPManager : IStoreListener
 	}
 
 	/// <summary>
-	/// The store's product for an article key, or null.
+	/// The store's product for an article key, or null, also when the store gives it no currency
+	/// (no price of its own, so the shop's price stays).
 	/// </summary>
 	public Product GetProduct(string key)
 	{
@@ -75,7 +76,8 @@ public class IAPManager : IStoreListener
 		{
 			return null;
 		}
-		return m_storeController.products.WithID(key);
+		Product product = m_storeController.products.WithID(key);
+		return product != null && !string.IsNullOrEmpty(product.metadata.isoCurrencyCode) ? product : null;
 	}
 
 	/// <summary>

@@ -1,6 +1,5 @@
 using System.Collections;
 using UnityEngine;
-using Assets.Code.Core.Audio;
 using Pelnerix.OMG.Games.Data.Events;
 
 /// <summary>

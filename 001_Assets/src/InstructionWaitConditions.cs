@@ -2,7 +2,6 @@ using UnityEngine;
 
 using System.Collections;
 
-using Pelnerix.OMG.Games.EditorInformation.Classes.Attributes;
 
 
 

@@ -2,19 +2,13 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using Pelnerix.AssetManagement;
 using Pelnerix.Framework.Helpers;
 using Pelnerix.Framework.Helpers.Extensions;
 using Pelnerix.Framework.i18n;
 using com.pelnerix.omg.data;
-using com.pelnerix.omg.protocol;
-using com.pelnerix.omg.protocol.datastructure;
 using Assets.Code.Core.Extensions;
 using Assets.Code.Game.Main;
-using Assets.Code.Game.UI.Combat.Hand;
-using Assets.Code.Game.UI.Combat.Menu;
 using Assets.Code.Game.UI.Mulligan;
-using Assets.Code.Game.UI.Tooltip;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
@@ -125,7 +119,7 @@ public class MulliganUI : BaseMenu
 		}
 		else
 		{
-			m_textPlayerTurn.text = GameSingleton.GetText( OmgMain.FightInfo.PlayerIsFirst ? i18nTextKey.UI_COMBAT_PLAYER_FIRST_TURN : i18nTextKey.UI_COMBAT_PLAYER_SECOND_TURN);
+			m_textPlayerTurn.text = GameSingleton.GetText( OmgMain.FightInfo.PlayerIsFirst ? i18nTextKey.MULLIGAN_FIRST_PLAYER : i18nTextKey.MULLIGAN_SECOND_PLAYER);
 			m_textPlayerTurn.gameObject.SetActive(true);
 		}
 	}

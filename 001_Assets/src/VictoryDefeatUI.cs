@@ -36,7 +36,7 @@ public class VictoryDefeatUI : BaseMenu
       bool isTuto = OmgMain.FightInfo.FightConfig.IsTuto;
       m_showHistoryButton.gameObject.SetActive(!isTuto);
 
-      m_continueButtonText.text = GameSingleton.GetText(isTuto && endState != EndFight.Win ? i18nTextKey.BUTTON_REPLAY : i18nTextKey.BUTTON_CONTINUE);
+      m_continueButtonText.text = GameSingleton.GetText(isTuto && endState != EndFight.Win ? i18nTextKey.TUTO_PLAY_AGAIN : i18nTextKey.CONTINUE);
 
 			// Yields until the god sprite is loaded; an end state not listed keeps the current
 			// sprite.

@@ -21,6 +21,9 @@ namespace GAF.Core
 
         public GAFClipSettings settings { get { return m_settings; } }
 
+        /// <summary>Nothing is loaded for drawing, so a clip counts as loaded at once.</summary>
+        public bool isLoaded { get { return true; } }
+
         /// <summary>Nothing is drawn, so applying the settings again has nothing to rebuild.</summary>
         public void reload() { }
 

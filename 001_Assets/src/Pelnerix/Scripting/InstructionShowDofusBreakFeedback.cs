@@ -59,7 +59,7 @@ namespace Pelnerix.Scripting
             {
                 AnimatedMenu menu;
 
-                if (dofus.Type == DofusType.BANDIT_ORE)
+                if (dofus.Type == DofusType.Fake)
                 {
                     // The ore type uses a generic menu with no sprite; the other types set a
                     // sprite that matches their type.
@@ -90,7 +90,7 @@ namespace Pelnerix.Scripting
                         }
                         yield break;
                     case WaitMode.WaitClosed:
-                        while (menu.CurrentState != AnimatedMenu.State.CLOSED)
+                        while (menu.CurrentState != AnimatedMenu.State.NONE)
                         {
                             yield return null;
                         }

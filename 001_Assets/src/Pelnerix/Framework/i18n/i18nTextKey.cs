@@ -1,9 +1,9 @@
 namespace Pelnerix.Framework.i18n
 {
     /// <summary>
-    /// Every member has an explicit value, running from 0 to 637 with no gaps or repeats, so this
+    /// Every member has an explicit value, running from 0 to 641 with no gaps or repeats, so this
     /// list is the only place the numbers are decided. To add a key, give it the next unused number
-    /// (638) rather than placing it between existing ones and renumbering, because anything that
+    /// (642) rather than placing it between existing ones and renumbering, because anything that
     /// stores or sends the number would then resolve to a different text. Two members with the same
     /// value would be treated as one key: the compiler accepts duplicates, and a lookup by number
     /// cannot tell them apart. The underlying type is the default int.
@@ -722,9 +722,13 @@ namespace Pelnerix.Framework.i18n
         UI_TOURNAMENT_SILVER = 634,
         UI_TOURNAMENT_BRONZE = 635,
         UI_TOURNAMENT_QUALIF = 636,
-        /// <summary>
-        /// This is the highest value in the enum (637). The next key to be added should take 638.
-        /// </summary>
         RESTART_SERVER_NOTIFICATION = 637,
+        TUTO_MULLIGAN_AND_THEN = 638,
+        TUTO_MULLIGAN_REMOVE_MOST_EXPENSIVE = 639,
+        TUTO_MULLIGAN_ONE_MORE_AND_THEN = 640,
+        /// <summary>
+        /// This is the highest value in the enum (641). The next key to be added should take 642.
+        /// </summary>
+        TUTO_MULLIGAN_ONE_MORE = 641,
     };
 }

@@ -45,6 +45,23 @@ namespace Pelnerix.OMG.Audio
 			Summon = 12
 		}
 
+		/// <summary>
+		/// States of a group (the music follows the state of its group).
+		/// </summary>
+		public enum State
+		{
+			Fight
+		}
+
+		/// <summary>
+		/// Where the banks are read from: Auto takes them from the asset bundles when they are
+		/// there.
+		/// </summary>
+		public enum AssetBundlesMode
+		{
+			Auto
+		}
+
 		public BankInfo[] banks;
 	}
 }

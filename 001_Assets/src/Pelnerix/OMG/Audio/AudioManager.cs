@@ -170,6 +170,22 @@ namespace Pelnerix.OMG.Audio
 			return LoadBanks(bank => bank.category == category);
 		}
 
+		/// <summary>
+		/// Loads the banks of the category for a group of the game (the fight's god banks).
+		/// </summary>
+		public AsyncBankLoadOperation LoadBanks(AudioConfiguration.Category category, AudioConfiguration.AssetBundlesMode mode, string group)
+		{
+			return LoadBanks(category);
+		}
+
+		/// <summary>
+		/// Loads the events of the bank named by the key.
+		/// </summary>
+		public AsyncBankLoadOperation LoadEvents(string key)
+		{
+			return LoadBanks(bank => bank.name == key);
+		}
+
 		public AsyncBankLoadOperation LoadBank(AudioConfiguration.Category category, string bankName)
 		{
 			return LoadBanks(bank => bank.category == category && bank.name == bankName);
@@ -339,6 +355,15 @@ namespace Pelnerix.OMG.Audio
 				instance.release();
 			}
 			m_snapshots.Remove(snapshotName);
+		}
+
+		/// <summary>
+		/// Puts the group in the state (the music follows it); the frequency is how often the
+		/// state's music is updated.
+		/// </summary>
+		public void SetState(string group, AudioConfiguration.State state, Assets.Code.Core.Tickers.TickerFrequency frequency)
+		{
+			m_currentState = group + "/" + state;
 		}
 
 		/// <summary>

@@ -57,6 +57,19 @@ namespace Pelnerix.OMG.Network
             return behaviour != null ? behaviour : GameSingleton.Instance;
         }
 
+        /// <summary>
+        /// Runs the routine on the frame's coroutine host, beside the queued handlers.
+        /// </summary>
+        protected Coroutine StartCoroutine(IEnumerator routine)
+        {
+            return CoroutineHost().StartCoroutine(routine);
+        }
+
+        protected void StopCoroutine(Coroutine routine)
+        {
+            CoroutineHost().StopCoroutine(routine);
+        }
+
         private IEnumerator RunQueue()
         {
             while (!m_disposed && m_queue.Count > 0)

@@ -122,6 +122,8 @@ namespace Pelnerix.OMG.Games {
           SUMMON_FAMILIES_MODIFIED = 59,
           PERSISTENT_FX = 60,
           ADD_SUMMONING_SICKNESS = 61,
+          CARD_DRAW = 62,
+          DOFUS_SPAWNED_IN_HAND = 63,
         }
         
       }

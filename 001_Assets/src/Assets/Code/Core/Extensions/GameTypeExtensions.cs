@@ -24,5 +24,29 @@ namespace Assets.Code.Core.Extensions
 				default: throw new ArgumentOutOfRangeException("god", god, "No unlock match for this god");
 			}
 		}
+
+		/// <summary>
+		/// The server plays the opponent: matches against the IA, god unlocks and tutorials.
+		/// </summary>
+		public static bool UseIA(this GameType gameType)
+		{
+			switch (gameType)
+			{
+				case GameType.VERSUS_IA:
+				case GameType.TUTORIAL_STEP_1:
+				case GameType.TUTORIAL_STEP_2:
+				case GameType.TUTORIAL_STEP_3:
+				case GameType.UNLOCK_CRA:
+				case GameType.UNLOCK_ECAFLIP:
+				case GameType.UNLOCK_ENIRIPSA:
+				case GameType.UNLOCK_SACRIER:
+				case GameType.UNLOCK_XELOR:
+				case GameType.UNLOCK_SRAM:
+				case GameType.UNLOCK_SADIDA:
+					return true;
+				default:
+					return false;
+			}
+		}
 	}
 }

@@ -51,14 +51,15 @@ namespace Assets.Code.Game.Events
 			{
 				FightObjectEventScript eventScript;
 
-				switch (evt.ThrowType)
+				switch ((com.pelnerix.omg.data.DiceThrowType)evt.ThrowType)
 				{
-					// A reroll maps to DiceThrown and a first throw maps to DiceRolled.
-					case DiceThrowEvent.Types.DiceThrowType.THROW_TYPE_REROLL:
+					// A flipped coin maps to DiceThrown and a rolled die maps to DiceRolled.
+					case com.pelnerix.omg.data.DiceThrowType.Coin:
 						eventScript = FightObjectEventScript.DiceThrown;
 						break;
 
-					case DiceThrowEvent.Types.DiceThrowType.THROW_TYPE_THROW:
+					case com.pelnerix.omg.data.DiceThrowType.Die6:
+					case com.pelnerix.omg.data.DiceThrowType.Die4:
 						eventScript = FightObjectEventScript.DiceRolled;
 						break;
 

@@ -40,6 +40,11 @@ namespace Assets.Code.Game.Main
                 return new Config(GameType.VERSUS_IA, new Vector2(10, 5), true, 10, 5);
             }
 
+            /// <summary>
+            /// Fight unless the match is set to stop after the mulligan.
+            /// </summary>
+            public FightConfiguration.Mode FightMode { get; set; }
+
             public bool IsTuto => GameType == GameType.TUTORIAL_STEP_1 || GameType == GameType.TUTORIAL_STEP_2 || GameType == GameType.TUTORIAL_STEP_3;
         }
 

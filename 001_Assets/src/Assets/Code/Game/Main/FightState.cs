@@ -1,13 +1,8 @@
 using com.pelnerix.omg.bundle;
-using sharedResources;
-using sharedRuntime;
-using sharedRuntime.AssetBundles;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using UI3D;
-using Tooltips;
 using Assets.Code.Core;
 using Assets.Code.Core.FSM;
 using static Assets.Code.Core.Sequencer;
@@ -15,26 +10,20 @@ using Assets.Code.Core.Tickers;
 using Assets.Code.Chat;
 using Assets.Code.Game.Events;
 using Assets.Code.Game.Fights;
-using Assets.Code.Game.Fights.GameEvents;
 using Assets.Code.Game.Main.FightStates;
 using Assets.Code.Game.Main.TutoStates;
 using Assets.Code.Network;
 using Pelnerix.OMG.Audio;
 using static Pelnerix.OMG.Games.GamesInitPublicProtocol;
 using Pelnerix.OMG.Network;
-using Pelnerix.OMG.Network.Protocols.Data;
-using Pelnerix.Framework.UI.VFX;
 using static Pelnerix.Spin.ProxyProtocol;
 using Pelnerix.Spin.Sessions;
 using Pelnerix.Core;
-using Pelnerix.Core.UI.Closer;
-using Pelnerix.OMG.UI.Universe;
 using Pelnerix.Framework.i18n;
-using Pelnerix.Framework.Application;
 using Pelnerix.Framework.Helpers.Extensions;
-using Pelnerix.Core.Environment;
 
 using AudioConfiguration = Pelnerix.OMG.Audio.AudioConfiguration;
+using God = com.pelnerix.omg.data.God;
 
 namespace Assets.Code.Game.Main
 {
@@ -220,14 +209,14 @@ namespace Assets.Code.Game.Main
 		{
 			// ----- AssetBundle
 
-			AssetBundleLoadOperation bundleLoadOp = OmgServerConnection.ASSET_BUNDLE_MANAGER.LoadLocalizedAssetBundle(sharedRuntime.AssetBundlesList.METIER_FIGHT_BOARD);
+			AssetBundleLoadOperation bundleLoadOp = AssetBundleManager.LoadLocalizedAssetBundle("factories/match_prefab_factories");
 			yield return bundleLoadOp;
 
 			AssetBundleLoadAssetOperation operation = AssetBundleManager.LoadAssetAsync("Factories/MatchPrefabFactories", typeof(GameObject));
 			yield return operation;
 
 			GameObject matchPrefabFactories = UnityEngine.GameObject.Instantiate(operation.Result) as GameObject;
-			OmgMain.MatchPrefabsFactory = matchPrefabFactories.GetComponent<MatchPrefabFactories>();
+			OmgMain.MatchPrefabsFactory = matchPrefabFactories.GetComponent<MatchPrefabsFactory>();
 
 			// ----- Event Logic
 
@@ -252,7 +241,7 @@ namespace Assets.Code.Game.Main
 
 			// ----- Board
 
-			AssetBundleLoadOperation boardLoadOp = OmgServerConnection.ASSET_BUNDLE_MANAGER.LoadAssetBundle(sharedRuntime.AssetBundlesList.METIER_FIGHT_BOARD);
+			AssetBundleLoadOperation boardLoadOp = AssetBundleManager.LoadAssetBundle("factories/match_prefab_factories", true);
 			yield return boardLoadOp;
 
 			operation = boardLoadOp.LoadAssetAsync("Prefabs/Board.prefab", typeof(GameObject));
@@ -261,9 +250,10 @@ namespace Assets.Code.Game.Main
 			Board board = boardInstance.GetComponentInChildren<Board>();
 			yield return OmgMain.Sequencer.Enqueue(eventLogicExecutor.SetView(board));
 
-			GameSingleton.Instance.SwitchToBoardCamera();
+			GameSingleton.Instance.CameraBoard.gameObject.SetActive(true);
 
-			UICreator.Instance.ShowUI(OmgMain.FrontGameUI);
+			yield return UICreator.Instance.CreateUIAsync<FrontGameUI>(ResourcesLoader.UIMenu.FrontGameUI);
+			m_frontGameUI = OmgMain.FrontGameUI = UICreator.Instance.GetUI<FrontGameUI>(ResourcesLoader.UIMenu.FrontGameUI);
 
 			// Music and Environment
 			OmgMain.AudioManager.SetState(FightConfiguration.FightAudioGroup, AudioConfiguration.State.Fight, TickerFrequency.Background);
@@ -278,64 +268,27 @@ namespace Assets.Code.Game.Main
 			GameObject matchTooltipInstance = GameObject.Instantiate(operation.Result) as GameObject;
 			m_tooltipFactory = matchTooltipInstance.GetComponent<MatchTooltipFactory>();
 			// Parented to the top UI canvas so the tooltips draw above the match UI.
-			m_tooltipFactory.transform.parent = OmgMain.CanvasUITop.transform;
+			m_tooltipFactory.transform.parent = GameSingleton.Instance.CanvasUITop.transform;
 
 			// Chat UI
 			if (fightInfo.FightConfig.FightMode != FightConfiguration.Mode.Mulligan && GameSingleton.Instance.CanvasUITop)
 			{
-				UICreator.Instance.CreateUIFromLoad<ChatUI>(ResourcesLoader.UIMenu.ChatUI, UICreator.CanvasLevel.Top);
+				yield return UICreator.Instance.CreateUIAsync<ChatUI>(ResourcesLoader.UIMenu.ChatUI, UICreator.CanvasLevel.Top);
 			}
 
 			AssetBundleManager.UnloadAssetBundle("Assets/Bundles/ui.dat", false, false);
-			UI3DMacroView.StarterPackAssetDisplayUrl = OmgServerConnection.Environment.ManagerURL + OmgMain.PlayerProfile.Language + "/packStarter/1/image";
 
-			// With the asset database option the default parameters are used; otherwise the bundle
-			// options give the parameters.
-			PlaygroundView.LoadParameters loadParameters =
-				GameSingleton.Instance.BundlesLoadingOptions.UseAssetDatabase ?
-					new PlaygroundView.LoadParameters() : GameSingleton.Instance.BundlesLoadingOptions.GetSpecificLoadParameters();
+			PlaygroundView.LoadParameters loadParameters = new PlaygroundView.LoadParameters();
 
 			// The extra parser is only needed while the playground loads, so it is removed again
 			// right after.
 			loadParameters.extraPoolingParsers += m_playgroundView.HandleExtraPoolingParsers;
 			//playground 3d loading
 			yield return m_playgroundView.Load(loadParameters, false, false, true, OmgMain.Sequencer);
-			if (GameSingleton.Instance) GameSingleton.Instance.SetPlaygroundView(m_playgroundView);
+			OmgMain.Playground = m_playgroundView;
 			loadParameters.extraPoolingParsers -= m_playgroundView.HandleExtraPoolingParsers;
 
 			// ----- Dofus
-
-			yield return base.StartCoroutine(OmgMain.Column1.LoadDofusEgg(true));
-
-			//CACHE
-			if (OmgMain.PlayerProfile.PlayerEggs != null && OmgMain.PlayerProfile.SpecialEggSkin != null && OmgMain.PlayerProfile.PlayerEggs.Eggs != null && OmgMain.PlayerProfile.PlayerEggs.Eggs.ContainsKey(OmgMain.PlayerProfile.PlayerEggs.CurrentGod))
-			{
-				// Récupération de l'asset avant que l'utilisateur ne passe à l'écran;
-				string eggKey = OmgMain.PlayerProfile.PlayerEggs.CurrentGod;
-				// Missing keys yield null instead of throwing, so a god without a special egg
-				// simply skips this preload.
-				EggAssetObject eggObject = MatchVisualsManager.DofusSpecialEggs.ContainsKey(eggKey) ? MatchVisualsManager.DofusSpecialEggs[eggKey] : null;
-
-				if (eggObject != null)
-				{
-					// The loaded asset is not stored; the load is done only so the asset is ready
-					// before the egg is shown.
-					AssetBundleLoadAssetOperation assetLoadOperation = AssetBundleManager.LoadAssetAsync(eggObject.AssetBundleName, eggObject.AssetName, typeof(GameObject));
-					{
-						yield return assetLoadOperation;
-					}
-				}
-			}
-			string eggKey2 = OmgMain.PlayerProfile.PlayerEggs.CurrentGod;
-			EggAssetObject eggObject2 = MatchVisualsManager.DofusStandardEggs.ContainsKey(eggKey2) ? MatchVisualsManager.DofusStandardEggs[eggKey2] : null;
-			if (eggObject2 != null)
-			{
-				AssetBundleLoadAssetOperation assetLoadOperation = AssetBundleManager.LoadAssetAsync(eggObject2.AssetBundleName, eggObject2.AssetName, typeof(GameObject));
-				{
-					yield return assetLoadOperation;
-				}
-
-			}
 
 			AssetBundleLoadAssetOperation assetLoadOperationX = AssetBundleManager.LoadAssetAsync("Assets/Materials/Egg/popOpeningEgg.mat", typeof(Material));
 			{
@@ -347,14 +300,12 @@ namespace Assets.Code.Game.Main
 			operation = boardLoadOp.LoadAssetAsync("Prefabs/BoardCardMovementFactories.prefab");
 			yield return operation;
 			GameObject cardMovementFactoriesInstance = UnityEngine.GameObject.Instantiate(operation.Result) as GameObject;
-			OmgMain.CardMovementDictionnary = cardMovementFactoriesInstance.GetComponentInChildren<BoardCardMovementDictionary>();
+			OmgMain.CardMovementDictionnary = cardMovementFactoriesInstance.GetComponentInChildren<CardAnimationMovementDictionnary>();
 
 			operation = boardLoadOp.LoadAssetAsync("Prefabs/BoardCellEffectsFactories.prefab");
 			yield return operation;
 			GameObject boardCellEffectFactoriesInstance = UnityEngine.GameObject.Instantiate(operation.Result) as GameObject;
 			OmgMain.BoardCellEffectDictionary = boardCellEffectFactoriesInstance.GetComponentInChildren<BoardCellEffectDictionary>();
-
-			yield return base.StartCoroutine(OmgMain.FrontGameUI.CreateCardHoverMenu());
 
 			//Factory for board avatar menu
 			operation = boardLoadOp.LoadAssetAsync("Prefabs/BoardAvatarHoverMenu.prefab");
@@ -383,13 +334,13 @@ namespace Assets.Code.Game.Main
 					// entries share one god.
 					God opponent = fightInfo.OpponentIsIA ? allied : fightInfo.Opponent.God;
 
-					string prefix = FightConfiguration.GetAudioPrefix(fightInfo.Allied.Id, true);
+					string prefix = FightConfiguration.GetAudioPrefix(fightInfo.Allied.Index, true);
 					// Keys are the player-specific audio prefix plus the god name; two keys that
 					// turn out equal would make Add throw.
-					dictionary.Add(prefix + allied.ExportFormatted(false), AudioConfiguration.Category.God);
+					dictionary.Add(prefix + allied.ToString(), AudioConfiguration.Category.God);
 
-					prefix = FightConfiguration.GetAudioPrefix(fightInfo.Opponent.Id, false);
-					dictionary.Add(prefix + opponent.ExportFormatted(false), AudioConfiguration.Category.God);
+					prefix = FightConfiguration.GetAudioPrefix(fightInfo.Opponent.Index, false);
+					dictionary.Add(prefix + opponent.ToString(), AudioConfiguration.Category.God);
 
 					foreach (KeyValuePair<string, AudioConfiguration.Category> banksToLoad in dictionary)
 					{

@@ -245,7 +245,7 @@ namespace Assets.Code.Game.Main
 		/// </summary>
 		public bool HasAtLeastActionPoint(int value)
 		{
-			if (HasProperty(SummonProperty.Few4Many))
+			if (HasProperty(SummonProperty.DiscardFromGraveyardAsApCost))
 			{
 				return CheckCardCostAvailability(CardLocation.OwnGraveyard, value);
 			}
@@ -255,7 +255,7 @@ namespace Assets.Code.Game.Main
 		public bool HasRestrictionsFor(CardInstance cardInstance)
 		{
 			var cardType = cardInstance.TradingCard.CardType;
-			return (cardType == CardType.Spell || cardType == CardType.Equipment) && HasProperty(SummonProperty.ImmuneToSpell);
+			return (cardType == CardType.Spell || cardType == CardType.Equipment) && HasProperty(SummonProperty.CantCastSpells);
 		}
 
 		/// <summary>
@@ -401,7 +401,7 @@ namespace Assets.Code.Game.Main
 				this.ranking = ranking;
 			}
 
-			public Stats(PlayerProfile profile)
+			public Stats(Pelnerix.OMG.OmgPublicProtocol.PlayerProfile profile)
 				: this(profile.Level, profile.VictoryCount, profile.DefeatCount, profile.Ranking)
 			{
 			}
@@ -487,25 +487,25 @@ namespace Assets.Code.Game.Main
 			}
 
 			/// <summary>
-			/// Maps enum values to slot indices by offset: Dialog1..6 use value minus 1 and
-			/// Emote1..4 use value minus 7, so this depends on the enum's numeric values. An empty
+			/// Maps enum values to slot indices by offset: TEXT_1..6 use value minus 1 and
+			/// EMOTE_1..4 use value minus 7, so this depends on the enum's numeric values. An empty
 			/// slot yields an empty string.
 			/// </summary>
 			public string GetFastChatEntryValue(Fighter fighter, com.pelnerix.omg.data.FastChatEntry entry)
 			{
 				switch (entry)
 				{
-					case com.pelnerix.omg.data.FastChatEntry.Dialog1:
-					case com.pelnerix.omg.data.FastChatEntry.Dialog2:
-					case com.pelnerix.omg.data.FastChatEntry.Dialog3:
-					case com.pelnerix.omg.data.FastChatEntry.Dialog4:
-					case com.pelnerix.omg.data.FastChatEntry.Dialog5:
-					case com.pelnerix.omg.data.FastChatEntry.Dialog6:
+					case com.pelnerix.omg.data.FastChatEntry.TEXT_1:
+					case com.pelnerix.omg.data.FastChatEntry.TEXT_2:
+					case com.pelnerix.omg.data.FastChatEntry.TEXT_3:
+					case com.pelnerix.omg.data.FastChatEntry.TEXT_4:
+					case com.pelnerix.omg.data.FastChatEntry.TEXT_5:
+					case com.pelnerix.omg.data.FastChatEntry.TEXT_6:
 						return GetChatDialog(fighter, ((int) entry) - 1);
-					case com.pelnerix.omg.data.FastChatEntry.Emote1:
-					case com.pelnerix.omg.data.FastChatEntry.Emote2:
-					case com.pelnerix.omg.data.FastChatEntry.Emote3:
-					case com.pelnerix.omg.data.FastChatEntry.Emote4:
+					case com.pelnerix.omg.data.FastChatEntry.EMOTE_1:
+					case com.pelnerix.omg.data.FastChatEntry.EMOTE_2:
+					case com.pelnerix.omg.data.FastChatEntry.EMOTE_3:
+					case com.pelnerix.omg.data.FastChatEntry.EMOTE_4:
 						return GetChatEmote((int) entry - 7);
 					default:
 						throw new NotImplementedException("Unhandled FastChatEntry '" + entry + "'.");

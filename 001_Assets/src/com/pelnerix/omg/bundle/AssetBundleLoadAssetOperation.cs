@@ -66,6 +66,11 @@ namespace com.pelnerix.omg.bundle
 			get { return m_asset; }
 		}
 
+		public UnityEngine.Object Result
+		{
+			get { return m_asset; }
+		}
+
 		public UnityEngine.Object[] allAssets
 		{
 			get { return m_allAssets; }

@@ -109,6 +109,14 @@ namespace com.pelnerix.omg.bundle
 			get { return m_errorType; }
 		}
 
+		/// <summary>
+		/// Loads an asset of this bundle; the bundle must be loaded first.
+		/// </summary>
+		public AssetBundleLoadAssetOperation LoadAssetAsync(string assetName, System.Type assetType = null)
+		{
+			return AssetBundleManager.LoadAssetAsync(m_name, assetName, assetType);
+		}
+
 		public void SetLoadDependencies()
 		{
 			m_loadDependencies = true;

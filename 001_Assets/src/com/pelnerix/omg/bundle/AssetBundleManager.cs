@@ -259,22 +259,51 @@ namespace com.pelnerix.omg.bundle
 
 		public static AssetBundleLoadAssetOperation LoadAsset<T>(string assetBundleName, string assetName) where T : UnityEngine.Object
 		{
+			return LoadAssetAsync(assetBundleName, assetName, typeof(T));
+		}
+
+		/// <summary>
+		/// Loads the bundle in the current language variant, with its dependencies.
+		/// </summary>
+		public static AssetBundleLoadOperation LoadLocalizedAssetBundle(string assetBundleName)
+		{
+			return LoadAssetBundle(assetBundleName, true);
+		}
+
+		/// <summary>
+		/// Loads the asset from whichever loaded bundle holds it.
+		/// </summary>
+		public static AssetBundleLoadAssetOperation LoadAssetAsync(string assetName, Type assetType)
+		{
+			foreach (KeyValuePair<string, LoadedAssetBundle> loaded in s_loadedAssetBundles)
+			{
+				if (loaded.Value.assetBundle.Contains(assetName))
+				{
+					return LoadAssetAsync(loaded.Key, assetName, assetType);
+				}
+			}
+			return new AssetBundleLoadAssetOperation(assetName, "No loaded AssetBundle holds '" + assetName + "'.", assetType);
+		}
+
+		public static AssetBundleLoadAssetOperation LoadAssetAsync(string assetBundleName, string assetName, Type assetType)
+		{
 			assetBundleName = RemapVariantName(assetBundleName);
+			assetType = assetType ?? typeof(UnityEngine.Object);
 
 			AssetBundleLoadAssetOperation operation;
 			LoadedAssetBundle loaded;
 			AssetBundleLoadOperation downloading;
 			if (s_loadedAssetBundles.TryGetValue(assetBundleName, out loaded))
 			{
-				operation = new AssetBundleLoadAssetOperation(assetName, loaded.assetBundle, typeof(T));
+				operation = new AssetBundleLoadAssetOperation(assetName, loaded.assetBundle, assetType);
 			}
 			else if (s_downloadingAssetBundles.TryGetValue(assetBundleName, out downloading))
 			{
-				operation = new AssetBundleLoadAssetOperation(assetName, downloading, typeof(T));
+				operation = new AssetBundleLoadAssetOperation(assetName, downloading, assetType);
 			}
 			else
 			{
-				return new AssetBundleLoadAssetOperation(assetName, "AssetBundle '" + assetBundleName + "' is not loaded.", typeof(T));
+				return new AssetBundleLoadAssetOperation(assetName, "AssetBundle '" + assetBundleName + "' is not loaded.", assetType);
 			}
 
 			s_inProgressOperations.Add(operation);

@@ -20,5 +20,14 @@ namespace com.pelnerix.omg.data
 
 		[EditionName("Prism")]
 		Prism,
+
+		[EditionName("Graveyard")]
+		Graveyard,
+
+		[EditionName("Tile")]
+		Tile,
+
+		[EditionName("Summon")]
+		Summon,
 	}
 }

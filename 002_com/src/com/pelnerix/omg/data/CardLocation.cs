@@ -27,6 +27,18 @@ namespace com.pelnerix.omg.data
 		OpponentGraveyard,
 
 		[EditionName("Playground")]
-		Playground
+		Playground,
+
+		[EditionName("TemporaryHand")]
+		TemporaryHand,
+
+		[EditionName("DeckPreview")]
+		DeckPreview,
+
+		[EditionName("DiscardSent")]
+		DiscardSent,
+
+		[EditionName("Banned")]
+		Banned
 	}
 }

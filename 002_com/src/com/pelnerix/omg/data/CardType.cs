@@ -18,6 +18,12 @@ namespace com.pelnerix.omg.data
 		Dofus,
 		
 		[EditionName("GameRules")]
-		GameRules
+		GameRules,
+
+		[EditionName("Equipment")]
+		Equipment,
+
+		[EditionName("FighterCard")]
+		FighterCard
 	}
 }

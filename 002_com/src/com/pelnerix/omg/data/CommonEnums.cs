@@ -259,6 +259,9 @@ namespace com.pelnerix.omg.data
         [EditionName("DamagesOn3CellsSameColumnFriendlyFire")]
         [Description("Damage are applied on 3 cells: the target and ennemies or allies on the 2 cells adjacent")]
         DamagesOn3CellsSameColumnFriendlyFire = 34,
+
+        [EditionName("CanPlayCardsFromAnywhereInGraveyard")]
+        CanPlayCardsFromAnywhereInGraveyard = 35,
     }
 
     public enum SummonFamily

@@ -25,5 +25,8 @@ namespace com.pelnerix.omg.data
 
 		[EditionName("Turquoise")]
 		Turquoise,
+
+		[EditionName("Player")]
+		Player,
 	}
 }

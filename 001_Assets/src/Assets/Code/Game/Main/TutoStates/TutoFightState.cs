@@ -3,8 +3,6 @@ using Pelnerix.Framework.Helpers.Extensions;
 using static Pelnerix.OMG.Games.GamesCreationPublicProtocol;
 using static Pelnerix.OMG.Games.GamesPublicProtocol;
 using Pelnerix.OMG.Network;
-using Pelnerix.OMG.Network.Addons;
-using Pelnerix.Utilities;
 using Assets.Code.Chat;
 using Assets.Code.Game.Main.FightStates;
 
