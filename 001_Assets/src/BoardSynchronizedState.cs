@@ -166,7 +166,7 @@ public class BoardSynchronizedState
             c => IsSpawnCellSpawnableAt(c, FightSide.Opponent),
             1,
             spawnAreaSize,
-            FightSide.Allied
+            FightSide.Opponent
         ).Concat(
             GetSpawnableBushes(isMine: false, afterColumnIndex: spawnAreaSize)
         );

@@ -69,6 +69,7 @@ namespace Pelnerix.Boot
         /// <summary>Creates the boot scene's root objects; their Awake runs now, Start on the first frame.</summary>
         public static void CreateRootObjects(string scheme = Scheme)
         {
+            RegisterAnimatorControllers();
             var root = new GameObject("GameSingleton");
             root.SetActive(false);
             var singleton = root.AddComponent<GameSingleton>();
@@ -103,6 +104,20 @@ namespace Pelnerix.Boot
             connection.SetActive(true);
             new GameObject("Chat", typeof(Chat), typeof(OmgChatConnector));
             new GameObject("MainStateMachine", typeof(MainStateMachine));
+        }
+
+        /// <summary>What the menus' animator controller assets hold (states, the bools leading to them, their
+        /// behaviours), given to the engine stand-in.</summary>
+        public static void RegisterAnimatorControllers()
+        {
+            AnimatorControllerStandIn Menu()
+            {
+                return new AnimatorControllerStandIn().Bool("IsOpen", true, "Open").Bool("IsOpen", false, "Closed")
+                    .State("Open", typeof(AnimatedMenuOnOpenComplete)).State("Closed", typeof(AnimatedMenuOnCloseComplete));
+            }
+            AnimatorControllerStandIn.RegisterFor(typeof(IntroUI), Menu()
+                .Bool("ShowProgressBar", true, "IntroUI_Open_ProgressBar"));
+            AnimatorControllerStandIn.RegisterFor(typeof(AnimatedMenu), Menu());
         }
 
         static GameObject Child(GameObject parent, string name, params Type[] components)
@@ -150,17 +165,20 @@ namespace Pelnerix.Boot
             return sb.ToString();
         }
 
+        // Shown objects that show something (text, field, button... or a game component), with their parents.
         static void Print(Transform t, int depth, StringBuilder sb)
         {
             if (!t.gameObject.activeSelf) return;
-            sb.Append(' ', depth * 2).Append(t.name);
+            var line = new StringBuilder();
             foreach (var c in t.GetComponents<Component>())
             {
                 var d = Describe(c);
-                if (d != null) sb.Append("  ").Append(d);
+                if (d != null) line.Append("  ").Append(d);
             }
-            sb.AppendLine();
-            foreach (Transform child in t) Print(child, depth + 1, sb);
+            var children = new StringBuilder();
+            foreach (Transform child in t) Print(child, depth + 1, children);
+            if (line.Length > 0 || children.Length > 0)
+                sb.Append(' ', depth * 2).Append(t.name).Append(line).AppendLine().Append(children);
         }
 
         static string Describe(Component c)
@@ -168,7 +186,7 @@ namespace Pelnerix.Boot
             string off = c is Selectable s && !s.interactable ? " (disabled)" : "";
             switch (c)
             {
-                case Text text: return "\"" + text.text + "\"";
+                case Text text: return string.IsNullOrEmpty(text.text) ? null : "\"" + text.text + "\"";
                 case InputField input: return "[input \"" + input.text + "\"" + off + "]";
                 case Button _: return "[button" + off + "]";
                 case Toggle toggle: return "[toggle " + (toggle.isOn ? "on" : "off") + off + "]";

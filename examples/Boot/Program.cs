@@ -40,7 +40,7 @@ namespace Pelnerix.Boot
                 while (!EngineLoop.QuitRequested)
                 {
                     double frameStart = clock.Elapsed.TotalSeconds;
-                    if (waitFor != null && (BootScene.Find(waitFor) != null || frameStart > waitUntil)) waitFor = null;
+                    if (waitFor != null && (BootScene.Find(waitFor) != null || frameStart > waitUntil)) { waitFor = null; waitUntil = 0; }
                     if (waitFor == null && frameStart >= waitUntil && lines.TryTake(out var command))
                         Execute(command.Trim(), frameStart, ref waitUntil, ref waitFor);
                     if (EngineLoop.QuitRequested) break;

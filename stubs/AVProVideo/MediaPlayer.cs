@@ -1,6 +1,6 @@
 // Plain stand-in for the AVPro Video plug-in, written for this project (not the plug-in's code):
 // a media player that shows no frame. Opening a movie gives it at once (MetaDataReady, ReadyToPlay);
-// Play runs it to its end at once (Started, FirstFrameReady, FinishedPlaying), firing the events the
+// Play starts it and it ends on the next frame (Started, FirstFrameReady, then FinishedPlaying), firing the events the
 // listeners wait for.
 using UnityEngine;
 using UnityEngine.Events;
@@ -95,8 +95,13 @@ namespace RenderHeads.Media.AVProVideo
 
             Fire(MediaPlayerEvent.EventType.Started);
             Fire(MediaPlayerEvent.EventType.FirstFrameReady);
-            m_media.finished = true;
-            Fire(MediaPlayerEvent.EventType.FinishedPlaying);
+            // Its one blank frame is shown for one frame of the loop, then the movie ends.
+            EngineLoop.Post(() =>
+            {
+                if (!m_media.opened || m_media.finished) return;
+                m_media.finished = true;
+                Fire(MediaPlayerEvent.EventType.FinishedPlaying);
+            });
         }
 
         public void CloseVideo()

@@ -1,8 +1,11 @@
 // Plain stand-in for the game engine, written for this project (draws nothing): Animator without
-// clips. A trigger, a bool set or Play enters the named state at once (the state is named after the
-// trigger/bool/Play argument); its StateMachineBehaviours get OnStateExit for the old state and
-// OnStateEnter for the new one, and the state's normalizedTime is 1 (finished), so code that waits
-// for an animation goes on. Legacy Animation, AnimationCurve, Keyframe and Gradient are plain data.
+// clips. A trigger, a bool set or Play enters the state at once (its behaviours are called when the
+// animator is evaluated, after the frame's coroutines); the state's normalizedTime is past 1
+// (finished), so code that waits for an animation goes on. Which state a trigger/bool leads to and
+// which StateMachineBehaviours sit on which state is what a controller asset holds: the stand-in
+// reads it from an AnimatorControllerStandIn (stand-in-only API, set as runtimeAnimatorController
+// or registered for a component type); without one, a trigger/bool/Play enters the state of that
+// name and no behaviour is called. Legacy Animation, AnimationCurve, Keyframe and Gradient are plain data.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,27 +13,21 @@ using System.Linq;
 namespace UnityEngine
 {
     public enum AnimatorControllerParameterType { Float = 1, Int = 3, Bool = 4, Trigger = 9 }
-    public enum AnimatorUpdateMode { Normal, AnimatePhysics, UnscaledTime }
-    public enum AnimatorCullingMode { AlwaysAnimate, CullUpdateTransforms, CullCompletely }
     public enum WrapMode { Once = 1, Loop = 2, PingPong = 4, Default = 0, ClampForever = 8, Clamp = 1 }
     public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
     public enum QueueMode { CompleteOthers = 0, PlayNow = 2 }
-    public enum AnimationBlendMode { Blend, Additive }
 
     public struct AnimatorStateInfo
     {
         internal string m_name;
         internal int m_hash;
         internal string m_tag;
-
-        public int fullPathHash { get { return Animator.StringToHash("Base Layer." + m_name); } }
         public int shortNameHash { get { return m_hash; } }
         public int nameHash { get { return m_hash; } }
-        public float normalizedTime { get { return 1f; } }
+        // Past 1: the clip has played to its end (a state that stays counts on past 1, as in the engine).
+        public float normalizedTime { get { return 1.01f; } }
         public float length { get { return 0f; } }
         public float speed { get { return 1f; } }
-        public float speedMultiplier { get { return 1f; } }
-        public int tagHash { get { return Animator.StringToHash(m_tag ?? ""); } }
         public bool loop { get { return false; } }
 
         public bool IsName(string name)
@@ -38,8 +35,6 @@ namespace UnityEngine
             if (m_name == null) return false;
             return name == m_name || name.EndsWith("." + m_name, StringComparison.Ordinal) || Animator.StringToHash(name) == m_hash;
         }
-
-        public bool IsTag(string tag) { return tag == m_tag; }
     }
 
     public struct AnimatorClipInfo
@@ -48,64 +43,82 @@ namespace UnityEngine
         public float weight { get { return 0f; } }
     }
 
-    public struct AnimatorTransitionInfo
-    {
-        public bool IsName(string name) { return false; }
-        public float normalizedTime { get { return 0f; } }
-    }
-
     public class AnimatorControllerParameter
     {
         public string name { get; set; }
         public int nameHash { get { return Animator.StringToHash(name); } }
         public AnimatorControllerParameterType type { get; set; }
-        public float defaultFloat { get; set; }
-        public int defaultInt { get; set; }
-        public bool defaultBool { get; set; }
     }
 
     public class RuntimeAnimatorController : Object
     {
         public RuntimeAnimatorController() { RegisterOther(); }
-        public AnimationClip[] animationClips { get { return new AnimationClip[0]; } }
     }
 
-    public class AnimatorOverrideController : RuntimeAnimatorController
+    /// <summary>Stand-in only: what an animator controller asset holds, as far as the stand-in needs it:
+    /// the state each trigger/bool value leads to, the entry state, and the behaviours on each state.</summary>
+    public class AnimatorControllerStandIn : RuntimeAnimatorController
     {
-        readonly Dictionary<string, AnimationClip> m_overrides = new Dictionary<string, AnimationClip>();
-        public AnimatorOverrideController() { }
-        public AnimatorOverrideController(RuntimeAnimatorController controller) { runtimeAnimatorController = controller; }
-        public RuntimeAnimatorController runtimeAnimatorController { get; set; }
-        public AnimationClip this[string name] { get { m_overrides.TryGetValue(name, out var c); return c; } set { m_overrides[name] = value; } }
-        public AnimationClip this[AnimationClip clip] { get { return clip == null ? null : this[clip.name]; } set { if (clip != null) this[clip.name] = value; } }
-        public int overridesCount { get { return m_overrides.Count; } }
+        static readonly Dictionary<Type, AnimatorControllerStandIn> s_byComponent = new Dictionary<Type, AnimatorControllerStandIn>();
+
+        internal readonly Dictionary<string, List<Type>> m_stateBehaviours = new Dictionary<string, List<Type>>();
+        internal readonly Dictionary<(string, object), string> m_transitions = new Dictionary<(string, object), string>();
+        internal string m_entry;
+
+        /// <summary>Puts behaviours of these types on the state.</summary>
+        public AnimatorControllerStandIn State(string state, params Type[] behaviours)
+        {
+            if (!m_stateBehaviours.TryGetValue(state, out var list)) m_stateBehaviours[state] = list = new List<Type>();
+            list.AddRange(behaviours);
+            return this;
+        }
+
+        /// <summary>SetBool(parameter, value) enters the state.</summary>
+        public AnimatorControllerStandIn Bool(string parameter, bool value, string state) { m_transitions[(parameter, value)] = state; return this; }
+
+        /// <summary>SetTrigger(trigger) enters the state.</summary>
+        public AnimatorControllerStandIn Trigger(string trigger, string state) { m_transitions[(trigger, "trigger")] = state; return this; }
+
+        /// <summary>The state entered when the animator starts.</summary>
+        public AnimatorControllerStandIn Entry(string state) { m_entry = state; return this; }
+
+        /// <summary>Animators without a controller, on objects holding a component of this type, use this controller.</summary>
+        public static void RegisterFor(Type componentType, AnimatorControllerStandIn controller)
+        {
+            lock (s_byComponent) s_byComponent[componentType] = controller;
+        }
+
+        internal static AnimatorControllerStandIn For(GameObject go)
+        {
+            if (go == null) return null;
+            // The most derived registered type wins (a menu subclass's controller over its base's).
+            Type found = null;
+            lock (s_byComponent)
+            {
+                foreach (var pair in s_byComponent)
+                    foreach (var c in go.m_components)
+                        if (!IsNull(c) && pair.Key.IsInstanceOfType(c) && (found == null || found.IsAssignableFrom(pair.Key))) found = pair.Key;
+                return found == null ? null : s_byComponent[found];
+            }
+        }
+
+        internal static void Clear() { lock (s_byComponent) s_byComponent.Clear(); }
     }
 
     public sealed class AnimationClip : Object
     {
         public AnimationClip() { RegisterOther(); }
         public float length { get; set; }
-        public float frameRate { get; set; } = 60f;
         public WrapMode wrapMode { get; set; }
         public bool legacy { get; set; }
-        public bool isLooping { get { return wrapMode == WrapMode.Loop; } }
         public bool empty { get { return true; } }
         public Bounds localBounds { get; set; }
         public AnimationEvent[] events { get; set; } = new AnimationEvent[0];
         public void AddEvent(AnimationEvent evt) { events = events.Concat(new[] { evt }).ToArray(); }
-        public void SetCurve(string relativePath, Type type, string propertyName, AnimationCurve curve) { }
-        public void ClearCurves() { }
-        public void EnsureQuaternionContinuity() { }
-        public void SampleAnimation(GameObject go, float time) { }
     }
 
     public sealed class AnimationEvent
     {
-        public string stringParameter { get; set; }
-        public float floatParameter { get; set; }
-        public int intParameter { get; set; }
-        public Object objectReferenceParameter { get; set; }
-        public string functionName { get; set; }
         public float time { get; set; }
     }
 
@@ -116,8 +129,6 @@ namespace UnityEngine
         public virtual void OnStateExit(Animator animator, AnimatorStateInfo stateInfo, int layerIndex) { }
         public virtual void OnStateMove(Animator animator, AnimatorStateInfo stateInfo, int layerIndex) { }
         public virtual void OnStateIK(Animator animator, AnimatorStateInfo stateInfo, int layerIndex) { }
-        public virtual void OnStateMachineEnter(Animator animator, int stateMachinePathHash) { }
-        public virtual void OnStateMachineExit(Animator animator, int stateMachinePathHash) { }
     }
 
     public class Animator : Behaviour
@@ -125,30 +136,21 @@ namespace UnityEngine
         static readonly Dictionary<int, string> s_names = new Dictionary<int, string>();
 
         readonly Dictionary<string, object> m_params = new Dictionary<string, object>();
-        readonly List<StateMachineBehaviour> m_behaviours = new List<StateMachineBehaviour>();
+        // The behaviours made for this animator, per state of its controller.
+        readonly Dictionary<string, List<StateMachineBehaviour>> m_behaviours = new Dictionary<string, List<StateMachineBehaviour>>();
+        bool m_entered;
         readonly Dictionary<int, AnimatorStateInfo> m_layers = new Dictionary<int, AnimatorStateInfo>();
+        // The behaviours' OnStateExit/OnStateEnter of states entered since the last evaluation (as in the
+        // engine, they run when the animator is evaluated in the frame, not inside SetBool/SetTrigger/Play).
+        readonly List<Action> m_pendingCallbacks = new List<Action>();
         readonly Dictionary<int, float> m_weights = new Dictionary<int, float>();
 
         public RuntimeAnimatorController runtimeAnimatorController { get; set; }
         public Avatar avatar { get; set; }
         public float speed { get; set; } = 1f;
-        public bool applyRootMotion { get; set; }
-        public AnimatorUpdateMode updateMode { get; set; }
-        public AnimatorCullingMode cullingMode { get; set; }
-        public bool keepAnimatorControllerStateOnDisable { get; set; }
-        public bool logWarnings { get; set; }
-        public bool fireEvents { get; set; } = true;
         public bool isInitialized { get { return true; } }
-        public bool hasBoundPlayables { get { return runtimeAnimatorController != null; } }
         public bool isHuman { get { return false; } }
-        public bool isOptimizable { get { return false; } }
-        public int layerCount { get { return Math.Max(1, m_layers.Keys.DefaultIfEmpty(0).Max() + 1); } }
-        public float playbackTime { get; set; }
         public Vector3 deltaPosition { get { return Vector3.zero; } }
-        public Quaternion deltaRotation { get { return Quaternion.identity; } }
-        public Vector3 rootPosition { get { return transform.position; } set { } }
-        public Quaternion rootRotation { get { return transform.rotation; } set { } }
-        public int parameterCount { get { return m_params.Count; } }
 
         public AnimatorControllerParameter[] parameters
         {
@@ -161,8 +163,6 @@ namespace UnityEngine
                 }).ToArray();
             }
         }
-
-        public AnimatorControllerParameter GetParameter(int index) { return parameters[index]; }
 
         public static int StringToHash(string name)
         {
@@ -186,23 +186,64 @@ namespace UnityEngine
         }
 
         // ---- states ----
+        AnimatorControllerStandIn Controller
+        {
+            get { return runtimeAnimatorController as AnimatorControllerStandIn ?? AnimatorControllerStandIn.For(m_gameObject); }
+        }
+
+        List<StateMachineBehaviour> BehavioursOf(string state)
+        {
+            if (state == null) return new List<StateMachineBehaviour>();
+            if (!m_behaviours.TryGetValue(state, out var list))
+            {
+                list = new List<StateMachineBehaviour>();
+                var c = Controller;
+                if (c != null && c.m_stateBehaviours.TryGetValue(state, out var types))
+                    foreach (var t in types) list.Add((StateMachineBehaviour)ScriptableObject.CreateInstance(t));
+                m_behaviours[state] = list;
+            }
+            return list;
+        }
+
+        IEnumerable<StateMachineBehaviour> AllBehaviours()
+        {
+            var c = Controller;
+            if (c != null) foreach (var st in c.m_stateBehaviours.Keys) BehavioursOf(st);
+            return m_behaviours.Values.SelectMany(x => x);
+        }
+
+        void EnterEntryState()
+        {
+            if (m_entered) return;
+            m_entered = true;
+            var c = Controller;
+            if (c != null && c.m_entry != null && !m_layers.ContainsKey(0)) Enter(c.m_entry, 0);
+        }
+
+        void Transition(string parameter, object value)
+        {
+            var c = Controller;
+            if (c == null) { Enter(parameter, 0); return; }
+            if (c.m_transitions.TryGetValue((parameter, value), out var state)) Enter(state, 0);
+        }
+
         void Enter(string stateName, int layer)
         {
             if (layer < 0) layer = 0;
+            m_entered = true;
             var name = Short(stateName ?? "");
             m_layers.TryGetValue(layer, out var old);
             var info = new AnimatorStateInfo { m_name = name, m_hash = StringToHash(name), m_tag = name };
             m_layers[layer] = info;
             if (!isActiveAndEnabledForStates) return;
-            foreach (var b in m_behaviours.ToArray())
-            {
-                if (Object.IsNull(b)) continue;
-                if (old.m_name != null) Guard(() => b.OnStateExit(this, old, layer));
-                Guard(() => b.OnStateEnter(this, info, layer));
-            }
+            if (old.m_name != null)
+                foreach (var b in BehavioursOf(old.m_name).ToArray())
+                    m_pendingCallbacks.Add(() => { if (!Object.IsNull(b)) b.OnStateExit(this, old, layer); });
+            foreach (var b in BehavioursOf(name).ToArray())
+                m_pendingCallbacks.Add(() => { if (!Object.IsNull(b)) b.OnStateEnter(this, info, layer); });
         }
 
-        bool isActiveAndEnabledForStates { get { return m_gameObject != null && (m_gameObject.m_isAsset || m_gameObject.activeInHierarchy) && enabled; } }
+        bool isActiveAndEnabledForStates { get { return m_gameObject != null && !m_gameObject.m_isAsset && m_gameObject.activeInHierarchy && enabled; } }
 
         void Guard(Action a)
         {
@@ -212,8 +253,15 @@ namespace UnityEngine
         internal void TickBehaviours()
         {
             if (!isActiveAndEnabledForStates) return;
+            EnterEntryState();
+            while (m_pendingCallbacks.Count > 0)
+            {
+                var callback = m_pendingCallbacks[0];
+                m_pendingCallbacks.RemoveAt(0);
+                Guard(callback);
+            }
             foreach (var pair in m_layers.ToArray())
-                foreach (var b in m_behaviours.ToArray())
+                foreach (var b in BehavioursOf(pair.Value.m_name).ToArray())
                     if (!Object.IsNull(b)) Guard(() => b.OnStateUpdate(this, pair.Value, pair.Key));
         }
 
@@ -228,7 +276,6 @@ namespace UnityEngine
         public void Play(int stateNameHash) { Enter(NameOf(stateNameHash), 0); }
         public void Play(int stateNameHash, int layer) { Enter(NameOf(stateNameHash), layer); }
         public void Play(int stateNameHash, int layer, float normalizedTime) { Enter(NameOf(stateNameHash), layer); }
-        public void PlayInFixedTime(string stateName, int layer = 0, float fixedTime = 0f) { Enter(stateName, layer); }
         public void CrossFade(string stateName, float normalizedTransitionDuration) { Enter(stateName, 0); }
         public void CrossFade(string stateName, float normalizedTransitionDuration, int layer) { Enter(stateName, layer); }
         public void CrossFade(string stateName, float normalizedTransitionDuration, int layer, float normalizedTimeOffset) { Enter(stateName, layer); }
@@ -243,21 +290,12 @@ namespace UnityEngine
             m_layers.TryGetValue(layerIndex, out var info);
             return info;
         }
-
-        public AnimatorStateInfo GetNextAnimatorStateInfo(int layerIndex) { return default(AnimatorStateInfo); }
-        public AnimatorTransitionInfo GetAnimatorTransitionInfo(int layerIndex) { return default(AnimatorTransitionInfo); }
         public bool IsInTransition(int layerIndex) { return false; }
         public AnimatorClipInfo[] GetCurrentAnimatorClipInfo(int layerIndex) { return new AnimatorClipInfo[0]; }
         public void GetCurrentAnimatorClipInfo(int layerIndex, List<AnimatorClipInfo> clips) { clips.Clear(); }
-        public AnimatorClipInfo[] GetNextAnimatorClipInfo(int layerIndex) { return new AnimatorClipInfo[0]; }
-        public int GetCurrentAnimatorClipInfoCount(int layerIndex) { return 0; }
-        public string GetLayerName(int layerIndex) { return layerIndex == 0 ? "Base Layer" : "Layer " + layerIndex; }
-        public int GetLayerIndex(string layerName) { return layerName == "Base Layer" ? 0 : -1; }
-        public float GetLayerWeight(int layerIndex) { return m_weights.TryGetValue(layerIndex, out var w) ? w : (layerIndex == 0 ? 1f : 0f); }
-        public void SetLayerWeight(int layerIndex, float weight) { m_weights[layerIndex] = weight; }
 
         // ---- parameters ----
-        public void SetTrigger(string name) { m_params[name] = "trigger"; Enter(name, 0); }
+        public void SetTrigger(string name) { m_params[name] = "trigger"; Transition(name, "trigger"); }
         public void SetTrigger(int id) { SetTrigger(NameOf(id)); }
         public void ResetTrigger(string name) { m_params.Remove(name); }
         public void ResetTrigger(int id) { ResetTrigger(NameOf(id)); }
@@ -266,7 +304,7 @@ namespace UnityEngine
         {
             bool changed = !(m_params.TryGetValue(name, out var v) && v is bool b && b == value);
             m_params[name] = value;
-            if (changed) Enter(name, 0);
+            if (changed) Transition(name, value);
         }
 
         public void SetBool(int id, bool value) { SetBool(NameOf(id), value); }
@@ -282,42 +320,10 @@ namespace UnityEngine
         public void SetInteger(int id, int value) { SetInteger(NameOf(id), value); }
         public int GetInteger(string name) { return m_params.TryGetValue(name, out var v) && v is int i ? i : 0; }
         public int GetInteger(int id) { return GetInteger(NameOf(id)); }
-        public bool IsParameterControlledByCurve(string name) { return false; }
-
-        // ---- behaviours ----
-        /// <summary>The controller's behaviour of type T: made on first request, since there is no controller asset.</summary>
-        public T GetBehaviour<T>() where T : StateMachineBehaviour
-        {
-            var b = m_behaviours.OfType<T>().FirstOrDefault();
-            if (b == null)
-            {
-                b = ScriptableObject.CreateInstance<T>();
-                m_behaviours.Add(b);
-            }
-            return b;
-        }
-
-        public T[] GetBehaviours<T>() where T : StateMachineBehaviour
-        {
-            if (!m_behaviours.OfType<T>().Any()) GetBehaviour<T>();
-            return m_behaviours.OfType<T>().ToArray();
-        }
-
-        public void Rebind() { m_layers.Clear(); }
         public void Update(float deltaTime) { TickBehaviours(); }
-        public void StartPlayback() { }
-        public void StopPlayback() { }
-        public void StartRecording(int frameCount) { }
-        public void StopRecording() { }
-        public void WriteDefaultValues() { }
-        public void ApplyBuiltinRootMotion() { }
-        public void SetTarget(AvatarTarget targetIndex, float targetNormalizedTime) { }
-        public Transform GetBoneTransform(HumanBodyBones humanBoneId) { return null; }
     }
 
     public class Avatar : Object { public bool isValid { get { return false; } } public bool isHuman { get { return false; } } }
-    public enum AvatarTarget { Root, Body, LeftFoot, RightFoot, LeftHand, RightHand }
-    public enum HumanBodyBones { Hips = 0, Head = 10 }
 
     public sealed class AnimationState : TrackedReference
     {
@@ -327,12 +333,10 @@ namespace UnityEngine
         public float time { get; set; }
         public float normalizedTime { get; set; }
         public float speed { get; set; } = 1f;
-        public float normalizedSpeed { get; set; } = 1f;
         public float length { get { return clip != null ? clip.length : 0f; } }
         public int layer { get; set; }
         public AnimationClip clip { get; internal set; }
         public string name { get; set; }
-        public AnimationBlendMode blendMode { get; set; }
     }
 
     public class TrackedReference { }
@@ -343,11 +347,8 @@ namespace UnityEngine
         readonly Dictionary<string, AnimationState> m_states = new Dictionary<string, AnimationState>();
 
         public AnimationClip clip { get; set; }
-        public bool playAutomatically { get; set; } = true;
         public WrapMode wrapMode { get; set; }
         public bool isPlaying { get { return false; } }
-        public bool animatePhysics { get; set; }
-        public AnimationCullingType cullingType { get; set; }
         public Bounds localBounds { get; set; }
 
         public AnimationState this[string name]
@@ -377,8 +378,6 @@ namespace UnityEngine
         public void Rewind(string name) { }
         public void Sample() { }
         public bool IsPlaying(string name) { return false; }
-        public int GetClipCount() { return m_states.Count; }
-        public AnimationClip GetClip(string name) { return this[name]?.clip; }
 
         public void AddClip(AnimationClip clip, string newName)
         {
@@ -392,8 +391,6 @@ namespace UnityEngine
         public void RemoveClip(string clipName) { m_states.Remove(clipName); }
         public System.Collections.IEnumerator GetEnumerator() { return m_states.Values.ToList().GetEnumerator(); }
     }
-
-    public enum AnimationCullingType { AlwaysAnimate, BasedOnRenderers }
 
     public enum WeightedMode { None, In, Out, Both }
 
@@ -447,10 +444,6 @@ namespace UnityEngine
             m_keys = m_keys.OrderBy(k => k.time).ToList();
             return m_keys.IndexOf(key);
         }
-
-        public int MoveKey(int index, Keyframe key) { m_keys.RemoveAt(index); return AddKey(key); }
-        public void RemoveKey(int index) { m_keys.RemoveAt(index); }
-        public void SmoothTangents(int index, float weight) { }
 
         public float Evaluate(float time)
         {
@@ -517,12 +510,7 @@ namespace UnityEngine
     {
         [SerializeField] GradientColorKey[] m_colorKeys = { new GradientColorKey(Color.white, 0f), new GradientColorKey(Color.white, 1f) };
         [SerializeField] GradientAlphaKey[] m_alphaKeys = { new GradientAlphaKey(1f, 0f), new GradientAlphaKey(1f, 1f) };
-
-        public GradientColorKey[] colorKeys { get { return m_colorKeys; } set { m_colorKeys = (value ?? new GradientColorKey[0]).OrderBy(k => k.time).ToArray(); } }
-        public GradientAlphaKey[] alphaKeys { get { return m_alphaKeys; } set { m_alphaKeys = (value ?? new GradientAlphaKey[0]).OrderBy(k => k.time).ToArray(); } }
         public GradientMode mode { get; set; }
-
-        public void SetKeys(GradientColorKey[] colorKeys, GradientAlphaKey[] alphaKeys) { this.colorKeys = colorKeys; this.alphaKeys = alphaKeys; }
 
         public Color Evaluate(float time)
         {

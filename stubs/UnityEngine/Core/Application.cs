@@ -12,27 +12,9 @@ namespace UnityEngine
         PS4 = 25, XboxOne = 27, tvOS = 31, Switch = 32, OSXDashboardPlayer = 4, WP8Player = 26, MetroPlayerX86 = 18, BlackBerryPlayer = 22, TizenPlayer = 23
     }
 
-    public enum SystemLanguage
-    {
-        Afrikaans, Arabic, Basque, Belarusian, Bulgarian, Catalan, Chinese, Czech, Danish, Dutch, English, Estonian,
-        Faroese, Finnish, French, German, Greek, Hebrew, Hugarian, Icelandic, Indonesian, Italian, Japanese, Korean,
-        Latvian, Lithuanian, Norwegian, Polish, Portuguese, Romanian, Russian, SerboCroatian, Slovak, Slovenian,
-        Spanish, Swedish, Thai, Turkish, Ukrainian, Vietnamese, ChineseSimplified, ChineseTraditional, Unknown,
-        Hungarian = 18
-    }
-
-    public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
-
-    public enum ThreadPriority { Low = 0, BelowNormal = 1, Normal = 2, High = 4 }
-
-    public enum ApplicationInstallMode { Unknown, Store, DeveloperBuild, Adhoc, Enterprise, Editor }
-
-    public enum ApplicationSandboxType { Unknown, NotSandboxed, Sandboxed, SandboxBroken }
-
     public static class Application
     {
         public delegate void LogCallback(string condition, string stackTrace, LogType type);
-        public delegate void AdvertisingIdentifierCallback(string advertisingId, bool trackingEnabled, string errorMsg);
 
         public static event LogCallback logMessageReceived;
         public static event LogCallback logMessageReceivedThreaded;
@@ -96,36 +78,14 @@ namespace UnityEngine
         public static string temporaryCachePath { get { return Sub("cache"); } }
         public static string dataPath { get { return Sub("data"); } }
         public static string streamingAssetsPath { get { return Sub("streaming"); } }
-        public static string consoleLogPath { get { return Path.Combine(RunFolder, "player.log"); } }
 
         public static RuntimePlatform platform { get { return RuntimePlatform.LinuxPlayer; } }
-        public static bool isEditor { get { return false; } }
         public static bool isMobilePlatform { get { return false; } }
-        public static bool isConsolePlatform { get { return false; } }
         public static bool isPlaying { get { return true; } }
         public static bool isFocused { get { return true; } }
-        public static bool isBatchMode { get { return true; } }
-        public static bool runInBackground { get; set; } = true;
         public static string version { get; set; } = "1.0.0";
-        public static string unityVersion { get { return "2019.4.0f1"; } }
-        public static string productName { get; set; } = "Pelnerix";
-        public static string companyName { get; set; } = "Pelnerix";
         public static string identifier { get; set; } = "com.pelnerix.client";
-        public static string bundleIdentifier { get { return identifier; } }
-        public static string cloudProjectId { get { return ""; } }
-        public static string buildGUID { get { return ""; } }
-        public static string absoluteURL { get { return ""; } }
-        public static bool genuine { get { return true; } }
-        public static bool genuineCheckAvailable { get { return false; } }
-        public static ApplicationInstallMode installMode { get { return ApplicationInstallMode.DeveloperBuild; } }
-        public static ApplicationSandboxType sandboxType { get { return ApplicationSandboxType.NotSandboxed; } }
         public static int targetFrameRate { get; set; } = -1;
-        public static ThreadPriority backgroundLoadingPriority { get; set; } = ThreadPriority.Normal;
-        public static SystemLanguage systemLanguage { get; set; } = SystemLanguage.English;
-        public static NetworkReachability internetReachability { get; set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
-        public static bool isLoadingLevel { get { return false; } }
-        public static int loadedLevel { get { return 0; } }
-        public static string loadedLevelName { get { return SceneManagement.SceneManager.GetActiveScene().name; } }
 
         public static void Quit() { Quit(0); }
 
@@ -144,17 +104,8 @@ namespace UnityEngine
         public static int ExitCode { get; private set; }
 
         public static bool webSecurityEnabled { get { return false; } }
-        public static string webSecurityHostUrl { get { return ""; } }
-        public static StackTraceLogType GetStackTraceLogType(LogType logType) { return StackTraceLogType.ScriptOnly; }
         public static void SetStackTraceLogType(LogType logType, StackTraceLogType stackTraceType) { }
         public static void OpenURL(string url) { }
-        public static void ExternalCall(string functionName, params object[] args) { }
-        public static void ExternalEval(string script) { }
-        public static bool CanStreamedLevelBeLoaded(string levelName) { return true; }
-        public static bool HasUserAuthorization(UserAuthorization mode) { return false; }
-        public static AsyncOperation RequestUserAuthorization(UserAuthorization mode) { return new AsyncOperation(); }
-        public static bool RequestAdvertisingIdentifierAsync(AdvertisingIdentifierCallback delegateMethod) { return false; }
-        public static void CaptureScreenshot(string filename) { }
         public static void LoadLevel(string name) { SceneManagement.SceneManager.LoadScene(name); }
         public static void LoadLevel(int index) { SceneManagement.SceneManager.LoadScene(index); }
 
@@ -163,6 +114,4 @@ namespace UnityEngine
     }
 
     public enum StackTraceLogType { None, ScriptOnly, Full }
-
-    public enum UserAuthorization { WebCam = 1, Microphone = 2 }
 }

@@ -5,6 +5,8 @@
 // and text assets come from plain files (JSON / text) where the project ships them: Resources looks in
 // the folders named by $UNITY_STANDIN_RESOURCES, Resources.SearchPaths, ./Resources and the
 // Resources folders under 001_Assets; an asset bundle is a zip archive whose entries are such files.
+// A data asset file is a JSON object naming its class in "m_Script" with its serialized fields; a
+// string in a field of an asset type names another asset of the same bundle.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -44,7 +46,7 @@ namespace UnityEngine
     public static class Placeholders
     {
         /// <summary>How deep placeholder objects are made for the fields of placeholder objects.</summary>
-        public static int MaxDepth = 3;
+        public static int MaxDepth = 4;
 
         static readonly Assembly s_engine = typeof(Object).Assembly;
 
@@ -143,6 +145,8 @@ namespace UnityEngine
             bool engineType = target.GetType().Assembly == s_engine;
             foreach (var f in Cloner.SerializedFields(target.GetType()))
             {
+                // The engine's own components: only their inspector fields, not their caches.
+                if (f.DeclaringType.Assembly == s_engine && !f.IsPublic && !f.IsDefined(typeof(SerializeField), false)) continue;
                 var ft = f.FieldType;
                 object cur = f.GetValue(target);
                 if (cur is Object uo && !Object.IsNull(uo)) continue;
@@ -226,8 +230,9 @@ namespace UnityEngine
             catch { return null; }
         }
 
-        /// <summary>Makes an asset of type t named name, from a file's bytes when there is one.</summary>
-        internal static Object FromBytes(Type t, string name, byte[] data)
+        /// <summary>Makes an asset of type t named name, from a file's bytes when there is one; link loads the
+        /// asset that a string in a field of an asset type names (null: such fields are left as they are).</summary>
+        internal static Object FromBytes(Type t, string name, byte[] data, Func<string, Type, Object> link = null)
         {
             if (t == typeof(Object)) t = LooksLikeText(data) ? typeof(TextAsset) : typeof(TextAsset);
             if (t == typeof(TextAsset)) return new TextAsset(data, name);
@@ -237,7 +242,10 @@ namespace UnityEngine
                 if (ct == null) return null;
                 var so = ScriptableObject.CreateBlank(ct);
                 so.m_name = name;
-                Json.Populate(Encoding.UTF8.GetString(data).TrimStart('\uFEFF'), so);
+                var outer = Json.Link;
+                Json.Link = link;
+                try { Json.Populate(Encoding.UTF8.GetString(data).TrimStart('\uFEFF'), so); }
+                finally { Json.Link = outer; }
                 Fill(so, 0);
                 (so as ISerializationCallbackReceiver)?.OnAfterDeserialize();
                 so.RunCreated();
@@ -271,13 +279,12 @@ namespace UnityEngine
             protected override List<MemberInfo> GetSerializableMembers(Type objectType)
             {
                 var list = new List<MemberInfo>();
-                for (var t = objectType; t != null && t != typeof(object) && t != typeof(Object) && t != typeof(ScriptableObject); t = t.BaseType)
+                for (var t = objectType; t != null && t != typeof(object) && t != typeof(Object) && t != typeof(ScriptableObject) && t.Assembly != typeof(object).Assembly; t = t.BaseType)
                     foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                     {
                         if (f.IsInitOnly || f.IsNotSerialized || typeof(Delegate).IsAssignableFrom(f.FieldType)) continue;
                         if (!(f.IsPublic || f.IsDefined(typeof(SerializeField), false) || f.IsDefined(typeof(SerializeReference), false)
                               || objectType.Assembly == typeof(Object).Assembly && objectType.IsValueType)) continue;
-                        if (IsEngineObject(f.FieldType)) continue;
                         list.Add(f);
                     }
                 return list;
@@ -296,15 +303,55 @@ namespace UnityEngine
                 var p = base.CreateProperty(member, memberSerialization);
                 p.Readable = true;
                 p.Writable = true;
+                if (IsEngineObject(p.PropertyType))
+                {
+                    // A reference to another asset: read from its name (a link), never written.
+                    p.ShouldSerialize = _ => false;
+                    if (typeof(Object).IsAssignableFrom(p.PropertyType)) p.Converter = LinkConverter.Instance; else p.ItemConverter = LinkConverter.Instance;
+                }
                 return p;
+            }
+
+            // A [Serializable] class deriving from Dictionary is, for the engine's serializer, an object with its fields.
+            protected override JsonContract CreateContract(Type objectType)
+            {
+                for (var t = objectType.BaseType; t != null; t = t.BaseType)
+                    if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(Dictionary<,>))
+                        return objectType.Assembly != typeof(object).Assembly ? CreateObjectContract(objectType) : base.CreateContract(objectType);
+                return base.CreateContract(objectType);
             }
 
             protected override JsonObjectContract CreateObjectContract(Type objectType)
             {
                 var c = base.CreateObjectContract(objectType);
+                // Nested serializable objects get the engine's callbacks (data assets get theirs when made).
+                if (typeof(ISerializationCallbackReceiver).IsAssignableFrom(objectType) && !typeof(Object).IsAssignableFrom(objectType))
+                {
+                    c.OnSerializingCallbacks.Add((o, _) => ((ISerializationCallbackReceiver)o).OnBeforeSerialize());
+                    c.OnDeserializedCallbacks.Add((o, _) => { Placeholders.Fill(o, 0); ((ISerializationCallbackReceiver)o).OnAfterDeserialize(); });
+                }
                 if (c.DefaultCreator == null && !objectType.IsAbstract && !objectType.IsInterface)
                     c.DefaultCreator = () => System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(objectType);
                 return c;
+            }
+        }
+
+        /// <summary>Loads the asset a link names (the bundle being read), or null.</summary>
+        [ThreadStatic] internal static Func<string, Type, Object> Link;
+
+        // A field of an asset type holds the name of the asset (same bundle); anything else leaves the field as it is.
+        sealed class LinkConverter : JsonConverter
+        {
+            internal static readonly LinkConverter Instance = new LinkConverter();
+            public override bool CanConvert(Type objectType) { return typeof(Object).IsAssignableFrom(objectType); }
+            public override bool CanWrite { get { return false; } }
+            public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer) { throw new NotSupportedException(); }
+
+            public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
+            {
+                if (reader.TokenType == JsonToken.String && Link != null) return Link((string)reader.Value, objectType) ?? existingValue;
+                reader.Skip();
+                return existingValue;
             }
         }
 
@@ -456,8 +503,6 @@ namespace UnityEngine
         public static Object[] FindObjectsOfTypeAll(Type type) { return Object.FindObjects(type, true).ToArray(); }
         public static T[] FindObjectsOfTypeAll<T>() where T : Object { return Object.FindObjects(typeof(T), true).Cast<T>().ToArray(); }
 
-        public static void UnloadAsset(Object assetToUnload) { }
-
         public static AsyncOperation UnloadUnusedAssets()
         {
             GC.Collect();
@@ -545,9 +590,6 @@ namespace UnityEngine
             EngineLoop.Resetting += () => { lock (s_loaded) s_loaded.Clear(); };
         }
 
-        public bool isStreamedSceneAssetBundle { get { return false; } }
-        public Object mainAsset { get { return null; } }
-
         internal static AssetBundle FromBytes(byte[] data, string name)
         {
             if (data == null) return null;
@@ -592,15 +634,6 @@ namespace UnityEngine
         public static AssetBundle LoadFromMemory(byte[] binary, uint crc) { return FromBytes(binary, ""); }
         public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary) { return new AssetBundleCreateRequest(LoadFromMemory(binary)); }
         public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary, uint crc) { return new AssetBundleCreateRequest(LoadFromMemory(binary)); }
-        public static AssetBundle LoadFromStream(Stream stream) { var ms = new MemoryStream(); stream.CopyTo(ms); return FromBytes(ms.ToArray(), ""); }
-        [Obsolete] public static AssetBundle CreateFromMemoryImmediate(byte[] binary) { return LoadFromMemory(binary); }
-
-        public static AssetBundle[] GetAllLoadedAssetBundles() { lock (s_loaded) return s_loaded.ToArray(); }
-
-        public static void UnloadAllAssetBundles(bool unloadAllObjects)
-        {
-            foreach (var b in GetAllLoadedAssetBundles()) b.Unload(unloadAllObjects);
-        }
 
         static string Key(string n)
         {
@@ -625,9 +658,6 @@ namespace UnityEngine
 
         public bool Contains(string name) { return Entry(name, out _) != null; }
 
-        public string[] GetAllAssetNames() { return m_entries.Keys.Select(k => k.ToLowerInvariant()).ToArray(); }
-        public string[] GetAllScenePaths() { return new string[0]; }
-
         public Object LoadAsset(string name) { return LoadAsset(name, typeof(Object)); }
         public T LoadAsset<T>(string name) where T : Object { return (T)LoadAsset(name, typeof(T)); }
 
@@ -635,11 +665,14 @@ namespace UnityEngine
         {
             if (m_destroyed) return null;
             if (type == null) type = typeof(Object);
-            if (type == typeof(Object) && Entry(name, out var en) != null) type = TaggedType(en) ?? type;
-            var key = (Key(name), type);
+            var data = Entry(name, out var entryName);
+            // A data asset is of the class its "m_Script" names: nothing when that is not the asked type.
+            var script = entryName == null ? null : ScriptType(entryName);
+            if (script != null && !type.IsAssignableFrom(script)) return null;
+            type = script ?? type;
+            var key = (entryName ?? Key(name), type);
             if (m_loadedAssets.TryGetValue(key, out var o) && !IsNull(o)) return o;
             var label = Key(name);
-            var data = Entry(name, out var entryName);
             if (entryName != null) label = Path.GetFileNameWithoutExtension(Path.GetFileNameWithoutExtension(entryName));
             if (type == typeof(AssetBundleManifest)) o = AssetBundleManifest.FromJson(data);
             else if (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
@@ -647,7 +680,7 @@ namespace UnityEngine
                 var go = Placeholders.Prefab(type == typeof(GameObject) ? null : type, label);
                 o = type == typeof(GameObject) ? (Object)go : go.GetComponent(type);
             }
-            else if (data != null) o = Placeholders.FromBytes(type, label, data);
+            else if (data != null) o = Placeholders.FromBytes(type, label, data, (n, t) => LoadAsset(n, t));
             else if (type == typeof(TextAsset) || type == typeof(Object)) o = null;
             else o = Placeholders.Asset(type, label);
             if (o != null) m_loadedAssets[key] = o;
@@ -661,21 +694,25 @@ namespace UnityEngine
         public Object[] LoadAssetWithSubAssets(string name) { var o = LoadAsset(name); return o == null ? new Object[0] : new[] { o }; }
         public T[] LoadAssetWithSubAssets<T>(string name) where T : Object { var o = LoadAsset<T>(name); return o == null ? new T[0] : new[] { o }; }
         public Object[] LoadAssetWithSubAssets(string name, Type type) { var o = LoadAsset(name, type); return o == null ? new Object[0] : new[] { o }; }
-        public AssetBundleRequest LoadAssetWithSubAssetsAsync(string name, Type type) { var all = LoadAssetWithSubAssets(name, type); return new AssetBundleRequest(all.FirstOrDefault(), all); }
 
         public Object[] LoadAllAssets() { return LoadAllAssets(typeof(Object)); }
         public T[] LoadAllAssets<T>() where T : Object { return LoadAllAssets(typeof(T)).Cast<T>().ToArray(); }
 
-        // An entry kept in a folder named after an asset type (e.g. "CardDataAsset/x.json") is of that type.
-        static Type TaggedType(string entryName)
+        readonly Dictionary<string, Type> m_scripts = new Dictionary<string, Type>(StringComparer.OrdinalIgnoreCase);
+
+        // The class a data asset entry (a JSON object) names in "m_Script", or null.
+        Type ScriptType(string entryName)
         {
-            var parts = entryName.Split('/');
-            for (int i = parts.Length - 2; i >= 0; i--)
-            {
-                var t = FindType(parts[i]);
-                if (t != null) return t;
-            }
-            return null;
+            if (m_scripts.TryGetValue(entryName, out var t)) return t;
+            var d = m_entries[entryName];
+            if (IsJsonObject(d))
+                try
+                {
+                    var script = Newtonsoft.Json.Linq.JObject.Parse(Encoding.UTF8.GetString(d).TrimStart('\uFEFF'))["m_Script"];
+                    if (script != null && script.Type == Newtonsoft.Json.Linq.JTokenType.String) t = FindType((string)script);
+                }
+                catch (JsonException) { }
+            return m_scripts[entryName] = t;
         }
 
         static readonly Dictionary<string, Type> s_typeByName = new Dictionary<string, Type>();
@@ -689,7 +726,7 @@ namespace UnityEngine
                 {
                     Type[] types;
                     try { types = asm.GetTypes(); } catch (ReflectionTypeLoadException ex) { types = ex.Types.Where(x => x != null).ToArray(); }
-                    t = types.FirstOrDefault(x => x.Name == name && typeof(Object).IsAssignableFrom(x));
+                    t = types.FirstOrDefault(x => (x.Name == name || x.FullName == name) && typeof(Object).IsAssignableFrom(x));
                     if (t != null) break;
                 }
                 s_typeByName[name] = t;
@@ -713,10 +750,10 @@ namespace UnityEngine
             foreach (var name in m_entries.Keys.ToArray())
             {
                 if (name.EndsWith(".manifest", StringComparison.OrdinalIgnoreCase)) continue;
-                var tag = TaggedType(name);
+                var tag = ScriptType(name);
                 if (tag != null && !type.IsAssignableFrom(tag)) continue;
-                // Data assets are JSON objects: other entries are not of a data type.
-                if (typeof(ScriptableObject).IsAssignableFrom(tag ?? type) && !IsJsonObject(m_entries[name])) continue;
+                // Data assets name their class in "m_Script": other entries are not of a data type.
+                if (typeof(ScriptableObject).IsAssignableFrom(type) && tag == null) continue;
                 var o = LoadAsset(name, tag ?? type);
                 if (o != null && type.IsInstanceOfType(o)) list.Add(o);
             }
@@ -781,7 +818,6 @@ namespace UnityEngine
         }
 
         public string[] GetAllAssetBundles() { return m_bundles.Select(b => b.name).ToArray(); }
-        public string[] GetAllAssetBundlesWithVariant() { return m_bundles.Where(b => b.name.Contains(".")).Select(b => b.name).ToArray(); }
 
         public Hash128 GetAssetBundleHash(string assetBundleName)
         {
@@ -814,7 +850,6 @@ namespace UnityEngine
     {
         public static bool enabled { get; set; } = true;
         public static bool ready { get { return true; } }
-        public static bool compressionEnabled { get; set; }
         public static int expirationDelay { get; set; } = 150 * 24 * 3600;
         public static long maximumAvailableDiskSpace { get; set; } = long.MaxValue;
         public static long spaceFree { get { return maximumAvailableDiskSpace == long.MaxValue ? long.MaxValue : Math.Max(0, maximumAvailableDiskSpace - spaceOccupied); } }
@@ -869,37 +904,5 @@ namespace UnityEngine
         }
 
         public static bool ClearCache(int expiration) { return ClearCache(); }
-        public static bool CleanCache() { return ClearCache(); }
-
-        public static bool ClearCachedVersion(string assetBundleName, Hash128 hash)
-        {
-            var p = PathOf(assetBundleName, hash);
-            if (!File.Exists(p)) return false;
-            File.Delete(p);
-            return true;
-        }
-
-        public static bool ClearOtherCachedVersions(string assetBundleName, Hash128 hash)
-        {
-            var dir = Path.Combine(Folder, NameOf(assetBundleName));
-            if (!Directory.Exists(dir)) return false;
-            foreach (var f in Directory.GetFiles(dir)) if (Path.GetFileName(f) != hash.ToString()) File.Delete(f);
-            return true;
-        }
-
-        public static bool ClearAllCachedVersions(string assetBundleName)
-        {
-            var dir = Path.Combine(Folder, NameOf(assetBundleName));
-            if (!Directory.Exists(dir)) return false;
-            Directory.Delete(dir, true);
-            return true;
-        }
-
-        public static void GetCachedVersions(string assetBundleName, List<Hash128> outCachedVersions)
-        {
-            outCachedVersions.Clear();
-            var dir = Path.Combine(Folder, NameOf(assetBundleName));
-            if (Directory.Exists(dir)) outCachedVersions.AddRange(Directory.GetFiles(dir).Select(f => Hash128.Parse(Path.GetFileName(f))));
-        }
     }
 }

@@ -30,7 +30,6 @@ namespace UnityEngine
 
         public virtual float progress { get { return isDone ? 1f : 0f; } }
         public int priority { get; set; }
-        public bool allowSceneActivation { get; set; } = true;
 
         public event Action<AsyncOperation> completed
         {

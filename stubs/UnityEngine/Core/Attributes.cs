@@ -73,26 +73,6 @@ namespace UnityEngine
         public MultilineAttribute(int lines) { this.lines = lines; }
     }
 
-    [AttributeUsage(AttributeTargets.Field)]
-    public sealed class ColorUsageAttribute : PropertyAttribute
-    {
-        public readonly bool showAlpha;
-        public readonly bool hdr;
-        public ColorUsageAttribute(bool showAlpha) { this.showAlpha = showAlpha; }
-        public ColorUsageAttribute(bool showAlpha, bool hdr) { this.showAlpha = showAlpha; this.hdr = hdr; }
-    }
-
-    [AttributeUsage(AttributeTargets.Field)]
-    public sealed class DelayedAttribute : PropertyAttribute { }
-
-    [AttributeUsage(AttributeTargets.Field)]
-    public sealed class ContextMenuItemAttribute : PropertyAttribute
-    {
-        public readonly string name;
-        public readonly string function;
-        public ContextMenuItemAttribute(string name, string function) { this.name = name; this.function = function; }
-    }
-
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
     public sealed class RequireComponent : Attribute
     {
@@ -114,19 +94,6 @@ namespace UnityEngine
     public sealed class ExecuteInEditMode : Attribute { }
 
     [AttributeUsage(AttributeTargets.Class)]
-    public sealed class ExecuteAlways : Attribute { }
-
-    [AttributeUsage(AttributeTargets.Class)]
-    public sealed class SelectionBaseAttribute : Attribute { }
-
-    [AttributeUsage(AttributeTargets.Class)]
-    public sealed class DefaultExecutionOrder : Attribute
-    {
-        public int order { get; private set; }
-        public DefaultExecutionOrder(int order) { this.order = order; }
-    }
-
-    [AttributeUsage(AttributeTargets.Class)]
     public sealed class AddComponentMenu : Attribute
     {
         public string componentMenu { get; private set; }
@@ -142,33 +109,6 @@ namespace UnityEngine
         public string fileName { get; set; }
         public int order { get; set; }
     }
-
-    [AttributeUsage(AttributeTargets.Class)]
-    public sealed class HelpURLAttribute : Attribute
-    {
-        public HelpURLAttribute(string url) { URL = url; }
-        public string URL { get; private set; }
-    }
-
-    [AttributeUsage(AttributeTargets.Method, AllowMultiple = true)]
-    public sealed class ContextMenu : Attribute
-    {
-        public readonly string menuItem;
-        public readonly bool validate;
-        public readonly int priority;
-        public ContextMenu(string itemName) { menuItem = itemName; }
-        public ContextMenu(string itemName, bool isValidateFunction) { menuItem = itemName; validate = isValidateFunction; }
-        public ContextMenu(string itemName, bool isValidateFunction, int priority) { menuItem = itemName; validate = isValidateFunction; this.priority = priority; }
-    }
-
-    [AttributeUsage(AttributeTargets.Method)]
-    public sealed class ImageEffectOpaque : Attribute { }
-
-    [AttributeUsage(AttributeTargets.Method)]
-    public sealed class ImageEffectAllowedInSceneView : Attribute { }
-
-    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Struct | AttributeTargets.Enum | AttributeTargets.Method | AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.Event | AttributeTargets.Interface | AttributeTargets.Delegate)]
-    public sealed class ExcludeFromPresetAttribute : Attribute { }
 
     public enum RuntimeInitializeLoadType
     {
@@ -194,23 +134,5 @@ namespace UnityEngine
         public UnityException() { }
         public UnityException(string message) : base(message) { }
         public UnityException(string message, Exception inner) : base(message, inner) { }
-    }
-
-    public class MissingReferenceException : Exception
-    {
-        public MissingReferenceException() { }
-        public MissingReferenceException(string message) : base(message) { }
-    }
-
-    public class MissingComponentException : Exception
-    {
-        public MissingComponentException() { }
-        public MissingComponentException(string message) : base(message) { }
-    }
-
-    public class UnassignedReferenceException : Exception
-    {
-        public UnassignedReferenceException() { }
-        public UnassignedReferenceException(string message) : base(message) { }
     }
 }

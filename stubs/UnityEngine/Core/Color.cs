@@ -28,16 +28,12 @@ namespace UnityEngine
         public static Color white { get { return new Color(1f, 1f, 1f, 1f); } }
         public static Color black { get { return new Color(0f, 0f, 0f, 1f); } }
         public static Color yellow { get { return new Color(1f, 0.92156863f, 0.015686275f, 1f); } }
-        public static Color cyan { get { return new Color(0f, 1f, 1f, 1f); } }
-        public static Color magenta { get { return new Color(1f, 0f, 1f, 1f); } }
         public static Color gray { get { return new Color(0.5f, 0.5f, 0.5f, 1f); } }
         public static Color grey { get { return new Color(0.5f, 0.5f, 0.5f, 1f); } }
         public static Color clear { get { return new Color(0f, 0f, 0f, 0f); } }
 
         public float grayscale { get { return 0.299f * r + 0.587f * g + 0.114f * b; } }
-        public float maxColorComponent { get { return Math.Max(Math.Max(r, g), b); } }
         public Color linear { get { return new Color(Mathf.GammaToLinearSpace(r), Mathf.GammaToLinearSpace(g), Mathf.GammaToLinearSpace(b), a); } }
-        public Color gamma { get { return new Color(Mathf.LinearToGammaSpace(r), Mathf.LinearToGammaSpace(g), Mathf.LinearToGammaSpace(b), a); } }
 
         public static Color Lerp(Color a, Color b, float t) { return LerpUnclamped(a, b, Mathf.Clamp01(t)); }
         public static Color LerpUnclamped(Color a, Color b, float t) { return new Color(a.r + (b.r - a.r) * t, a.g + (b.g - a.g) * t, a.b + (b.b - a.b) * t, a.a + (b.a - a.a) * t); }
@@ -52,20 +48,6 @@ namespace UnityEngine
         public static bool operator !=(Color lhs, Color rhs) { return !(lhs == rhs); }
         public static implicit operator Vector4(Color c) { return new Vector4(c.r, c.g, c.b, c.a); }
         public static implicit operator Color(Vector4 v) { return new Color(v.x, v.y, v.z, v.w); }
-
-        public static void RGBToHSV(Color rgb, out float H, out float S, out float V)
-        {
-            float max = Math.Max(rgb.r, Math.Max(rgb.g, rgb.b)), min = Math.Min(rgb.r, Math.Min(rgb.g, rgb.b));
-            V = max;
-            float d = max - min;
-            S = max > 0f ? d / max : 0f;
-            if (d <= 0f) { H = 0f; return; }
-            if (max == rgb.r) H = (rgb.g - rgb.b) / d;
-            else if (max == rgb.g) H = 2f + (rgb.b - rgb.r) / d;
-            else H = 4f + (rgb.r - rgb.g) / d;
-            H /= 6f;
-            if (H < 0f) H += 1f;
-        }
 
         public static Color HSVToRGB(float H, float S, float V) { return HSVToRGB(H, S, V, true); }
 
@@ -144,7 +126,6 @@ namespace UnityEngine
         public Rect(Rect source) { this = source; }
 
         public static Rect zero { get { return new Rect(0f, 0f, 0f, 0f); } }
-        public static Rect MinMaxRect(float xmin, float ymin, float xmax, float ymax) { return new Rect(xmin, ymin, xmax - xmin, ymax - ymin); }
         public void Set(float x, float y, float width, float height) { m_XMin = x; m_YMin = y; m_Width = width; m_Height = height; }
 
         public float x { get { return m_XMin; } set { m_XMin = value; } }
@@ -175,9 +156,6 @@ namespace UnityEngine
         }
 
         public bool Overlaps(Rect other, bool allowInverse) { return Overlaps(other); }
-
-        public static Vector2 NormalizedToPoint(Rect r, Vector2 n) { return new Vector2(Mathf.Lerp(r.x, r.xMax, n.x), Mathf.Lerp(r.y, r.yMax, n.y)); }
-        public static Vector2 PointToNormalized(Rect r, Vector2 p) { return new Vector2(Mathf.InverseLerp(r.x, r.xMax, p.x), Mathf.InverseLerp(r.y, r.yMax, p.y)); }
 
         public static bool operator ==(Rect a, Rect b) { return a.x == b.x && a.y == b.y && a.width == b.width && a.height == b.height; }
         public static bool operator !=(Rect a, Rect b) { return !(a == b); }
@@ -218,11 +196,6 @@ namespace UnityEngine
             return p.x >= mn.x && p.x <= mx.x && p.y >= mn.y && p.y <= mx.y && p.z >= mn.z && p.z <= mx.z;
         }
 
-        public bool Intersects(Bounds b)
-        {
-            return min.x <= b.max.x && max.x >= b.min.x && min.y <= b.max.y && max.y >= b.min.y && min.z <= b.max.z && max.z >= b.min.z;
-        }
-
         public Vector3 ClosestPoint(Vector3 p) { return Vector3.Max(min, Vector3.Min(max, p)); }
 
         public static bool operator ==(Bounds a, Bounds b) { return a.center == b.center && a.extents == b.extents; }
@@ -255,22 +228,6 @@ namespace UnityEngine
         public static float value { get { return (float)Next(); } }
         public static float Range(float min, float max) { return min + (float)Next() * (max - min); }
         public static int Range(int min, int max) { if (max <= min) return min; s_calls++; return s_rng.Next(min, max); }
-
-        public static Vector2 insideUnitCircle
-        {
-            get { float a = Range(0f, Mathf.PI * 2f), r = Mathf.Sqrt(value); return new Vector2(Mathf.Cos(a) * r, Mathf.Sin(a) * r); }
-        }
-
-        public static Vector3 onUnitSphere
-        {
-            get
-            {
-                float z = Range(-1f, 1f), a = Range(0f, Mathf.PI * 2f), r = Mathf.Sqrt(1f - z * z);
-                return new Vector3(r * Mathf.Cos(a), r * Mathf.Sin(a), z);
-            }
-        }
-
-        public static Vector3 insideUnitSphere { get { return onUnitSphere * Mathf.Pow(value, 1f / 3f); } }
         public static Quaternion rotation { get { return Quaternion.Euler(Range(0f, 360f), Range(0f, 360f), Range(0f, 360f)); } }
         public static Color ColorHSV() { return ColorHSV(0f, 1f, 0f, 1f, 0f, 1f, 1f, 1f); }
         public static Color ColorHSV(float hueMin, float hueMax) { return ColorHSV(hueMin, hueMax, 0f, 1f, 0f, 1f, 1f, 1f); }

@@ -86,9 +86,6 @@ namespace UnityEngine
 
     public class MonoBehaviour : Behaviour
     {
-        public bool useGUILayout { get; set; } = true;
-
-        public bool runInEditMode { get; set; }
 
         public static void print(object message) { Debug.Log(message); }
 
@@ -114,8 +111,6 @@ namespace UnityEngine
             return co;
         }
 
-        [Obsolete] public Coroutine StartCoroutine_Auto(IEnumerator routine) { return StartCoroutine(routine); }
-
         public void StopCoroutine(IEnumerator routine) { Coroutines.Stop(this, routine); }
         public void StopCoroutine(Coroutine routine) { Coroutines.Stop(this, routine); }
         public void StopCoroutine(string methodName) { Coroutines.StopByName(this, methodName); }
@@ -123,7 +118,6 @@ namespace UnityEngine
 
         // ---- Invoke ----
         public void Invoke(string methodName, float time) { Invoker.Add(this, methodName, time, -1f); }
-        public void InvokeRepeating(string methodName, float time, float repeatRate) { Invoker.Add(this, methodName, time, repeatRate); }
         public void CancelInvoke() { Invoker.Cancel(this, null); }
         public void CancelInvoke(string methodName) { Invoker.Cancel(this, methodName); }
         public bool IsInvoking() { return Invoker.IsInvoking(this, null); }

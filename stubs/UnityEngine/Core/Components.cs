@@ -1,7 +1,7 @@
 // Plain stand-in for the game engine, written for this project (draws nothing): renderers, particle
-// systems (they play for their duration and stop; no particle is made), colliders and physics (a ray
-// hits nothing; Plane is real math), lights and audio (nothing sounds), and the small helpers the
-// game calls (Graphics, Gizmos, SortingLayer, LayerMask, ColorUtility, JsonUtility, PlayerPrefs).
+// systems (they play for their duration and stop; no particle is made), colliders (a ray hits
+// nothing; Plane is real math), blank audio clips, and the small helpers the game calls (Graphics,
+// Gizmos, SortingLayer, LayerMask, ColorUtility, JsonUtility, PlayerPrefs kept in a file).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -10,36 +10,15 @@ using System.Linq;
 
 namespace UnityEngine.Rendering
 {
+    // The game's files name this namespace in a using directive.
     public enum ShadowCastingMode { Off, On, TwoSided, ShadowsOnly }
-    public enum ReflectionProbeUsage { Off, BlendProbes, BlendProbesAndSkybox, Simple }
-    public enum LightProbeUsage { Off, BlendProbes, UseProxyVolume = 4, CustomProvided = 5 }
-    public enum BlendMode { Zero, One, DstColor, SrcColor, OneMinusDstColor, SrcAlpha, OneMinusSrcColor, DstAlpha, OneMinusDstAlpha, SrcAlphaSaturate, OneMinusSrcAlpha }
-    public enum CompareFunction { Disabled, Never, Less, Equal, LessEqual, Greater, NotEqual, GreaterEqual, Always }
-    public enum StencilOp { Keep, Zero, Replace, IncrementSaturate, DecrementSaturate, Invert, IncrementWrap, DecrementWrap }
-    public enum ColorWriteMask { Alpha = 1, Blue = 2, Green = 4, Red = 8, All = 15 }
-    public enum CullMode { Off, Front, Back }
 }
 
 namespace UnityEngine
 {
     using UnityEngine.Rendering;
-
-    public enum SpriteDrawMode { Simple, Sliced, Tiled }
-    public enum SpriteMaskInteraction { None, VisibleInsideMask, VisibleOutsideMask }
-    public enum SpriteTileMode { Continuous, Adaptive }
-    public enum LineAlignment { View, Local, TransformZ = 1 }
-    public enum LineTextureMode { Stretch, Tile, DistributePerSegment, RepeatPerSegment }
-    public enum LightType { Spot, Directional, Point, Area }
-    public enum LightShadows { None, Hard, Soft }
-    public enum QueryTriggerInteraction { UseGlobal, Ignore, Collide }
     public enum ForceMode { Force = 0, Acceleration = 5, Impulse = 1, VelocityChange = 2 }
-    public enum RigidbodyConstraints { None = 0, FreezeAll = 126 }
-    public enum AudioRolloffMode { Logarithmic, Linear, Custom }
-    public enum AudioVelocityUpdateMode { Auto, Fixed, Dynamic }
     public enum AudioClipLoadType { DecompressOnLoad, CompressedInMemory, Streaming }
-    public enum AudioDataLoadState { Unloaded, Loading, Loaded, Failed }
-    public enum AudioType { UNKNOWN = 0, ACC = 1, AIFF = 2, MOD = 12, MPEG = 13, OGGVORBIS = 14, S3M = 17, WAV = 20, XM = 21, XMA = 22, VAG = 23, AUDIOQUEUE = 24 }
-    public enum FFTWindow { Rectangular, Triangle, Hamming, Hanning, Blackman, BlackmanHarris }
 
     public class Renderer : Component
     {
@@ -52,15 +31,6 @@ namespace UnityEngine
         public int sortingOrder { get; set; }
         public int sortingLayerID { get; set; }
         public string sortingLayerName { get { return SortingLayer.IDToName(sortingLayerID); } set { sortingLayerID = SortingLayer.NameToID(value); } }
-        public int rendererPriority { get; set; }
-        public ShadowCastingMode shadowCastingMode { get; set; }
-        public bool receiveShadows { get; set; }
-        public bool allowOcclusionWhenDynamic { get; set; } = true;
-        public LightProbeUsage lightProbeUsage { get; set; }
-        public ReflectionProbeUsage reflectionProbeUsage { get; set; }
-        public int lightmapIndex { get; set; } = -1;
-        public Vector4 lightmapScaleOffset { get; set; }
-        public Transform probeAnchor { get; set; }
         public Bounds bounds { get { return new Bounds(transform != null ? transform.position : Vector3.zero, Vector3.zero); } }
         public Matrix4x4 localToWorldMatrix { get { return transform.localToWorldMatrix; } }
         public Matrix4x4 worldToLocalMatrix { get { return transform.worldToLocalMatrix; } }
@@ -100,36 +70,17 @@ namespace UnityEngine
         public void SetPropertyBlock(MaterialPropertyBlock properties) { m_block = properties; }
         public void SetPropertyBlock(MaterialPropertyBlock properties, int materialIndex) { m_block = properties; }
         public void GetPropertyBlock(MaterialPropertyBlock dest) { }
-        public bool HasPropertyBlock() { return m_block != null; }
-        public void GetSharedMaterials(List<Material> m) { m.Clear(); m.AddRange(m_sharedMaterials); }
-        public void GetMaterials(List<Material> m) { m.Clear(); m.AddRange(materials); }
     }
 
     public class MeshRenderer : Renderer
     {
-        public Mesh additionalVertexStreams { get; set; }
-    }
-
-    public class SkinnedMeshRenderer : Renderer
-    {
-        public Mesh sharedMesh { get; set; }
-        public Transform[] bones { get; set; } = new Transform[0];
-        public Transform rootBone { get; set; }
-        public float GetBlendShapeWeight(int index) { return 0f; }
-        public void SetBlendShapeWeight(int index, float value) { }
     }
 
     public sealed class SpriteRenderer : Renderer
     {
         public Sprite sprite { get; set; }
         public Color color { get; set; } = Color.white;
-        public bool flipX { get; set; }
-        public bool flipY { get; set; }
-        public SpriteDrawMode drawMode { get; set; }
         public Vector2 size { get; set; } = Vector2.one;
-        public SpriteTileMode tileMode { get; set; }
-        public float adaptiveModeThreshold { get; set; } = 0.5f;
-        public SpriteMaskInteraction maskInteraction { get; set; }
     }
 
     public sealed class MeshFilter : Component
@@ -138,80 +89,6 @@ namespace UnityEngine
         public Mesh sharedMesh { get { return m_mesh; } set { m_mesh = value; } }
         public Mesh mesh { get { return m_mesh ?? (m_mesh = new Mesh()); } set { m_mesh = value; } }
     }
-
-    public sealed class TextMesh : Component
-    {
-        public string text { get; set; } = "";
-        public Font font { get; set; }
-        public int fontSize { get; set; }
-        public FontStyle fontStyle { get; set; }
-        public float offsetZ { get; set; }
-        public TextAlignment alignment { get; set; }
-        public TextAnchor anchor { get; set; }
-        public float characterSize { get; set; } = 1f;
-        public float lineSpacing { get; set; } = 1f;
-        public float tabSize { get; set; } = 4f;
-        public bool richText { get; set; } = true;
-        public Color color { get; set; } = Color.white;
-    }
-
-    public sealed class LineRenderer : Renderer
-    {
-        Vector3[] m_positions = new Vector3[2];
-        public int positionCount { get { return m_positions.Length; } set { Array.Resize(ref m_positions, Math.Max(0, value)); } }
-        [Obsolete] public int numPositions { get { return positionCount; } set { positionCount = value; } }
-        public float startWidth { get; set; } = 1f;
-        public float endWidth { get; set; } = 1f;
-        public float widthMultiplier { get; set; } = 1f;
-        public AnimationCurve widthCurve { get; set; } = new AnimationCurve();
-        public Color startColor { get; set; } = Color.white;
-        public Color endColor { get; set; } = Color.white;
-        public Gradient colorGradient { get; set; } = new Gradient();
-        public bool useWorldSpace { get; set; } = true;
-        public bool loop { get; set; }
-        public int numCornerVertices { get; set; }
-        public int numCapVertices { get; set; }
-        public LineAlignment alignment { get; set; }
-        public LineTextureMode textureMode { get; set; }
-        public void SetPosition(int index, Vector3 position) { if (index >= 0 && index < m_positions.Length) m_positions[index] = position; }
-        public Vector3 GetPosition(int index) { return index >= 0 && index < m_positions.Length ? m_positions[index] : Vector3.zero; }
-        public void SetPositions(Vector3[] positions) { for (int i = 0; i < Math.Min(positions.Length, m_positions.Length); i++) m_positions[i] = positions[i]; }
-        public int GetPositions(Vector3[] positions) { int n = Math.Min(positions.Length, m_positions.Length); Array.Copy(m_positions, positions, n); return n; }
-        public void SetWidth(float start, float end) { startWidth = start; endWidth = end; }
-        public void SetColors(Color start, Color end) { startColor = start; endColor = end; }
-        public void SetVertexCount(int count) { positionCount = count; }
-    }
-
-    public sealed class TrailRenderer : Renderer
-    {
-        public float time { get; set; } = 5f;
-        public float startWidth { get; set; } = 1f;
-        public float endWidth { get; set; } = 1f;
-        public float widthMultiplier { get; set; } = 1f;
-        public Color startColor { get; set; } = Color.white;
-        public Color endColor { get; set; } = Color.white;
-        public bool emitting { get; set; } = true;
-        public bool autodestruct { get; set; }
-        public float minVertexDistance { get; set; } = 0.1f;
-        public Gradient colorGradient { get; set; } = new Gradient();
-        public int positionCount { get { return 0; } }
-        public void Clear() { }
-    }
-
-    public sealed class ParticleSystemRenderer : Renderer
-    {
-        public Mesh mesh { get; set; }
-        public ParticleSystemRenderMode renderMode { get; set; }
-        public float lengthScale { get; set; } = 2f;
-        public float velocityScale { get; set; }
-        public float minParticleSize { get; set; }
-        public float maxParticleSize { get; set; } = 0.5f;
-        public float sortingFudge { get; set; }
-        public Material trailMaterial { get; set; }
-        public Vector3 pivot { get; set; }
-    }
-
-    public enum ParticleSystemRenderMode { Billboard, Stretch, HorizontalBillboard, VerticalBillboard, Mesh, None }
     public enum ParticleSystemSimulationSpace { Local, World, Custom }
     public enum ParticleSystemScalingMode { Hierarchy, Local, Shape }
     public enum ParticleSystemStopBehavior { StopEmittingAndClear, StopEmitting }
@@ -232,8 +109,6 @@ namespace UnityEngine
             public float constantMax { get; set; }
             public float curveMultiplier { get; set; }
             public AnimationCurve curve { get; set; }
-            public AnimationCurve curveMin { get; set; }
-            public AnimationCurve curveMax { get; set; }
             public MinMaxCurve(float constant) : this() { this.constant = constant; curveMultiplier = 1f; }
             public MinMaxCurve(float min, float max) : this() { constantMin = min; constantMax = max; mode = ParticleSystemCurveMode.TwoConstants; }
             public MinMaxCurve(float multiplier, AnimationCurve curve) : this() { curveMultiplier = multiplier; this.curve = curve; mode = ParticleSystemCurveMode.Curve; }
@@ -249,8 +124,6 @@ namespace UnityEngine
             public Color colorMin { get; set; }
             public Color colorMax { get; set; }
             public Gradient gradient { get; set; }
-            public Gradient gradientMin { get; set; }
-            public Gradient gradientMax { get; set; }
             public MinMaxGradient(Color color) : this() { this.color = color; }
             public MinMaxGradient(Color min, Color max) : this() { colorMin = min; colorMax = max; mode = ParticleSystemGradientMode.TwoColors; }
             public MinMaxGradient(Gradient gradient) : this() { this.gradient = gradient; mode = ParticleSystemGradientMode.Gradient; }
@@ -263,24 +136,16 @@ namespace UnityEngine
         {
             public Vector3 position { get; set; }
             public Vector3 velocity { get; set; }
-            public Vector3 animatedVelocity { get { return Vector3.zero; } }
-            public Vector3 totalVelocity { get { return velocity; } }
             public float remainingLifetime { get; set; }
             public float startLifetime { get; set; }
             public Color32 startColor { get; set; }
             public uint randomSeed { get; set; }
-            public Vector3 axisOfRotation { get; set; }
             public float startSize { get; set; }
-            public Vector3 startSize3D { get; set; }
             public float rotation { get; set; }
-            public Vector3 rotation3D { get; set; }
             public float angularVelocity { get; set; }
-            public Vector3 angularVelocity3D { get; set; }
             [Obsolete] public float lifetime { get { return remainingLifetime; } set { remainingLifetime = value; } }
             [Obsolete] public Color32 color { get { return startColor; } set { startColor = value; } }
             [Obsolete] public float size { get { return startSize; } set { startSize = value; } }
-            public float GetCurrentSize(ParticleSystem system) { return startSize; }
-            public Color32 GetCurrentColor(ParticleSystem system) { return startColor; }
         }
 
         public struct EmitParams
@@ -298,8 +163,6 @@ namespace UnityEngine
             public MinMaxCurve count { get; set; }
             public short minCount { get; set; }
             public short maxCount { get; set; }
-            public int cycleCount { get; set; }
-            public float repeatInterval { get; set; }
             public Burst(float time, short count) : this() { this.time = time; minCount = maxCount = count; this.count = count; }
             public Burst(float time, short minCount, short maxCount) : this() { this.time = time; this.minCount = minCount; this.maxCount = maxCount; count = new MinMaxCurve(minCount, maxCount); }
         }
@@ -318,16 +181,13 @@ namespace UnityEngine
             public ParticleSystemScalingMode scalingMode = ParticleSystemScalingMode.Local;
             public ParticleSystemStopAction stopAction;
             public bool useUnscaledTime;
-            public bool emissionEnabled = true;
             public MinMaxCurve rateOverTime = 10f, rateOverDistance;
             public Burst[] bursts = new Burst[0];
             public bool shapeEnabled = true;
             public ParticleSystemShapeType shapeType = ParticleSystemShapeType.Cone;
             public float radius = 1f, angle = 25f, arc = 360f;
             public Vector3 shapeScale = Vector3.one, shapePosition, shapeRotation;
-            public bool textureSheetEnabled;
             public int numTilesX = 1, numTilesY = 1;
-            public MinMaxCurve frameOverTime;
         }
 
         internal readonly Settings m_settings = new Settings();
@@ -353,23 +213,6 @@ namespace UnityEngine
             public ParticleSystemScalingMode scalingMode { get { return S.scalingMode; } set { S.scalingMode = value; } }
             public ParticleSystemStopAction stopAction { get { return S.stopAction; } set { S.stopAction = value; } }
             public bool useUnscaledTime { get { return S.useUnscaledTime; } set { S.useUnscaledTime = value; } }
-            public Transform customSimulationSpace { get; set; }
-        }
-
-        public struct EmissionModule
-        {
-            internal ParticleSystem m_ps;
-            internal EmissionModule(ParticleSystem ps) { m_ps = ps; }
-            public bool enabled { get { return m_ps.m_settings.emissionEnabled; } set { m_ps.m_settings.emissionEnabled = value; } }
-            public MinMaxCurve rateOverTime { get { return m_ps.m_settings.rateOverTime; } set { m_ps.m_settings.rateOverTime = value; } }
-            public float rateOverTimeMultiplier { get { return m_ps.m_settings.rateOverTime.constantMax; } set { var c = m_ps.m_settings.rateOverTime; c.constantMax = value; m_ps.m_settings.rateOverTime = c; } }
-            public MinMaxCurve rateOverDistance { get { return m_ps.m_settings.rateOverDistance; } set { m_ps.m_settings.rateOverDistance = value; } }
-            public int burstCount { get { return m_ps.m_settings.bursts.Length; } set { Array.Resize(ref m_ps.m_settings.bursts, value); } }
-            public void SetBursts(Burst[] bursts) { m_ps.m_settings.bursts = (Burst[])bursts.Clone(); }
-            public void SetBursts(Burst[] bursts, int size) { m_ps.m_settings.bursts = bursts.Take(size).ToArray(); }
-            public int GetBursts(Burst[] bursts) { int n = Math.Min(bursts.Length, m_ps.m_settings.bursts.Length); Array.Copy(m_ps.m_settings.bursts, bursts, n); return n; }
-            public Burst GetBurst(int index) { return m_ps.m_settings.bursts[index]; }
-            public void SetBurst(int index, Burst burst) { m_ps.m_settings.bursts[index] = burst; }
         }
 
         public struct ShapeModule
@@ -387,29 +230,12 @@ namespace UnityEngine
             public Mesh mesh { get; set; }
         }
 
-        public struct TextureSheetAnimationModule
-        {
-            internal ParticleSystem m_ps;
-            internal TextureSheetAnimationModule(ParticleSystem ps) { m_ps = ps; }
-            public bool enabled { get { return m_ps.m_settings.textureSheetEnabled; } set { m_ps.m_settings.textureSheetEnabled = value; } }
-            public int numTilesX { get { return m_ps.m_settings.numTilesX; } set { m_ps.m_settings.numTilesX = value; } }
-            public int numTilesY { get { return m_ps.m_settings.numTilesY; } set { m_ps.m_settings.numTilesY = value; } }
-            public MinMaxCurve frameOverTime { get { return m_ps.m_settings.frameOverTime; } set { m_ps.m_settings.frameOverTime = value; } }
-        }
-
         public struct CollisionModule
         {
             internal ParticleSystem m_ps;
             internal CollisionModule(ParticleSystem ps) { m_ps = ps; }
             public bool enabled { get { return m_ps.m_collision; } set { m_ps.m_collision = value; } }
-            public float dampenMultiplier { get; set; }
-            public float bounceMultiplier { get; set; }
-            public float lifetimeLossMultiplier { get; set; }
-            public LayerMask collidesWith { get; set; }
-            public bool sendCollisionMessages { get; set; }
-            public int maxPlaneCount { get { return 6; } }
             public void SetPlane(int index, Transform transform) { m_ps.m_collisionPlanes[index] = transform; }
-            public Transform GetPlane(int index) { return m_ps.m_collisionPlanes[index]; }
         }
 
         internal readonly Transform[] m_collisionPlanes = new Transform[6];
@@ -420,20 +246,13 @@ namespace UnityEngine
         uint m_seed;
 
         public MainModule main { get { return new MainModule(this); } }
-        public EmissionModule emission { get { return new EmissionModule(this); } }
         public ShapeModule shape { get { return new ShapeModule(this); } }
-        public TextureSheetAnimationModule textureSheetAnimation { get { return new TextureSheetAnimationModule(this); } }
         public CollisionModule collision { get { return new CollisionModule(this); } }
 
         public bool isPlaying { get { return m_playing && !m_paused; } }
-        public bool isEmitting { get { return m_playing && m_emitting && !m_paused; } }
-        public bool isStopped { get { return !m_playing && !m_paused; } }
-        public bool isPaused { get { return m_paused; } }
         public int particleCount { get { return 0; } }
         public float time { get { return m_time; } set { m_time = value; } }
         public uint randomSeed { get { return m_seed; } set { m_seed = value; } }
-        public bool useAutoRandomSeed { get; set; } = true;
-        public bool automaticCullingEnabled { get { return false; } }
         [Obsolete] public float duration { get { return m_settings.duration; } }
         [Obsolete] public bool loop { get { return m_settings.loop; } set { m_settings.loop = value; } }
         [Obsolete] public bool playOnAwake { get { return m_settings.playOnAwake; } set { m_settings.playOnAwake = value; } }
@@ -443,8 +262,6 @@ namespace UnityEngine
         [Obsolete] public Color startColor { get { return m_settings.startColor.colorMax; } set { m_settings.startColor = value; } }
         [Obsolete] public float startSpeed { get { return m_settings.startSpeed.constantMax; } set { m_settings.startSpeed = value; } }
         [Obsolete] public float playbackSpeed { get { return m_settings.simulationSpeed; } set { m_settings.simulationSpeed = value; } }
-        [Obsolete] public bool enableEmission { get { return m_settings.emissionEnabled; } set { m_settings.emissionEnabled = value; } }
-        [Obsolete] public float emissionRate { get { return m_settings.rateOverTime.constantMax; } set { m_settings.rateOverTime = value; } }
         [Obsolete] public int maxParticles { get { return m_settings.maxParticles; } set { m_settings.maxParticles = value; } }
 
         IEnumerable<ParticleSystem> Systems(bool withChildren)
@@ -497,7 +314,6 @@ namespace UnityEngine
         public int GetParticles(Particle[] particles, int size) { return 0; }
         public void SetParticles(Particle[] particles, int size) { }
         public void SetParticles(Particle[] particles) { }
-        public void TriggerSubEmitter(int subEmitterIndex) { }
 
         void Finish()
         {
@@ -545,12 +361,8 @@ namespace UnityEngine
         public Vector3 normal { get { return m_Normal; } set { m_Normal = value; } }
         public float distance { get { return m_Distance; } set { m_Distance = value; } }
         public Plane flipped { get { return new Plane(-m_Normal, -m_Distance); } }
-
-        public void SetNormalAndPosition(Vector3 inNormal, Vector3 inPoint) { this = new Plane(inNormal, inPoint); }
         public float GetDistanceToPoint(Vector3 point) { return Vector3.Dot(m_Normal, point) + m_Distance; }
         public bool GetSide(Vector3 point) { return GetDistanceToPoint(point) > 0f; }
-        public bool SameSide(Vector3 a, Vector3 b) { return GetSide(a) == GetSide(b); }
-        public Vector3 ClosestPointOnPlane(Vector3 point) { return point - m_Normal * GetDistanceToPoint(point); }
 
         public bool Raycast(Ray ray, out float enter)
         {
@@ -567,23 +379,8 @@ namespace UnityEngine
         public Vector3 point { get; set; }
         public Vector3 normal { get; set; }
         public float distance { get; set; }
-        public Vector2 textureCoord { get { return Vector2.zero; } }
-        public int triangleIndex { get { return -1; } }
         public Collider collider { get { return null; } }
         public Transform transform { get { return null; } }
-        public Rigidbody rigidbody { get { return null; } }
-    }
-
-    public struct RaycastHit2D
-    {
-        public Vector2 point { get; set; }
-        public Vector2 normal { get; set; }
-        public float distance { get; set; }
-        public float fraction { get; set; }
-        public Collider2D collider { get { return null; } }
-        public Transform transform { get { return null; } }
-        public Rigidbody2D rigidbody { get { return null; } }
-        public static implicit operator bool(RaycastHit2D hit) { return false; }
     }
 
     public class Collider : Component
@@ -591,11 +388,8 @@ namespace UnityEngine
         public bool enabled { get; set; } = true;
         public bool isTrigger { get; set; }
         public Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
-        public Rigidbody attachedRigidbody { get { return GetComponentInParent<Rigidbody>(); } }
-        public float contactOffset { get; set; }
         public bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { hitInfo = default(RaycastHit); return false; }
         public Vector3 ClosestPoint(Vector3 position) { return transform.position; }
-        public Vector3 ClosestPointOnBounds(Vector3 position) { return transform.position; }
     }
 
     public class BoxCollider : Collider
@@ -604,113 +398,16 @@ namespace UnityEngine
         public Vector3 size { get; set; } = Vector3.one;
     }
 
-    public class SphereCollider : Collider
-    {
-        public Vector3 center { get; set; }
-        public float radius { get; set; } = 0.5f;
-    }
-
-    public class MeshCollider : Collider
-    {
-        public Mesh sharedMesh { get; set; }
-        public bool convex { get; set; }
-    }
-
-    public class Rigidbody : Component
-    {
-        public Vector3 velocity { get; set; }
-        public Vector3 angularVelocity { get; set; }
-        public float mass { get; set; } = 1f;
-        public float drag { get; set; }
-        public bool useGravity { get; set; } = true;
-        public bool isKinematic { get; set; }
-        public RigidbodyConstraints constraints { get; set; }
-        public Vector3 position { get { return transform.position; } set { transform.position = value; } }
-        public Quaternion rotation { get { return transform.rotation; } set { transform.rotation = value; } }
-        public void AddForce(Vector3 force) { }
-        public void AddForce(Vector3 force, ForceMode mode) { }
-        public void MovePosition(Vector3 position) { transform.position = position; }
-        public void MoveRotation(Quaternion rot) { transform.rotation = rot; }
-        public void Sleep() { }
-        public void WakeUp() { }
-    }
-
     public class Collider2D : Behaviour
     {
         public bool isTrigger { get; set; }
         public Vector2 offset { get; set; }
         public Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
-        public bool OverlapPoint(Vector2 point) { return false; }
     }
 
     public class BoxCollider2D : Collider2D
     {
         public Vector2 size { get; set; } = Vector2.one;
-        public float edgeRadius { get; set; }
-        public bool autoTiling { get; set; }
-    }
-
-    public class CircleCollider2D : Collider2D { public float radius { get; set; } = 0.5f; }
-    public class PolygonCollider2D : Collider2D { public Vector2[] points { get; set; } = new Vector2[0]; }
-
-    public sealed class Rigidbody2D : Component
-    {
-        public Vector2 velocity { get; set; }
-        public float gravityScale { get; set; } = 1f;
-        public bool isKinematic { get; set; }
-        public bool simulated { get; set; } = true;
-    }
-
-    public static class Physics
-    {
-        public const int IgnoreRaycastLayer = 4;
-        public const int DefaultRaycastLayers = -5;
-        public const int AllLayers = -1;
-        public static Vector3 gravity { get; set; } = new Vector3(0f, -9.81f, 0f);
-        public static bool queriesHitTriggers { get; set; } = true;
-        public static bool autoSimulation { get; set; } = true;
-
-        public static bool Raycast(Vector3 origin, Vector3 direction) { return false; }
-        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance) { return false; }
-        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance, int layerMask) { return false; }
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo) { hitInfo = default(RaycastHit); return false; }
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance) { hitInfo = default(RaycastHit); return false; }
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask) { hitInfo = default(RaycastHit); return false; }
-        public static bool Raycast(Ray ray) { return false; }
-        public static bool Raycast(Ray ray, float maxDistance) { return false; }
-        public static bool Raycast(Ray ray, float maxDistance, int layerMask) { return false; }
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo) { hitInfo = default(RaycastHit); return false; }
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { hitInfo = default(RaycastHit); return false; }
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask) { hitInfo = default(RaycastHit); return false; }
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask, QueryTriggerInteraction q) { hitInfo = default(RaycastHit); return false; }
-        public static RaycastHit[] RaycastAll(Ray ray) { return new RaycastHit[0]; }
-        public static RaycastHit[] RaycastAll(Ray ray, float maxDistance) { return new RaycastHit[0]; }
-        public static RaycastHit[] RaycastAll(Ray ray, float maxDistance, int layerMask) { return new RaycastHit[0]; }
-        public static RaycastHit[] RaycastAll(Vector3 origin, Vector3 direction, float maxDistance, int layerMask) { return new RaycastHit[0]; }
-        public static int RaycastNonAlloc(Ray ray, RaycastHit[] results, float maxDistance, int layerMask) { return 0; }
-        public static Collider[] OverlapSphere(Vector3 position, float radius) { return new Collider[0]; }
-        public static Collider[] OverlapSphere(Vector3 position, float radius, int layerMask) { return new Collider[0]; }
-        public static bool SphereCast(Ray ray, float radius, out RaycastHit hitInfo, float maxDistance) { hitInfo = default(RaycastHit); return false; }
-        public static void IgnoreLayerCollision(int layer1, int layer2, bool ignore) { }
-        public static void IgnoreCollision(Collider collider1, Collider collider2, bool ignore) { }
-        public static void Simulate(float step) { }
-    }
-
-    public static class Physics2D
-    {
-        public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction) { return default(RaycastHit2D); }
-        public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance) { return default(RaycastHit2D); }
-        public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance, int layerMask) { return default(RaycastHit2D); }
-        public static RaycastHit2D[] RaycastAll(Vector2 origin, Vector2 direction) { return new RaycastHit2D[0]; }
-        public static RaycastHit2D[] RaycastAll(Vector2 origin, Vector2 direction, float distance) { return new RaycastHit2D[0]; }
-        public static RaycastHit2D[] RaycastAll(Vector2 origin, Vector2 direction, float distance, int layerMask) { return new RaycastHit2D[0]; }
-        public static RaycastHit2D[] GetRayIntersectionAll(Ray ray) { return new RaycastHit2D[0]; }
-        public static RaycastHit2D[] GetRayIntersectionAll(Ray ray, float distance) { return new RaycastHit2D[0]; }
-        public static RaycastHit2D GetRayIntersection(Ray ray) { return default(RaycastHit2D); }
-        public static Collider2D OverlapPoint(Vector2 point) { return null; }
-        public static Collider2D[] OverlapPointAll(Vector2 point) { return new Collider2D[0]; }
-        public static Collider2D OverlapCircle(Vector2 point, float radius) { return null; }
-        public static Vector2 gravity { get; set; } = new Vector2(0f, -9.81f);
     }
 
     public struct LayerMask
@@ -736,19 +433,6 @@ namespace UnityEngine
                 return 8 + j;
             }
         }
-
-        public static string LayerToName(int layer)
-        {
-            if (layer >= 0 && layer < s_names.Length) return s_names[layer];
-            lock (s_extra) return layer >= 8 && layer - 8 < s_extra.Count ? s_extra[layer - 8] : "";
-        }
-
-        public static int GetMask(params string[] layerNames)
-        {
-            int m = 0;
-            foreach (var n in layerNames) { int l = NameToLayer(n); if (l >= 0) m |= 1 << l; }
-            return m;
-        }
     }
 
     public struct SortingLayer
@@ -771,22 +455,7 @@ namespace UnityEngine
         }
 
         public static string IDToName(int id) { lock (s_names) return id >= 0 && id < s_names.Count ? s_names[id] : "<unknown layer>"; }
-        public static int GetLayerValueFromID(int id) { return id; }
-        public static int GetLayerValueFromName(string name) { return NameToID(name); }
         public static bool IsValid(int id) { lock (s_names) return id >= 0 && id < s_names.Count; }
-    }
-
-    public sealed class Light : Behaviour
-    {
-        public LightType type { get; set; } = LightType.Point;
-        public Color color { get; set; } = Color.white;
-        public float intensity { get; set; } = 1f;
-        public float range { get; set; } = 10f;
-        public float spotAngle { get; set; } = 30f;
-        public LightShadows shadows { get; set; }
-        public float shadowStrength { get; set; } = 1f;
-        public int cullingMask { get; set; } = -1;
-        public float bounceIntensity { get; set; } = 1f;
     }
 
     public static class Graphics
@@ -798,12 +467,8 @@ namespace UnityEngine
         public static void Blit(Texture source, Material mat, int pass) { }
         public static void DrawMesh(Mesh mesh, Matrix4x4 matrix, Material material, int layer) { }
         public static void DrawMesh(Mesh mesh, Vector3 position, Quaternion rotation, Material material, int layer) { }
-        public static void DrawMeshNow(Mesh mesh, Matrix4x4 matrix) { }
         public static void DrawTexture(Rect screenRect, Texture texture) { }
         public static void DrawTexture(Rect screenRect, Texture texture, Material mat) { }
-        public static void SetRenderTarget(RenderTexture rt) { }
-        public static void CopyTexture(Texture src, Texture dst) { }
-        public static RenderTexture activeColorBuffer { get { return null; } }
     }
 
     public static class Gizmos
@@ -812,41 +477,12 @@ namespace UnityEngine
         public static Matrix4x4 matrix { get; set; } = Matrix4x4.identity;
         public static void DrawLine(Vector3 from, Vector3 to) { }
         public static void DrawWireCube(Vector3 center, Vector3 size) { }
-        public static void DrawCube(Vector3 center, Vector3 size) { }
-        public static void DrawWireSphere(Vector3 center, float radius) { }
-        public static void DrawSphere(Vector3 center, float radius) { }
         public static void DrawRay(Vector3 from, Vector3 direction) { }
         public static void DrawRay(Ray r) { }
-        public static void DrawIcon(Vector3 center, string name) { }
     }
 
     public static class ColorUtility
     {
-        public static bool TryParseHtmlString(string htmlString, out Color color)
-        {
-            color = new Color(0f, 0f, 0f, 1f);
-            if (string.IsNullOrEmpty(htmlString)) return false;
-            var s = htmlString.Trim();
-            if (!s.StartsWith("#"))
-            {
-                var named = typeof(Color).GetProperty(s.ToLowerInvariant());
-                if (named != null && named.PropertyType == typeof(Color)) { color = (Color)named.GetValue(null); return true; }
-                return false;
-            }
-            s = s.Substring(1);
-            if (s.Length == 3 || s.Length == 4) s = string.Concat(s.Select(c => new string(c, 2)));
-            if (s.Length != 6 && s.Length != 8) return false;
-            if (!uint.TryParse(s, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out var v)) return false;
-            if (s.Length == 6) v = (v << 8) | 0xFF;
-            color = new Color32((byte)(v >> 24), (byte)(v >> 16), (byte)(v >> 8), (byte)v);
-            return true;
-        }
-
-        public static string ToHtmlStringRGB(Color color)
-        {
-            Color32 c = color;
-            return string.Format("{0:X2}{1:X2}{2:X2}", c.r, c.g, c.b);
-        }
 
         public static string ToHtmlStringRGBA(Color color)
         {
@@ -961,10 +597,6 @@ namespace UnityEngine
         public int channels { get; internal set; } = 1;
         public int frequency { get; internal set; } = 44100;
         public AudioClipLoadType loadType { get { return AudioClipLoadType.DecompressOnLoad; } }
-        public AudioDataLoadState loadState { get { return AudioDataLoadState.Loaded; } }
-        public bool preloadAudioData { get { return true; } }
-        public bool LoadAudioData() { return true; }
-        public bool UnloadAudioData() { return true; }
         public bool GetData(float[] data, int offsetSamples) { Array.Clear(data, 0, data.Length); return true; }
         public bool SetData(float[] data, int offsetSamples) { return true; }
 
@@ -972,61 +604,5 @@ namespace UnityEngine
         {
             return new AudioClip { name = name, samples = lengthSamples, channels = channels, frequency = frequency, length = frequency > 0 ? (float)lengthSamples / frequency : 0f };
         }
-    }
-
-    /// <summary>Plays nothing: a clip "plays" for its length in game time, then stops.</summary>
-    public sealed class AudioSource : Behaviour
-    {
-        float m_startTime = -1f;
-        public AudioClip clip { get; set; }
-        public float volume { get; set; } = 1f;
-        public float pitch { get; set; } = 1f;
-        public bool loop { get; set; }
-        public bool mute { get; set; }
-        public bool playOnAwake { get; set; } = true;
-        public float time { get { return isPlaying ? Time.time - m_startTime : 0f; } set { } }
-        public int timeSamples { get; set; }
-        public float spatialBlend { get; set; }
-        public float panStereo { get; set; }
-        public int priority { get; set; } = 128;
-        public float minDistance { get; set; } = 1f;
-        public float maxDistance { get; set; } = 500f;
-        public AudioRolloffMode rolloffMode { get; set; }
-        public bool ignoreListenerPause { get; set; }
-        public bool ignoreListenerVolume { get; set; }
-        public bool bypassEffects { get; set; }
-        public float dopplerLevel { get; set; } = 1f;
-
-        public bool isPlaying
-        {
-            get
-            {
-                if (m_startTime < 0f) return false;
-                if (loop || clip == null) return loop;
-                return Time.time - m_startTime < clip.length / Math.Max(Math.Abs(pitch), 0.01f);
-            }
-        }
-
-        public void Play() { m_startTime = Time.time; }
-        public void Play(ulong delay) { Play(); }
-        public void PlayDelayed(float delay) { m_startTime = Time.time + delay; }
-        public void PlayScheduled(double time) { Play(); }
-        public void PlayOneShot(AudioClip clip) { }
-        public void PlayOneShot(AudioClip clip, float volumeScale) { }
-        public void Stop() { m_startTime = -1f; }
-        public void Pause() { m_startTime = -1f; }
-        public void UnPause() { }
-        public void SetScheduledEndTime(double time) { }
-        public void GetOutputData(float[] samples, int channel) { Array.Clear(samples, 0, samples.Length); }
-        public void GetSpectrumData(float[] samples, int channel, FFTWindow window) { Array.Clear(samples, 0, samples.Length); }
-        public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { }
-        public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume) { }
-    }
-
-    public sealed class AudioListener : Behaviour
-    {
-        public static float volume { get; set; } = 1f;
-        public static bool pause { get; set; }
-        public static void GetOutputData(float[] samples, int channel) { Array.Clear(samples, 0, samples.Length); }
     }
 }

@@ -64,11 +64,8 @@ namespace UnityEngine
 
         static readonly object s_lock = new object();
         static readonly ILogger s_logger = new Logger(new ConsoleHandler());
-
-        public static ILogger unityLogger { get { return s_logger; } }
         public static ILogger logger { get { return s_logger; } }
         public static bool isDebugBuild { get { return true; } }
-        public static bool developerConsoleVisible { get; set; }
 
         /// <summary>Stand-in only: the lowest level written to the console (default Log = everything).</summary>
         public static LogType ConsoleLevel = LogType.Log;
@@ -107,14 +104,11 @@ namespace UnityEngine
         public static void LogErrorFormat(Object context, string format, params object[] args) { s_logger.LogFormat(LogType.Error, context, format, args); }
         public static void LogException(Exception exception) { s_logger.LogException(exception, null); }
         public static void LogException(Exception exception, Object context) { s_logger.LogException(exception, context); }
-        public static void LogAssertion(object message) { s_logger.Log(LogType.Assert, message); }
-        public static void LogAssertionFormat(string format, params object[] args) { s_logger.LogFormat(LogType.Assert, null, format, args); }
 
         public static void Assert(bool condition) { if (!condition) s_logger.Log(LogType.Assert, "Assertion failed"); }
         public static void Assert(bool condition, object message) { if (!condition) s_logger.Log(LogType.Assert, message); }
         public static void Assert(bool condition, string message) { if (!condition) s_logger.Log(LogType.Assert, message); }
         public static void Assert(bool condition, object message, Object context) { if (!condition) s_logger.Log(LogType.Assert, message); }
-        public static void AssertFormat(bool condition, string format, params object[] args) { if (!condition) s_logger.LogFormat(LogType.Assert, null, format, args); }
 
         public static void DrawLine(Vector3 start, Vector3 end) { }
         public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
@@ -124,6 +118,5 @@ namespace UnityEngine
         public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
         public static void DrawRay(Vector3 start, Vector3 dir, Color color, float duration) { }
         public static void Break() { }
-        public static void ClearDeveloperConsole() { }
     }
 }

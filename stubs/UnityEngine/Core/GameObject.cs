@@ -7,7 +7,6 @@ using UnityEngine.SceneManagement;
 
 namespace UnityEngine
 {
-    public enum PrimitiveType { Sphere, Capsule, Cylinder, Cube, Plane, Quad }
 
     public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
 
@@ -50,7 +49,6 @@ namespace UnityEngine
 
         public string tag { get { return m_tag; } set { m_tag = value ?? "Untagged"; } }
         public int layer { get; set; }
-        public bool isStatic { get; set; }
         public Scene scene { get { return m_isAsset ? default(Scene) : SceneManager.GetActiveScene(); } }
 
         public bool activeSelf { get { return m_activeSelf; } }
@@ -72,12 +70,6 @@ namespace UnityEngine
         {
             if (m_destroyed || m_activeSelf == value) return;
             LifeCycle.ChangeActivation(this, () => m_activeSelf = value);
-        }
-
-        [Obsolete] public void SetActiveRecursively(bool state)
-        {
-            foreach (Transform t in m_transform) t.gameObject.SetActiveRecursively(state);
-            SetActive(state);
         }
 
         public bool CompareTag(string tag) { return m_tag == tag; }
@@ -157,7 +149,8 @@ namespace UnityEngine
                 break;
             }
             if (m_isAsset) s_buildingAsset++;
-            try { return Placeholders.AddFilled(this, type, 1); }
+            // A prefab's root (e.g. a UI prefab loaded as a GameObject) is filled as deep as Placeholders.Prefab fills it.
+            try { return Placeholders.AddFilled(this, type, m_isAsset && m_transform.m_parent == null ? 0 : 1); }
             finally { if (m_isAsset) s_buildingAsset--; }
         }
 
@@ -338,18 +331,6 @@ namespace UnityEngine
             foreach (var go in s_scene.ToArray())
                 if (!IsNull(go) && go.activeInHierarchy && go.name == name) return go;
             return null;
-        }
-
-        public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
-
-        public static GameObject FindGameObjectWithTag(string tag)
-        {
-            return FindGameObjectsWithTag(tag).FirstOrDefault();
-        }
-
-        public static GameObject[] FindGameObjectsWithTag(string tag)
-        {
-            return s_scene.Where(go => !IsNull(go) && go.activeInHierarchy && go.m_tag == tag).ToArray();
         }
 
         internal override void DestroyNow() { LifeCycle.DestroyGameObject(this); }

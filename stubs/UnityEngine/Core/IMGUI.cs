@@ -31,7 +31,6 @@ namespace UnityEngine
         public static Event current { get { return s_current; } set { s_current = value ?? new Event { type = EventType.Layout }; } }
 
         public EventType type { get; set; }
-        public EventType rawType { get { return type; } }
         public Vector2 mousePosition { get; set; }
         public Vector2 delta { get; set; }
         public int button { get; set; }
@@ -41,35 +40,21 @@ namespace UnityEngine
         public KeyCode keyCode { get; set; }
         public string commandName { get; set; } = "";
         public float pressure { get; set; }
-        public int displayIndex { get; set; }
 
         public bool shift { get { return (modifiers & EventModifiers.Shift) != 0; } set { modifiers = value ? modifiers | EventModifiers.Shift : modifiers & ~EventModifiers.Shift; } }
         public bool control { get { return (modifiers & EventModifiers.Control) != 0; } set { modifiers = value ? modifiers | EventModifiers.Control : modifiers & ~EventModifiers.Control; } }
         public bool alt { get { return (modifiers & EventModifiers.Alt) != 0; } set { modifiers = value ? modifiers | EventModifiers.Alt : modifiers & ~EventModifiers.Alt; } }
         public bool command { get { return (modifiers & EventModifiers.Command) != 0; } set { modifiers = value ? modifiers | EventModifiers.Command : modifiers & ~EventModifiers.Command; } }
-        public bool capsLock { get { return (modifiers & EventModifiers.CapsLock) != 0; } }
         public bool numeric { get { return (modifiers & EventModifiers.Numeric) != 0; } }
-        public bool functionKey { get { return (modifiers & EventModifiers.FunctionKey) != 0; } }
         public bool isKey { get { return type == EventType.KeyDown || type == EventType.KeyUp; } }
-        public bool isMouse { get { return type == EventType.MouseDown || type == EventType.MouseUp || type == EventType.MouseMove || type == EventType.MouseDrag; } }
-        public bool isScrollWheel { get { return type == EventType.ScrollWheel; } }
 
         public void Use() { type = EventType.Used; }
-        public EventType GetTypeForControl(int controlID) { return type; }
-        public static Event KeyboardEvent(string key) { return new Event { type = EventType.KeyDown }; }
-        public static bool PopEvent(Event outEvent) { return false; }
-        public static int GetEventCount() { return 0; }
     }
 
     public class GUIStyleState
     {
         public Texture2D background { get; set; }
-        public Color textColor { get; set; } = Color.black;
-        public Texture2D[] scaledBackgrounds { get; set; } = new Texture2D[0];
     }
-
-    public enum ImagePosition { ImageLeft, ImageAbove, ImageOnly, TextOnly }
-    public enum TextClipping { Overflow, Clip }
 
     public class GUIStyle
     {
@@ -96,9 +81,6 @@ namespace UnityEngine
         public bool stretchHeight { get; set; }
         public float fixedWidth { get; set; }
         public float fixedHeight { get; set; }
-        public ImagePosition imagePosition { get; set; }
-        public TextClipping clipping { get; set; }
-        public Vector2 contentOffset { get; set; }
         public RectOffset margin { get; set; } = new RectOffset();
         public RectOffset padding { get; set; } = new RectOffset();
         public RectOffset border { get; set; } = new RectOffset();
@@ -108,20 +90,7 @@ namespace UnityEngine
         public GUIStyleState active { get; set; } = new GUIStyleState();
         public GUIStyleState focused { get; set; } = new GUIStyleState();
         public GUIStyleState onNormal { get; set; } = new GUIStyleState();
-        public GUIStyleState onHover { get; set; } = new GUIStyleState();
-        public GUIStyleState onActive { get; set; } = new GUIStyleState();
-        public GUIStyleState onFocused { get; set; } = new GUIStyleState();
         public float lineHeight { get { return fontSize > 0 ? fontSize * 1.15f : 16f; } }
-
-        public Vector2 CalcSize(GUIContent content)
-        {
-            int size = fontSize > 0 ? fontSize : 12;
-            var text = content?.text ?? "";
-            return new Vector2(text.Length * size * 0.6f + padding.horizontal, lineHeight + padding.vertical);
-        }
-
-        public float CalcHeight(GUIContent content, float width) { return CalcSize(content).y; }
-        public void CalcMinMaxWidth(GUIContent content, out float minWidth, out float maxWidth) { minWidth = maxWidth = CalcSize(content).x; }
         public void Draw(Rect position, GUIContent content, bool isHover, bool isActive, bool on, bool hasKeyboardFocus) { }
     }
 
@@ -152,16 +121,9 @@ namespace UnityEngine
         public Font font { get; set; }
         public GUIStyle box { get; set; } = "box";
         public GUIStyle label { get; set; } = "label";
-        public GUIStyle textField { get; set; } = "textfield";
-        public GUIStyle textArea { get; set; } = "textarea";
         public GUIStyle button { get; set; } = "button";
         public GUIStyle toggle { get; set; } = "toggle";
         public GUIStyle window { get; set; } = "window";
-        public GUIStyle verticalScrollbar { get; set; } = "verticalscrollbar";
-        public GUIStyle horizontalScrollbar { get; set; } = "horizontalscrollbar";
-        public GUIStyle scrollView { get; set; } = "scrollview";
-        public GUIStyle GetStyle(string styleName) { return new GUIStyle { name = styleName }; }
-        public GUIStyle FindStyle(string styleName) { return new GUIStyle { name = styleName }; }
     }
 
     public enum FocusType { Passive = 2, Keyboard = 1 }
@@ -169,10 +131,8 @@ namespace UnityEngine
     public class GUIUtility
     {
         static readonly Dictionary<(Type, int), object> s_state = new Dictionary<(Type, int), object>();
-        public static int hotControl { get; set; }
         public static int keyboardControl { get; set; }
         public static string systemCopyBuffer { get; set; } = "";
-        public static bool hasModalWindow { get { return false; } }
 
         public static object GetStateObject(Type t, int controlID)
         {
@@ -182,16 +142,9 @@ namespace UnityEngine
                 return o;
             }
         }
-
-        public static object QueryStateObject(Type t, int controlID) { lock (s_state) return s_state.TryGetValue((t, controlID), out var o) ? o : null; }
         public static int GetControlID(FocusType focus) { return 0; }
         public static int GetControlID(int hint, FocusType focus) { return 0; }
         public static int GetControlID(FocusType focus, Rect position) { return 0; }
-        public static Vector2 GUIToScreenPoint(Vector2 guiPoint) { return guiPoint; }
-        public static Vector2 ScreenToGUIPoint(Vector2 screenPoint) { return screenPoint; }
-        public static void ExitGUI() { }
-        public static void RotateAroundPivot(float angle, Vector2 pivotPoint) { }
-        public static void ScaleAroundPivot(Vector2 scale, Vector2 pivotPoint) { }
     }
 
     /// <summary>The text editing state of a field (cursor and selection over its text).</summary>
@@ -204,7 +157,6 @@ namespace UnityEngine
         public bool hasSelection { get { return cursorIndex != selectIndex; } }
         public Rect position { get; set; }
         public GUIStyle style { get; set; } = GUIStyle.none;
-        public Vector2 scrollOffset { get; set; }
         public int controlID { get; set; }
 
         public string SelectedText
@@ -218,13 +170,7 @@ namespace UnityEngine
         }
 
         public void SelectAll() { selectIndex = 0; cursorIndex = text.Length; }
-        public void SelectNone() { selectIndex = cursorIndex; }
         public void MoveTextEnd() { cursorIndex = selectIndex = text.Length; }
-        public void MoveTextStart() { cursorIndex = selectIndex = 0; }
-        public void MoveLineEnd() { MoveTextEnd(); }
-        public void MoveLineStart() { MoveTextStart(); }
-        public void MoveLeft() { cursorIndex = selectIndex = Math.Max(0, Math.Min(cursorIndex, selectIndex) - (hasSelection ? 0 : 1)); }
-        public void MoveRight() { cursorIndex = selectIndex = Math.Min(text.Length, Math.Max(cursorIndex, selectIndex) + (hasSelection ? 0 : 1)); }
 
         public bool DeleteSelection()
         {
@@ -262,17 +208,11 @@ namespace UnityEngine
         public void MoveToEndOfPreviousWord() { cursorIndex = selectIndex = PreviousWordEnd(Math.Min(cursorIndex, selectIndex)); }
         public void SelectToStartOfNextWord() { cursorIndex = NextWordStart(cursorIndex); }
         public void SelectToEndOfPreviousWord() { cursorIndex = PreviousWordEnd(cursorIndex); }
-        public void MoveWordRight() { MoveToStartOfNextWord(); }
-        public void MoveWordLeft() { MoveToEndOfPreviousWord(); }
 
         public void Insert(char c) { ReplaceSelection(c.ToString()); }
         public bool Backspace() { if (DeleteSelection()) return true; if (cursorIndex <= 0) return false; text = text.Remove(cursorIndex - 1, 1); cursorIndex = selectIndex = cursorIndex - 1; return true; }
         public bool Delete() { if (DeleteSelection()) return true; if (cursorIndex >= text.Length) return false; text = text.Remove(cursorIndex, 1); return true; }
         public void Copy() { if (hasSelection) GUIUtility.systemCopyBuffer = SelectedText; }
-        public bool Cut() { if (!hasSelection) return false; Copy(); return DeleteSelection(); }
-        public bool Paste() { ReplaceSelection(GUIUtility.systemCopyBuffer); return true; }
-        public void OnFocus() { SelectAll(); }
-        public void OnLostFocus() { SelectNone(); }
     }
 
     public class GUI
@@ -282,7 +222,6 @@ namespace UnityEngine
 
         public static Color color { get; set; } = Color.white;
         public static Color backgroundColor { get; set; } = Color.white;
-        public static Color contentColor { get; set; } = Color.white;
         public static bool enabled { get; set; } = true;
         public static bool changed { get; set; }
         public static int depth { get; set; }
@@ -294,7 +233,6 @@ namespace UnityEngine
         public static string GetNameOfFocusedControl() { return s_focused; }
         public static void FocusControl(string name) { s_focused = name ?? ""; }
         public static void FocusWindow(int windowID) { }
-        public static void UnfocusWindow() { }
 
         public static void Label(Rect position, string text) { }
         public static void Label(Rect position, string text, GUIStyle style) { }
@@ -308,7 +246,6 @@ namespace UnityEngine
         public static void DrawTexture(Rect position, Texture image) { }
         public static void DrawTexture(Rect position, Texture image, ScaleMode scaleMode) { }
         public static void DrawTexture(Rect position, Texture image, ScaleMode scaleMode, bool alphaBlend) { }
-        public static void DrawTextureWithTexCoords(Rect position, Texture image, Rect texCoords) { }
         public static bool Button(Rect position, string text) { return false; }
         public static bool Button(Rect position, string text, GUIStyle style) { return false; }
         public static bool Button(Rect position, GUIContent content) { return false; }
@@ -329,9 +266,6 @@ namespace UnityEngine
         public static int SelectionGrid(Rect position, int selected, GUIContent[] content, int xCount) { return selected; }
         public static int Toolbar(Rect position, int selected, string[] texts) { return selected; }
         public static float HorizontalSlider(Rect position, float value, float leftValue, float rightValue) { return value; }
-        public static float VerticalSlider(Rect position, float value, float topValue, float bottomValue) { return value; }
-        public static float HorizontalScrollbar(Rect position, float value, float size, float leftValue, float rightValue) { return value; }
-        public static float VerticalScrollbar(Rect position, float value, float size, float topValue, float bottomValue) { return value; }
         public static Vector2 BeginScrollView(Rect position, Vector2 scrollPosition, Rect viewRect) { return scrollPosition; }
         public static Vector2 BeginScrollView(Rect position, Vector2 scrollPosition, Rect viewRect, bool alwaysShowHorizontal, bool alwaysShowVertical) { return scrollPosition; }
         public static void EndScrollView() { }
@@ -345,7 +279,6 @@ namespace UnityEngine
         public delegate void WindowFunction(int id);
         public static Rect Window(int id, Rect clientRect, WindowFunction func, string text) { return clientRect; }
         public static Rect Window(int id, Rect clientRect, WindowFunction func, string text, GUIStyle style) { return clientRect; }
-        public static Rect ModalWindow(int id, Rect clientRect, WindowFunction func, string text) { return clientRect; }
 
         internal static string Cap(string text, int maxLength) { return text != null && maxLength > 0 && text.Length > maxLength ? text.Substring(0, maxLength) : text; }
     }
@@ -356,12 +289,8 @@ namespace UnityEngine
     {
         public static GUILayoutOption Width(float width) { return new GUILayoutOption("Width", width); }
         public static GUILayoutOption Height(float height) { return new GUILayoutOption("Height", height); }
-        public static GUILayoutOption MinWidth(float minWidth) { return new GUILayoutOption("MinWidth", minWidth); }
         public static GUILayoutOption MaxWidth(float maxWidth) { return new GUILayoutOption("MaxWidth", maxWidth); }
-        public static GUILayoutOption MinHeight(float minHeight) { return new GUILayoutOption("MinHeight", minHeight); }
-        public static GUILayoutOption MaxHeight(float maxHeight) { return new GUILayoutOption("MaxHeight", maxHeight); }
         public static GUILayoutOption ExpandWidth(bool expand) { return new GUILayoutOption("ExpandWidth", expand); }
-        public static GUILayoutOption ExpandHeight(bool expand) { return new GUILayoutOption("ExpandHeight", expand); }
 
         public static void Label(string text, params GUILayoutOption[] options) { }
         public static void Label(string text, GUIStyle style, params GUILayoutOption[] options) { }
@@ -389,7 +318,6 @@ namespace UnityEngine
         public static int Toolbar(int selected, string[] texts, params GUILayoutOption[] options) { return selected; }
         public static float HorizontalSlider(float value, float leftValue, float rightValue, params GUILayoutOption[] options) { return value; }
         public static void Space(float pixels) { }
-        public static void FlexibleSpace() { }
         public static void BeginHorizontal(params GUILayoutOption[] options) { }
         public static void BeginHorizontal(GUIStyle style, params GUILayoutOption[] options) { }
         public static void BeginHorizontal(string text, GUIStyle style, params GUILayoutOption[] options) { }
@@ -397,7 +325,6 @@ namespace UnityEngine
         public static void BeginVertical(params GUILayoutOption[] options) { }
         public static void BeginVertical(GUIStyle style, params GUILayoutOption[] options) { }
         public static void BeginVertical(string text, GUIStyle style, params GUILayoutOption[] options) { }
-        public static void EndVertical() { }
         public static void BeginArea(Rect screenRect) { }
         public static void BeginArea(Rect screenRect, string text) { }
         public static void BeginArea(Rect screenRect, GUIStyle style) { }
@@ -409,12 +336,5 @@ namespace UnityEngine
         public static Vector2 BeginScrollView(Vector2 scrollPosition, bool alwaysShowHorizontal, bool alwaysShowVertical, params GUILayoutOption[] options) { return scrollPosition; }
         public static void EndScrollView() { }
         public static Rect Window(int id, Rect screenRect, GUI.WindowFunction func, string text, params GUILayoutOption[] options) { return screenRect; }
-    }
-
-    public sealed class GUILayoutUtility
-    {
-        public static Rect GetLastRect() { return new Rect(); }
-        public static Rect GetRect(float width, float height) { return new Rect(0f, 0f, width, height); }
-        public static Rect GetRect(GUIContent content, GUIStyle style, params GUILayoutOption[] options) { return new Rect(Vector2.zero, style.CalcSize(content)); }
     }
 }

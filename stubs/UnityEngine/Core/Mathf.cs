@@ -17,7 +17,6 @@ namespace UnityEngine
         public static float Tan(float f) { return (float)Math.Tan(f); }
         public static float Asin(float f) { return (float)Math.Asin(f); }
         public static float Acos(float f) { return (float)Math.Acos(f); }
-        public static float Atan(float f) { return (float)Math.Atan(f); }
         public static float Atan2(float y, float x) { return (float)Math.Atan2(y, x); }
         public static float Sqrt(float f) { return (float)Math.Sqrt(f); }
         public static float Abs(float f) { return Math.Abs(f); }
@@ -31,10 +30,8 @@ namespace UnityEngine
         public static float Max(params float[] values) { if (values.Length == 0) return 0f; float m = values[0]; foreach (var v in values) if (v > m) m = v; return m; }
         public static int Max(params int[] values) { if (values.Length == 0) return 0; int m = values[0]; foreach (var v in values) if (v > m) m = v; return m; }
         public static float Pow(float f, float p) { return (float)Math.Pow(f, p); }
-        public static float Exp(float power) { return (float)Math.Exp(power); }
         public static float Log(float f, float p) { return (float)Math.Log(f, p); }
         public static float Log(float f) { return (float)Math.Log(f); }
-        public static float Log10(float f) { return (float)Math.Log10(f); }
         public static float Ceil(float f) { return (float)Math.Ceiling(f); }
         public static float Floor(float f) { return (float)Math.Floor(f); }
         public static float Round(float f) { return (float)Math.Round(f); }
@@ -49,31 +46,10 @@ namespace UnityEngine
         public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp01(t); }
         public static float LerpUnclamped(float a, float b, float t) { return a + (b - a) * t; }
 
-        public static float LerpAngle(float a, float b, float t)
-        {
-            float delta = Repeat(b - a, 360f);
-            if (delta > 180f) delta -= 360f;
-            return a + delta * Clamp01(t);
-        }
-
         public static float MoveTowards(float current, float target, float maxDelta)
         {
             if (Math.Abs(target - current) <= maxDelta) return target;
             return current + Sign(target - current) * maxDelta;
-        }
-
-        public static float MoveTowardsAngle(float current, float target, float maxDelta)
-        {
-            float deltaAngle = DeltaAngle(current, target);
-            if (-maxDelta < deltaAngle && deltaAngle < maxDelta) return target;
-            return MoveTowards(current, current + deltaAngle, maxDelta);
-        }
-
-        public static float SmoothStep(float from, float to, float t)
-        {
-            t = Clamp01(t);
-            t = -2f * t * t * t + 3f * t * t;
-            return to * t + from * (1f - t);
         }
 
         public static float SmoothDamp(float current, float target, ref float currentVelocity, float smoothTime)
@@ -121,47 +97,12 @@ namespace UnityEngine
             return a != b ? Clamp01((value - a) / (b - a)) : 0f;
         }
 
-        public static float DeltaAngle(float current, float target)
-        {
-            float delta = Repeat(target - current, 360f);
-            if (delta > 180f) delta -= 360f;
-            return delta;
-        }
-
         public static bool Approximately(float a, float b)
         {
             return Math.Abs(b - a) < Math.Max(1E-06f * Math.Max(Math.Abs(a), Math.Abs(b)), Epsilon * 8f);
         }
 
-        public static bool IsPowerOfTwo(int value) { return value > 0 && (value & (value - 1)) == 0; }
-
-        public static int NextPowerOfTwo(int value)
-        {
-            if (value <= 0) return 0;
-            int p = 1;
-            while (p < value) p <<= 1;
-            return p;
-        }
-
-        public static int ClosestPowerOfTwo(int value)
-        {
-            if (value <= 0) return 0;
-            int next = NextPowerOfTwo(value), prev = next >> 1;
-            return next - value <= value - prev ? next : prev;
-        }
-
         public static float GammaToLinearSpace(float value) { return Pow(value, 2.2f); }
-        public static float LinearToGammaSpace(float value) { return Pow(value, 1f / 2.2f); }
-
-        public static float PerlinNoise(float x, float y)
-        {
-            // Smooth value noise in [0,1] (a plain stand-in for the engine's noise).
-            int xi = (int)Math.Floor(x), yi = (int)Math.Floor(y);
-            float xf = x - xi, yf = y - yi;
-            float u = xf * xf * (3f - 2f * xf), v = yf * yf * (3f - 2f * yf);
-            float a = Hash(xi, yi), b = Hash(xi + 1, yi), c = Hash(xi, yi + 1), d = Hash(xi + 1, yi + 1);
-            return LerpUnclamped(LerpUnclamped(a, b, u), LerpUnclamped(c, d, u), v);
-        }
 
         static float Hash(int x, int y)
         {

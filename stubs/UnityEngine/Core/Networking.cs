@@ -33,8 +33,6 @@ namespace UnityEngine.Networking
             return Encoding.UTF8.GetString(d, skip, d.Length - skip);
         }
 
-        protected virtual float GetProgress() { return m_complete ? 1f : 0f; }
-
         internal virtual void Complete(byte[] body, UnityWebRequest request)
         {
             m_data = body;
@@ -47,24 +45,6 @@ namespace UnityEngine.Networking
     public sealed class DownloadHandlerBuffer : DownloadHandler
     {
         public static string GetContent(UnityWebRequest www) { return www?.downloadHandler?.text; }
-    }
-
-    public sealed class DownloadHandlerFile : DownloadHandler
-    {
-        readonly string m_path;
-        public DownloadHandlerFile(string path) { m_path = path; }
-        public DownloadHandlerFile(string path, bool append) { m_path = path; removeFileOnAbort = !append; }
-        public bool removeFileOnAbort { get; set; }
-
-        internal override void Complete(byte[] body, UnityWebRequest request)
-        {
-            if (body != null)
-            {
-                Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(m_path)));
-                File.WriteAllBytes(m_path, body);
-            }
-            base.Complete(null, request);
-        }
     }
 
     public sealed class DownloadHandlerTexture : DownloadHandler
@@ -127,24 +107,11 @@ namespace UnityEngine.Networking
         public UploadHandlerRaw(byte[] data) { m_data = data; }
     }
 
-    public sealed class CertificateHandler : IDisposable
-    {
-        public void Dispose() { }
-    }
-
     public sealed class UnityWebRequestAsyncOperation : AsyncOperation
     {
         internal UnityWebRequestAsyncOperation(UnityWebRequest request) : base(() => request.isDone) { webRequest = request; }
         public UnityWebRequest webRequest { get; internal set; }
         public override float progress { get { return webRequest.downloadProgress; } }
-    }
-
-    public interface IMultipartFormSection
-    {
-        string sectionName { get; }
-        byte[] sectionData { get; }
-        string fileName { get; }
-        string contentType { get; }
     }
 
     public class UnityWebRequest : IDisposable
@@ -155,7 +122,6 @@ namespace UnityEngine.Networking
         public const string kHttpVerbHEAD = "HEAD";
         public const string kHttpVerbPOST = "POST";
         public const string kHttpVerbPUT = "PUT";
-        public const string kHttpVerbCREATE = "CREATE";
         public const string kHttpVerbDELETE = "DELETE";
 
         static readonly HttpClient s_client = new HttpClient(new HttpClientHandler { UseCookies = false, AllowAutoRedirect = true, UseProxy = false }) { Timeout = Timeout.InfiniteTimeSpan };
@@ -184,25 +150,17 @@ namespace UnityEngine.Networking
         public string method { get; set; }
         public DownloadHandler downloadHandler { get; set; }
         public UploadHandler uploadHandler { get; set; }
-        public CertificateHandler certificateHandler { get; set; }
         public bool disposeDownloadHandlerOnDispose { get; set; } = true;
         public bool disposeUploadHandlerOnDispose { get; set; } = true;
-        public bool disposeCertificateHandlerOnDispose { get; set; } = true;
         public int timeout { get; set; }
-        public int redirectLimit { get; set; } = 32;
-        public bool chunkedTransfer { get; set; }
-        public bool useHttpContinue { get; set; } = true;
         public long responseCode { get; private set; }
         public string error { get; private set; }
         public bool isDone { get { return m_done; } }
-        public bool isModifiable { get { return !m_started; } }
         public bool isNetworkError { get { return m_done && result == Result.ConnectionError; } }
-        public bool isHttpError { get { return m_done && responseCode >= 400; } }
         /// <summary>As the old engine API: true for a failed connection, not for an HTTP error status.</summary>
         public bool isError { get { return isNetworkError; } }
         public Result result { get; private set; } = Result.InProgress;
         public ulong downloadedBytes { get { return (ulong)Interlocked.Read(ref m_downloaded); } }
-        public ulong uploadedBytes { get { return m_done && uploadHandler?.data != null ? (ulong)uploadHandler.data.Length : 0UL; } }
         public float uploadProgress { get { return m_done ? 1f : m_started ? 0.5f : -1f; } }
 
         public float downloadProgress
@@ -218,8 +176,6 @@ namespace UnityEngine.Networking
 
         public void SetRequestHeader(string name, string value) { m_requestHeaders[name] = value; }
         public string GetRequestHeader(string name) { return m_requestHeaders.TryGetValue(name, out var v) ? v : null; }
-        public string GetResponseHeader(string name) { return m_responseHeaders != null && m_responseHeaders.TryGetValue(name, out var v) ? v : null; }
-        public Dictionary<string, string> GetResponseHeaders() { return m_responseHeaders == null ? null : new Dictionary<string, string>(m_responseHeaders); }
 
         // ---- factories ----
         public static UnityWebRequest Get(string uri) { return new UnityWebRequest(uri, kHttpVerbGET, new DownloadHandlerBuffer(), null); }
@@ -406,16 +362,6 @@ namespace UnityEngine.Networking
             m_done = true;
         }
     }
-
-    public class MultipartFormDataSection : IMultipartFormSection
-    {
-        public MultipartFormDataSection(string name, string data) { sectionName = name; sectionData = Encoding.UTF8.GetBytes(data ?? ""); contentType = "text/plain; encoding=utf-8"; }
-        public MultipartFormDataSection(string data) : this(null, data) { }
-        public string sectionName { get; private set; }
-        public byte[] sectionData { get; private set; }
-        public string fileName { get { return null; } }
-        public string contentType { get; private set; }
-    }
 }
 
 namespace UnityEngine
@@ -521,7 +467,6 @@ namespace UnityEngine
         public bool isDone { get { return m_request.isDone; } }
         public float progress { get { return Math.Max(0f, m_request.downloadProgress); } }
         public float uploadProgress { get { return Math.Max(0f, m_request.uploadProgress); } }
-        public int bytesDownloaded { get { return (int)m_request.downloadedBytes; } }
         public string url { get { return m_request.url; } }
         public int responseCode { get { return (int)m_request.responseCode; } }
 
@@ -532,11 +477,6 @@ namespace UnityEngine
                 if (!m_request.isDone) return null;
                 return m_request.error;
             }
-        }
-
-        public Dictionary<string, string> responseHeaders
-        {
-            get { return m_request.GetResponseHeaders() ?? new Dictionary<string, string>(); }
         }
 
         bool HasBuffer { get { return m_request.isDone && !(m_request.downloadHandler is DownloadHandlerAssetBundle); } }
@@ -553,8 +493,6 @@ namespace UnityEngine
             }
         }
 
-        public Texture2D textureNonReadable { get { return texture; } }
-
         public AssetBundle assetBundle
         {
             get
@@ -568,7 +506,6 @@ namespace UnityEngine
         public AudioClip GetAudioClip() { return GetAudioClip(false); }
         public AudioClip GetAudioClip(bool threeD) { return AudioClip.Create(url, 0, 1, 44100, false); }
         public AudioClip GetAudioClip(bool threeD, bool stream) { return GetAudioClip(threeD); }
-        public void LoadImageIntoTexture(Texture2D tex) { tex?.LoadImage(bytes); }
         public void Dispose() { m_request.Dispose(); }
     }
 }

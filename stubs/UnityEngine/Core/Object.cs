@@ -35,8 +35,6 @@ namespace UnityEngine
 
         public HideFlags hideFlags { get; set; }
 
-        public int GetInstanceID() { return m_id; }
-
         public override int GetHashCode() { return m_id; }
 
         public override bool Equals(object other)

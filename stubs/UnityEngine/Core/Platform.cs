@@ -16,9 +16,6 @@ namespace UnityEngine
         public T Get<T>(string fieldName) { return default(T); }
         public void Set<T>(string fieldName, T val) { }
         public T GetStatic<T>(string fieldName) { return default(T); }
-        public void SetStatic<T>(string fieldName, T val) { }
-        public IntPtr GetRawObject() { return IntPtr.Zero; }
-        public IntPtr GetRawClass() { return IntPtr.Zero; }
         public void Dispose() { }
     }
 
@@ -35,18 +32,13 @@ namespace UnityEngine
 
         public static bool isSupported { get { return false; } }
         public static bool visible { get { return false; } }
-        public static bool hideInput { get; set; }
         public static Rect area { get { return new Rect(); } }
-        public static bool isInPlaceEditingAllowed { get { return false; } }
 
         public string text { get; set; } = "";
         public bool active { get; set; }
         public bool done { get { return status != Status.Visible; } }
-        public bool wasCanceled { get { return status == Status.Canceled; } }
         public Status status { get; private set; } = Status.Done;
         public int characterLimit { get; set; }
-        public bool canGetSelection { get { return false; } }
-        public bool canSetSelection { get { return false; } }
         public RangeInt selection { get; set; }
         public TouchScreenKeyboardType type { get; private set; }
 
@@ -129,8 +121,6 @@ namespace UnityEngine
         }
 
         public static Ray ScreenPointToRay(Camera cam, Vector2 screenPos) { return ScreenRay(cam, screenPos); }
-        public static Vector2 PixelAdjustPoint(Vector2 point, Transform elementTransform, Canvas canvas) { return point; }
-        public static Rect PixelAdjustRect(RectTransform rectTransform, Canvas canvas) { return rectTransform.rect; }
 
         public static Bounds CalculateRelativeRectTransformBounds(Transform root, Transform child)
         {
@@ -150,18 +140,5 @@ namespace UnityEngine
         }
 
         public static Bounds CalculateRelativeRectTransformBounds(Transform trans) { return CalculateRelativeRectTransformBounds(trans, trans); }
-
-        public static void FlipLayoutOnAxis(RectTransform rect, int axis, bool keepPositioning, bool recursive)
-        {
-            if (rect == null) return;
-            var p = rect.pivot; p[axis] = 1f - p[axis]; rect.pivot = p;
-            if (keepPositioning) return;
-            var ap = rect.anchoredPosition; ap[axis] = -ap[axis]; rect.anchoredPosition = ap;
-            var min = rect.anchorMin; var max = rect.anchorMax;
-            float t = min[axis]; min[axis] = 1f - max[axis]; max[axis] = 1f - t;
-            rect.anchorMin = min; rect.anchorMax = max;
-        }
-
-        public static void FlipLayoutAxes(RectTransform rect, bool keepPositioning, bool recursive) { }
     }
 }

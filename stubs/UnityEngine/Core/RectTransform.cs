@@ -9,9 +9,6 @@ namespace UnityEngine
         public enum Edge { Left, Right, Top, Bottom }
         public enum Axis { Horizontal, Vertical }
 
-        public delegate void ReapplyDrivenProperties(RectTransform driven);
-        public static event ReapplyDrivenProperties reapplyDrivenProperties;
-
         internal Vector2 m_anchorMin = new Vector2(0.5f, 0.5f);
         internal Vector2 m_anchorMax = new Vector2(0.5f, 0.5f);
         internal Vector2 m_anchoredPosition;
@@ -69,12 +66,6 @@ namespace UnityEngine
         public Vector2 anchorMax { get { return m_anchorMax; } set { m_anchorMax = value; Changed(); } }
         public Vector2 anchoredPosition { get { return m_anchoredPosition; } set { m_anchoredPosition = value; hasChanged = true; } }
 
-        public Vector3 anchoredPosition3D
-        {
-            get { return new Vector3(m_anchoredPosition.x, m_anchoredPosition.y, m_localPosition.z); }
-            set { m_anchoredPosition = value; m_localPosition.z = value.z; hasChanged = true; }
-        }
-
         public Vector2 sizeDelta { get { return m_sizeDelta; } set { m_sizeDelta = value; Changed(); } }
 
         public Vector2 pivot { get { return m_pivot; } set { m_pivot = value; Changed(); } }
@@ -103,8 +94,6 @@ namespace UnityEngine
             }
         }
 
-        public Object drivenByObject { get; internal set; }
-
         void Changed()
         {
             hasChanged = true;
@@ -117,20 +106,6 @@ namespace UnityEngine
             var sd = m_sizeDelta;
             sd[i] = size - ParentRect.size[i] * (m_anchorMax[i] - m_anchorMin[i]);
             sizeDelta = sd;
-        }
-
-        public void SetInsetAndSizeFromParentEdge(Edge edge, float inset, float size)
-        {
-            int axis = (edge == Edge.Top || edge == Edge.Bottom) ? 1 : 0;
-            bool end = edge == Edge.Top || edge == Edge.Right;
-            float a = end ? 1f : 0f;
-            var amin = m_anchorMin; amin[axis] = a; m_anchorMin = amin;
-            var amax = m_anchorMax; amax[axis] = a; m_anchorMax = amax;
-            var sd = m_sizeDelta; sd[axis] = size; m_sizeDelta = sd;
-            var ap = m_anchoredPosition;
-            ap[axis] = end ? -inset - size * (1f - m_pivot[axis]) : inset + size * m_pivot[axis];
-            m_anchoredPosition = ap;
-            Changed();
         }
 
         public void GetLocalCorners(Vector3[] fourCornersArray)
@@ -149,7 +124,5 @@ namespace UnityEngine
             if (fourCornersArray == null || fourCornersArray.Length < 4) return;
             for (int i = 0; i < 4; i++) fourCornersArray[i] = TransformPoint(fourCornersArray[i]);
         }
-
-        public void ForceUpdateRectTransforms() { }
     }
 }

@@ -7,16 +7,12 @@ using System.Linq;
 namespace UnityEngine
 {
     public enum TextureFormat { Alpha8 = 1, ARGB4444 = 2, RGB24 = 3, RGBA32 = 4, ARGB32 = 5, RGB565 = 7, R16 = 9, DXT1 = 10, DXT5 = 12, RGBA4444 = 13, BGRA32 = 14, RFloat = 18, ETC_RGB4 = 34, ETC2_RGBA8 = 47, ASTC_4x4 = 48 }
-    public enum FilterMode { Point, Bilinear, Trilinear }
     public enum TextureWrapMode { Repeat, Clamp, Mirror, MirrorOnce }
     public enum RenderTextureFormat { ARGB32 = 0, Depth = 1, ARGBHalf = 2, Shadowmap = 3, RGB565 = 4, ARGB4444 = 5, ARGB1555 = 6, Default = 7, DefaultHDR = 9, R8 = 16 }
     public enum RenderTextureReadWrite { Default, Linear, sRGB }
     public enum SpriteMeshType { FullRect, Tight }
-    public enum SpritePackingMode { Tight, Rectangle }
     public enum RenderMode { ScreenSpaceOverlay = 0, ScreenSpaceCamera = 1, WorldSpace = 2 }
     public enum CameraClearFlags { Skybox = 1, Color = 2, SolidColor = 2, Depth = 3, Nothing = 4 }
-    public enum TextAlignment { Left, Center, Right }
-    [Flags] public enum AdditionalCanvasShaderChannels { None = 0, TexCoord1 = 1, TexCoord2 = 2, TexCoord3 = 4, Normal = 8, Tangent = 16 }
 
     public class Texture : Object
     {
@@ -24,12 +20,7 @@ namespace UnityEngine
         public Texture() { RegisterOther(); }
         public virtual int width { get { return m_width; } set { m_width = value; } }
         public virtual int height { get { return m_height; } set { m_height = value; } }
-        public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
         public TextureWrapMode wrapMode { get; set; }
-        public int anisoLevel { get; set; } = 1;
-        public float mipMapBias { get; set; }
-        public Vector2 texelSize { get { return new Vector2(1f / width, 1f / height); } }
-        public IntPtr GetNativeTexturePtr() { return IntPtr.Zero; }
         public static int masterTextureLimit { get; set; }
     }
 
@@ -37,8 +28,6 @@ namespace UnityEngine
     {
         Color32[] m_pixels;
         public TextureFormat format { get; private set; } = TextureFormat.RGBA32;
-        public int mipmapCount { get { return 1; } }
-        public bool alphaIsTransparency { get; set; }
 
         public Texture2D(int width, int height) : this(width, height, TextureFormat.RGBA32, false) { }
         public Texture2D(int width, int height, TextureFormat textureFormat, bool mipChain) : this(width, height, textureFormat, mipChain, false) { }
@@ -51,7 +40,6 @@ namespace UnityEngine
         internal Texture2D() : this(2, 2) { }
 
         public static Texture2D whiteTexture { get { return Filled(Color.white); } }
-        public static Texture2D blackTexture { get { return Filled(Color.black); } }
 
         static Texture2D Filled(Color c)
         {
@@ -67,8 +55,6 @@ namespace UnityEngine
             x = Mathf.Clamp(x, 0, m_width - 1); y = Mathf.Clamp(y, 0, m_height - 1);
             return Pixels[y * m_width + x];
         }
-
-        public Color GetPixelBilinear(float u, float v) { return GetPixel((int)(u * m_width), (int)(v * m_height)); }
         public void SetPixel(int x, int y, Color color) { if (x >= 0 && y >= 0 && x < m_width && y < m_height) Pixels[y * m_width + x] = color; }
         public Color[] GetPixels() { return Pixels.Select(c => (Color)c).ToArray(); }
 
@@ -85,9 +71,6 @@ namespace UnityEngine
         {
             for (int j = 0; j < blockHeight; j++) for (int i = 0; i < blockWidth; i++) SetPixel(x + i, y + j, colors[j * blockWidth + i]);
         }
-
-        public Color32[] GetPixels32() { return (Color32[])Pixels.Clone(); }
-        public void SetPixels32(Color32[] colors) { m_pixels = (Color32[])colors.Clone(); }
         public void Apply() { }
         public void Apply(bool updateMipmaps) { }
         public void Apply(bool updateMipmaps, bool makeNoLongerReadable) { }
@@ -96,7 +79,6 @@ namespace UnityEngine
         public bool Resize(int width, int height, TextureFormat format, bool hasMipMap) { this.format = format; return Resize(width, height); }
         public void ReadPixels(Rect source, int destX, int destY) { }
         public void ReadPixels(Rect source, int destX, int destY, bool recalculateMipMaps) { }
-        public void Compress(bool highQuality) { }
 
         /// <summary>Reads the size from a PNG or JPEG header; the pixels stay blank.</summary>
         public bool LoadImage(byte[] data) { return LoadImage(data, false); }
@@ -133,7 +115,6 @@ namespace UnityEngine
 
         public bool LoadRawTextureData(byte[] data) { return true; }
         public void LoadRawTextureData(IntPtr data, int size) { }
-        public byte[] GetRawTextureData() { return new byte[m_width * m_height * 4]; }
         public byte[] EncodeToPNG() { return Png.Encode(m_width, m_height, Pixels); }
         public byte[] EncodeToJPG() { return EncodeToPNG(); }
         public byte[] EncodeToJPG(int quality) { return EncodeToPNG(); }
@@ -193,7 +174,6 @@ namespace UnityEngine
         public bool useMipMap { get; set; }
         public bool autoGenerateMips { get; set; } = true;
         [Obsolete] public bool generateMips { get { return autoGenerateMips; } set { autoGenerateMips = value; } }
-        public void GenerateMips() { }
         public static RenderTexture active { get; set; }
         public bool Create() { return true; }
         public void Release() { }
@@ -211,7 +191,6 @@ namespace UnityEngine
         public Texture2D texture { get; internal set; }
         public Rect rect { get; internal set; } = new Rect(0f, 0f, 2f, 2f);
         public Rect textureRect { get { return rect; } }
-        public Vector2 textureRectOffset { get { return Vector2.zero; } }
         public Vector2 pivot { get; internal set; }
         public Vector4 border { get; internal set; }
         public float pixelsPerUnit { get; internal set; } = 100f;
@@ -245,17 +224,11 @@ namespace UnityEngine
         public static Shader Find(string name) { return new Shader { name = name }; }
         public static int PropertyToID(string name) { return StringIds.Get(name); }
         public bool isSupported { get { return true; } }
-        public int maximumLOD { get; set; }
-        public static int globalMaximumLOD { get; set; }
         public int renderQueue { get { return 2000; } }
         public static void SetGlobalFloat(string name, float value) { }
         public static void SetGlobalFloat(int nameID, float value) { }
-        public static void SetGlobalColor(string name, Color value) { }
-        public static void SetGlobalVector(string name, Vector4 value) { }
-        public static void SetGlobalTexture(string name, Texture value) { }
         public static void EnableKeyword(string keyword) { }
         public static void DisableKeyword(string keyword) { }
-        public static void WarmupAllShaders() { }
     }
 
     internal static class StringIds
@@ -296,8 +269,6 @@ namespace UnityEngine
 
         public Shader shader { get; set; }
         public int renderQueue { get; set; } = 2000;
-        public int passCount { get { return 1; } }
-        public string[] shaderKeywords { get { return m_keywords.ToArray(); } set { m_keywords.Clear(); foreach (var k in value ?? new string[0]) m_keywords.Add(k); } }
 
         public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
         public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
@@ -332,15 +303,8 @@ namespace UnityEngine
         public Vector2 GetTextureOffset(string name) { return Get(name + "_ST_off", Vector2.zero); }
         public void SetTextureScale(string name, Vector2 value) { m_props[name + "_ST_scale"] = value; }
         public Vector2 GetTextureScale(string name) { return Get(name + "_ST_scale", Vector2.one); }
-        public void SetMatrix(string name, Matrix4x4 value) { m_props[name] = value; }
-        public void SetFloatArray(string name, float[] values) { m_props[name] = values; }
-        public void SetColorArray(string name, Color[] values) { m_props[name] = values; }
-        public void SetVectorArray(string name, Vector4[] values) { m_props[name] = values; }
         public void EnableKeyword(string keyword) { m_keywords.Add(keyword); }
         public void DisableKeyword(string keyword) { m_keywords.Remove(keyword); }
-        public bool IsKeywordEnabled(string keyword) { return m_keywords.Contains(keyword); }
-        public void SetPass(int pass) { }
-        public void CopyPropertiesFromMaterial(Material mat) { if (mat != null) foreach (var p in mat.m_props) m_props[p.Key] = p.Value; }
         public void Lerp(Material start, Material end, float t) { }
     }
 
@@ -374,14 +338,11 @@ namespace UnityEngine
         public Color32[] colors32 { get; set; } = new Color32[0];
         public int[] triangles { get; set; } = new int[0];
         public int vertexCount { get { return vertices.Length; } }
-        public int subMeshCount { get; set; } = 1;
         public Bounds bounds { get; set; }
-        public bool isReadable { get { return true; } }
 
         public void Clear() { Clear(true); }
         public void Clear(bool keepVertexLayout) { vertices = new Vector3[0]; normals = new Vector3[0]; uv = new Vector2[0]; colors = new Color[0]; colors32 = new Color32[0]; triangles = new int[0]; }
         public void SetVertices(List<Vector3> inVertices) { vertices = inVertices.ToArray(); }
-        public void SetNormals(List<Vector3> inNormals) { normals = inNormals.ToArray(); }
         public void SetTangents(List<Vector4> inTangents) { tangents = inTangents.ToArray(); }
         public void SetColors(List<Color> inColors) { colors = inColors.ToArray(); }
         public void SetColors(List<Color32> inColors) { colors32 = inColors.ToArray(); }
@@ -391,11 +352,7 @@ namespace UnityEngine
         public void SetTriangles(List<int> tris, int submesh) { triangles = tris.ToArray(); }
         public void SetTriangles(int[] tris, int submesh, bool calculateBounds) { triangles = tris; }
         public void SetIndices(int[] indices, MeshTopology topology, int submesh) { triangles = indices; }
-        public int[] GetTriangles(int submesh) { return triangles; }
         public int[] GetIndices(int submesh) { return triangles; }
-        public void GetVertices(List<Vector3> vs) { vs.Clear(); vs.AddRange(vertices); }
-        public void GetColors(List<Color32> cs) { cs.Clear(); cs.AddRange(colors32); }
-        public void GetUVs(int channel, List<Vector2> uvs) { uvs.Clear(); uvs.AddRange(channel == 0 ? uv : channel == 1 ? uv2 : channel == 2 ? uv3 : uv4); }
 
         public void RecalculateBounds()
         {
@@ -404,12 +361,7 @@ namespace UnityEngine
             foreach (var v in vertices) b.Encapsulate(v);
             bounds = b;
         }
-
-        public void RecalculateNormals() { }
-        public void RecalculateTangents() { }
         public void MarkDynamic() { }
-        public void UploadMeshData(bool markNoLongerReadable) { }
-        public void Optimize() { }
     }
 
     public enum MeshTopology { Triangles = 0, Quads = 2, Lines = 3, LineStrip = 4, Points = 5 }
@@ -427,7 +379,6 @@ namespace UnityEngine
 
         public static Camera current { get { return main; } }
         public static Camera[] allCameras { get { return Object.FindObjects(typeof(Camera), false).Cast<Camera>().Where(c => c.enabled).ToArray(); } }
-        public static int allCamerasCount { get { return allCameras.Length; } }
 
         public float orthographicSize { get; set; } = 5f;
         public bool orthographic { get; set; }
@@ -436,7 +387,6 @@ namespace UnityEngine
         public float farClipPlane { get; set; } = 1000f;
         public float depth { get; set; }
         public int cullingMask { get; set; } = -1;
-        public int eventMask { get; set; } = -1;
         public Color backgroundColor { get; set; } = new Color(0.19f, 0.3f, 0.47f, 0f);
         public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
         public RenderTexture targetTexture { get; set; }
@@ -444,8 +394,6 @@ namespace UnityEngine
         public bool allowHDR { get; set; }
         [Obsolete] public bool hdr { get { return allowHDR; } set { allowHDR = value; } }
         public RenderingPath renderingPath { get; set; } = RenderingPath.UsePlayerSettings;
-        public RenderingPath actualRenderingPath { get { return RenderingPath.Forward; } }
-        public bool allowMSAA { get; set; }
         public bool useOcclusionCulling { get; set; }
         public DepthTextureMode depthTextureMode { get; set; }
         public int targetDisplay { get; set; }
@@ -514,18 +462,6 @@ namespace UnityEngine
             return ViewportToWorldPoint(new Vector3((position.x - pr.x) / pr.width, (position.y - pr.y) / pr.height, position.z));
         }
 
-        public Vector3 ScreenToViewportPoint(Vector3 position)
-        {
-            var pr = pixelRect;
-            return new Vector3((position.x - pr.x) / pr.width, (position.y - pr.y) / pr.height, position.z);
-        }
-
-        public Vector3 ViewportToScreenPoint(Vector3 position)
-        {
-            var pr = pixelRect;
-            return new Vector3(pr.x + position.x * pr.width, pr.y + position.y * pr.height, position.z);
-        }
-
         public Ray ScreenPointToRay(Vector3 position)
         {
             var near = ScreenToWorldPoint(new Vector3(position.x, position.y, nearClipPlane));
@@ -533,13 +469,7 @@ namespace UnityEngine
             return new Ray(near, far - near);
         }
 
-        public Ray ViewportPointToRay(Vector3 position) { return ScreenPointToRay(ViewportToScreenPoint(position)); }
-
         public void Render() { }
-        public void ResetAspect() { }
-        public void ResetProjectionMatrix() { }
-        public void SetReplacementShader(Shader shader, string replacementTag) { }
-        public void ResetReplacementShader() { }
         public void CopyFrom(Camera other)
         {
             if (other == null) return;
@@ -579,21 +509,15 @@ namespace UnityEngine
         public bool isRootCanvas { get { return transform.parent == null || transform.parent.GetComponentInParent<Canvas>() == null; } }
         public Canvas rootCanvas { get { var c = this; for (var t = transform.parent; t != null; t = t.parent) { var p = t.GetComponent<Canvas>(); if (p != null) c = p; } return c; } }
         public Camera worldCamera { get; set; }
-        public float planeDistance { get; set; } = 100f;
         public float scaleFactor { get; set; } = 1f;
         public float referencePixelsPerUnit { get; set; } = 100f;
         public bool overrideSorting { get; set; }
         public int sortingOrder { get; set; }
         public int sortingLayerID { get; set; }
         public string sortingLayerName { get; set; } = "Default";
-        public int renderOrder { get { return 0; } }
         public bool pixelPerfect { get; set; }
-        public bool overridePixelPerfect { get; set; }
         public int targetDisplay { get; set; }
-        public float normalizedSortingGridSize { get; set; } = 0.1f;
-        public AdditionalCanvasShaderChannels additionalShaderChannels { get; set; }
         public Rect pixelRect { get { return new Rect(0f, 0f, Screen.width, Screen.height); } }
-        public int cachedSortingLayerValue { get { return 0; } }
 
         public static Material GetDefaultCanvasMaterial() { return new Material(Shader.Find("UI/Default")) { name = "Default UI Material" }; }
         public static Material GetETC1SupportedCanvasMaterial() { return GetDefaultCanvasMaterial(); }
@@ -632,38 +556,19 @@ namespace UnityEngine
         float m_alpha = 1f;
         readonly List<Material> m_materials = new List<Material>();
         Texture m_texture;
-
-        public bool hasPopInstruction { get; set; }
         public int materialCount { get { return m_materials.Count; } set { while (m_materials.Count < value) m_materials.Add(null); } }
-        public int popMaterialCount { get; set; }
-        public int absoluteDepth { get { return 0; } }
-        public bool hasMoved { get { return false; } }
-        public bool cullTransparentMesh { get; set; }
-        public bool hasRectClipping { get; private set; }
-        public int relativeDepth { get { return 0; } }
-        public bool cull { get; set; }
 
         public void SetColor(Color color) { m_color = color; }
         public Color GetColor() { return m_color; }
         public void SetAlpha(float alpha) { m_alpha = alpha; }
-        public float GetAlpha() { return m_alpha; }
-        public float GetInheritedAlpha()
-        {
-            float a = m_alpha;
-            foreach (var g in GetComponentsInParent<CanvasGroup>()) a *= g.alpha;
-            return a;
-        }
         public void SetMaterial(Material material, int index) { materialCount = Math.Max(materialCount, index + 1); m_materials[index] = material; }
         public void SetMaterial(Material material, Texture texture) { SetMaterial(material, 0); m_texture = texture; }
         public Material GetMaterial() { return GetMaterial(0); }
         public Material GetMaterial(int index) { return index < m_materials.Count ? m_materials[index] : null; }
-        public void SetPopMaterial(Material material, int index) { }
         public void SetTexture(Texture texture) { m_texture = texture; }
         public void SetAlphaTexture(Texture texture) { }
         public void SetMesh(Mesh mesh) { }
         public void Clear() { }
-        public void EnableRectClipping(Rect rect) { hasRectClipping = true; }
-        public void DisableRectClipping() { hasRectClipping = false; }
     }
 
     [Serializable]
@@ -685,20 +590,15 @@ namespace UnityEngine
 
     public sealed class Font : Object
     {
-        public delegate void FontTextureRebuildCallback();
         public static event Action<Font> textureRebuilt;
 
         public Font() { RegisterOther(); }
         public Font(string name) { RegisterOther(); this.name = name; }
 
         public Material material { get; set; }
-        public string[] fontNames { get; set; } = new string[0];
         public bool dynamic { get { return true; } }
         public int fontSize { get; set; } = 14;
         public int lineHeight { get { return fontSize + 2; } }
-        public int ascent { get { return fontSize; } }
-
-        public bool HasCharacter(char c) { return true; }
         public void RequestCharactersInTexture(string characters) { }
         public void RequestCharactersInTexture(string characters, int size) { }
         public void RequestCharactersInTexture(string characters, int size, FontStyle style) { }
@@ -715,7 +615,6 @@ namespace UnityEngine
 
         public static Font CreateDynamicFontFromOSFont(string fontname, int size) { return new Font(fontname) { fontSize = size }; }
         public static Font CreateDynamicFontFromOSFont(string[] fontnames, int size) { return new Font(fontnames.FirstOrDefault() ?? "Arial") { fontSize = size }; }
-        public static string[] GetOSInstalledFontNames() { return new[] { "Arial" }; }
         internal static void RaiseRebuilt(Font f) { textureRebuilt?.Invoke(f); }
     }
 
@@ -727,20 +626,9 @@ namespace UnityEngine
         public int advance;
         public int glyphWidth;
         public int glyphHeight;
-        public int bearing;
-        public int minY;
-        public int maxY;
-        public int minX;
-        public int maxX;
         public Rect uv;
         public Rect vert;
         public float width;
         public bool flipped;
-    }
-
-    public struct UICharInfo
-    {
-        public Vector2 cursorPos;
-        public float charWidth;
     }
 }

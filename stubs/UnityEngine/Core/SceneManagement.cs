@@ -17,11 +17,9 @@ namespace UnityEngine.SceneManagement
 
         public string name { get { return m_name ?? ""; } set { m_name = value; } }
         public string path { get { return "Assets/Scenes/" + name + ".unity"; } }
-        public int buildIndex { get { return SceneManager.BuildIndexOf(name); } }
         public bool isLoaded { get { return m_handle != 0; } }
         public bool IsValid() { return m_handle != 0; }
         public int handle { get { return m_handle; } }
-        public int rootCount { get { return GetRootGameObjects().Length; } }
 
         public GameObject[] GetRootGameObjects()
         {
@@ -60,13 +58,7 @@ namespace UnityEngine.SceneManagement
         public static void SetStartScene(string name) { s_active.m_name = name; }
 
         internal static int BuildIndexOf(string name) { return BuildScenes.IndexOf(name); }
-
-        public static int sceneCount { get { return 1; } }
-        public static int sceneCountInBuildSettings { get { return BuildScenes.Count; } }
         public static Scene GetActiveScene() { return s_active; }
-        public static Scene GetSceneAt(int index) { return s_active; }
-        public static Scene GetSceneByName(string name) { return s_active.name == name ? s_active : default(Scene); }
-        public static bool SetActiveScene(Scene scene) { return scene == s_active; }
 
         public static void LoadScene(int sceneBuildIndex) { LoadScene(NameOf(sceneBuildIndex)); }
         public static void LoadScene(int sceneBuildIndex, LoadSceneMode mode) { LoadScene(NameOf(sceneBuildIndex), mode); }
@@ -115,9 +107,5 @@ namespace UnityEngine.SceneManagement
 
         public static AsyncOperation UnloadSceneAsync(string sceneName) { return new AsyncOperation(); }
         public static AsyncOperation UnloadSceneAsync(Scene scene) { return new AsyncOperation(); }
-        public static bool UnloadScene(string sceneName) { return true; }
-
-        public static void MoveGameObjectToScene(GameObject go, Scene scene) { }
-        public static Scene CreateScene(string sceneName) { return new Scene { m_handle = s_nextHandle++, m_name = sceneName }; }
     }
 }

@@ -69,7 +69,5 @@ namespace UnityEngine
             CallMessage("OnDestroy");
             m_destroyed = true;
         }
-
-        public void SetDirty() { }
     }
 }

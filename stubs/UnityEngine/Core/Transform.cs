@@ -28,8 +28,6 @@ namespace UnityEngine
         }
 
         public bool hasChanged { get; set; }
-        public int hierarchyCapacity { get; set; }
-        public int hierarchyCount { get { int n = 1; foreach (var c in m_children) n += c.hierarchyCount; return n; } }
 
         // ---- hierarchy ----
         public Transform parent
@@ -37,8 +35,6 @@ namespace UnityEngine
             get { return m_parent; }
             set { SetParent(value, true); }
         }
-
-        public Transform parentInternal { get { return m_parent; } set { SetParent(value); } }
 
         public void SetParent(Transform p) { SetParent(p, true); }
 
@@ -103,15 +99,11 @@ namespace UnityEngine
             return t;
         }
 
-        [Obsolete] public Transform FindChild(string n) { return Find(n); }
-
         public bool IsChildOf(Transform p)
         {
             for (var t = this; t != null; t = t.m_parent) if (t == p) return true;
             return false;
         }
-
-        public int GetSiblingIndex() { return m_parent != null ? m_parent.m_children.IndexOf(this) : RootIndex(); }
 
         int RootIndex()
         {
@@ -136,11 +128,6 @@ namespace UnityEngine
 
         public void SetAsFirstSibling() { SetSiblingIndex(0); }
         public void SetAsLastSibling() { SetSiblingIndex(int.MaxValue); }
-
-        public void DetachChildren()
-        {
-            foreach (var c in m_children.ToArray()) c.SetParent(null, true);
-        }
 
         // ---- local / world ----
         public Vector3 localPosition { get { return LocalPos; } set { LocalPos = value; hasChanged = true; } }
@@ -182,12 +169,6 @@ namespace UnityEngine
 
         public Matrix4x4 worldToLocalMatrix { get { return localToWorldMatrix.inverse; } }
 
-        public void SetPositionAndRotation(Vector3 position, Quaternion rotation)
-        {
-            this.rotation = rotation;
-            this.position = position;
-        }
-
         public Vector3 TransformPoint(Vector3 p) { return position + rotation * Vector3.Scale(lossyScale, p); }
         public Vector3 TransformPoint(float x, float y, float z) { return TransformPoint(new Vector3(x, y, z)); }
 
@@ -201,15 +182,7 @@ namespace UnityEngine
         public Vector3 InverseTransformPoint(float x, float y, float z) { return InverseTransformPoint(new Vector3(x, y, z)); }
         public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
         public Vector3 TransformDirection(float x, float y, float z) { return TransformDirection(new Vector3(x, y, z)); }
-        public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
         public Vector3 TransformVector(Vector3 v) { return rotation * Vector3.Scale(lossyScale, v); }
-
-        public Vector3 InverseTransformVector(Vector3 v)
-        {
-            var s = lossyScale;
-            var r = Quaternion.Inverse(rotation) * v;
-            return new Vector3(Div(r.x, s.x), Div(r.y, s.y), Div(r.z, s.z));
-        }
 
         public void Translate(Vector3 translation) { Translate(translation, Space.Self); }
 
@@ -244,13 +217,6 @@ namespace UnityEngine
             var q = Quaternion.AngleAxis(angle, axis);
             if (relativeTo == Space.Self) localRotation = m_localRotation * q;
             else rotation = q * rotation;
-        }
-
-        public void RotateAround(Vector3 point, Vector3 axis, float angle)
-        {
-            var q = Quaternion.AngleAxis(angle, axis);
-            position = point + q * (position - point);
-            rotation = q * rotation;
         }
 
         public void LookAt(Transform target) { if (target != null) LookAt(target.position, Vector3.up); }

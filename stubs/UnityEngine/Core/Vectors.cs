@@ -59,7 +59,6 @@ namespace UnityEngine
         public static float Distance(Vector2 a, Vector2 b) { return (a - b).magnitude; }
         public static Vector2 Min(Vector2 a, Vector2 b) { return new Vector2(Math.Min(a.x, b.x), Math.Min(a.y, b.y)); }
         public static Vector2 Max(Vector2 a, Vector2 b) { return new Vector2(Math.Max(a.x, b.x), Math.Max(a.y, b.y)); }
-        public static Vector2 Perpendicular(Vector2 d) { return new Vector2(-d.y, d.x); }
         public static Vector2 Reflect(Vector2 dir, Vector2 normal) { return -2f * Dot(normal, dir) * normal + dir; }
 
         public static Vector2 ClampMagnitude(Vector2 v, float maxLength)
@@ -154,8 +153,6 @@ namespace UnityEngine
         }
 
         public void Normalize() { this = Normalize(this); }
-        public static float Magnitude(Vector3 v) { return v.magnitude; }
-        public static float SqrMagnitude(Vector3 v) { return v.sqrMagnitude; }
 
         public static Vector3 Lerp(Vector3 a, Vector3 b, float t) { t = Mathf.Clamp01(t); return LerpUnclamped(a, b, t); }
         public static Vector3 LerpUnclamped(Vector3 a, Vector3 b, float t) { return new Vector3(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t); }
@@ -328,46 +325,5 @@ namespace UnityEngine
             var c = CultureInfo.InvariantCulture;
             return string.Format(c, "({0}, {1}, {2}, {3})", x.ToString("F1", c), y.ToString("F1", c), z.ToString("F1", c), w.ToString("F1", c));
         }
-    }
-
-    [Serializable]
-    public struct Vector2Int : IEquatable<Vector2Int>
-    {
-        public int x;
-        public int y;
-        public Vector2Int(int x, int y) { this.x = x; this.y = y; }
-        public static Vector2Int zero { get { return new Vector2Int(0, 0); } }
-        public static Vector2Int one { get { return new Vector2Int(1, 1); } }
-        public float magnitude { get { return (float)Math.Sqrt(x * x + y * y); } }
-        public static Vector2Int operator +(Vector2Int a, Vector2Int b) { return new Vector2Int(a.x + b.x, a.y + b.y); }
-        public static Vector2Int operator -(Vector2Int a, Vector2Int b) { return new Vector2Int(a.x - b.x, a.y - b.y); }
-        public static Vector2Int operator *(Vector2Int a, int d) { return new Vector2Int(a.x * d, a.y * d); }
-        public static bool operator ==(Vector2Int a, Vector2Int b) { return a.x == b.x && a.y == b.y; }
-        public static bool operator !=(Vector2Int a, Vector2Int b) { return !(a == b); }
-        public static implicit operator Vector2(Vector2Int v) { return new Vector2(v.x, v.y); }
-        public override bool Equals(object other) { return other is Vector2Int v && Equals(v); }
-        public bool Equals(Vector2Int o) { return x == o.x && y == o.y; }
-        public override int GetHashCode() { return x.GetHashCode() ^ (y.GetHashCode() << 2); }
-        public override string ToString() { return "(" + x + ", " + y + ")"; }
-    }
-
-    [Serializable]
-    public struct Vector3Int : IEquatable<Vector3Int>
-    {
-        public int x;
-        public int y;
-        public int z;
-        public Vector3Int(int x, int y, int z) { this.x = x; this.y = y; this.z = z; }
-        public static Vector3Int zero { get { return new Vector3Int(0, 0, 0); } }
-        public static Vector3Int one { get { return new Vector3Int(1, 1, 1); } }
-        public static Vector3Int operator +(Vector3Int a, Vector3Int b) { return new Vector3Int(a.x + b.x, a.y + b.y, a.z + b.z); }
-        public static Vector3Int operator -(Vector3Int a, Vector3Int b) { return new Vector3Int(a.x - b.x, a.y - b.y, a.z - b.z); }
-        public static bool operator ==(Vector3Int a, Vector3Int b) { return a.x == b.x && a.y == b.y && a.z == b.z; }
-        public static bool operator !=(Vector3Int a, Vector3Int b) { return !(a == b); }
-        public static implicit operator Vector3(Vector3Int v) { return new Vector3(v.x, v.y, v.z); }
-        public override bool Equals(object other) { return other is Vector3Int v && Equals(v); }
-        public bool Equals(Vector3Int o) { return x == o.x && y == o.y && z == o.z; }
-        public override int GetHashCode() { return x.GetHashCode() ^ (y.GetHashCode() << 2) ^ (z.GetHashCode() >> 2); }
-        public override string ToString() { return "(" + x + ", " + y + ", " + z + ")"; }
     }
 }

@@ -16,14 +16,12 @@ namespace Pelnerix.GameConsole
             this.RegisterGlobalCommand(
                 new CommandDescr("help", "Show the commands, or the help of one command.",
                                  new ArgsDescr("command", "The command to describe.", true)),
-                this.help,
-                this.ListAllCommands);
+                this.help);
 
             this.RegisterGlobalCommand(
                 new CommandDescr("cd", "Change the current directory.",
                                  new ArgsDescr("path", "Directory to enter; absolute when it starts with " + ROOT + ".", true)),
-                this.cd,
-                this.ListAllDirectories);
+                this.cd);
 
             this.RegisterGlobalCommand(
                 new CommandDescr("root", "Go back to the root directory."),
