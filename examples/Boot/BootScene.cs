@@ -70,6 +70,8 @@ namespace Pelnerix.Boot
         public static void CreateRootObjects(string scheme = Scheme)
         {
             RegisterAnimatorControllers();
+            RegisterPrefabValues();
+            WirePrefabs();
             var root = new GameObject("GameSingleton");
             root.SetActive(false);
             var singleton = root.AddComponent<GameSingleton>();
@@ -96,14 +98,71 @@ namespace Pelnerix.Boot
             SetField(singleton, "m_canvasUIOverlay", canvasUIOverlay);
             root.SetActive(true);
 
-            new GameObject("Managers", typeof(MemoryManager));
+            new GameObject("Managers", typeof(MemoryManager), typeof(Sequencer), typeof(ScriptManager));
             new GameObject("AudioManager", typeof(AudioManager));
             var connection = new GameObject("OmgServerConnection");
             connection.SetActive(false);
             JsonUtility.FromJsonOverwrite("{\"scheme\":\"" + scheme + "\"}", connection.AddComponent<OmgServerConnection>());
             connection.SetActive(true);
-            new GameObject("Chat", typeof(Chat), typeof(OmgChatConnector));
+            // The chat's connection asks for the same scheme as the game's.
+            var chat = new GameObject("Chat");
+            chat.SetActive(false);
+            JsonUtility.FromJsonOverwrite("{\"scheme\":\"" + scheme + "\"}", chat.AddComponent<ChatConnection>());
+            chat.AddComponent<Chat>();
+            chat.AddComponent<OmgChatConnector>();
+            chat.SetActive(true);
             new GameObject("MainStateMachine", typeof(MainStateMachine));
+            CreateSuperUserActivator();
+        }
+
+        /// <summary>The key that opens the game console (the activator's shortcut).</summary>
+        public const KeyCode ConsoleKey = KeyCode.F1;
+
+        // The designers' windows: the log viewer and the game console, opened by the shortcut key.
+        static void CreateSuperUserActivator()
+        {
+            var root = new GameObject("SuperUserActivator");
+            Child(root, "Reporter", typeof(Reporter));
+            var console = Child(root, "GameConsole", typeof(Pelnerix.GameConsole.GameConsoleUI), typeof(Pelnerix.GameConsole.GameConsoleCommandLoader));
+            var activator = root.AddComponent<SuperUserActivator>();
+            var shortcut = Activator.CreateInstance(typeof(SuperUserActivator).GetNestedType("Shortcut", BindingFlags.NonPublic), true);
+            SetField(shortcut, "m_key", ConsoleKey);
+            SetField(shortcut, "m_window", console.GetComponent<Pelnerix.GameConsole.GameConsoleUI>());
+            var list = (System.Collections.IList)Activator.CreateInstance(typeof(System.Collections.Generic.List<>).MakeGenericType(shortcut.GetType()));
+            list.Add(shortcut);
+            SetField(activator, "m_shortcuts", list);
+        }
+
+        /// <summary>Serialized values the game's prefabs hold that its code reads, given to the engine stand-in.</summary>
+        public static void RegisterPrefabValues()
+        {
+            // The options menu: its category buttons, each showing its page (the audio settings).
+            Placeholders.PrefabContents[typeof(OptionUI)] = ui =>
+            {
+                var audio = (OptionCategoryAudio)Placeholders.AddChild(ui, typeof(OptionCategoryAudio), "audio");
+                foreach (var dropdown in audio.GetComponentsInChildren<Dropdown>(true)) dropdown.AddOptions(new System.Collections.Generic.List<string> { "yes", "no" });
+                var button = (OptionCategoryButton)Placeholders.AddChild(ui, typeof(OptionCategoryButton), "audioButton");
+                SetField(button, "m_category", audio);
+                SetField(ui, "m_categoryButtons", new[] { button });
+            };
+            // The collection's card list slots: which kind of slot each prefab is (CardListSlot.SlotType).
+            Placeholders.PrefabContents[typeof(CardListCardSlot)] = c => JsonUtility.FromJsonOverwrite("{\"m_type\":" + (int)CardListSlot.SlotType.Card + "}", c);
+            Placeholders.PrefabContents[typeof(CardListEmptySlot)] = c => JsonUtility.FromJsonOverwrite("{\"m_type\":" + (int)CardListSlot.SlotType.Empty + "}", c);
+            // The deck choice's custom deck slots (three a god).
+            Placeholders.PrefabContents[typeof(DeckSelection)] = c => SetField(c, "m_deckCustomSlots",
+                Enumerable.Range(1, 3).Select(i => (DeckCustomSlot)Placeholders.AddChild(c, typeof(DeckCustomSlot), "deckCustomSlot" + i)).ToArray());
+            // The match's board: its cells, 10 lines of 5.
+            Placeholders.PrefabContents[typeof(BoardCellCollection)] = c => SetField(c, "m_cells", Enumerable.Range(0, 50).Select(i =>
+            {
+                var iso = (StaticIsoObject)Placeholders.AddChild(c, typeof(StaticIsoObject), "cell" + i);
+                return new BoardCell { gameObject = iso.gameObject, transform = iso.transform, isoObject = iso, tintGroup = iso.GetComponent<TintedSpriteRendererGroup>() };
+            }).ToArray());
+            // The match's HUD: the places the cards' animations start from and go to.
+            Placeholders.PrefabContents[typeof(FrontGameUI)] = ui =>
+            {
+                foreach (CardKeyLocation key in Enum.GetValues(typeof(CardKeyLocation)))
+                    JsonUtility.FromJsonOverwrite("{\"m_key\":" + (int)key + "}", Placeholders.AddChild(ui, typeof(CardKeyLocationBehaviour), key.ToString()));
+            };
         }
 
         /// <summary>What the menus' animator controller assets hold (states, the bools leading to them, their
@@ -118,6 +177,62 @@ namespace Pelnerix.Boot
             AnimatorControllerStandIn.RegisterFor(typeof(IntroUI), Menu()
                 .Bool("ShowProgressBar", true, "IntroUI_Open_ProgressBar"));
             AnimatorControllerStandIn.RegisterFor(typeof(AnimatedMenu), Menu());
+            // The match's waiting screen: opened it idles in WaitIdle; IsVersus plays the versus and idles in VersusIdle.
+            AnimatorControllerStandIn.RegisterFor(typeof(WaitOpponentVersusUI), Menu().Bool("IsOpen", true, "WaitIdle")
+                .State("WaitIdle", typeof(AnimatedMenuOnOpenComplete)).Bool("IsVersus", true, "VersusIdle"));
+            // The tutorial's tournament screen: each of its scenes ends by going on with the dialog script.
+            var tutoMenu = Menu();
+            foreach (var scene in new[] { "TournamentStep1", "TournamentStep2", "TournamentStep3", "TournamentStep4", "HideTournament" })
+                tutoMenu.Trigger(scene, scene).Event(scene, "NextStep");
+            AnimatorControllerStandIn.RegisterFor(typeof(TutoMenuUI), tutoMenu);
+            // The reward screen's opening animation shows its first page of rewards.
+            AnimatorControllerStandIn.RegisterFor(typeof(RewardUI), Menu().Event("Open", "showReward"));
+            // The wheel's spin stops on the reward's slice, then shows the reward.
+            AnimatorControllerStandIn.RegisterFor(typeof(KrosmicWheelUI), Menu().Trigger("Spin", "Spin").Event("Spin", "AdjustWheel").Event("Spin", "DisplayRewards"));
+        }
+
+        /// <summary>What the prefabs' own references hold beyond blank placeholders, given to the engine stand-in.</summary>
+        public static void WirePrefabs()
+        {
+            // The ladder holds one row under its content, the template of the rows it adds for more entries.
+            Placeholders.PrefabContents[typeof(Ladder)] = ladder =>
+            {
+                var row = Placeholders.Prefab(typeof(LadderPlayer), "ladderPlayer");
+                row.transform.SetParent((Transform)GetField(ladder, "m_content"), false);
+                SetField(ladder, "m_ladderPlayers", new System.Collections.Generic.List<LadderPlayer> { row.GetComponent<LadderPlayer>() });
+            };
+            // The chat window: it and its send button sit in holders of their own (shown and hidden with them), and
+            // its one message field is the user selector's, which the pattern check and the user list button share.
+            Placeholders.PrefabContents[typeof(Pelnerix.OMG.UI.Chat.ChatConversationWindow)] = window =>
+            {
+                InHolder(window.transform);
+                InHolder(((Component)GetField(window, "m_sendButton")).transform);
+                var selector = GetField(window, "m_chatUserSelector");
+                var input = GetField(selector, "m_inputField");
+                foreach (var owner in new[] { window, GetField(selector, "m_inputFieldPatternEnforcement"), GetField(selector, "m_openUserListButton") })
+                {
+                    var field = owner == window ? "m_messageInput" : "m_inputField";
+                    ((Component)GetField(owner, field)).gameObject.SetActive(false);
+                    SetField(owner, field, input);
+                }
+            };
+        }
+
+        static void InHolder(Transform t)
+        {
+            var holder = new GameObject(t.name + "Holder", typeof(RectTransform));
+            holder.transform.SetParent(t.parent, false);
+            t.SetParent(holder.transform, false);
+        }
+
+        static object GetField(object target, string name)
+        {
+            for (var t = target.GetType(); t != null; t = t.BaseType)
+            {
+                var f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (f != null) return f.GetValue(target);
+            }
+            throw new MissingFieldException(target.GetType().Name, name);
         }
 
         static GameObject Child(GameObject parent, string name, params Type[] components)
@@ -162,6 +277,8 @@ namespace Pelnerix.Boot
                     sb.AppendLine(PathOf(canvas.transform));
                     foreach (Transform child in canvas.transform) Print(child, 1, sb);
                 }
+            foreach (var console in UnityEngine.Object.FindObjectsOfType<Pelnerix.GameConsole.GameConsoleUI>())
+                if (console.gameObject.activeInHierarchy) sb.AppendLine("GameConsole").AppendLine(ConsoleText(console));
             return sb.ToString();
         }
 
@@ -179,6 +296,13 @@ namespace Pelnerix.Boot
             foreach (Transform child in t) Print(child, depth + 1, children);
             if (line.Length > 0 || children.Length > 0)
                 sb.Append(' ', depth * 2).Append(t.name).Append(line).AppendLine().Append(children);
+        }
+
+        /// <summary>What the game console shows: its log lines and its input line.</summary>
+        public static string ConsoleText(Pelnerix.GameConsole.GameConsoleUI console)
+        {
+            var log = typeof(Pelnerix.GameConsole.GameConsoleUI).GetField("m_logs", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(console).ToString();
+            return Regex.Replace(log, "</?color[^>]*>", "") + console.Shell.Path + "> " + console.Shell.Input;
         }
 
         static string Describe(Component c)

@@ -5,6 +5,8 @@
 //   type <path> <text>   types the text into the input field at path
 //   tree                 prints the open UI with its texts, fields and buttons
 //   wait <seconds|path>  holds the next commands for a while, or until the object is shown (60 s at most)
+//   key <KeyCode>        a key press (F1 opens the game console; Tab, UpArrow, Return in it)
+//   keys <text>          characters typed to the focused text field of the game console
 //   quit                 quits the application
 using System;
 using System.Collections.Concurrent;
@@ -74,6 +76,13 @@ namespace Pelnerix.Boot
                         waitUntil = now + 60;
                     }
                     return;
+                case "key" when parts.Length > 1:
+                    if (Enum.TryParse<KeyCode>(parts[1], true, out var key)) Input.SimulateKey(key);
+                    else Console.WriteLine("no key " + parts[1]);
+                    return;
+                case "keys" when parts.Length > 1:
+                    Input.SimulateText(command.Substring(5));
+                    return;
                 case "click" when parts.Length > 1:
                 case "type" when parts.Length > 1:
                     var target = BootScene.Find(parts[1]);
@@ -83,7 +92,7 @@ namespace Pelnerix.Boot
                     if (!done) Console.WriteLine(target == null ? "no shown object at " + parts[1] : parts[0] + " did not reach " + parts[1]);
                     return;
                 default:
-                    Console.WriteLine("commands: click <path> | type <path> <text> | tree | wait <seconds|path> | quit");
+                    Console.WriteLine("commands: click <path> | type <path> <text> | key <KeyCode> | keys <text> | tree | wait <seconds|path> | quit");
                     return;
             }
         }

@@ -56,7 +56,7 @@ namespace UnityEngine
     }
 
     /// <summary>Stand-in only: what an animator controller asset holds, as far as the stand-in needs it:
-    /// the state each trigger/bool value leads to, the entry state, and the behaviours on each state.</summary>
+    /// the state each trigger/bool value leads to, the entry state, the behaviours and animation events of each state.</summary>
     public class AnimatorControllerStandIn : RuntimeAnimatorController
     {
         static readonly Dictionary<Type, AnimatorControllerStandIn> s_byComponent = new Dictionary<Type, AnimatorControllerStandIn>();
@@ -64,6 +64,15 @@ namespace UnityEngine
         internal readonly Dictionary<string, List<Type>> m_stateBehaviours = new Dictionary<string, List<Type>>();
         internal readonly Dictionary<(string, object), string> m_transitions = new Dictionary<(string, object), string>();
         internal string m_entry;
+        internal readonly Dictionary<string, List<string>> m_stateEvents = new Dictionary<string, List<string>>();
+
+        /// <summary>An animation event of the state's clip: entering the state sends the message to the animator's object.</summary>
+        public AnimatorControllerStandIn Event(string state, string function)
+        {
+            if (!m_stateEvents.TryGetValue(state, out var list)) m_stateEvents[state] = list = new List<string>();
+            list.Add(function);
+            return this;
+        }
 
         /// <summary>Puts behaviours of these types on the state.</summary>
         public AnimatorControllerStandIn State(string state, params Type[] behaviours)
@@ -241,6 +250,9 @@ namespace UnityEngine
                     m_pendingCallbacks.Add(() => { if (!Object.IsNull(b)) b.OnStateExit(this, old, layer); });
             foreach (var b in BehavioursOf(name).ToArray())
                 m_pendingCallbacks.Add(() => { if (!Object.IsNull(b)) b.OnStateEnter(this, info, layer); });
+            var c = Controller;
+            if (c != null && c.m_stateEvents.TryGetValue(name, out var events))
+                foreach (var fn in events) m_pendingCallbacks.Add(() => m_gameObject.SendMessage(fn, SendMessageOptions.DontRequireReceiver));
         }
 
         bool isActiveAndEnabledForStates { get { return m_gameObject != null && !m_gameObject.m_isAsset && m_gameObject.activeInHierarchy && enabled; } }

@@ -92,12 +92,24 @@ namespace UnityEngine
             return go;
         }
 
+        /// <summary>What the game's prefabs hold in every component of a type (field values, the elements of its
+        /// arrays), as the host registers it: run on each placeholder of the type once its fields are filled.</summary>
+        public static readonly Dictionary<Type, Action<Component>> PrefabContents = new Dictionary<Type, Action<Component>>();
+
+        /// <summary>A blank child of a placeholder component holding a filled placeholder of the given type.</summary>
+        public static Component AddChild(Component owner, Type type, string name) { return (Component)MakeFor(type, name, owner, 1); }
+
         internal static Component AddFilled(GameObject go, Type type, int depth)
         {
             var concrete = Concrete(type);
             if (concrete == null) return null;
             var c = go.AddComponent(concrete);
             if (c != null) Fill(c, depth);
+            if (c != null && PrefabContents.TryGetValue(concrete, out var contents)) contents(c);
+            // The components its RequireComponent added are part of the prefab too.
+            foreach (RequireComponent req in concrete.GetCustomAttributes(typeof(RequireComponent), true))
+                foreach (var rt in new[] { req.m_Type0, req.m_Type1, req.m_Type2 })
+                    if (rt != null && !typeof(Transform).IsAssignableFrom(rt) && go.GetComponent(rt) is Component r && r != c) Fill(r, depth);
             return c;
         }
 
@@ -160,6 +172,12 @@ namespace UnityEngine
                 object v = null;
                 if (ft == typeof(string)) v = engineType ? null : "";
                 else if (ft.IsArray) v = Array.CreateInstance(ft.GetElementType(), 0);
+                else if (ft == typeof(List<GameObject>) && owner != null && !engineType && depth < MaxDepth)
+                {
+                    // A component's list of objects holds its template (the first) in a prefab: one blank child.
+                    var first = MakeFor(typeof(GameObject), FieldLabel(f), owner, depth + 1);
+                    v = first == null ? new List<GameObject>() : new List<GameObject> { (GameObject)first };
+                }
                 else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) v = Activator.CreateInstance(ft);
                 else if (typeof(Object).IsAssignableFrom(ft))
                 {
@@ -665,10 +683,14 @@ namespace UnityEngine
         {
             if (m_destroyed) return null;
             if (type == null) type = typeof(Object);
+            // A prefab asked for as a plain object is a GameObject.
+            if (type == typeof(Object) && (name ?? "").EndsWith(".prefab", StringComparison.OrdinalIgnoreCase)) type = typeof(GameObject);
             var data = Entry(name, out var entryName);
             // A data asset is of the class its "m_Script" names: nothing when that is not the asked type.
             var script = entryName == null ? null : ScriptType(entryName);
-            if (script != null && !type.IsAssignableFrom(script)) return null;
+            // A prefab entry names its root component: asked as a GameObject, the prefab holding it.
+            var asked = type;
+            if (script != null && !type.IsAssignableFrom(script) && !(type == typeof(GameObject) && typeof(Component).IsAssignableFrom(script))) return null;
             type = script ?? type;
             var key = (entryName ?? Key(name), type);
             if (m_loadedAssets.TryGetValue(key, out var o) && !IsNull(o)) return o;
@@ -678,7 +700,7 @@ namespace UnityEngine
             else if (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
             {
                 var go = Placeholders.Prefab(type == typeof(GameObject) ? null : type, label);
-                o = type == typeof(GameObject) ? (Object)go : go.GetComponent(type);
+                o = asked == typeof(GameObject) || type == typeof(GameObject) ? (Object)go : go.GetComponent(type);
             }
             else if (data != null) o = Placeholders.FromBytes(type, label, data, (n, t) => LoadAsset(n, t));
             else if (type == typeof(TextAsset) || type == typeof(Object)) o = null;

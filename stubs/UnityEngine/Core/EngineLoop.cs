@@ -85,6 +85,7 @@ namespace UnityEngine
                 FinishOperations();
                 Guard(Animator.TickAll);
                 LifeCycle.RunMessage("LateUpdate");
+                RunGUI();
                 s_pastEndOfFrame = true;
                 Coroutines.Tick(true);
                 Guard(() => AfterFrame?.Invoke());
@@ -95,6 +96,18 @@ namespace UnityEngine
             {
                 s_inFrame = false;
             }
+        }
+
+        // The immediate-mode GUI: OnGUI once a frame for each key event of the frame, else once to repaint.
+        static void RunGUI()
+        {
+            var events = Input.NextFrame();
+            foreach (var e in events.Count == 0 ? new List<Event> { new Event { type = EventType.Repaint } } : events.ToList())
+            {
+                Event.current = e;
+                LifeCycle.RunMessage("OnGUI");
+            }
+            Event.current = null;
         }
 
         static void Guard(Action a)

@@ -148,10 +148,21 @@ namespace UnityEngine
                 if (dt.Assembly == typeof(GameObject).Assembly) return null;
                 break;
             }
+            // An object holding one kind of a family of the game's components (under a common base of the game's
+            // own, itself derived from the game's) is not given another kind: a look-up for that kind finds none.
+            foreach (var c in m_components)
+                if (!IsNull(c) && SameFamily(c.GetType(), type)) return null;
             if (m_isAsset) s_buildingAsset++;
             // A prefab's root (e.g. a UI prefab loaded as a GameObject) is filled as deep as Placeholders.Prefab fills it.
             try { return Placeholders.AddFilled(this, type, m_isAsset && m_transform.m_parent == null ? 0 : 1); }
             finally { if (m_isAsset) s_buildingAsset--; }
+        }
+
+        static bool SameFamily(Type held, Type asked)
+        {
+            for (var t = held.BaseType; t != null && t.Assembly != typeof(GameObject).Assembly; t = t.BaseType)
+                if (t.IsAssignableFrom(asked) && t.BaseType != null && t.BaseType.Assembly == t.Assembly) return true;
+            return false;
         }
 
         public Component GetComponent(string type)

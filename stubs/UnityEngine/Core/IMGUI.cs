@@ -1,6 +1,7 @@
 // Plain stand-in for the game engine, written for this project (draws nothing): the immediate-mode
-// GUI. OnGUI is never called by the stand-in's frame loop (there is no screen), so these calls only
-// keep their values: no button is ever pressed, text fields return the text they were given.
+// GUI. The frame loop calls OnGUI once a frame per key event of the host (Input.SimulateKey/SimulateText),
+// else once to repaint; nothing is drawn: no button is ever pressed, and a text field returns the text
+// it was given plus the characters typed while it has the focus.
 using System;
 using System.Collections.Generic;
 
@@ -230,6 +231,20 @@ namespace UnityEngine
         public static string tooltip { get; set; } = "";
 
         public static void SetNextControlName(string name) { s_nextControlName = name ?? ""; }
+
+        // A text field: the focused one takes the character typed in this event.
+        internal static string Edit(string text)
+        {
+            var name = s_nextControlName;
+            s_nextControlName = "";
+            var e = Event.current;
+            if (name.Length > 0 && name == s_focused && e.type == EventType.KeyDown && e.keyCode == KeyCode.None && e.character >= ' ')
+            {
+                text = (text ?? "") + e.character;
+                e.Use();
+            }
+            return text;
+        }
         public static string GetNameOfFocusedControl() { return s_focused; }
         public static void FocusControl(string name) { s_focused = name ?? ""; }
         public static void FocusWindow(int windowID) { }
@@ -309,7 +324,7 @@ namespace UnityEngine
         public static string TextField(string text, params GUILayoutOption[] options) { return text; }
         public static string TextField(string text, int maxLength, params GUILayoutOption[] options) { return GUI.Cap(text, maxLength); }
         public static string TextField(string text, GUIStyle style, params GUILayoutOption[] options) { return text; }
-        public static string TextField(string text, int maxLength, GUIStyle style, params GUILayoutOption[] options) { return GUI.Cap(text, maxLength); }
+        public static string TextField(string text, int maxLength, GUIStyle style, params GUILayoutOption[] options) { return GUI.Cap(GUI.Edit(text), maxLength); }
         public static string PasswordField(string password, char maskChar, params GUILayoutOption[] options) { return password; }
         public static string TextArea(string text, params GUILayoutOption[] options) { return text; }
         public static string TextArea(string text, int maxLength, params GUILayoutOption[] options) { return GUI.Cap(text, maxLength); }

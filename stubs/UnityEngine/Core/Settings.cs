@@ -1,6 +1,7 @@
 // Plain stand-in for the game engine, written for this project (draws nothing): Screen,
 // QualitySettings, SystemInfo and Input. There is no device: no key, button or touch is ever down.
 using System;
+using System.Collections.Generic;
 
 namespace UnityEngine
 {
@@ -78,9 +79,43 @@ namespace UnityEngine
     {
         static readonly Gyroscope s_gyro = new Gyroscope();
 
-        public static bool GetKey(KeyCode key) { return false; }
+        // Stand-in only: the host's key presses (no device is read).
+        static readonly System.Collections.Concurrent.ConcurrentQueue<Event> s_pending = new System.Collections.Concurrent.ConcurrentQueue<Event>();
+        static readonly List<Event> s_frame = new List<Event>();
+
+        /// <summary>Stand-in only: a press of the key (with the modifiers held) in the next frame: GetKeyDown/GetKey
+        /// tell it during that frame, and OnGUI gets its KeyDown event.</summary>
+        public static void SimulateKey(KeyCode key, EventModifiers modifiers = EventModifiers.None)
+        {
+            s_pending.Enqueue(new Event { type = EventType.KeyDown, keyCode = key, modifiers = modifiers });
+        }
+
+        /// <summary>Stand-in only: typed characters, given to OnGUI as KeyDown events (to the focused text field).</summary>
+        public static void SimulateText(string text)
+        {
+            foreach (var c in text ?? "") s_pending.Enqueue(new Event { type = EventType.KeyDown, character = c });
+        }
+
+        /// <summary>The key events of this frame (taken at its start).</summary>
+        internal static List<Event> NextFrame()
+        {
+            s_frame.Clear();
+            while (s_pending.TryDequeue(out var e)) s_frame.Add(e);
+            return s_frame;
+        }
+
+        static bool Held(KeyCode key)
+        {
+            foreach (var e in s_frame)
+                if (e.keyCode == key || (e.shift && (key == KeyCode.LeftShift || key == KeyCode.RightShift))
+                    || (e.control && (key == KeyCode.LeftControl || key == KeyCode.RightControl))
+                    || (e.alt && (key == KeyCode.LeftAlt || key == KeyCode.RightAlt))) return true;
+            return false;
+        }
+
+        public static bool GetKey(KeyCode key) { return Held(key); }
         public static bool GetKey(string name) { return false; }
-        public static bool GetKeyDown(KeyCode key) { return false; }
+        public static bool GetKeyDown(KeyCode key) { foreach (var e in s_frame) if (e.keyCode == key) return true; return false; }
         public static bool GetKeyDown(string name) { return false; }
         public static bool GetKeyUp(KeyCode key) { return false; }
         public static bool GetKeyUp(string name) { return false; }

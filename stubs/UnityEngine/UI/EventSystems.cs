@@ -329,13 +329,21 @@ namespace UnityEngine.EventSystems
             if (target == null || !target.activeInHierarchy)
                 return false;
             var field = target.GetComponentInChildren<UnityEngine.UI.InputField>();
+            // A slider takes the number typed as the value it is dragged to.
+            var slider = field == null ? target.GetComponentInChildren<UnityEngine.UI.Slider>() : null;
+            if (slider != null && slider.IsActive() && slider.IsInteractable()
+                && float.TryParse(text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var value))
+            {
+                slider.value = value;
+                return true;
+            }
             if (field == null || !field.IsActive() || !field.IsInteractable())
                 return false;
             var es = current;
             if (es != null)
                 es.SetSelectedGameObject(field.gameObject);
             field.ActivateInputField();
-            field.text = text;
+            field.Type(text ?? "");
             field.DeactivateInputField();
             field.onEndEdit.Invoke(field.text);
             return true;

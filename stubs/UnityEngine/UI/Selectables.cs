@@ -51,7 +51,8 @@ namespace UnityEngine.UI
         public Transition transition { get { return m_Transition; } set { m_Transition = value; } }
         public ColorBlock colors { get { return m_Colors; } set { m_Colors = value; } }
         public Graphic targetGraphic { get { return m_TargetGraphic; } set { m_TargetGraphic = value; } }
-        public Animator animator { get { return GetComponent<Animator>(); } }
+        // A blank placeholder's button is asked for its animator as the game asks (a prefab's animated button has one).
+        public Animator animator { get { return GetComponent<Animator>() ?? (gameObject.m_placeholder ? (Animator)Placeholders.AddFilled(gameObject, typeof(Animator), 1) : null); } }
 
         public bool interactable
         {
@@ -377,6 +378,24 @@ namespace UnityEngine.UI
                 m_CaretPosition = Math.Min(m_CaretPosition, m_Text.Length);
                 m_OnValueChanged.Invoke(m_Text);
                 UpdateLabel();
+            }
+        }
+
+        /// <summary>The player's typing (stand-in only): the text becomes the typed one; what it shares at its start
+        /// with the shown text stays, the rest goes through the validation as typed at the end.</summary>
+        internal void Type(string typed)
+        {
+            var validate = m_OnValidateInput;
+            if (validate == null) { text = typed; return; }
+            int keep = 0;
+            while (keep < m_Text.Length && keep < typed.Length && m_Text[keep] == typed[keep]) keep++;
+            m_OnValidateInput = null;
+            text = typed.Substring(0, keep);
+            m_OnValidateInput = validate;
+            foreach (char c in typed.Substring(keep))
+            {
+                char ch = validate(m_Text, m_Text.Length, c);
+                if (ch != 0) { m_OnValidateInput = null; text = m_Text + ch; m_OnValidateInput = validate; }
             }
         }
 

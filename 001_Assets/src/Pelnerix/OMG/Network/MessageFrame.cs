@@ -75,7 +75,8 @@ namespace Pelnerix.OMG.Network
             while (!m_disposed && m_queue.Count > 0)
             {
                 IEnumerator routine = m_queue.Dequeue();
-                while (!m_disposed)
+                // A handler that disposes its own frame still runs to its end; only the queued ones are dropped.
+                while (true)
                 {
                     object current;
                     try

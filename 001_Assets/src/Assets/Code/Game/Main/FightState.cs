@@ -212,11 +212,10 @@ namespace Assets.Code.Game.Main
 			AssetBundleLoadOperation bundleLoadOp = AssetBundleManager.LoadLocalizedAssetBundle("factories/match_prefab_factories");
 			yield return bundleLoadOp;
 
-			AssetBundleLoadAssetOperation operation = AssetBundleManager.LoadAssetAsync("Factories/MatchPrefabFactories", typeof(GameObject));
+			AssetBundleLoadAssetOperation operation = AssetBundleManager.LoadAssetAsync("Factories/MatchPrefabFactories", typeof(MatchPrefabsFactory));
 			yield return operation;
 
-			GameObject matchPrefabFactories = UnityEngine.GameObject.Instantiate(operation.Result) as GameObject;
-			OmgMain.MatchPrefabsFactory = matchPrefabFactories.GetComponent<MatchPrefabsFactory>();
+			OmgMain.MatchPrefabsFactory = operation.GetAsset<MatchPrefabsFactory>();
 
 			// ----- Event Logic
 
@@ -297,10 +296,9 @@ namespace Assets.Code.Game.Main
 
 			// ----- Factories
 
-			operation = boardLoadOp.LoadAssetAsync("Prefabs/BoardCardMovementFactories.prefab");
+			operation = boardLoadOp.LoadAssetAsync("Prefabs/BoardCardMovementFactories.prefab", typeof(CardAnimationMovementDictionnary));
 			yield return operation;
-			GameObject cardMovementFactoriesInstance = UnityEngine.GameObject.Instantiate(operation.Result) as GameObject;
-			OmgMain.CardMovementDictionnary = cardMovementFactoriesInstance.GetComponentInChildren<CardAnimationMovementDictionnary>();
+			OmgMain.CardMovementDictionnary = operation.GetAsset<CardAnimationMovementDictionnary>();
 
 			operation = boardLoadOp.LoadAssetAsync("Prefabs/BoardCellEffectsFactories.prefab");
 			yield return operation;

@@ -46,12 +46,12 @@ namespace Pelnerix.OMG.UI.Chat
             m_okButton.interactable = interactable && UserName.Length > 0;
         }
 
-        /// <summary>Closes the window as its close button does, so its listeners run.</summary>
+        /// <summary>Closes the window from code: its close button's listeners (the player's cancel) do not run.</summary>
         public void Close()
         {
             if (this != null)
             {
-                m_closeButton.onClick.Invoke();
+                Destroy();
             }
         }
 

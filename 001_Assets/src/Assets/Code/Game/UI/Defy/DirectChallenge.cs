@@ -21,8 +21,10 @@ namespace Assets.Code.Game.UI.Defy
         public void AddUI(DirectChallengeUI ui)
         {
             // Attaching another UI replaces the reference without unsubscribing the old one, so
-            // both keep relaying requests.
+            // both keep relaying requests; the same UI attached again relays once.
             m_ui = ui;
+            m_ui.OnChallengeRequested -= ChallengeRequested;
+            m_ui.OnCancelChallengeRequested -= CancelChallengeRequested;
 
             m_ui.OnChallengeRequested += ChallengeRequested;
             m_ui.OnCancelChallengeRequested += CancelChallengeRequested;

@@ -14,7 +14,7 @@ namespace Assets.Code.Game.UI.Chat.Conversation.InputField
         /// message body.
         /// </summary>
         [SerializeField]
-        private string m_inputPattern = @"^(@([a-zA-Z0-9\[\]\-\_]*):)((.*\n*\r*)*)";
+        private string m_inputPattern = @"^(@([a-zA-Z0-9\[\]\-_]*):)((.*\n*\r*)*)";
 
         [SerializeField]
         private string m_defaultText = "@:";

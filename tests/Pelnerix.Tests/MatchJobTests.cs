@@ -1,0 +1,161 @@
+// End-to-end tests of the match (issue 9) as a player plays it: from the main menu of the booted
+// game, against the server stand-in playing the opponent. The steps share one booted session
+// (MatchSession), each step run once, in order, whichever test asks for it first.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Assets.Code.Game.Main;
+using Assets.Code.Game.Main.FightStates;
+using com.pelnerix.omg.data;
+using Pelnerix.Boot;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Pelnerix.Tests
+{
+    public sealed class MatchSession : IDisposable
+    {
+        public readonly GameSession Game = GameSession.Start();
+        bool m_found, m_mulliganDone;
+        public List<int> DealtCards, ShownAfterMulligan;
+        public int ChosenCard;
+
+        public MatchSession()
+        {
+            Game.LoginToMainMenu();
+        }
+
+        public static FightStateMachine Fight { get { return UnityEngine.Object.FindObjectOfType<FightStateMachine>(); } }
+
+        static List<int> ShownCards()
+        {
+            var ui = UnityEngine.Object.FindObjectOfType<MulliganUI>();
+            return ui == null ? new List<int>() : ui.GetComponentsInChildren<CardView>().Select(c => c.CardInstanceId.Value).ToList();
+        }
+
+        /// <summary>Main menu: play, then play with the selected deck; the match is found and its mulligan deals the cards.</summary>
+        public void FindMatch()
+        {
+            if (m_found) return;
+            m_found = true;
+            Click("mainmenuui(Clone)/playButton");
+            Require(Game.WaitUntil(() => BootScene.Find("matchmakingui(Clone)/playButton") is GameObject play && play.GetComponent<Button>().interactable), "matchmaking not ready");
+            Click("matchmakingui(Clone)/playButton");
+            Require(Game.WaitUntil(() => Fight != null && Fight.CurrentState is MulliganState && BootScene.Find("confirmButtonAlert/button") != null), "no mulligan");
+            DealtCards = ShownCards();
+            StateOnceFound = MainStateMachine.Instance.CurrentState;
+            AlliedGod = OmgMain.FightInfo.Allied.God;
+        }
+
+        public object StateOnceFound;
+        public God AlliedGod;
+
+        /// <summary>The mulligan: the first dealt card is chosen and the choice confirmed; its replacement is shown.</summary>
+        public void Mulligan()
+        {
+            FindMatch();
+            if (m_mulliganDone) return;
+            m_mulliganDone = true;
+            var first = UnityEngine.Object.FindObjectOfType<MulliganUI>().GetComponentsInChildren<MulliganCardViewController>().First();
+            ChosenCard = first.GetComponent<CardView>().CardInstanceId.Value;
+            Require(EventSystem.SimulateClick(first.gameObject), "card");
+            Click("confirmButtonAlert/button");
+            Require(Game.WaitUntil(() => !ShownCards().Contains(ChosenCard) && ShownCards().Count == DealtCards.Count), "the chosen card was not replaced");
+            ShownAfterMulligan = ShownCards();
+        }
+
+        public int EventsBeforeOpponentTurn, EventsAfterOpponentTurn;
+        public bool OpponentTurnSeen;
+
+        /// <summary>My turn is ended with the end of turn button; the opponent's turn plays and gives the turn back.</summary>
+        public void EndTurn()
+        {
+            Mulligan();
+            if (EventsAfterOpponentTurn > 0) return;
+            Require(Game.WaitUntil(() => Fight.CurrentState is MyTurnFightState && OmgMain.FrontGameUI.EndOfTurnButton.Interactable), "no turn of mine");
+            EventsBeforeOpponentTurn = Fight.FightFrame.LastGameEventId;
+            Require(EventSystem.SimulateClick(OmgMain.FrontGameUI.EndOfTurnButton.GetComponentInChildren<Button>().gameObject), "end of turn");
+            Require(Game.WaitUntil(() => Fight.CurrentState is OpponentTurnFightState), "no opponent turn");
+            OpponentTurnSeen = true;
+            Require(Game.WaitUntil(() => Fight.CurrentState is MyTurnFightState), "the turn did not come back");
+            EventsAfterOpponentTurn = Fight.FightFrame.LastGameEventId;
+        }
+
+        public bool DefeatShown;
+
+        /// <summary>Give up from the game menu, confirmed: the defeat screen.</summary>
+        public void Resign()
+        {
+            EndTurn();
+            if (DefeatShown) return;
+            Click("gamemenuui(Clone)/giveUpButton");
+            Require(Game.WaitUntil(() => GameSession.IsOpen<PopupInfoUI>() && BootScene.Find("buttonYes") != null), "no confirmation");
+            Click("buttonYes");
+            Require(Game.WaitUntil(() => GameSession.IsOpen<VictoryDefeatUI>() && BootScene.Find("defeatui(Clone)/continueButton") != null), "no defeat screen");
+            DefeatShown = true;
+        }
+
+        void Click(string path)
+        {
+            Require(EventSystem.SimulateClick(BootScene.Find(path)), path);
+        }
+
+        void Require(bool ok, string what)
+        {
+            if (!ok) throw new InvalidOperationException(what + "\n" + Game.Diag());
+        }
+
+        public void Dispose()
+        {
+            Game.Dispose();
+        }
+    }
+
+    [Collection("Engine")]
+    public class MatchJobTests : IClassFixture<MatchSession>
+    {
+        readonly MatchSession m_match;
+
+        public MatchJobTests(MatchSession match) { m_match = match; }
+
+        [Fact]
+        public void PlayWithTheSelectedDeckFindsAMatch()
+        {
+            m_match.FindMatch();
+
+            Assert.IsType<FightState>(m_match.StateOnceFound);
+            Assert.Equal(God.Iop, m_match.AlliedGod);
+            Assert.Equal(3, m_match.DealtCards.Distinct().Count());
+        }
+
+        [Fact]
+        public void MulliganReplacesTheChosenCard()
+        {
+            m_match.Mulligan();
+
+            Assert.DoesNotContain(m_match.ChosenCard, m_match.ShownAfterMulligan);
+            Assert.Equal(m_match.DealtCards.Where(c => c != m_match.ChosenCard).OrderBy(c => c), m_match.ShownAfterMulligan.Intersect(m_match.DealtCards).OrderBy(c => c));
+            Assert.Single(m_match.ShownAfterMulligan.Except(m_match.DealtCards));
+        }
+
+        [Fact]
+        public void EndOfTurnPlaysTheOpponentsTurn()
+        {
+            m_match.EndTurn();
+
+            Assert.True(m_match.OpponentTurnSeen);
+            Assert.True(m_match.EventsAfterOpponentTurn > m_match.EventsBeforeOpponentTurn);
+        }
+
+        [Fact]
+        public void ResignEndsTheMatchOnTheDefeatScreen()
+        {
+            m_match.Resign();
+
+            Assert.True(m_match.DefeatShown);
+            Assert.IsType<EndFightState>(MatchSession.Fight.CurrentState);
+        }
+    }
+}

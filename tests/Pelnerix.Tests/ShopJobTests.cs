@@ -1,0 +1,180 @@
+// End-to-end tests of issue 10's jobs, from the main menu of the running program against the server
+// stand-in (GameSession): the shop's boosters bought and opened, a quest's reward, the wheel, the
+// offerings, the leaderboard and the real-money shop, each through the UI as a player does.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Assets.Code.Game.Main;
+using Assets.Code.Game.Offerings;
+using Assets.Code.Game.UI.Reward;
+using com.pelnerix.omg.data;
+using Pelnerix.Boot;
+using Pelnerix.ServerStandIn;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Pelnerix.Tests
+{
+    [Collection("Engine")]
+    public class ShopJobTests
+    {
+        /// <summary>Boots, lets the test set the player's account on the stand-in, and logs in up to the main menu.</summary>
+        static GameSession MainMenu(Action<Account> setUp = null)
+        {
+            var game = GameSession.Start();
+            if (setUp != null) setUp(game.Server.Accounts.FindByLogin("player"));
+            game.LoginToMainMenu();
+            return game;
+        }
+
+        /// <summary>Waits until the object at path is shown, then clicks it.</summary>
+        static void Click(GameSession game, string path)
+        {
+            Assert.True(game.WaitUntil(() => BootScene.Find(path) != null), "no " + path + "\n" + game.Diag());
+            Assert.True(EventSystem.SimulateClick(BootScene.Find(path)), path);
+        }
+
+        static bool Shows(string text)
+        {
+            return BootScene.Tree().Contains(text);
+        }
+
+        static void OpenBoosterShop(GameSession game)
+        {
+            Click(game, "mainmenuui(Clone)/shopButton");
+            Assert.True(game.WaitUntil(GameSession.IsOpen<BoosterUI>), game.Diag());
+        }
+
+        [Fact]
+        public void BuyingABoosterWithKamasLowersTheBalance()
+        {
+            using (var game = MainMenu())
+            {
+                OpenBoosterShop(game);
+                Click(game, "buyButton");
+
+                Assert.True(game.WaitUntil(() => OmgMain.PlayerProfile.TotalBoosters == 1 && Shows("kamas  \"900\"")), game.Diag());
+                var account = game.Server.Accounts.FindByLogin("player");
+                Assert.Equal(900, account.Kamas);
+                Assert.Equal(1, account.Boosters.Values.Sum());
+            }
+        }
+
+        /// <summary>Short of kamas, the buy button is off and a click sends nothing.</summary>
+        [Fact]
+        public void BuyingWithoutEnoughKamasIsRefused()
+        {
+            using (var game = MainMenu(a => a.Kamas = 50))
+            {
+                OpenBoosterShop(game);
+                Assert.False(BootScene.Find("buyButton").GetComponent<Button>().interactable);
+                Click(game, "buyButton");
+                game.WaitUntil(() => false, TimeSpan.FromSeconds(1));
+
+                var account = game.Server.Accounts.FindByLogin("player");
+                Assert.Equal(50, account.Kamas);
+                Assert.Empty(account.ShopPurchases);
+                Assert.Equal(0, OmgMain.PlayerProfile.TotalBoosters);
+            }
+        }
+
+        /// <summary>A double click on the pile opens the booster; its cards join the collection, then the screen goes back to the menu.</summary>
+        [Fact]
+        public void AnOpenedBoostersCardsJoinTheCollection()
+        {
+            using (var game = MainMenu(a => a.Boosters[401] = 1))
+            {
+                int before = OmgMain.PlayerProfile.Cards.Values.Sum();
+                Click(game, "boosterButton");
+                Assert.True(game.WaitUntil(GameSession.IsOpen<OpenBoosterUI>), game.Diag());
+                Click(game, "boosterPileContainer/(Clone)");
+                Click(game, "boosterPileContainer/(Clone)");
+
+                Assert.True(game.WaitUntil(() => OmgMain.PlayerProfile.Cards.Values.Sum() == before + ShopService.CardsPerBooster && GameSession.MainMenuOpen()), game.Diag());
+                var account = game.Server.Accounts.FindByLogin("player");
+                Assert.Equal(before + ShopService.CardsPerBooster, account.Cards.Values.Sum());
+                Assert.Equal(0, account.Boosters[401]);
+            }
+        }
+
+        /// <summary>A done quest's reward is claimed on reaching the menu and shown until the player goes on.</summary>
+        [Fact]
+        public void ADoneQuestsRewardIsClaimed()
+        {
+            using (var game = MainMenu(a => a.Quests = new Dictionary<uint, QuestRecord> { [301] = new QuestRecord { State = 2, Value = 1, Seen = true } }))
+            {
+                Assert.True(game.WaitUntil(() => GameSession.IsOpen<RewardUI>() && Shows("text  \"10 kamas\"")), game.Diag());
+                Assert.Contains("progressText  \"Complete\"", BootScene.Tree());
+                Click(game, "rewardui(Clone)/continueButton");
+
+                Assert.True(game.WaitUntil(() => UnityEngine.Object.FindObjectOfType<RewardUI>() == null && Shows("kamas  \"1 010\"")), game.Diag());
+                var account = game.Server.Accounts.FindByLogin("player");
+                Assert.Equal(3, account.Quests[301].State);
+                Assert.Equal(1010, account.Kamas);
+            }
+        }
+
+        /// <summary>A token turns the wheel; the reward the stand-in drew is shown on the reward screen.</summary>
+        [Fact]
+        public void TheWheelTurnsAndShowsItsReward()
+        {
+            using (var game = MainMenu(a => { a.WheelTokens = 1; a.TutorialBlocks.Add((int)TutorialBlock.KrosmicWheel); }))
+            {
+                Click(game, "wheelButton");
+                Assert.True(game.WaitUntil(GameSession.IsOpen<KrosmicWheelUI>), game.Diag());
+                Click(game, "krozmikWheelContainer/(Clone)/playButton");
+
+                Assert.True(game.WaitUntil(() => GameSession.IsOpen<RewardUI>() && BootScene.Find("rewardLayout").GetComponentsInChildren<AbstractRewardUI>().Length == 1), game.Diag());
+                Assert.Equal(0, game.Server.Accounts.FindByLogin("player").WheelTokens);
+                Assert.Equal(0u, OmgMain.PlayerProfile.WheelTokens);
+            }
+        }
+
+        /// <summary>The ladder button shows the season's entries (every account, ranked) and the player's own row.</summary>
+        [Fact]
+        public void TheLeaderboardShowsEntries()
+        {
+            using (var game = MainMenu())
+            {
+                Click(game, "ladderButton");
+
+                Func<LadderPlayer[]> rows = () => BootScene.Find("ladder/content")?.GetComponentsInChildren<LadderPlayer>() ?? new LadderPlayer[0];
+                Assert.True(game.WaitUntil(() => rows().Length == 2), game.Diag());
+
+                Assert.Equal(new[] { "Admin", "Player" }, rows().Select(r => r.transform.Find("nicknameText").GetComponent<Text>().text));
+                Assert.Equal("Player", BootScene.Find("personalEntry/nicknameText").GetComponent<Text>().text);
+            }
+        }
+
+        /// <summary>
+        /// The special offer's purchase goes to the store, which takes no payment: the buy error is
+        /// the client's answer (logged, the window unlocked for another try) and nothing is credited.
+        /// </summary>
+        [Fact]
+        public void ARealMoneyPurchaseEndsUnpaid()
+        {
+            var log = new List<string>();
+            Application.LogCallback onLog = (message, stack, type) => { lock (log) log.Add(message); };
+            Application.logMessageReceived += onLog;
+            try
+            {
+                using (var game = MainMenu())
+                {
+                    Click(game, "openButton");
+                    Click(game, "shopWindow/purchaseButton");
+
+                    Assert.True(game.WaitUntil(() => { lock (log) return log.Any(m => m.StartsWith("[IAP]Buy error PAIDFAILED")); }), game.Diag());
+                    Assert.True(BootScene.Find("shopWindow/purchaseButton").GetComponent<Button>().interactable);
+                    Assert.Equal(1000, game.Server.Accounts.FindByLogin("player").Kamas);
+                    Assert.Equal(1000u, OmgMain.PlayerProfile.Kamas);
+                }
+            }
+            finally
+            {
+                Application.logMessageReceived -= onLog;
+            }
+        }
+    }
+}
