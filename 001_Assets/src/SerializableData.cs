@@ -84,21 +84,7 @@ public abstract class SerializableData<T> : ScriptableObject where T : class
 				s_jsonSettings = new JsonSerializerSettings
 				{
 					TypeNameHandling = TypeNameHandling.Auto,
-					Converters =
-					{
-						new JsonCardDataIdConverter(),
-						new JsonCustomisationIdConverter(),
-						new JsonDeckPresetIdConverter(),
-						new JsonEvolutiveCardIdConverter(),
-						new JsonOfferingIdConverter(),
-						new JsonOfferingSheetIdConverter(),
-						new JsonQuestIdConverter(),
-						new JsonSeasonIdConverter(),
-						new JsonShopEntryIdConverter(),
-						new JsonTradingCardIdConverter(),
-						new JsonColorConverter(),
-						new JsonVector3Converter()
-					}
+					Converters = GameDataSerialization.JSON_SETTINGS.Converters
 				};
 			}
 			return s_jsonSettings;
