@@ -87,6 +87,13 @@ public class PlaygroundView : MonoBehaviour
 			m_board.InitializeSpawnArea(FightSide.Opponent, fightInfo.Opponent.spawnAreaSize, parameters.opponentEnvironmentDefinition);
 		}
 
+		// Without avatars in the parameters, each god's avatar comes from its god bundle.
+		if (!skipGods && null != fightInfo && null == parameters.allyAvatar && null == parameters.opponentAvatar)
+		{
+			yield return LoadAvatar(fightInfo.Allied.God, a => parameters.allyAvatar = a);
+			yield return LoadAvatar(fightInfo.Opponent.God, a => parameters.opponentAvatar = a);
+		}
+
 		if (!skipGods && null != parameters.allyAvatar && null != parameters.opponentAvatar)
 		{
 			m_board.InitializeGodViews(parameters.allyAvatar, parameters.opponentAvatar);
@@ -101,6 +108,15 @@ public class PlaygroundView : MonoBehaviour
 		{
 			SkipIntroAnimation();
 		}
+	}
+
+	private static IEnumerator LoadAvatar(com.pelnerix.omg.data.God god, Action<GodView> loaded)
+	{
+		string bundleName = com.pelnerix.omg.bundle.AssetBundleUtility.GetGodAssetsBundleName(god.ToString());
+		yield return com.pelnerix.omg.bundle.AssetBundleManager.LoadAssetBundle(bundleName, true);
+		var operation = com.pelnerix.omg.bundle.AssetBundleManager.LoadAsset<GodView>(bundleName, string.Format("God_{0}.prefab", god));
+		yield return operation;
+		loaded(operation.GetAsset<GodView>());
 	}
 
 	/// <summary>

@@ -157,6 +157,22 @@ namespace Pelnerix.Boot
                 var iso = (StaticIsoObject)Placeholders.AddChild(c, typeof(StaticIsoObject), "cell" + i);
                 return new BoardCell { gameObject = iso.gameObject, transform = iso.transform, isoObject = iso, tintGroup = iso.GetComponent<TintedSpriteRendererGroup>() };
             }).ToArray());
+            // The match's fast chat: in its choices panel, a button for each fast chat text.
+            Placeholders.PrefabContents[typeof(FastChatUI)] = ui =>
+            {
+                var panel = (Animator)GetField(ui, "m_choicesAnimator");
+                var entryType = typeof(FastChatUI).GetNestedType("Entry", BindingFlags.NonPublic);
+                var texts = Enumerable.Range((int)com.pelnerix.omg.data.FastChatEntry.TEXT_1, 6).Select(i => (com.pelnerix.omg.data.FastChatEntry)i).ToList();
+                var entries = Array.CreateInstance(entryType, texts.Count);
+                for (int i = 0; i < texts.Count; i++)
+                {
+                    var entry = Activator.CreateInstance(entryType, true);
+                    SetField(entry, "m_chatEntry", texts[i]);
+                    SetField(entry, "m_button", Placeholders.AddChild(panel, typeof(FastChatMessageBtn), texts[i].ToString()));
+                    entries.SetValue(entry, i);
+                }
+                SetField(ui, "m_entries", entries);
+            };
             // The match's HUD: the places the cards' animations start from and go to.
             Placeholders.PrefabContents[typeof(FrontGameUI)] = ui =>
             {

@@ -120,7 +120,8 @@ namespace Pelnerix.ServerStandIn
                     Index = i,
                     Session = player.Session,
                     Account = player.Session == null ? null : player.Session.Account,
-                    Custom = player.Custom.ToList()
+                    // The stand-in's side takes the other side's customisations (fast chat texts...).
+                    Custom = (player.Session == null ? players[1 - i].Custom : player.Custom).ToList()
                 };
                 side.Nickname = side.Account != null ? side.Account.Nickname : player.Nickname ?? "AI";
                 DeckRecord deck = player.Deck ?? StandInDeck(players[1 - i].Deck);
@@ -289,7 +290,7 @@ namespace Pelnerix.ServerStandIn
         {
             Account account = side.Account;
             var profile = OmgPublicProtocol.PlayerProfile.CreateBuilder().SetNickName(side.Nickname ?? string.Empty).SetRanking(0);
-            if (account == null) return profile.SetLevel(1).SetCardBack(0).SetVictoryCount(0).SetDefeatCount(0).Build();
+            if (account == null) return profile.SetLevel(1).SetCardBack(0).SetVictoryCount(0).SetDefeatCount(0).AddRangeCustom(side.Custom).Build();
             lock (account)
                 return profile.SetLevel(account.Level).SetCardBack(account.SelectedCardBack ?? 0)
                     .SetVictoryCount(account.Victories).SetDefeatCount(account.Defeats).AddRangeCustom(side.Custom).Build();

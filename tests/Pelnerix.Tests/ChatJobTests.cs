@@ -3,6 +3,7 @@
 using System;
 using System.Linq;
 using Assets.Code.Game.Main;
+using Assets.Code.Game.Main.FightStates;
 using Pelnerix.Boot;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -68,6 +69,23 @@ namespace Pelnerix.Tests
             Click("statusGroup/Away");
 
             Assert.True(m_game.WaitUntil(() => m_game.Server.Chat.StatusOf("Player") == UserOccupation.AWAY), m_game.Diag());
+        }
+
+        [Fact]
+        public void FastChatMessageInAMatchAppearsOnBothSides()
+        {
+            m_game.LoginToMainMenu();
+            Click("mainmenuui(Clone)/playButton");
+            Assert.True(m_game.WaitUntil(() => BootScene.Find("matchmakingui(Clone)/playButton") is GameObject play && play.GetComponent<Button>().interactable), m_game.Diag());
+            Click("matchmakingui(Clone)/playButton");
+            Click("confirmButtonAlert/button");
+            Assert.True(m_game.WaitUntil(() => MatchSession.Fight != null && MatchSession.Fight.CurrentState is MyTurnFightState), m_game.Diag());
+
+            Click("fastchatui(Clone)/openButton");
+            Click("choicesAnimator/TEXT_2");
+
+            Assert.True(m_game.WaitUntil(() => BootScene.Find("opponentBubble/text") is GameObject text && text.GetComponent<Text>().text == "Well played!"), m_game.Diag());
+            Assert.Equal("Well played!", BootScene.Find("myBubble/text").GetComponent<Text>().text);
         }
 
         /// <summary>Challenges the friend from the challenge window (its name typed in, OK clicked).</summary>

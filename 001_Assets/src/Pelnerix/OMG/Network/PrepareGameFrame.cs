@@ -55,8 +55,8 @@ namespace Pelnerix.OMG.Network
 			God myGod = (God)me.GodId;
 			God otherGod = (God)other.GodId;
 
-			var allied = new Fighter(me.Profile.NickName, myGod, StatsOf(me.Profile), me.Index, CustomisationOf(myGod), deck);
-			var opponent = new OpponentFighter(other.Profile.NickName, otherGod, StatsOf(other.Profile), other.Index, CustomisationOf(otherGod), (int)msg.OpponentCardsCount);
+			var allied = new Fighter(me.Profile.NickName, myGod, StatsOf(me.Profile), me.Index, CustomisationOf(myGod, me.Profile), deck);
+			var opponent = new OpponentFighter(other.Profile.NickName, otherGod, StatsOf(other.Profile), other.Index, CustomisationOf(otherGod, other.Profile), (int)msg.OpponentCardsCount);
 
 			var config = new FightInfo.Config(
 				msg.GameType,
@@ -73,12 +73,15 @@ namespace Pelnerix.OMG.Network
 			return new Fighter.Stats(profile.Level, profile.VictoryCount, profile.DefeatCount, profile.Ranking);
 		}
 
-		private static Fighter.Customisation CustomisationOf(God god)
+		private static Fighter.Customisation CustomisationOf(God god, Pelnerix.OMG.OmgPublicProtocol.PlayerProfile profile)
 		{
-			return new Fighter.Customisation
+			var customisation = new Fighter.Customisation
 			{
 				cardBack = OmgMain.DeckConfiguration.GetCardBack(god)
 			};
+			// The player's chosen slots (fast chat dialogs and emotes, pedestal, trophy).
+			customisation.Setup(profile.CustomList);
+			return customisation;
 		}
 	}
 }
