@@ -1,7 +1,8 @@
 // Plain stand-in for the game's server, written for this project (not the real server): the admin
-// commands of the game console, for admin accounts only: each changes the session's account and
-// answers with its output (the changed state is also sent as the usual profile events). An unknown
-// command, bad arguments or a non-admin account get a failed answer.
+// commands of the game console, for admin accounts only: each changes the session's account (or, for
+// games/watch, starts watching a player's match) and answers with its output (the changed state is
+// also sent as the usual profile events). An unknown command, bad arguments or a non-admin account
+// get a failed answer.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -21,12 +22,14 @@ namespace Pelnerix.ServerStandIn
 
         private readonly GameData m_data;
         private readonly AccountStore m_accounts;
+        private readonly SpectatorService m_spectators;
         private readonly SortedDictionary<string, KeyValuePair<string, Command>> m_commands = new SortedDictionary<string, KeyValuePair<string, Command>>(StringComparer.Ordinal);
 
-        public AdminService(GameData data, AccountStore accounts)
+        public AdminService(GameData data, AccountStore accounts, SpectatorService spectators)
         {
             m_data = data;
             m_accounts = accounts;
+            m_spectators = spectators;
             Add("help", "List the server's commands", (s, a, id) => string.Join("\n", m_commands.Select(c => c.Key + " - " + c.Value.Key)));
             Add("player/addKama", "Add kamas", (s, a, id) => Currency(s, id, a, 1, (acc, v) => acc.Kamas = Math.Max(0, acc.Kamas + v)));
             Add("player/setKama", "Set kamas", (s, a, id) => Currency(s, id, a, 1, (acc, v) => acc.Kamas = Math.Max(0, v)));
@@ -41,6 +44,7 @@ namespace Pelnerix.ServerStandIn
             Add("quest/listCurrent", "List the player's quests", (s, a, id) => string.Join("\n",
                 s.Account.Quests.OrderBy(q => q.Key).Select(q => q.Key + "\tvalue=" + q.Value.Value + " state=" + q.Value.State + " seen=" + q.Value.Seen)));
             Add("quest/setValue", "Set the progress of a quest", QuestSetValue);
+            Add("games/watch", "Watch a player's match", (s, a, id) => a.Length < 1 ? null : m_spectators.Watch(s, a[0]));
             Add("server/stats", "Statistics of the server", (s, a, id) => "accounts=" + m_accounts.All().Count);
         }
 

@@ -53,7 +53,6 @@ namespace Pelnerix.ServerStandIn
             new WheelService(Data).Register(Spin);
             new LeaderboardService(Accounts).Register(Spin);
             new TutorialService().Register(Spin);
-            new AdminService(Data, Accounts).Register(Spin);
             new GuestService(Login, Accounts).Register(Spin);
             new MatchService(Data, DataFolder).Register(Spin).Link(Matches);
             var players = new Players(() => Spin);
@@ -62,6 +61,7 @@ namespace Pelnerix.ServerStandIn
             Friendly.Register(Spin, Chat);
             Spectators = new SpectatorService(players, Matches, Friend);
             Spectators.Register(Spin);
+            new AdminService(Data, Accounts, Spectators).Register(Spin);
             new FastChatService(Matches).Register(Spin);
             Spin.Start();
             Chat.Start(Login);

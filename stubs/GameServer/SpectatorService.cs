@@ -70,6 +70,28 @@ namespace Pelnerix.ServerStandIn
             }
         }
 
+        /// <summary>
+        /// The console's games/watch (admin accounts): the admin watches the player's match at once,
+        /// unasked; aborted when the player is in no match. Returns the command's output.
+        /// </summary>
+        public string Watch(ClientSession session, string name)
+        {
+            ClientSession watched = m_friend.Is(name) ? null : m_players.GameSession(name);
+            lock (m_lock)
+            {
+                Prune();
+                if (watched == null || watched.Account == session.Account || m_matches.AddWatcher == null || !m_matches.AddWatcher(watched, session))
+                {
+                    session.Send(GamesSpectatorPublicProtocol.WatchGameAbortEvent.DefaultInstance, Service);
+                    return name + " plays no match";
+                }
+                List<ClientSession> watchers;
+                if (!m_watchers.TryGetValue(watched, out watchers)) m_watchers[watched] = watchers = new List<ClientSession>();
+                watchers.Add(session);
+                return "watching " + watched.Account.Nickname;
+            }
+        }
+
         private void OnAccept(ClientSession session, GamesSpectatorPublicProtocol.WatchGameAcceptRequestCmd msg, CommonMessages.ServiceId serviceId)
         {
             lock (m_lock)
