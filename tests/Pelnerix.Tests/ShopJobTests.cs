@@ -141,7 +141,7 @@ namespace Pelnerix.Tests
                 Click(game, "ladderButton");
 
                 Func<LadderPlayer[]> rows = () => BootScene.Find("ladder/content")?.GetComponentsInChildren<LadderPlayer>() ?? new LadderPlayer[0];
-                Assert.True(game.WaitUntil(() => rows().Length == 2), game.Diag());
+                Assert.True(game.WaitUntil(() => rows().Length == 2 && BootScene.Find("personalEntry/nicknameText") != null), game.Diag());
 
                 Assert.Equal(new[] { "Admin", "Player" }, rows().Select(r => r.transform.Find("nicknameText").GetComponent<Text>().text));
                 Assert.Equal("Player", BootScene.Find("personalEntry/nicknameText").GetComponent<Text>().text);
