@@ -145,6 +145,8 @@ namespace Pelnerix.Boot
                 SetField(button, "m_category", audio);
                 SetField(ui, "m_categoryButtons", new[] { button });
             };
+            // The counters' cap (a greater value shows as "99+").
+            Placeholders.PrefabContents[typeof(Assets.Art.UI.NewUI.Code.Common.Counter)] = c => JsonUtility.FromJsonOverwrite("{\"m_maxValue\":99}", c);
             // The collection's card list slots: which kind of slot each prefab is (CardListSlot.SlotType).
             Placeholders.PrefabContents[typeof(CardListCardSlot)] = c => JsonUtility.FromJsonOverwrite("{\"m_type\":" + (int)CardListSlot.SlotType.Card + "}", c);
             Placeholders.PrefabContents[typeof(CardListEmptySlot)] = c => JsonUtility.FromJsonOverwrite("{\"m_type\":" + (int)CardListSlot.SlotType.Empty + "}", c);
@@ -200,6 +202,12 @@ namespace Pelnerix.Boot
                 var row = Placeholders.Prefab(typeof(LadderPlayer), "ladderPlayer");
                 row.transform.SetParent((Transform)GetField(ladder, "m_content"), false);
                 SetField(ladder, "m_ladderPlayers", new System.Collections.Generic.List<LadderPlayer> { row.GetComponent<LadderPlayer>() });
+            };
+            // The collection menu's three tabs share one toggle group: turning one on turns the others off.
+            Placeholders.PrefabContents[typeof(CollectionMenuUI)] = menu =>
+            {
+                var group = ((Toggle)GetField(menu, "m_cardToggle")).group;
+                foreach (var tab in new[] { "m_deckToggle", "m_offeringsToggle" }) ((Toggle)GetField(menu, tab)).group = group;
             };
             // The chat window: it and its send button sit in holders of their own (shown and hidden with them), and
             // its one message field is the user selector's, which the pattern check and the user list button share.

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using Assets.Code.Core;
 using Assets.Code.Game.Main;
 using Pelnerix.Boot;
 using Pelnerix.ServerStandIn;
@@ -32,11 +33,18 @@ namespace Pelnerix.Tests
         /// A real run is one process; here each test's scene follows another's in one process. The game's
         /// static OmgMain.OnPlayerProfileLoaded keeps the handlers of the previous scene's objects (never
         /// removed in the game), which then run on destroyed objects: every engine reset drops them.
+        /// The static ActionsDelaying.WhenDataLoaded holds back the server's events again until the new
+        /// scene's data has loaded, as at a real start.
         /// </summary>
         [ModuleInitializer]
         internal static void ForgetPreviousScenes()
         {
             EngineLoop.Resetting += () => typeof(OmgMain).GetField("OnPlayerProfileLoaded", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            EngineLoop.Resetting += () =>
+            {
+                typeof(ActionsDelaying).GetField("m_delaying", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(ActionsDelaying.WhenDataLoaded, true);
+                ((IList<Action>)typeof(ActionsDelaying).GetField("m_actions", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ActionsDelaying.WhenDataLoaded)).Clear();
+            };
         }
 
         /// <summary>Starts the server stand-in and the boot scene in a run folder of its own (the intro movie off).</summary>

@@ -132,6 +132,31 @@ namespace Pelnerix.Tests
             }
         }
 
+        /// <summary>
+        /// The collection's offerings tab, reached again after the cards tab, lists the offerings with the
+        /// account's state: an owned one is new (counted on the tab) until the player reveals it.
+        /// </summary>
+        [Fact]
+        public void TheOfferingsScreenListsTheAccountsOfferings()
+        {
+            using (var game = MainMenu(a => a.OfferingsUnrevealed.Add(1)))
+            {
+                Click(game, "collectionButton");
+                Assert.True(game.WaitUntil(GameSession.IsOpen<CollectionMenuUI>), game.Diag());
+                Click(game, "offeringsToggle");
+                Assert.True(game.WaitUntil(GameSession.IsOpen<OfferingUI>), game.Diag());
+                Click(game, "cardToggle");
+                Assert.True(game.WaitUntil(GameSession.IsOpen<CardCollectionWindowUI>), game.Diag());
+                Click(game, "offeringsToggle");
+
+                Assert.True(game.WaitUntil(() => GameSession.IsOpen<OfferingUI>() && Shows("nameRevelead  \"The first story\"")), game.Diag());
+                Assert.Equal("1", BootScene.Find("offeringsToggle/text").GetComponent<Text>().text);
+                Click(game, "StoryOffering(Clone)/button");
+                Assert.True(game.WaitUntil(() => game.Server.Accounts.FindByLogin("player").OfferingsRevealed.Contains(1)), game.Diag());
+                Assert.Equal("0", BootScene.Find("offeringsToggle/text").GetComponent<Text>().text);
+            }
+        }
+
         /// <summary>The ladder button shows the season's entries (every account, ranked) and the player's own row.</summary>
         [Fact]
         public void TheLeaderboardShowsEntries()

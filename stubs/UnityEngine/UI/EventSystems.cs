@@ -296,6 +296,8 @@ namespace UnityEngine.EventSystems
         /// </summary>
         public static bool SimulateClick(GameObject target)
         {
+            // The engine reads input in the EventSystem's Update, after the Start of the objects shown since the last frame.
+            LifeCycle.RunStarts();
             var es = current;
             if (es == null || !CanReceivePointer(target))
                 return false;
