@@ -116,6 +116,22 @@ namespace Pelnerix.Tests
             }
         }
 
+        /// <summary>A season waiting for its reward is claimed on reaching the menu: its chest and kamas are shown, the kamas credited.</summary>
+        [Fact]
+        public void ASeasonsRewardIsClaimed()
+        {
+            using (var game = MainMenu(a => a.SeasonsToReward[1] = new SeasonReward { Level = 3, Kamas = 50 }))
+            {
+                Assert.True(game.WaitUntil(() => GameSession.IsOpen<RewardUI>() && UnityEngine.Object.FindObjectOfType<UpdatedSeasonRankRewardUI>() != null && Shows("text  \"50\"")), game.Diag());
+                Click(game, "rewardui(Clone)/continueButton");
+
+                Assert.True(game.WaitUntil(() => OmgMain.PlayerProfile.SeasonsToReward.Count == 0 && UnityEngine.Object.FindObjectOfType<RewardUI>() == null && Shows("kamas  \"1 050\"")), game.Diag());
+                var account = game.Server.Accounts.FindByLogin("player");
+                Assert.Empty(account.SeasonsToReward);
+                Assert.Equal(1050, account.Kamas);
+            }
+        }
+
         /// <summary>A token turns the wheel; the reward the stand-in drew is shown on the reward screen.</summary>
         [Fact]
         public void TheWheelTurnsAndShowsItsReward()
