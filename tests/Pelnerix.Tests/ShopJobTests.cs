@@ -116,6 +116,22 @@ namespace Pelnerix.Tests
             }
         }
 
+        /// <summary>A season waiting for its reward is claimed on reaching the menu: its chest and kamas are shown, the kamas credited.</summary>
+        [Fact]
+        public void ASeasonsRewardIsClaimed()
+        {
+            using (var game = MainMenu(a => a.SeasonsToReward[1] = new SeasonReward { Level = 3, Kamas = 50 }))
+            {
+                Assert.True(game.WaitUntil(() => GameSession.IsOpen<RewardUI>() && UnityEngine.Object.FindObjectOfType<UpdatedSeasonRankRewardUI>() != null && Shows("text  \"50\"")), game.Diag());
+                Click(game, "rewardui(Clone)/continueButton");
+
+                Assert.True(game.WaitUntil(() => OmgMain.PlayerProfile.SeasonsToReward.Count == 0 && UnityEngine.Object.FindObjectOfType<RewardUI>() == null && Shows("kamas  \"1 050\"")), game.Diag());
+                var account = game.Server.Accounts.FindByLogin("player");
+                Assert.Empty(account.SeasonsToReward);
+                Assert.Equal(1050, account.Kamas);
+            }
+        }
+
         /// <summary>A token turns the wheel; the reward the stand-in drew is shown on the reward screen.</summary>
         [Fact]
         public void TheWheelTurnsAndShowsItsReward()
@@ -129,6 +145,31 @@ namespace Pelnerix.Tests
                 Assert.True(game.WaitUntil(() => GameSession.IsOpen<RewardUI>() && BootScene.Find("rewardLayout").GetComponentsInChildren<AbstractRewardUI>().Length == 1), game.Diag());
                 Assert.Equal(0, game.Server.Accounts.FindByLogin("player").WheelTokens);
                 Assert.Equal(0u, OmgMain.PlayerProfile.WheelTokens);
+            }
+        }
+
+        /// <summary>
+        /// The collection's offerings tab, reached again after the cards tab, lists the offerings with the
+        /// account's state: an owned one is new (counted on the tab) until the player reveals it.
+        /// </summary>
+        [Fact]
+        public void TheOfferingsScreenListsTheAccountsOfferings()
+        {
+            using (var game = MainMenu(a => a.OfferingsUnrevealed.Add(1)))
+            {
+                Click(game, "collectionButton");
+                Assert.True(game.WaitUntil(GameSession.IsOpen<CollectionMenuUI>), game.Diag());
+                Click(game, "offeringsToggle");
+                Assert.True(game.WaitUntil(GameSession.IsOpen<OfferingUI>), game.Diag());
+                Click(game, "cardToggle");
+                Assert.True(game.WaitUntil(GameSession.IsOpen<CardCollectionWindowUI>), game.Diag());
+                Click(game, "offeringsToggle");
+
+                Assert.True(game.WaitUntil(() => GameSession.IsOpen<OfferingUI>() && Shows("nameRevelead  \"The first story\"")), game.Diag());
+                Assert.Equal("1", BootScene.Find("offeringsToggle/text").GetComponent<Text>().text);
+                Click(game, "StoryOffering(Clone)/button");
+                Assert.True(game.WaitUntil(() => game.Server.Accounts.FindByLogin("player").OfferingsRevealed.Contains(1)), game.Diag());
+                Assert.Equal("0", BootScene.Find("offeringsToggle/text").GetComponent<Text>().text);
             }
         }
 
