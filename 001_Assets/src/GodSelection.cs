@@ -70,8 +70,8 @@ public class GodSelection : MonoBehaviour
         {
             if (index < m_godButtons.Length)
             {
-                // A god that isPlayable accepts shows PLAYABLE. Any other god shows LOCKED.
-                m_godButtons[index].setState(isPlayable.Invoke(god) ? GodButton.State.PLAYABLE : GodButton.State.LOCKED, false);
+                // A god that isPlayable accepts shows PLAYABLE. Any other god shows UNLOCKABLE.
+                m_godButtons[index].setState(isPlayable.Invoke(god) ? GodButton.State.PLAYABLE : GodButton.State.UNLOCKABLE, false);
                 m_godButtons[index].setInfo(god);
                 m_godButtons[index].Selected = false;
             }

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
+using Assets.Art.UI.NewUI.Code.MainMenu;
 using Assets.Code.Chat;
 using Assets.Code.Core;
 using Assets.Code.Core.UI;
@@ -151,6 +152,9 @@ namespace Pelnerix.Boot
             // The deck choice's custom deck slots (three a god).
             Placeholders.PrefabContents[typeof(DeckSelection)] = c => SetField(c, "m_deckCustomSlots",
                 Enumerable.Range(1, 3).Select(i => (DeckCustomSlot)Placeholders.AddChild(c, typeof(DeckCustomSlot), "deckCustomSlot" + i)).ToArray());
+            // The deck choice's god buttons (one a god of the data).
+            Placeholders.PrefabContents[typeof(GodSelection)] = c => SetField(c, "m_godButtons",
+                Enumerable.Range(1, 3).Select(i => (GodButton)Placeholders.AddChild(c, typeof(GodButton), "godButton" + i)).ToArray());
             // The match's board: its cells, 10 lines of 5.
             Placeholders.PrefabContents[typeof(BoardCellCollection)] = c => SetField(c, "m_cells", Enumerable.Range(0, 50).Select(i =>
             {

@@ -134,7 +134,7 @@ namespace Pelnerix.ServerStandIn
         private void OnCreateGame(ClientSession session, GamesCreationPublicProtocol.CreateGameCmd msg, CommonMessages.ServiceId serviceId)
         {
             Account account = session.Account;
-            DeckRecord deck = DeckOf(session, msg.HasDeckId ? msg.DeckId : null);
+            DeckRecord deck = DeckOf(session, msg.HasDeckId ? msg.DeckId : null, Match.UnlockedGod(msg.Type));
             if (deck == null || deck.Cards.Count == 0)
             {
                 Status(session, CreationStatus.ERROR, InvalidDeck);
@@ -148,8 +148,9 @@ namespace Pelnerix.ServerStandIn
             match.Search(MatchFoundDelayMs);
         }
 
-        /// <summary>The account's deck of this id, or the preset deck of this id when its god is unlocked; null when none (or no session).</summary>
-        public DeckRecord DeckOf(ClientSession session, CommonMessages.Uuid deckId)
+        /// <summary>The account's deck of this id, or the preset deck of this id when its god is unlocked (or is the one an
+        /// unlock game unlocks); null when none (or no session).</summary>
+        public DeckRecord DeckOf(ClientSession session, CommonMessages.Uuid deckId, int unlockGod = (int)com.pelnerix.omg.data.God.None)
         {
             if (session == null || deckId == null) return null;
             Account account = session.Account;
@@ -159,7 +160,7 @@ namespace Pelnerix.ServerStandIn
                 DeckRecord deck = account.Decks.FirstOrDefault(d => d.Id != null && d.Id.HighBits == deckId.HighBits && d.Id.LowBits == deckId.LowBits);
                 if (deck != null) return deck;
                 Guid id = deckId.ToGuid();
-                MatchCards.Preset preset = Cards.Presets.FirstOrDefault(p => p.Id == id && account.UnlockedGods.Contains(p.God));
+                MatchCards.Preset preset = Cards.Presets.FirstOrDefault(p => p.Id == id && (account.UnlockedGods.Contains(p.God) || p.God == unlockGod));
                 return preset == null ? null : new DeckRecord { Id = deckId, God = preset.God, Name = string.Empty, Cards = preset.Cards.ToList() };
             }
         }
