@@ -45,6 +45,13 @@ namespace Pelnerix.Tests
                 .Select(s => s.GetComponentsInChildren<Text>().First(t => t.name == "name").text).OrderBy(n => n).ToArray();
         }
 
+        static CardListCardSlot[] CardSlots()
+        {
+            return UnityEngine.Object.FindObjectsOfType<CardListCardSlot>().Where(s => s.gameObject.activeInHierarchy && s.transform.parent.name == "CardDummy").ToArray();
+        }
+
+        static bool InState<T>() { return MainStateMachine.Instance.CurrentState is T; }
+
         [Fact]
         public void CollectionOpensWithTheAccountsCardsAndFiltersNarrowIt()
         {
@@ -87,6 +94,63 @@ namespace Pelnerix.Tests
                 Assert.True(game.WaitUntil(() => OmgMain.PlayerProfile.Fragments == 100 - 20 + 5), game.Diag());
                 Assert.Equal(owned, account.Cards[card]);
                 Assert.Equal(85, account.Fragments);
+            }
+        }
+
+        [Fact]
+        public void DeckIsBuiltRefusedWhileShortSavedFoundAgainAndDeleted()
+        {
+            using (var game = OpenCollection())
+            {
+                var decks = game.Server.Accounts.FindByLogin("player").Decks;
+                EngineLoop.Step(); // the menu's tabs listen from its first frame on
+                Click(game, "deckToggle");
+                Assert.True(game.WaitUntil(() => InState<DeckSelectionState>() && GameSession.IsOpen<MatchmakingUI>()), game.Diag());
+                Click(game, "deckCustomSlot1/createButton");
+                Assert.True(game.WaitUntil(() => InState<DeckBuildingState>() && GameSession.IsOpen<CardCollectionWindowUI>() && CardSlots().Length == 4), game.Diag());
+                EngineLoop.Step();
+                Assert.True(EventSystem.SimulateType(BootScene.Find("deckWindow/nameInputField"), "My deck"));
+                // The 4 Iop cards, 2 copies owned of each: 7 cards, one short of a deck.
+                var slots = CardSlots();
+                for (int i = 0; i < 7; i++) Assert.True(EventSystem.SimulateClick(slots[i / 2].gameObject));
+                Click(game, "deckWindow/saveButton");
+                Assert.True(game.WaitUntil(() => GameSession.IsOpen<PopupInfoUI>()), game.Diag());
+                Click(game, "buttonNo");
+                Assert.False(game.WaitUntil(() => decks.Count > 0 || !InState<DeckBuildingState>(), TimeSpan.FromSeconds(1)), game.Diag());
+
+                Assert.True(EventSystem.SimulateClick(slots[3].gameObject));
+                Assert.Equal("8 / 8", BootScene.Find("deckWindow/cardCountText").GetComponent<Text>().text);
+                Click(game, "deckWindow/saveButton");
+                Confirm(game);
+                Assert.True(game.WaitUntil(() => InState<DeckSelectionState>() && GameSession.IsOpen<MatchmakingUI>()), game.Diag());
+                Assert.Equal(8, decks.Single().Cards.Count);
+
+                Click(game, "collectionmenuui(Clone)/returnButton");
+                Assert.True(game.WaitUntil(GameSession.MainMenuOpen), game.Diag());
+                Click(game, "mainmenuui(Clone)/playButton");
+                Assert.True(game.WaitUntil(() => GameSession.IsOpen<MatchmakingUI>()), game.Diag());
+                Assert.Equal("My deck", BootScene.Find("deckCustomSlot1/name").GetComponent<Text>().text);
+                Click(game, "deckCustomSlot1/toggleAnimated");
+                Click(game, "deckSelection/deleteButton");
+                Confirm(game);
+                Assert.True(game.WaitUntil(() => decks.Count == 0 && BootScene.Find("deckCustomSlot1/createButton") != null), game.Diag());
+            }
+        }
+
+        [Fact]
+        public void ALockedGodIsChosenAndItsUnlockMatchStarts()
+        {
+            using (var game = GameSession.Start())
+            {
+                game.Server.Accounts.FindByLogin("player").UnlockedGods = new System.Collections.Generic.List<int> { (int)com.pelnerix.omg.data.God.Iop };
+                game.LoginToMainMenu();
+                Click(game, "mainmenuui(Clone)/playButton");
+                Assert.True(game.WaitUntil(() => GameSession.IsOpen<MatchmakingUI>()), game.Diag());
+                Click(game, "godButton2/enableToggleAnimated");
+                Assert.Equal("-CRA-", BootScene.Find("deckSelection/godNameText").GetComponent<Text>().text);
+                Click(game, "deckSelection/buyButton");
+                Assert.True(game.WaitUntil(() => InState<FightState>() && OmgMain.FightInfo != null
+                    && OmgMain.FightInfo.FightConfig.GameType == Pelnerix.OMG.Games.GamesCreationPublicProtocol.CreateGameCmd.Types.GameType.UNLOCK_CRA), game.Diag());
             }
         }
     }
