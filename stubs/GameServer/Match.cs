@@ -3,7 +3,8 @@
 // itself). It sends the events a client's fight waits for, computed from the commands and the
 // match's state: game start, mulligan, dofus placement, turns with their timers (AP per turn, the AP
 // reserve, a card drawn), a played card (card moved, AP used, the card's summon or damage from the
-// card's data), the end of the game; and it answers reconnections. No other game rules.
+// card's data), the end of the game (a won tutorial game moves the account's tutorial step on); and
+// it answers reconnections. No other game rules.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -689,11 +690,20 @@ namespace Pelnerix.ServerStandIn
                     .SetResult(GamesPublicProtocol.GameFinishedEvent.Types.Result.WIN_LOSE)
                     .SetWinnerPlayer(winner.Index).SetLooserPlayer(loser.Index).SetReason(reason);
                 if (QuestsWillChange(side.Account, won)) finished.AddResultHandlers(ResultHandlerType.QUEST);
+                int step = won ? TutorialService.StepAfter(m_type) : -1;
+                lock (side.Account) if (step <= side.Account.TutorialStep) step = -1;
+                if (step >= 0) finished.AddResultHandlers(ResultHandlerType.TUTORIAL_STEP);
                 if (!started) continue;
                 GamesPublicProtocol.GameFinishedEvent message = finished.Build();
                 side.Session.Send(message, MatchService.Service);
                 foreach (ClientSession watcher in side.Watchers) watcher.Send(message.ToBuilder().ClearResultHandlers().Build(), MatchService.Service);
                 QuestService.RecordMatch(side.Session, m_service.Data, won, MatchService.Service);
+                if (step >= 0)
+                    lock (side.Account)
+                    {
+                        side.Account.TutorialStep = step;
+                        side.Session.Send(TutorialService.State(side.Account), MatchService.Service);
+                    }
                 if (won && unlockGod != (int)com.pelnerix.omg.data.God.None && side.Account.UnlockedGods != null)
                     ProfileService.UnlockGods(side.Session, new[] { unlockGod }, MatchService.Service);
             }

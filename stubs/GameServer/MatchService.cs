@@ -1,6 +1,6 @@
 // Plain stand-in for the game's server, written for this project (not the real server): the
-// matchmaking answers (CreateGameCmd with a deck of the account or an unlocked preset ->
-// GameCreationStatusEvent, CancelGameCreationCmd), the running matches (Match) and the dispatch of
+// matchmaking answers (CreateGameCmd with a deck of the account or an unlocked preset, or a
+// tutorial game with the tutorial's deck -> GameCreationStatusEvent, CancelGameCreationCmd), the running matches (Match) and the dispatch of
 // the match commands to the match of the sending session. A created game is played against the
 // stand-in's own opponent; StartMatch starts a match between two players (friendly games).
 using System;
@@ -134,7 +134,7 @@ namespace Pelnerix.ServerStandIn
         private void OnCreateGame(ClientSession session, GamesCreationPublicProtocol.CreateGameCmd msg, CommonMessages.ServiceId serviceId)
         {
             Account account = session.Account;
-            DeckRecord deck = DeckOf(session, msg.HasDeckId ? msg.DeckId : null);
+            DeckRecord deck = TutorialService.StepAfter(msg.Type) >= 0 ? TutorialDeck() : DeckOf(session, msg.HasDeckId ? msg.DeckId : null);
             if (deck == null || deck.Cards.Count == 0)
             {
                 Status(session, CreationStatus.ERROR, InvalidDeck);
@@ -162,6 +162,13 @@ namespace Pelnerix.ServerStandIn
                 MatchCards.Preset preset = Cards.Presets.FirstOrDefault(p => p.Id == id && account.UnlockedGods.Contains(p.God));
                 return preset == null ? null : new DeckRecord { Id = deckId, God = preset.God, Name = string.Empty, Cards = preset.Cards.ToList() };
             }
+        }
+
+        /// <summary>A tutorial game's deck (the client sends none): the preset of the starter deck the tutorial menu unlocks (Cra).</summary>
+        private DeckRecord TutorialDeck()
+        {
+            MatchCards.Preset preset = Cards.Presets.FirstOrDefault(p => p.God == (int)com.pelnerix.omg.data.God.Cra);
+            return preset == null ? null : new DeckRecord { Id = preset.Id.ToUuid(), God = preset.God, Name = string.Empty, Cards = preset.Cards.ToList() };
         }
 
         private void OnCancelGameCreation(ClientSession session, GamesCreationPublicProtocol.CancelGameCreationCmd msg, CommonMessages.ServiceId serviceId)

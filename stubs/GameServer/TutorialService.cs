@@ -1,8 +1,10 @@
 // Plain stand-in for the game's server, written for this project (not the real server): the
-// account's tutorial step (it only goes forward) and its done tutorial blocks.
+// account's tutorial step (it only goes forward; a won tutorial game moves it on) and its done
+// tutorial blocks.
 using System.Linq;
 using Pelnerix.OMG.Games;
 using Pelnerix.Spin;
+using com.pelnerix.omg.data;
 
 namespace Pelnerix.ServerStandIn
 {
@@ -22,6 +24,18 @@ namespace Pelnerix.ServerStandIn
         public static TutorialPublicProtocol.TutorialBlockEvent Blocks(Account account)
         {
             return TutorialPublicProtocol.TutorialBlockEvent.CreateBuilder().AddRangeBlock(account.TutorialBlocks.OrderBy(b => b)).Build();
+        }
+
+        /// <summary>The step a won tutorial game leads to (TUTORIAL_STEP_1 -> Tuto2...); -1 for another game.</summary>
+        public static int StepAfter(GamesCreationPublicProtocol.CreateGameCmd.Types.GameType type)
+        {
+            switch (type)
+            {
+                case GamesCreationPublicProtocol.CreateGameCmd.Types.GameType.TUTORIAL_STEP_1: return (int)TutorialStep.Tuto2;
+                case GamesCreationPublicProtocol.CreateGameCmd.Types.GameType.TUTORIAL_STEP_2: return (int)TutorialStep.Tuto3;
+                case GamesCreationPublicProtocol.CreateGameCmd.Types.GameType.TUTORIAL_STEP_3: return (int)TutorialStep.Tuto3Complete;
+                default: return -1;
+            }
         }
 
         /// <summary>A later step is kept, an earlier one ignored; the account's step is sent back.</summary>
