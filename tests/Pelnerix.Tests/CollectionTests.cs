@@ -202,7 +202,7 @@ namespace Pelnerix.Tests
         [InlineData("\"cra 1\"", "105")]
         [InlineData("Cra AP=2", "106 108")]
         [InlineData("AP=99999999999", "")]
-        [InlineData("  ", "101 102 103 104 105 106 107 108 109 110 111 112")]
+        [InlineData("  ", "78 90 101 102 103 104 105 106 107 108 109 110 111 112 263 504")]
         public void TextCardFilter_keeps_matching_cards(string search, string expected)
         {
             var filter = new TextCardFilter(search);

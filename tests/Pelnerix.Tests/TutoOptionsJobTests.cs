@@ -3,6 +3,9 @@
 using System;
 using System.IO;
 using Assets.Code.Game.Main;
+using Assets.Code.Game.Main.FightStates;
+using Assets.Code.Game.Main.TutoStates;
+using com.pelnerix.omg.data;
 using Pelnerix.Boot;
 using Pelnerix.Core.UI.VideoPlayer;
 using Pelnerix.ServerStandIn;
@@ -20,6 +23,49 @@ namespace Pelnerix.Tests
         {
             var target = BootScene.Find(path);
             return target != null && EventSystem.SimulateClick(target);
+        }
+
+        /// <summary>
+        /// A new account enters the tutorial: its first fight starts with the tutorial's deck. At the step a
+        /// won first fight leads to, the tournament's reward moves the step on, saved on the server; after a
+        /// restart the tutorial goes on from there (no reward again).
+        /// </summary>
+        [Fact]
+        public void NewAccountPlaysTheTutorialAndItsStepIsSaved()
+        {
+            using (var game = GameSession.Start())
+            {
+                game.Login("newbie", "newbie");
+                Assert.True(game.WaitUntil(() => GameSession.IsOpen<NicknameUI>()), game.Diag());
+                Assert.True(EventSystem.SimulateType(BootScene.Find("nicknameInput"), "Newbie"));
+                Assert.True(Click("validateButton"));
+                Assert.True(game.WaitUntil(() => Click("rewardui(Clone)/continueButton")), game.Diag());
+                Assert.True(game.WaitUntil(() => GameSession.IsOpen<TutoMenuUI>() && UnityEngine.Object.FindObjectOfType<RewardUI>() == null), game.Diag());
+                Assert.True(Click("tutomenuui(Clone)/playButton"));
+                Assert.True(game.WaitUntil(() => UnityEngine.Object.FindObjectOfType<TutoStateMachine>()?.CurrentState is MyTurnFightState), game.Diag());
+                Assert.Equal(God.Cra, OmgMain.FightInfo.Allied.God);
+
+                var account = game.Server.Accounts.FindByLogin("newbie");
+                account.TutorialStep = (int)TutorialStep.Tuto2;
+                Restart(game);
+                for (int dialog = 0; dialog < 2; dialog++)
+                    Assert.True(game.WaitUntil(() => GameSession.IsOpen<TutoMenuUI>() && Click("tutomenuui(Clone)/clickZone")), game.Diag());
+                Assert.True(game.WaitUntil(() => Click("rewardui(Clone)/continueButton")), game.Diag());
+                Assert.True(game.WaitUntil(() => account.TutorialStep == (int)TutorialStep.Tuto2Reward), game.Diag());
+
+                Restart(game);
+                Assert.True(game.WaitUntil(() => GameSession.IsOpen<TutoMenuUI>() && Click("tutomenuui(Clone)/clickZone")), game.Diag());
+                Assert.Equal(TutorialStep.Tuto2Reward, OmgMain.PlayerProfile.TutoStep);
+                Assert.Null(UnityEngine.Object.FindObjectOfType<RewardUI>());
+                Assert.Equal((int)TutorialStep.Tuto2Reward, account.TutorialStep);
+            }
+        }
+
+        static void Restart(GameSession game)
+        {
+            EngineLoop.Reset();
+            BootScene.CreateRootObjects();
+            game.Login("newbie", "newbie");
         }
 
         /// <summary>The music volume set in the options from the game menu is still set after a restart.</summary>

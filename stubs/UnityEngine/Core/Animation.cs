@@ -266,6 +266,8 @@ namespace UnityEngine
         {
             if (!isActiveAndEnabledForStates) return;
             EnterEntryState();
+            // A clip plays over time: its states' callbacks and events come once the object's scripts have started.
+            if (m_gameObject.m_components.Any(c => c is MonoBehaviour mb && !Object.IsNull(mb) && mb.isActiveAndEnabled && !mb.m_started)) return;
             while (m_pendingCallbacks.Count > 0)
             {
                 var callback = m_pendingCallbacks[0];
