@@ -266,8 +266,10 @@ namespace UnityEngine
         {
             if (!isActiveAndEnabledForStates) return;
             EnterEntryState();
-            // A clip plays over time: its states' callbacks and events come once the object's scripts have started.
-            if (m_gameObject.m_components.Any(c => c is MonoBehaviour mb && !Object.IsNull(mb) && mb.isActiveAndEnabled && !mb.m_started)) return;
+            // The object's scripts start before its animator's states and animation events reach them.
+            if (m_pendingCallbacks.Count > 0)
+                foreach (var c in m_gameObject.m_components.ToArray())
+                    if (c is MonoBehaviour mb && !Object.IsNull(mb) && mb.isActiveAndEnabled && !mb.m_started) LifeCycle.StartNow(mb);
             while (m_pendingCallbacks.Count > 0)
             {
                 var callback = m_pendingCallbacks[0];

@@ -304,6 +304,12 @@ namespace UnityEngine
             }
         }
 
+        internal static void StartNow(MonoBehaviour mb)
+        {
+            mb.m_started = true;
+            Call(mb, "Start");
+        }
+
         internal static void RunMessage(string name)
         {
             foreach (var mb in s_behaviours.ToArray())
