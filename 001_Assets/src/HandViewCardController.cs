@@ -72,6 +72,8 @@ public class HandViewCardController : MonoBehaviour
 		CardDragHandler handler = card.GetComponent<CardDragHandler>() ?? card.gameObject.AddComponent<CardDragHandler>();
 		handler.controller = this;
 		handler.card = card;
+		// The hand leaves the card's raycasts off; the controller lets the pointer grab it.
+		card.GetComponent<CanvasGroup>().blocksRaycasts = true;
 	}
 
 	/// <summary>

@@ -49,6 +49,14 @@ public class PlaygroundView : MonoBehaviour
 	private void Awake()
 	{
 		OmgMain.Playground = this;
+		// The board is set up before the playground: what wakes after it (the match tooltips) reads it at once.
+		m_board = FindBoard();
+	}
+
+	private static Board FindBoard()
+	{
+		var logic = GameEventLogicExecutor.Logic;
+		return null != logic && null != logic.View ? logic.View : FindObjectOfType<Board>();
 	}
 
 	private void OnDestroy()
@@ -65,14 +73,15 @@ public class PlaygroundView : MonoBehaviour
 	/// </summary>
 	public IEnumerator Load(LoadParameters parameters, bool skipGods, bool skipIntro, bool initializePiles, Sequencer sequencer)
 	{
-		var logic = GameEventLogicExecutor.Logic;
-		m_board = null != logic && null != logic.View ? logic.View : FindObjectOfType<Board>();
+		m_board = FindBoard();
 		if (null == m_board)
 		{
 			Debug.LogError("PlaygroundView: no board to load the playground on.");
 			yield break;
 		}
 
+		// The pointer is cast on the board's ground to find the cell under it.
+		IsoWorld.activeCollider = m_board.GetComponentInChildren<Collider>();
 		m_board.InitializeEnvironment(parameters);
 		yield return null;
 

@@ -79,6 +79,9 @@ namespace Pelnerix.Boot
             var cameraUI = Child(root, "CameraUI", typeof(Camera));
             var cameraBoard = Child(root, "CameraBoard", typeof(Camera), typeof(BlurOptimized));
             cameraBoard.GetComponent<BlurOptimized>().enabled = false;
+            // The board's camera is the scene's main camera, in front of the board.
+            cameraBoard.tag = "MainCamera";
+            cameraBoard.transform.position = new Vector3(0f, 0f, -10f);
             Canvas Canvas(string name) { return Child(root, name, typeof(Canvas), typeof(CanvasScaler), typeof(GraphicRaycaster)).GetComponent<Canvas>(); }
             var canvasUIWorld = Canvas("CanvasUIWorld");
             var canvasUI = Canvas("CanvasUI");
@@ -162,7 +165,22 @@ namespace Pelnerix.Boot
             {
                 foreach (CardKeyLocation key in Enum.GetValues(typeof(CardKeyLocation)))
                     JsonUtility.FromJsonOverwrite("{\"m_key\":" + (int)key + "}", Placeholders.AddChild(ui, typeof(CardKeyLocationBehaviour), key.ToString()));
+                // One player hand, moved under the HUD in use; the cards' animations go to it and the opponent's.
+                var hand = ((LocalPlayerHUD)GetField(ui, "m_playerHud")).PlayerHandView;
+                SetField(hand.HandViewLayout, "m_playerSide", true);
+                ((LocalPlayerHUD)GetField(ui, "m_playerHudMobile")).PlayerHandView = hand;
+                var animations = GetField(ui, "m_cardAnimationController");
+                SetField(animations, "_playerHand", hand.gameObject);
+                SetField(animations, "_opponentHand", ((HandView)GetField(ui, "m_opponentHandView")).gameObject);
             };
+            // The board's ground, under the cells, that the pointer is cast on.
+            Placeholders.PrefabContents[typeof(Board)] = board =>
+            {
+                var ground = (BoxCollider)Placeholders.AddChild(board, typeof(BoxCollider), "ground");
+                ground.size = new Vector3(1000f, 1000f, 0f);
+            };
+            // A hand's layout sits on the hand's object.
+            Placeholders.PrefabContents[typeof(HandView)] = hand => SetField(hand, "m_layout", hand.GetComponent<HandViewLayout>());
         }
 
         /// <summary>What the menus' animator controller assets hold (states, the bools leading to them, their

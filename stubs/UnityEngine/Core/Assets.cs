@@ -15,6 +15,7 @@ using System.IO.Compression;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Text.RegularExpressions;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 
@@ -262,9 +263,13 @@ namespace UnityEngine
                 so.m_name = name;
                 var outer = Json.Link;
                 Json.Link = link;
-                try { Json.Populate(Encoding.UTF8.GetString(data).TrimStart('\uFEFF'), so); }
+                var json = Encoding.UTF8.GetString(data).TrimStart('\uFEFF');
+                try { Json.Populate(json, so); }
                 finally { Json.Link = outer; }
                 Fill(so, 0);
+                // A reference the file gives as null is null in the asset: no placeholder for it.
+                foreach (var f in Cloner.SerializedFields(ct))
+                    if (typeof(Object).IsAssignableFrom(f.FieldType) && Regex.IsMatch(json, "\"" + f.Name + "\"\\s*:\\s*null")) f.SetValue(so, null);
                 (so as ISerializationCallbackReceiver)?.OnAfterDeserialize();
                 so.RunCreated();
                 return so;

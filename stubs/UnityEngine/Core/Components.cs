@@ -388,7 +388,29 @@ namespace UnityEngine
         public bool enabled { get; set; } = true;
         public bool isTrigger { get; set; }
         public Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
-        public bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { hitInfo = default(RaycastHit); return false; }
+        /// <summary>A box collider is hit where the ray enters its box (in its transform's space); other colliders are never hit.</summary>
+        public bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
+        {
+            hitInfo = default(RaycastHit);
+            var box = this as BoxCollider;
+            if (box == null || !enabled) return false;
+            Vector3 o = transform.InverseTransformPoint(ray.origin), d = transform.InverseTransformPoint(ray.origin + ray.direction) - o;
+            Vector3 min = box.center - box.size * 0.5f, max = box.center + box.size * 0.5f;
+            float enter = float.NegativeInfinity, exit = float.PositiveInfinity;
+            for (int i = 0; i < 3; i++)
+            {
+                if (Mathf.Approximately(d[i], 0f)) { if (o[i] < min[i] || o[i] > max[i]) return false; continue; }
+                float t1 = (min[i] - o[i]) / d[i], t2 = (max[i] - o[i]) / d[i];
+                enter = Mathf.Max(enter, Mathf.Min(t1, t2));
+                exit = Mathf.Min(exit, Mathf.Max(t1, t2));
+            }
+            if (enter > exit || exit < 0f) return false;
+            var point = transform.TransformPoint(o + d * Mathf.Max(enter, 0f));
+            float distance = Vector3.Distance(ray.origin, point);
+            if (distance > maxDistance) return false;
+            hitInfo = new RaycastHit { point = point, distance = distance };
+            return true;
+        }
         public Vector3 ClosestPoint(Vector3 position) { return transform.position; }
     }
 

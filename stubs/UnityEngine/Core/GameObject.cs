@@ -152,10 +152,11 @@ namespace UnityEngine
             // own, itself derived from the game's) is not given another kind: a look-up for that kind finds none.
             foreach (var c in m_components)
                 if (!IsNull(c) && SameFamily(c.GetType(), type)) return null;
-            if (m_isAsset) s_buildingAsset++;
+            // On a scene object it stands for one the prefab held: it wakes once filled, as a loaded prefab's does.
+            if (m_isAsset) s_buildingAsset++; else LifeCycle.s_holdWake++;
             // A prefab's root (e.g. a UI prefab loaded as a GameObject) is filled as deep as Placeholders.Prefab fills it.
             try { return Placeholders.AddFilled(this, type, m_isAsset && m_transform.m_parent == null ? 0 : 1); }
-            finally { if (m_isAsset) s_buildingAsset--; }
+            finally { if (m_isAsset) s_buildingAsset--; else LifeCycle.ReleaseWake(); }
         }
 
         static bool SameFamily(Type held, Type asked)

@@ -84,9 +84,22 @@ namespace UnityEngine
             if (c is MonoBehaviour mb)
             {
                 s_behaviours.Add(mb);
-                if (go.activeInHierarchy) AwakeAndEnable(mb);
+                if (go.activeInHierarchy) { if (s_holdWake > 0) s_held.Add(mb); else AwakeAndEnable(mb); }
             }
             else if (go.activeInHierarchy) EngineActivated(c);
+        }
+
+        // Made-up components of a scene object wake once their serialized fields are filled.
+        internal static int s_holdWake;
+        static readonly List<MonoBehaviour> s_held = new List<MonoBehaviour>();
+
+        internal static void ReleaseWake()
+        {
+            if (--s_holdWake > 0) return;
+            var held = s_held.ToArray();
+            s_held.Clear();
+            foreach (var mb in held)
+                if (!Object.IsNull(mb) && mb.gameObject.activeInHierarchy) AwakeAndEnable(mb);
         }
 
         static void AwakeAndEnable(MonoBehaviour mb)

@@ -123,7 +123,8 @@ namespace UnityEngine
         public static bool GetMouseButtonDown(int button) { return false; }
         public static bool GetMouseButtonUp(int button) { return false; }
         public static Touch GetTouch(int index) { throw new ArgumentException("Index out of bounds."); }
-        public static Vector3 mousePosition { get { return Vector3.zero; } }
+        /// <summary>Where the host's pointer is (EventSystem.SimulateDrag moves it).</summary>
+        public static Vector3 mousePosition { get; internal set; }
         public static int touchCount { get { return 0; } }
         public static Touch[] touches { get { return new Touch[0]; } }
         public static LocationService location { get; } = new LocationService();

@@ -98,6 +98,9 @@ namespace UnityEngine.EventSystems
         public static readonly EventFunction<IPointerDownHandler> pointerDownHandler = (h, d) => h.OnPointerDown(ValidateEventData<PointerEventData>(d));
         public static readonly EventFunction<IPointerUpHandler> pointerUpHandler = (h, d) => h.OnPointerUp(ValidateEventData<PointerEventData>(d));
         public static readonly EventFunction<IPointerClickHandler> pointerClickHandler = (h, d) => h.OnPointerClick(ValidateEventData<PointerEventData>(d));
+        public static readonly EventFunction<IBeginDragHandler> beginDragHandler = (h, d) => h.OnBeginDrag(ValidateEventData<PointerEventData>(d));
+        public static readonly EventFunction<IDragHandler> dragHandler = (h, d) => h.OnDrag(ValidateEventData<PointerEventData>(d));
+        public static readonly EventFunction<IEndDragHandler> endDragHandler = (h, d) => h.OnEndDrag(ValidateEventData<PointerEventData>(d));
         public static readonly EventFunction<ISelectHandler> selectHandler = (h, d) => h.OnSelect(d);
         public static readonly EventFunction<IDeselectHandler> deselectHandler = (h, d) => h.OnDeselect(d);
 
@@ -318,6 +321,47 @@ namespace UnityEngine.EventSystems
             if (press != null && press == ExecuteEvents.GetEventHandler<IPointerClickHandler>(target))
                 ExecuteEvents.Execute(press, data, ExecuteEvents.pointerClickHandler);
             return true;
+        }
+
+        private GameObject m_Dragged, m_DragPressed;
+        private PointerEventData m_DragData;
+
+        /// <summary>
+        /// Stand-in only: the host presses on the target, drags it and holds it with the pointer at the given screen
+        /// position (Input.mousePosition): begin drag and drag go to the first object up the hierarchy that handles them.
+        /// SimulateDrop releases it. False if the press can't reach the target.
+        /// </summary>
+        public static bool SimulateDrag(GameObject target, Vector2 to)
+        {
+            var es = current;
+            if (es == null || !CanReceivePointer(target))
+                return false;
+            SimulatePointerEnter(target);
+            var data = es.NewPointer();
+            data.position = data.pressPosition = Input.mousePosition;
+            data.pointerPressRaycast = RaycastOn(target);
+            es.m_DragPressed = ExecuteEvents.ExecuteHierarchy(target, data, ExecuteEvents.pointerDownHandler);
+            es.m_Dragged = ExecuteEvents.GetEventHandler<IDragHandler>(target);
+            es.m_DragData = data;
+            data.dragging = true;
+            ExecuteEvents.Execute(es.m_Dragged, data, ExecuteEvents.beginDragHandler);
+            data.delta = to - data.position;
+            data.position = to;
+            Input.mousePosition = to;
+            ExecuteEvents.Execute(es.m_Dragged, data, ExecuteEvents.dragHandler);
+            return true;
+        }
+
+        /// <summary>Stand-in only: the host releases what it drags where the pointer is (end drag, pointer up).</summary>
+        public static void SimulateDrop()
+        {
+            var es = current;
+            if (es == null || es.m_DragData == null) return;
+            var data = es.m_DragData;
+            es.m_DragData = null;
+            data.dragging = false;
+            ExecuteEvents.Execute(es.m_Dragged, data, ExecuteEvents.endDragHandler);
+            ExecuteEvents.Execute(es.m_DragPressed, data, ExecuteEvents.pointerUpHandler);
         }
 
         /// <summary>
