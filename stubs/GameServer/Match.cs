@@ -460,9 +460,9 @@ namespace Pelnerix.ServerStandIn
                 var started = MatchEvents.TurnStarted(root, side.Index, m_service.TurnDurationMs)
                     .AddTriggeredEvents(MatchEvents.ActionPointsForTurn(side.Index, maxBefore, side.MaxAp));
                 if (side.Reserve != reserveBefore) started.AddTriggeredEvents(MatchEvents.APReserveModified(side.Index, reserveBefore, side.Reserve));
-                // The drawn card is shown to its owner only.
+                // The drawn card's trading card goes to both: the client builds the opponent's card (shown face down) from it.
                 started.AddTriggeredEvents(drawn.HasValue
-                    ? MatchEvents.CardMoved(side.Index, drawn.Value, viewer == side ? side.Cards[drawn.Value] : 0u, CardLocation.OwnPile, CardLocation.OwnHand)
+                    ? MatchEvents.CardMoved(side.Index, drawn.Value, side.Cards[drawn.Value], CardLocation.OwnPile, CardLocation.OwnHand)
                     : MatchEvents.NoMoreCardToDraw(side.Index));
                 return started;
             });

@@ -66,13 +66,53 @@ namespace Pelnerix.Tests
             ShownAfterMulligan = ShownCards();
         }
 
+        public Coords PlayedOn;
+        public CardView PlayedCard;
+        public SummonController Summon;
+        public bool PlayedCardInHand;
+
+        /// <summary>In my turn, a summon card of the hand is dragged onto a cell it can be played on: the server plays it and its summon stands there.</summary>
+        public void PlayCard()
+        {
+            Mulligan();
+            if (PlayedOn != null) return;
+            // The deck is shuffled: turns are ended until a summon of the hand can be paid.
+            for (int turn = 0; turn < 4 && PlayedCard == null; turn++)
+            {
+                if (turn > 0) Require(EventSystem.SimulateClick(OmgMain.FrontGameUI.EndOfTurnButton.GetComponentInChildren<Button>().gameObject), "end of turn");
+                Require(Game.WaitUntil(() => Fight.CurrentState is MyTurnFightState && OmgMain.FrontGameUI.EndOfTurnButton.Interactable), "no turn of mine");
+                Game.WaitUntil(() => false, TimeSpan.FromSeconds(0.5));
+                PlayedCard = OmgMain.FrontGameUI.PlayerHandView.Cards.FirstOrDefault(c => c.TradingCard.CardType == CardType.Summon && c.EnoughActionPoints);
+            }
+            Require(PlayedCard != null, "no playable summon in hand");
+            var card = PlayedCard.CardInstance;
+            PlayedOn = Cells().First(c => OmgMain.CardTargetValidator.IsValid(card, new CardTargetCell(c)));
+            DragOnCell(PlayedCard, PlayedOn);
+            Require(Game.WaitUntil(() => (Summon = OmgMain.Playground.Board.Summons.FirstOrDefault(s => s.CardInstance.Id == card.Id)) != null), "no summon");
+            PlayedCardInHand = OmgMain.FrontGameUI.PlayerHandView.Cards.Contains(PlayedCard);
+        }
+
+        static IEnumerable<Coords> Cells()
+        {
+            return Enumerable.Range(0, Board.ColumnCount).SelectMany(x => Enumerable.Range(0, Board.LineCount).Select(y => new Coords(x, y)));
+        }
+
+        /// <summary>Drags the card from the hand to the cell's place on the screen (the board camera's view), holds it there, drops it.</summary>
+        void DragOnCell(CardView card, Coords cell)
+        {
+            Vector2 screen = Camera.main.WorldToScreenPoint(IsoWorld.IsoToWorld(new Vector3(cell.x, cell.y, 0f)));
+            Require(EventSystem.SimulateDrag(card.gameObject, screen), "drag");
+            Require(Game.WaitUntil(() => OmgMain.Playground.Board.CurrentMouseTarget is CardTargetCell target && target.Coords == cell), "the pointer is not on " + cell);
+            EventSystem.SimulateDrop();
+        }
+
         public int EventsBeforeOpponentTurn, EventsAfterOpponentTurn;
         public bool OpponentTurnSeen;
 
         /// <summary>My turn is ended with the end of turn button; the opponent's turn plays and gives the turn back.</summary>
         public void EndTurn()
         {
-            Mulligan();
+            PlayCard();
             if (EventsAfterOpponentTurn > 0) return;
             Require(Game.WaitUntil(() => Fight.CurrentState is MyTurnFightState && OmgMain.FrontGameUI.EndOfTurnButton.Interactable), "no turn of mine");
             EventsBeforeOpponentTurn = Fight.FightFrame.LastGameEventId;
@@ -95,6 +135,27 @@ namespace Pelnerix.Tests
             Click("buttonYes");
             Require(Game.WaitUntil(() => GameSession.IsOpen<VictoryDefeatUI>() && BootScene.Find("defeatui(Clone)/continueButton") != null), "no defeat screen");
             DefeatShown = true;
+            FightStateOnDefeat = Fight.CurrentState;
+        }
+
+        public object FightStateOnDefeat;
+
+        public object StateAfterDefeat;
+
+        /// <summary>Continue on the defeat screen, then on the new quests shown after it: the match ends, back on the play menu.</summary>
+        public void ContinueAfterDefeat()
+        {
+            Resign();
+            if (StateAfterDefeat != null) return;
+            Click("defeatui(Clone)/continueButton");
+            // Each new quest is shown in turn until its continue is clicked.
+            Require(Game.WaitUntil(() =>
+            {
+                var next = BootScene.Find("endgamequests(Clone)/continueButton");
+                if (next != null && next.GetComponent<Button>().interactable) EventSystem.SimulateClick(next);
+                return MainStateMachine.Instance.CurrentState is MatchMakingState && BootScene.Find("matchmakingui(Clone)/playButton") != null;
+            }), "not back on the play menu");
+            StateAfterDefeat = MainStateMachine.Instance.CurrentState;
         }
 
         void Click(string path)
@@ -141,6 +202,15 @@ namespace Pelnerix.Tests
         }
 
         [Fact]
+        public void CardDraggedOnAValidCellIsPlayedAndItsSummonShown()
+        {
+            m_match.PlayCard();
+
+            Assert.Equal(m_match.PlayedOn, m_match.Summon.Coords);
+            Assert.False(m_match.PlayedCardInHand);
+        }
+
+        [Fact]
         public void EndOfTurnPlaysTheOpponentsTurn()
         {
             m_match.EndTurn();
@@ -155,7 +225,16 @@ namespace Pelnerix.Tests
             m_match.Resign();
 
             Assert.True(m_match.DefeatShown);
-            Assert.IsType<EndFightState>(MatchSession.Fight.CurrentState);
+            Assert.IsType<EndFightState>(m_match.FightStateOnDefeat);
+        }
+
+        [Fact]
+        public void ContinueAfterTheDefeatEndsTheMatch()
+        {
+            m_match.ContinueAfterDefeat();
+
+            Assert.IsType<MatchMakingState>(m_match.StateAfterDefeat);
+            Assert.Null(MatchSession.Fight);
         }
     }
 }
