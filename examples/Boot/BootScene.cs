@@ -201,8 +201,12 @@ namespace Pelnerix.Boot
                 var ground = (BoxCollider)Placeholders.AddChild(board, typeof(BoxCollider), "ground");
                 ground.size = new Vector3(1000f, 1000f, 0f);
             };
-            // A hand's layout sits on the hand's object.
-            Placeholders.PrefabContents[typeof(HandView)] = hand => SetField(hand, "m_layout", hand.GetComponent<HandViewLayout>());
+            // A hand's layout and card controller sit on the hand's object.
+            Placeholders.PrefabContents[typeof(HandView)] = hand =>
+            {
+                SetField(hand, "m_layout", hand.GetComponent<HandViewLayout>());
+                SetField(hand, "m_controller", hand.GetComponent<HandViewCardController>() ?? hand.gameObject.AddComponent<HandViewCardController>());
+            };
         }
 
         /// <summary>What the menus' animator controller assets hold (states, the bools leading to them, their

@@ -71,11 +71,14 @@ namespace Pelnerix.Tests
         public SummonController Summon;
         public bool PlayedCardInHand;
 
-        /// <summary>In my turn, a summon card of the hand is dragged onto a cell it can be played on: the server plays it and its summon stands there.</summary>
-        public void PlayCard()
+        public bool RefusedCardInHand;
+        public int SummonsBeforeRefusal, SummonsAfterRefusal = -1;
+
+        /// <summary>In my turn, a summon card of the hand that can be paid is dropped on a cell it can't be played on: it goes back to the hand, nothing played.</summary>
+        public void DropOnInvalidCell()
         {
             Mulligan();
-            if (PlayedOn != null) return;
+            if (SummonsAfterRefusal >= 0) return;
             // The deck is shuffled: turns are ended until a summon of the hand can be paid.
             for (int turn = 0; turn < 4 && PlayedCard == null; turn++)
             {
@@ -85,6 +88,22 @@ namespace Pelnerix.Tests
                 PlayedCard = OmgMain.FrontGameUI.PlayerHandView.Cards.FirstOrDefault(c => c.TradingCard.CardType == CardType.Summon && c.EnoughActionPoints);
             }
             Require(PlayedCard != null, "no playable summon in hand");
+            // The first such cell holds the player's dofus: the server refuses the summon there.
+            var refused = Cells().First(c => !OmgMain.CardTargetValidator.IsValid(PlayedCard.CardInstance, new CardTargetCell(c)));
+            SummonsBeforeRefusal = OmgMain.Playground.Board.Summons.Count;
+            Vector3 inHand = PlayedCard.transform.position;
+            DragOnCell(PlayedCard, refused);
+            // The refusal's error message holds the board's input until it closes.
+            Require(Game.WaitUntil(() => !PlayedCard.IsBeingPlayed && PlayedCard.transform.position == inHand && OmgMain.OpenedMenuCount == 0), "the card did not go back to its place");
+            RefusedCardInHand = OmgMain.FrontGameUI.PlayerHandView.Cards.Contains(PlayedCard) && PlayedCard.gameObject.activeSelf;
+            SummonsAfterRefusal = OmgMain.Playground.Board.Summons.Count;
+        }
+
+        /// <summary>In my turn, a summon card of the hand is dragged onto a cell it can be played on: the server plays it and its summon stands there.</summary>
+        public void PlayCard()
+        {
+            DropOnInvalidCell();
+            if (PlayedOn != null) return;
             var card = PlayedCard.CardInstance;
             PlayedOn = Cells().First(c => OmgMain.CardTargetValidator.IsValid(card, new CardTargetCell(c)));
             DragOnCell(PlayedCard, PlayedOn);
@@ -199,6 +218,15 @@ namespace Pelnerix.Tests
             Assert.DoesNotContain(m_match.ChosenCard, m_match.ShownAfterMulligan);
             Assert.Equal(m_match.DealtCards.Where(c => c != m_match.ChosenCard).OrderBy(c => c), m_match.ShownAfterMulligan.Intersect(m_match.DealtCards).OrderBy(c => c));
             Assert.Single(m_match.ShownAfterMulligan.Except(m_match.DealtCards));
+        }
+
+        [Fact]
+        public void CardDroppedOnAnInvalidCellGoesBackToTheHand()
+        {
+            m_match.DropOnInvalidCell();
+
+            Assert.True(m_match.RefusedCardInHand);
+            Assert.Equal(m_match.SummonsBeforeRefusal, m_match.SummonsAfterRefusal);
         }
 
         [Fact]
