@@ -160,10 +160,11 @@ namespace Pelnerix.Boot
             // The deck choice's god buttons (one a god of the data).
             Placeholders.PrefabContents[typeof(GodSelection)] = c => SetField(c, "m_godButtons",
                 Enumerable.Range(1, 3).Select(i => (GodButton)Placeholders.AddChild(c, typeof(GodButton), "godButton" + i)).ToArray());
-            // The match's board: its cells, 10 lines of 5.
+            // The match's board: its cells, 10 lines of 5, each at its place on the board.
             Placeholders.PrefabContents[typeof(BoardCellCollection)] = c => SetField(c, "m_cells", Enumerable.Range(0, 50).Select(i =>
             {
                 var iso = (StaticIsoObject)Placeholders.AddChild(c, typeof(StaticIsoObject), "cell" + i);
+                iso.LocalIsoPosition = new Vector3(i / 5, i % 5, 0f);
                 return new BoardCell { gameObject = iso.gameObject, transform = iso.transform, isoObject = iso, tintGroup = iso.GetComponent<TintedSpriteRendererGroup>() };
             }).ToArray());
             // The match's fast chat: in its choices panel, a button for each fast chat text.

@@ -3,6 +3,7 @@
 // player's commands typed on standard input to the UI:
 //   click <path>         a click on the object (path: '/'-separated names, or the end of one)
 //   type <path> <text>   types the text into the input field at path
+//   drag <path> <target> drags the object at path onto the target's object (a card of the hand onto a board cell) and drops it
 //   tree                 prints the open UI with its texts, fields and buttons
 //   wait <seconds|path>  holds the next commands for a while, or until the object is shown (60 s at most)
 //   key <KeyCode>        a key press (F1 opens the game console; Tab, UpArrow, Return in it)
@@ -91,8 +92,20 @@ namespace Pelnerix.Boot
                         : EventSystem.SimulateType(target, parts.Length > 2 ? parts[2] : ""));
                     if (!done) Console.WriteLine(target == null ? "no shown object at " + parts[1] : parts[0] + " did not reach " + parts[1]);
                     return;
+                case "drag" when parts.Length > 2:
+                    var dragged = BootScene.Find(parts[1]);
+                    var onto = BootScene.Find(parts[2]);
+                    if (dragged == null || onto == null) { Console.WriteLine("no shown object at " + (dragged == null ? parts[1] : parts[2])); return; }
+                    // The target's place on the screen: a UI object's own, a board object's seen by the main camera.
+                    Vector2 to = onto.GetComponentInParent<Canvas>() != null ? (Vector2)onto.transform.position : (Vector2)Camera.main.WorldToScreenPoint(onto.transform.position);
+                    if (!EventSystem.SimulateDrag(dragged, to)) { Console.WriteLine("drag did not reach " + parts[1]); return; }
+                    // Held there for two frames (the board follows the pointer), then released.
+                    EngineLoop.Step();
+                    EngineLoop.Step();
+                    EventSystem.SimulateDrop();
+                    return;
                 default:
-                    Console.WriteLine("commands: click <path> | type <path> <text> | key <KeyCode> | keys <text> | tree | wait <seconds|path> | quit");
+                    Console.WriteLine("commands: click <path> | type <path> <text> | drag <path> <target> | key <KeyCode> | keys <text> | tree | wait <seconds|path> | quit");
                     return;
             }
         }
