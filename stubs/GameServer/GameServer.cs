@@ -54,7 +54,7 @@ namespace Pelnerix.ServerStandIn
             new LeaderboardService(Accounts).Register(Spin);
             new TutorialService().Register(Spin);
             new GuestService(Login, Accounts).Register(Spin);
-            new MatchService(Data, DataFolder).Register(Spin).Link(Matches);
+            new MatchService(Data).Register(Spin).Link(Matches);
             var players = new Players(() => Spin);
             Chat = new ChatServer(Accounts, Friend);
             Friendly = new FriendlyService(Friend, players, Matches);

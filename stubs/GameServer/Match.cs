@@ -157,8 +157,8 @@ namespace Pelnerix.ServerStandIn
         {
             int otherGod = other == null ? (int)com.pelnerix.omg.data.God.None : other.God;
             int unlockGod = UnlockedGod(m_type);
-            List<MatchCards.Preset> presets = m_service.Cards.Presets.Where(p => p.Cards.Count > 0).ToList();
-            MatchCards.Preset preset = presets.FirstOrDefault(p => unlockGod != (int)com.pelnerix.omg.data.God.None && p.God == unlockGod)
+            List<GameData.PresetData> presets = m_service.Data.Presets.Where(p => p.Cards.Count > 0).ToList();
+            GameData.PresetData preset = presets.FirstOrDefault(p => unlockGod != (int)com.pelnerix.omg.data.God.None && p.God == unlockGod)
                 ?? presets.FirstOrDefault(p => p.God != otherGod) ?? presets.FirstOrDefault();
             if (preset != null) return new DeckRecord { God = preset.God, Name = string.Empty, Cards = preset.Cards.ToList() };
             return new DeckRecord { God = otherGod, Name = string.Empty, Cards = other == null ? new List<uint>() : other.Cards.ToList() };
@@ -552,7 +552,7 @@ namespace Pelnerix.ServerStandIn
         {
             if (!side.Hand.Contains(card)) return NotInHand;
             uint tradingCardId = side.Cards[card];
-            MatchCards.Card data = m_service.Cards.Get(tradingCardId);
+            GameData.CardInfo data = m_service.Data.Card(tradingCardId);
             if (data.CostAP > side.Ap) return NotEnoughAp;
             bool onCell = location != null && location.LocType == LocationType.CELL && location.HasCell
                 && location.Cell.X >= 0 && location.Cell.X < Columns && location.Cell.Y >= 0 && location.Cell.Y < Rows;
@@ -618,7 +618,7 @@ namespace Pelnerix.ServerStandIn
             if (!IsTurnOf(side)) return;
             foreach (int card in side.Hand.ToList())
             {
-                MatchCards.Card data = m_service.Cards.Get(side.Cards[card]);
+                GameData.CardInfo data = m_service.Data.Card(side.Cards[card]);
                 if (data.CostAP > side.Ap) continue;
                 Common.Location location = data.IsSummon ? FreeCell(side) : SpellTarget(side, data);
                 if (location == null || Play(side, card, location).HasValue) continue;
@@ -640,7 +640,7 @@ namespace Pelnerix.ServerStandIn
         }
 
         /// <summary>A damage spell aims at an opponent's summon, else its dofus; another spell at the opponent's god.</summary>
-        private Common.Location SpellTarget(Side side, MatchCards.Card data)
+        private Common.Location SpellTarget(Side side, GameData.CardInfo data)
         {
             int opponent = Other(side).Index;
             BoardObject target = data.Damage <= 0 ? null

@@ -22,15 +22,12 @@ namespace Pelnerix.ServerStandIn
 
         private readonly List<Match> m_matches = new List<Match>();
 
-        /// <param name="dataFolder">the folder of the data bundles, for the cards' data</param>
-        public MatchService(GameData data, string dataFolder)
+        public MatchService(GameData data)
         {
             Data = data;
-            Cards = MatchCards.Load(dataFolder);
         }
 
         public GameData Data { get; private set; }
-        public MatchCards Cards { get; private set; }
 
         // Timings of the matches (milliseconds).
         public int MatchFoundDelayMs { get; set; } = 1000;
@@ -160,7 +157,7 @@ namespace Pelnerix.ServerStandIn
                 DeckRecord deck = account.Decks.FirstOrDefault(d => d.Id != null && d.Id.HighBits == deckId.HighBits && d.Id.LowBits == deckId.LowBits);
                 if (deck != null) return deck;
                 Guid id = deckId.ToGuid();
-                MatchCards.Preset preset = Cards.Presets.FirstOrDefault(p => p.Id == id && (account.UnlockedGods.Contains(p.God) || p.God == unlockGod));
+                GameData.PresetData preset = Data.Presets.FirstOrDefault(p => p.Id == id && (account.UnlockedGods.Contains(p.God) || p.God == unlockGod));
                 return preset == null ? null : new DeckRecord { Id = deckId, God = preset.God, Name = string.Empty, Cards = preset.Cards.ToList() };
             }
         }
@@ -168,7 +165,7 @@ namespace Pelnerix.ServerStandIn
         /// <summary>A tutorial game's deck (the client sends none): the preset of the starter deck the tutorial menu unlocks (Cra).</summary>
         private DeckRecord TutorialDeck()
         {
-            MatchCards.Preset preset = Cards.Presets.FirstOrDefault(p => p.God == (int)com.pelnerix.omg.data.God.Cra);
+            GameData.PresetData preset = Data.Presets.FirstOrDefault(p => p.God == (int)com.pelnerix.omg.data.God.Cra);
             return preset == null ? null : new DeckRecord { Id = preset.Id.ToUuid(), God = preset.God, Name = string.Empty, Cards = preset.Cards.ToList() };
         }
 
