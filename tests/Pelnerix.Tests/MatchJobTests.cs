@@ -94,6 +94,7 @@ namespace Pelnerix.Tests
             Vector3 inHand = PlayedCard.transform.position;
             DragOnCell(PlayedCard, refused);
             // The refusal's error message holds the board's input until it closes.
+            Require(Game.WaitUntil(() => OmgMain.OpenedMenuCount > 0), "no refusal shown");
             Require(Game.WaitUntil(() => !PlayedCard.IsBeingPlayed && PlayedCard.transform.position == inHand && OmgMain.OpenedMenuCount == 0), "the card did not go back to its place");
             RefusedCardInHand = OmgMain.FrontGameUI.PlayerHandView.Cards.Contains(PlayedCard) && PlayedCard.gameObject.activeSelf;
             SummonsAfterRefusal = OmgMain.Playground.Board.Summons.Count;
