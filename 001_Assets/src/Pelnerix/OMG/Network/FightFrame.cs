@@ -159,6 +159,9 @@ namespace Pelnerix.OMG.Network
                 Debug.LogError("StartOfTurnEvent: Could not find fighter with PlayerIndex #" + msg.PlayerIndex);
 
             }
+            FightSide side = OmgMain.FightInfo.GetSide(turnInfo.PlayerIndex);
+            OmgMain.FrontGameUI.SetTurnStart(side);
+            OmgMain.FrontGameUI.SetPlayCardEnable(side.IsMine());
             m_fightStateMachine.GotoNextTurn(turnInfo.PlayerIndex);
         }
 

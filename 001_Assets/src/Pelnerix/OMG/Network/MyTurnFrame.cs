@@ -39,8 +39,6 @@ namespace Pelnerix.OMG.Network
             // Spectators never get the end-of-turn button, whatever ActiveEndOfTurn returns.
             OmgMain.FrontGameUI.EndOfTurnButton.SetActive(ActiveEndOfTurn && !isSpectator);
             OmgMain.FrontGameUI.EndOfTurnButton.AddListener(EndOfTurnClick);
-            // The hand that the last turn's end disabled (DeactivatePlayerActions) plays again.
-            OmgMain.FrontGameUI.SetPlayCardEnable(true);
 
             GameSingleton.Instance.OnCardDragEnd += OnCardDragEnd;
             GameSingleton.Instance.OnCardDragError += OnCardDragError;
