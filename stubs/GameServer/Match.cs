@@ -160,7 +160,7 @@ namespace Pelnerix.ServerStandIn
             List<GameData.PresetData> presets = m_service.Data.Presets.Where(p => p.Cards.Count > 0).ToList();
             GameData.PresetData preset = presets.FirstOrDefault(p => unlockGod != (int)com.pelnerix.omg.data.God.None && p.God == unlockGod)
                 ?? presets.FirstOrDefault(p => p.God != otherGod) ?? presets.FirstOrDefault();
-            if (preset != null) return new DeckRecord { God = preset.God, Name = string.Empty, Cards = preset.Cards.ToList() };
+            if (preset != null) return preset.Deck(null);
             return new DeckRecord { God = otherGod, Name = string.Empty, Cards = other == null ? new List<uint>() : other.Cards.ToList() };
         }
 

@@ -158,7 +158,7 @@ namespace Pelnerix.ServerStandIn
                 if (deck != null) return deck;
                 Guid id = deckId.ToGuid();
                 GameData.PresetData preset = Data.Presets.FirstOrDefault(p => p.Id == id && (account.UnlockedGods.Contains(p.God) || p.God == unlockGod));
-                return preset == null ? null : new DeckRecord { Id = deckId, God = preset.God, Name = string.Empty, Cards = preset.Cards.ToList() };
+                return preset == null ? null : preset.Deck(deckId);
             }
         }
 
@@ -166,7 +166,7 @@ namespace Pelnerix.ServerStandIn
         private DeckRecord TutorialDeck()
         {
             GameData.PresetData preset = Data.Presets.FirstOrDefault(p => p.God == (int)com.pelnerix.omg.data.God.Cra);
-            return preset == null ? null : new DeckRecord { Id = preset.Id.ToUuid(), God = preset.God, Name = string.Empty, Cards = preset.Cards.ToList() };
+            return preset == null ? null : preset.Deck(preset.Id.ToUuid());
         }
 
         private void OnCancelGameCreation(ClientSession session, GamesCreationPublicProtocol.CancelGameCreationCmd msg, CommonMessages.ServiceId serviceId)

@@ -267,9 +267,7 @@ namespace UnityEngine
             if (!isActiveAndEnabledForStates) return;
             EnterEntryState();
             // The object's scripts start before its animator's states and animation events reach them.
-            if (m_pendingCallbacks.Count > 0)
-                foreach (var c in m_gameObject.m_components.ToArray())
-                    if (c is MonoBehaviour mb && !Object.IsNull(mb) && mb.isActiveAndEnabled && !mb.m_started) LifeCycle.StartNow(mb);
+            if (m_pendingCallbacks.Count > 0) LifeCycle.RunStarts(m_gameObject.m_components.OfType<MonoBehaviour>());
             while (m_pendingCallbacks.Count > 0)
             {
                 var callback = m_pendingCallbacks[0];

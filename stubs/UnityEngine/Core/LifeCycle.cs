@@ -307,20 +307,15 @@ namespace UnityEngine
         }
 
         // ---- per frame ----
-        internal static void RunStarts()
+        /// <summary>Start of the given behaviours (all by default) that are enabled and not started yet.</summary>
+        internal static void RunStarts(IEnumerable<MonoBehaviour> behaviours = null)
         {
-            foreach (var mb in s_behaviours.ToArray())
+            foreach (var mb in (behaviours ?? s_behaviours).ToArray())
             {
                 if (mb.m_started || Object.IsNull(mb) || !mb.isActiveAndEnabled) continue;
                 mb.m_started = true;
                 Call(mb, "Start");
             }
-        }
-
-        internal static void StartNow(MonoBehaviour mb)
-        {
-            mb.m_started = true;
-            Call(mb, "Start");
         }
 
         internal static void RunMessage(string name)
