@@ -9,6 +9,8 @@
 //   key <KeyCode>        a key press (F1 opens the game console; Tab, UpArrow, Return in it)
 //   keys <text>          characters typed to the focused text field of the game console
 //   quit                 quits the application
+// With --join it starts no server stand-in and joins the one a first start program runs (the shipped
+// server list's HTTP port); its run folder is then ./run-join unless $UNITY_STANDIN_DATA names one.
 using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
@@ -22,11 +24,15 @@ namespace Pelnerix.Boot
     {
         public static int Main(string[] args)
         {
-            using (var server = BootScene.StartServer(BootScene.ConfiguredHttpPort()))
+            bool join = Array.IndexOf(args, "--join") >= 0;
+            if (join && string.IsNullOrEmpty(Environment.GetEnvironmentVariable("UNITY_STANDIN_DATA")))
+                Environment.SetEnvironmentVariable("UNITY_STANDIN_DATA", System.IO.Path.GetFullPath("run-join"));
+            using (var server = join ? null : BootScene.StartServer(BootScene.ConfiguredHttpPort()))
             {
-                Console.WriteLine("[Boot] server stand-in on 127.0.0.1: http " + server.HttpPort + ", tcp " + server.TcpPort
-                    + "; accounts player/player, admin/admin, newbie/newbie (no nickname yet)");
-                BootScene.PrepareRunFolder(server.HttpPort);
+                if (server != null)
+                    Console.WriteLine("[Boot] server stand-in on 127.0.0.1: http " + server.HttpPort + ", tcp " + server.TcpPort
+                        + "; accounts player/player, admin/admin, newbie/newbie (no nickname yet)");
+                BootScene.PrepareRunFolder(join ? BootScene.ConfiguredHttpPort() : server.HttpPort);
                 BootScene.CreateRootObjects();
 
                 var lines = new BlockingCollection<string>();
