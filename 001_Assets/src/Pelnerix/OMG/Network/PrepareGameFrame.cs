@@ -16,23 +16,25 @@ namespace Pelnerix.OMG.Network
 	public class PrepareGameFrame : MessageFrame
 	{
 		public event Action<FightInfo> GameCreated;
+		private readonly bool m_isSpectator;
 
-		public PrepareGameFrame(IOmgConnection connection)
+		public PrepareGameFrame(IOmgConnection connection, bool isSpectator = false)
 			: base(connection)
 		{
+			m_isSpectator = isSpectator;
 			WhenReceiveEnqueue<GameStartedEvent>(OnGameStartedEvent);
 			WhenReceiveEnqueue<ReconnectionEvent>(OnReconnectionEvent);
 		}
 
 		private IEnumerator OnGameStartedEvent(GameStartedEvent msg)
 		{
-			RaiseGameCreated(CreateFightInfo(msg, null));
+			RaiseGameCreated(CreateFightInfo(msg, null, m_isSpectator));
 			yield break;
 		}
 
 		private IEnumerator OnReconnectionEvent(ReconnectionEvent msg)
 		{
-			RaiseGameCreated(CreateFightInfo(msg.InitialInfo, msg));
+			RaiseGameCreated(CreateFightInfo(msg.InitialInfo, msg, m_isSpectator));
 			yield break;
 		}
 
@@ -44,7 +46,7 @@ namespace Pelnerix.OMG.Network
 			}
 		}
 
-		public static FightInfo CreateFightInfo(GameStartedEvent msg, ReconnectionEvent recoMessage)
+		public static FightInfo CreateFightInfo(GameStartedEvent msg, ReconnectionEvent recoMessage, bool isSpectator)
 		{
 			GameStartedEvent.Types.Player me = msg.PlayersList.First(p => p.Index == msg.MyIndex);
 			GameStartedEvent.Types.Player other = msg.PlayersList.First(p => p.Index != msg.MyIndex);
@@ -65,7 +67,7 @@ namespace Pelnerix.OMG.Network
 				msg.MaxActionPoints,
 				(int)msg.DofusBaseLife);
 
-			return new FightInfo(allied, opponent, msg.Environment, config, recoMessage, false);
+			return new FightInfo(allied, opponent, msg.Environment, config, recoMessage, isSpectator);
 		}
 
 		private static Fighter.Stats StatsOf(Pelnerix.OMG.OmgPublicProtocol.PlayerProfile profile)

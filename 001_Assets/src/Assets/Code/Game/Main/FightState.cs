@@ -60,7 +60,7 @@ namespace Assets.Code.Game.Main
 			// Terminate, so no board state leaks from one match to the next.
 			OmgMain.BoardSynchronizedState = new BoardSynchronizedState();
 
-			m_prepareGameFrame = new PrepareGameFrame(OmgMain.Connection);
+			m_prepareGameFrame = new PrepareGameFrame(OmgMain.Connection, IsSpectator);
 			// Nothing is loaded on Enter; the whole match load starts only once the server reports
 			// the game as created.
 			m_prepareGameFrame.GameCreated += OnGameCreated;
