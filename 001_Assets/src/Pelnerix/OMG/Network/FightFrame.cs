@@ -84,6 +84,8 @@ namespace Pelnerix.OMG.Network
             GameEventLogicExecutor.Invalidate();
             StopWatchingCmd msg = StopWatchingCmd.CreateBuilder().Build();
             m_connection.Send(msg, OmgServerConnection.GAME_SERVICE_ID, false);
+            // The spectator is out of the match: no end of it comes, so none of its messages is handled any more.
+            Dispose();
             MainStateMachine.Instance.Goto<MainMenuState>();
         }
 
