@@ -1,6 +1,6 @@
 // Plain stand-in for the game's server, written for this project (not the real server): the admin
 // commands of the game console, for admin accounts only: each changes the session's account (or, for
-// games/watch, starts watching a player's match) and answers with its output (the changed state is
+// games/watch, asks to watch a player's match) and answers with its output (the changed state is
 // also sent as the usual profile events). An unknown command, bad arguments or a non-admin account
 // get a failed answer.
 using System;
@@ -44,7 +44,7 @@ namespace Pelnerix.ServerStandIn
             Add("quest/listCurrent", "List the player's quests", (s, a, id) => string.Join("\n",
                 s.Account.Quests.OrderBy(q => q.Key).Select(q => q.Key + "\tvalue=" + q.Value.Value + " state=" + q.Value.State + " seen=" + q.Value.Seen)));
             Add("quest/setValue", "Set the progress of a quest", QuestSetValue);
-            Add("games/watch", "Watch a player's match", (s, a, id) => a.Length < 1 ? null : m_spectators.Watch(s, a[0]));
+            Add("games/watch", "Watch a player's match", (s, a, id) => m_spectators.Watch(s, a.Length < 1 ? string.Empty : a[0]));
             Add("server/stats", "Statistics of the server", (s, a, id) => "accounts=" + m_accounts.All().Count);
         }
 

@@ -747,6 +747,9 @@ namespace Pelnerix.ServerStandIn
                 Side side = Find(player);
                 if (side == null || m_phase == Phase.Searching || m_phase == Phase.Finished) return false;
                 watcher.Send(Reconnection(side), MatchService.Service);
+                // Before the player's mulligan is done its hand comes with MulliganStartEvent, as to a player back in the match.
+                if (m_phase == Phase.Mulligan && !side.MulliganDone)
+                    watcher.Send(GamesInitPublicProtocol.MulliganStartEvent.CreateBuilder().AddRangeCardId(side.Hand).Build(), MatchService.Service);
                 side.Watchers.Add(watcher);
                 return true;
             }
@@ -809,7 +812,7 @@ namespace Pelnerix.ServerStandIn
                 .AddRangeOpponentGraveyard(other.Graveyard.Select(id => card(other, id)))
                 .AddRangeOwnHand(handLater ? new GamesPublicProtocol.ReconnectionEvent.Types.Card[0] : viewer.Hand.Select(id => card(viewer, id)).ToArray())
                 .AddRangeOpponentHand(other.Hand)
-                .SetDofusPlacementEvent(Placement(viewer))
+                .SetDofusPlacementEvent(m_placementSent ? Placement(viewer) : GamesInitPublicProtocol.DofusPlacementEvent.DefaultInstance)
                 .AddRangeActionPoints(m_sides.Select(s => GamesPublicProtocol.ReconnectionEvent.Types.PlayerActionPoints.CreateBuilder().SetCurrent(s.Ap).SetMaxAp(s.MaxAp).Build()))
                 .SetPlayerTurnIndex(m_current == null ? 0 : m_current.Index)
                 .SetState(state)

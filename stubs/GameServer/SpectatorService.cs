@@ -1,8 +1,8 @@
 // Plain stand-in for the game's server, written for this project (not the real server): watching a
-// player's match. The request goes to the watched player (WatchGameRequestCmd), who accepts or
-// declines; a request to a player in no match, unknown or not connected (the stand-in friend plays
-// no watchable match) is aborted. The watched player kicks one or all watchers; a watcher stops
-// when it likes, and the watched player is told.
+// player's match. The request (or an admin's console games/watch) goes to the watched player
+// (WatchGameRequestCmd), who accepts or declines; a request to a player in no match, unknown or not
+// connected (the stand-in friend plays no watchable match) is aborted. The watched player kicks one
+// or all watchers; a watcher stops when it likes, and the watched player is told.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -53,7 +53,21 @@ namespace Pelnerix.ServerStandIn
 
         private void OnRequest(ClientSession session, GamesSpectatorPublicProtocol.WatchGameRequestCmd msg, CommonMessages.ServiceId serviceId)
         {
-            string name = msg.Nickname;
+            Request(session, msg.Nickname);
+        }
+
+        /// <summary>
+        /// The console's games/watch (admin accounts): the admin asks to watch any player's match, as
+        /// a watch request does; aborted when the player is in no match. Returns the command's output.
+        /// </summary>
+        public string Watch(ClientSession session, string name)
+        {
+            return Request(session, name) ? "waiting for " + name + "'s answer" : name + " plays no match";
+        }
+
+        /// <summary>Sends the request to the watched player; false (the watcher's request aborted) when it is in no match.</summary>
+        private bool Request(ClientSession session, string name)
+        {
             ClientSession watched = m_friend.Is(name) ? null : m_players.GameSession(name);
             lock (m_lock)
             {
@@ -61,34 +75,13 @@ namespace Pelnerix.ServerStandIn
                 if (watched == null || watched.Account == session.Account || !m_matches.InMatch(watched))
                 {
                     SpinServer.Log("watch: " + session.Account.Nickname + " cannot watch " + name + " (in no match, or not connected)");
-                    session.Send(GamesSpectatorPublicProtocol.WatchGameAbortEvent.DefaultInstance, serviceId);
-                    return;
+                    session.Send(GamesSpectatorPublicProtocol.WatchGameAbortEvent.DefaultInstance, Service);
+                    return false;
                 }
-                if (m_requests.Any(r => r.Key == session && r.Value == watched.Account.Nickname)) return;
+                if (m_requests.Any(r => r.Key == session && r.Value == watched.Account.Nickname)) return true;
                 m_requests.Add(new KeyValuePair<ClientSession, string>(session, watched.Account.Nickname));
                 watched.Send(GamesSpectatorPublicProtocol.WatchGameRequestCmd.CreateBuilder().SetNickname(session.Account.Nickname).Build(), Service);
-            }
-        }
-
-        /// <summary>
-        /// The console's games/watch (admin accounts): the admin watches the player's match at once,
-        /// unasked; aborted when the player is in no match. Returns the command's output.
-        /// </summary>
-        public string Watch(ClientSession session, string name)
-        {
-            ClientSession watched = m_friend.Is(name) ? null : m_players.GameSession(name);
-            lock (m_lock)
-            {
-                Prune();
-                if (watched == null || watched.Account == session.Account || m_matches.AddWatcher == null || !m_matches.AddWatcher(watched, session))
-                {
-                    session.Send(GamesSpectatorPublicProtocol.WatchGameAbortEvent.DefaultInstance, Service);
-                    return name + " plays no match";
-                }
-                List<ClientSession> watchers;
-                if (!m_watchers.TryGetValue(watched, out watchers)) m_watchers[watched] = watchers = new List<ClientSession>();
-                watchers.Add(session);
-                return "watching " + watched.Account.Nickname;
+                return true;
             }
         }
 
