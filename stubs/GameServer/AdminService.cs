@@ -1,8 +1,8 @@
 // Plain stand-in for the game's server, written for this project (not the real server): the admin
 // commands of the game console, for admin accounts only: each changes the session's account (or, for
 // games/watch, starts watching a player's match) and answers with its output (the changed state is
-// also sent as the usual profile events). An unknown command, bad arguments or a non-admin account
-// get a failed answer.
+// also sent as the usual profile events, or, for a season's reward, at the next login). An unknown
+// command, bad arguments or a non-admin account get a failed answer.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -41,6 +41,7 @@ namespace Pelnerix.ServerStandIn
             Add("player/tutoStep", "Set the tutorial step", TutoStep);
             Add("player/tutoBlock", "Switch a tutorial block on or off", TutoBlock);
             Add("player/giveAllCards", "Give every card as many times as a deck may hold", GiveAllCards);
+            Add("player/seasonReward", "Set the best level and rank of a season, rewarded at the next login", SetSeasonReward);
             Add("quest/listCurrent", "List the player's quests", (s, a, id) => string.Join("\n",
                 s.Account.Quests.OrderBy(q => q.Key).Select(q => q.Key + "\tvalue=" + q.Value.Value + " state=" + q.Value.State + " seen=" + q.Value.Seen)));
             Add("quest/setValue", "Set the progress of a quest", QuestSetValue);
@@ -153,6 +154,18 @@ namespace Pelnerix.ServerStandIn
             }
             session.Send(ProfileService.Cards(account.Cards, false), serviceId);
             return "cards: " + account.Cards.Values.Sum();
+        }
+
+        /// <summary>The season's reward waits for the account's next login: 10 kamas a level reached.</summary>
+        private static string SetSeasonReward(ClientSession session, string[] args, CommonMessages.ServiceId serviceId)
+        {
+            if (args.Length < 3) return null;
+            int season = int.Parse(args[0], CultureInfo.InvariantCulture);
+            int level = int.Parse(args[1], CultureInfo.InvariantCulture);
+            int rank = int.Parse(args[2], CultureInfo.InvariantCulture);
+            if (season <= 0 || level < 0 || level > 30 || rank < 0) return null;
+            session.Account.SeasonsToReward[(uint)season] = new SeasonReward { Level = (uint)level, Kamas = 10 * level };
+            return "season " + season + ": level=" + level + " rank=" + rank + ", rewarded at the next login";
         }
 
         private string QuestSetValue(ClientSession session, string[] args, CommonMessages.ServiceId serviceId)

@@ -1,6 +1,6 @@
 // Plain stand-in for the game's server, written for this project (not the real server): the
 // account's quests (the quests of the data, their progress and state), claiming the reward of a
-// done quest (the reward the quest's data names), marking quests seen, the daily reset of a
+// done quest (the reward the quest's data names, its offerings included), marking quests seen, the daily reset of a
 // running quest, and claiming a season's reward.
 using System;
 using System.Collections.Generic;
@@ -59,7 +59,7 @@ namespace Pelnerix.ServerStandIn
             if (quest.Kamas > 0) reward.SetKamas(quest.Kamas);
             if (quest.Fragments > 0) reward.SetFragments(quest.Fragments);
             if (quest.WheelTokens > 0) reward.SetWheelTokens(quest.WheelTokens);
-            return reward.Build();
+            return reward.AddRangeOfferings(quest.Offerings).Build();
         }
 
         /// <summary>
@@ -117,6 +117,7 @@ namespace Pelnerix.ServerStandIn
                     account.Kamas += data.Kamas;
                     account.Fragments += data.Fragments;
                     account.WheelTokens += data.WheelTokens;
+                    foreach (uint offering in data.Offerings) OfferingsService.Obtain(session, offering, serviceId);
                     rewarded.Add(id);
                 }
                 var answer = Quests(account, m_data, UpdateReason.CLAIM_REWARD, rewarded).ToBuilder().AddRangeQuestRewarded(rewarded.Select(id => (int)id)).Build();

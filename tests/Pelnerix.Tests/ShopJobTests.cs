@@ -29,11 +29,22 @@ namespace Pelnerix.Tests
             return game;
         }
 
-        /// <summary>Waits until the object at path is shown, then clicks it.</summary>
+        /// <summary>Waits until the object at path is shown and a click reaches it.</summary>
         static void Click(GameSession game, string path)
         {
-            Assert.True(game.WaitUntil(() => BootScene.Find(path) != null), "no " + path + "\n" + game.Diag());
-            Assert.True(EventSystem.SimulateClick(BootScene.Find(path)), path);
+            Assert.True(game.WaitUntil(() => BootScene.Find(path) is GameObject shown && EventSystem.SimulateClick(shown)), "no click on " + path + "\n" + game.Diag());
+        }
+
+        /// <summary>Types a command in the game console (opened and closed with its key), as an admin does.</summary>
+        static void ConsoleCommand(GameSession game, string command)
+        {
+            Input.SimulateKey(BootScene.ConsoleKey);
+            Assert.True(game.WaitUntil(() => UnityEngine.Object.FindObjectOfType<Pelnerix.GameConsole.GameConsoleUI>() != null), game.Diag());
+            game.WaitUntil(() => false, TimeSpan.FromSeconds(0.3));
+            Input.SimulateText(command);
+            Input.SimulateKey(KeyCode.Return);
+            game.WaitUntil(() => false, TimeSpan.FromSeconds(0.3));
+            Input.SimulateKey(BootScene.ConsoleKey);
         }
 
         static bool Shows(string text)
@@ -116,19 +127,53 @@ namespace Pelnerix.Tests
             }
         }
 
-        /// <summary>A season waiting for its reward is claimed on reaching the menu: its chest and kamas are shown, the kamas credited.</summary>
+        /// <summary>
+        /// After the tutorial the menu's quest panel lists the one-off quests done: one that the admin
+        /// completes from the console shows there, then is claimed (its reward shown and credited).
+        /// </summary>
         [Fact]
-        public void ASeasonsRewardIsClaimed()
+        public void TheQuestPanelListsADoneOneOffQuestThenItIsClaimed()
         {
-            using (var game = MainMenu(a => a.SeasonsToReward[1] = new SeasonReward { Level = 3, Kamas = 50 }))
+            using (var game = GameSession.Start())
             {
-                Assert.True(game.WaitUntil(() => GameSession.IsOpen<RewardUI>() && UnityEngine.Object.FindObjectOfType<UpdatedSeasonRankRewardUI>() != null && Shows("text  \"50\"")), game.Diag());
+                var account = game.Server.Accounts.FindByLogin("admin");
+                account.Quests = new Dictionary<uint, QuestRecord> { [303] = new QuestRecord { Seen = true } };
+                game.LoginToMainMenu("admin", "admin");
+                Click(game, "questButton");
+                Func<bool> listed = () => UnityEngine.Object.FindObjectsOfType<ChallengeUI>().Any(b => b.GetComponentInParent<MainMenuUI>() != null && b.GetComponentsInChildren<Text>().Any(t => t.text == "WIN 3 GAMES"));
+                bool shown = false;
+                OmgMain.QuestManager.OnUpdateQuests += _ => shown |= listed();
+                ConsoleCommand(game, "quest/setValue 303 3");
+                Assert.True(game.WaitUntil(() => shown && GameSession.IsOpen<RewardUI>() && Shows("text  \"20 kamas\"")), game.Diag());
+                Click(game, "rewardui(Clone)/continueButton");
+                Assert.True(game.WaitUntil(() => account.Quests[303].State == 3 && Shows("kamas  \"100 020\"") && !listed()), game.Diag());
+            }
+        }
+
+        /// <summary>
+        /// An admin's console command gives its account a season's reward; at the next login its chest and
+        /// kamas are shown, the kamas credited.
+        /// </summary>
+        [Fact]
+        public void ASeasonRewardFromTheConsoleIsClaimedAtTheNextLogin()
+        {
+            using (var game = GameSession.Start())
+            {
+                var account = game.Server.Accounts.FindByLogin("admin");
+                account.Quests = new Dictionary<uint, QuestRecord>();
+                game.LoginToMainMenu("admin", "admin");
+                ConsoleCommand(game, "player/seasonReward 1 10 2");
+                Assert.True(game.WaitUntil(() => account.SeasonsToReward.ContainsKey(1)), game.Diag());
+                Click(game, "gamemenuui(Clone)/menuButton");
+                Click(game, "gamemenuui(Clone)/disconnectButton");
+                Click(game, "buttonYes");
+                game.LoginToMainMenu("admin", "admin");
+
+                Assert.True(game.WaitUntil(() => GameSession.IsOpen<RewardUI>() && UnityEngine.Object.FindObjectOfType<UpdatedSeasonRankRewardUI>() != null && Shows("text  \"100\"")), game.Diag());
                 Click(game, "rewardui(Clone)/continueButton");
 
-                Assert.True(game.WaitUntil(() => OmgMain.PlayerProfile.SeasonsToReward.Count == 0 && UnityEngine.Object.FindObjectOfType<RewardUI>() == null && Shows("kamas  \"1 050\"")), game.Diag());
-                var account = game.Server.Accounts.FindByLogin("player");
+                Assert.True(game.WaitUntil(() => OmgMain.PlayerProfile.SeasonsToReward.Count == 0 && UnityEngine.Object.FindObjectOfType<RewardUI>() == null && Shows("kamas  \"100 100\"")), game.Diag());
                 Assert.Empty(account.SeasonsToReward);
-                Assert.Equal(1050, account.Kamas);
             }
         }
 
@@ -149,14 +194,17 @@ namespace Pelnerix.Tests
         }
 
         /// <summary>
-        /// The collection's offerings tab, reached again after the cards tab, lists the offerings with the
-        /// account's state: an owned one is new (counted on the tab) until the player reveals it.
+        /// A done quest that rewards an offering gives it when claimed; the collection's offerings tab,
+        /// reached again after the cards tab, counts it as new until a click reveals it; a second click opens it.
         /// </summary>
         [Fact]
-        public void TheOfferingsScreenListsTheAccountsOfferings()
+        public void AQuestsOfferingIsRevealedAndOpened()
         {
-            using (var game = MainMenu(a => a.OfferingsUnrevealed.Add(1)))
+            using (var game = MainMenu(a => a.Quests = new Dictionary<uint, QuestRecord> { [302] = new QuestRecord { State = 2, Value = 3, Seen = true } }))
             {
+                Assert.True(game.WaitUntil(() => GameSession.IsOpen<RewardUI>()), game.Diag());
+                Click(game, "rewardui(Clone)/continueButton");
+                Assert.True(game.WaitUntil(() => UnityEngine.Object.FindObjectOfType<RewardUI>() == null && game.Server.Accounts.FindByLogin("player").OfferingsUnrevealed.Contains(1)), game.Diag());
                 Click(game, "collectionButton");
                 Assert.True(game.WaitUntil(GameSession.IsOpen<CollectionMenuUI>), game.Diag());
                 Click(game, "offeringsToggle");
@@ -170,6 +218,8 @@ namespace Pelnerix.Tests
                 Click(game, "StoryOffering(Clone)/button");
                 Assert.True(game.WaitUntil(() => game.Server.Accounts.FindByLogin("player").OfferingsRevealed.Contains(1)), game.Diag());
                 Assert.Equal("0", BootScene.Find("offeringsToggle/text").GetComponent<Text>().text);
+                Click(game, "StoryOffering(Clone)/button");
+                Assert.True(game.WaitUntil(() => Shows("storyNameDesc  \"The first story\"")), game.Diag());
             }
         }
 
