@@ -123,6 +123,7 @@ public class ChatUI : MonoBehaviourUI
         m_chat.OnInvitationReceived += AddInvitation;
         m_chat.OnInvitationSent += AddInvitationSent;
         m_chat.OnInvitationRemoved += RemoveInvitation;
+        m_chat.OnInvitationRefused += OnInvitationRefused;
         m_chat.OnOpponentAdded += AddOpponent;
         m_chat.OnChallengeReceivedFrom += OnChallengeReceived;
         m_chat.OnChallengeSentTo += OnChallengeSent;
@@ -148,6 +149,7 @@ public class ChatUI : MonoBehaviourUI
         m_chat.OnInvitationReceived -= AddInvitation;
         m_chat.OnInvitationSent -= AddInvitationSent;
         m_chat.OnInvitationRemoved -= RemoveInvitation;
+        m_chat.OnInvitationRefused -= OnInvitationRefused;
         m_chat.OnOpponentAdded -= AddOpponent;
         m_chat.OnChallengeReceivedFrom -= OnChallengeReceived;
         m_chat.OnChallengeSentTo -= OnChallengeSent;
@@ -275,6 +277,12 @@ public class ChatUI : MonoBehaviourUI
         {
             m_notification.RemoveInvitation(userName);
         }
+    }
+
+    private void OnInvitationRefused(string userName)
+    {
+        PopupInfoUI popup = PopupInfoUI.DisplayAlert(GameSingleton.GetText(Pelnerix.Framework.i18n.i18nTextKey.UI_CHAT_INVITATIONS), GameSingleton.GetText(Pelnerix.Framework.i18n.i18nTextKey.UI_CHAT_CONTACT_ERROR_INVALIDE), GameSingleton.GetText(Pelnerix.Framework.i18n.i18nTextKey.OK), true);
+        popup.setOnOkAction(popup.Close);
     }
 
     private void AddOpponent(string userName)

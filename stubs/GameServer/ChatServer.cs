@@ -299,7 +299,7 @@ namespace Pelnerix.ServerStandIn
 
         /// <summary>
         /// An invitation to the stand-in friend is accepted at once; to another account it waits
-        /// for its answer; to an unknown name, oneself or a friend it is not sent.
+        /// for its answer; to an unknown name it is rejected; to oneself or a friend it is not sent.
         /// </summary>
         private void OnSendInvite(ClientSession session, Protocol.SendInvite msg, CommonMessages.ServiceId serviceId)
         {
@@ -309,6 +309,8 @@ namespace Pelnerix.ServerStandIn
             {
                 if (Presence(session) == null) return;
                 string to = Friend.Is(msg.ToUser) ? Friend.Name : Nickname(msg.ToUser);
+                if (to == null)
+                    session.Send(Protocol.InviteRejected.CreateBuilder().SetFromUser(me).SetToUser(msg.ToUser ?? string.Empty).Build(), Service);
                 if (to == null || Same(to, me) || Book(account).ContainsKey(to))
                 {
                     SpinServer.Log("chat: invitation from " + me + " to " + msg.ToUser + " not sent (unknown, oneself or already a friend)");

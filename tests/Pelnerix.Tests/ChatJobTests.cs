@@ -61,6 +61,20 @@ namespace Pelnerix.Tests
             Assert.Empty(m_game.Exceptions);
         }
 
+        /// <summary>An invitation to a name no account holds is refused: the client tells the player so.</summary>
+        [Fact]
+        public void AddingAnUnknownFriendIsRefused()
+        {
+            LoginWithFriendListed();
+
+            Click("addFriendButton");
+            Assert.True(EventSystem.SimulateType(BootScene.Find("addFriendWindowPrefab(Clone)/userNameInput"), "Nobody"));
+            Click("addFriendWindowPrefab(Clone)/okButton");
+
+            Assert.True(m_game.WaitUntil(() => BootScene.Tree().Contains("\"Unknown name\"")), m_game.Diag());
+            Assert.Null(BootScene.Find("contact:Nobody"));
+        }
+
         [Fact]
         public void MyStatusChangeReachesTheServer()
         {

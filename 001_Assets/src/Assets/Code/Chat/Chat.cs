@@ -51,6 +51,8 @@ namespace Assets.Code.Chat
 		public event Action<ChatUser>				OnInvitationReceived;
 		public event Action<ChatUser>				OnInvitationSent;
 		public event Action<string>					OnInvitationRemoved;
+		/// <summary>An invitation of mine that the chat server rejected before sending it (an unknown name).</summary>
+		public event Action<string>					OnInvitationRefused;
 		public event Action<string>					OnOpponentAdded;
 		public event Action<ChatUser, Action, Action>	OnChallengeReceivedFrom;
 		public event Action<ChatUser, Action>		OnChallengeSentTo;
@@ -563,7 +565,10 @@ namespace Assets.Code.Chat
 
 			IEnumerator OnInviteRejected( InviteRejected msg )
 			{
-				m_chat.RemoveInvite( m_chat.Other( msg.FromUser, msg.ToUser ) );
+				string other = m_chat.Other( msg.FromUser, msg.ToUser );
+				if ( UserNameEquals( msg.FromUser, m_chat.MyName ) && !m_chat.m_invitesSent.Contains( other ) )
+					m_chat.OnInvitationRefused.SafeInvoke( other );
+				m_chat.RemoveInvite( other );
 				yield break;
 			}
 
