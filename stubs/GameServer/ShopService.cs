@@ -17,7 +17,8 @@ namespace Pelnerix.ServerStandIn
         private static readonly (uint Count, uint Price, ShopPublicProtocol.ItemListEvent.Types.ShopEntrySlot Slot)[] Offers =
         {
             (1, 100, ShopPublicProtocol.ItemListEvent.Types.ShopEntrySlot.First),
-            (5, 450, ShopPublicProtocol.ItemListEvent.Types.ShopEntrySlot.Second)
+            (5, 450, ShopPublicProtocol.ItemListEvent.Types.ShopEntrySlot.Second),
+            (10, 850, ShopPublicProtocol.ItemListEvent.Types.ShopEntrySlot.Third)
         };
 
         public const int CardsPerBooster = 5;

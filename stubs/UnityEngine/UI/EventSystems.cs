@@ -121,12 +121,16 @@ namespace UnityEngine.EventSystems
             return list;
         }
 
-        /// <summary>Runs the function on every enabled handler of type T on the target; true if there was one.</summary>
+        /// <summary>Runs the function on every enabled handler of type T on the target (a handler's exception is logged
+        /// and the others still run); true if there was one.</summary>
         public static bool Execute<T>(GameObject target, BaseEventData eventData, EventFunction<T> functor) where T : IEventSystemHandler
         {
             var handlers = GetHandlers<T>(target);
             foreach (var h in handlers)
-                functor(h, eventData);
+            {
+                try { functor(h, eventData); }
+                catch (Exception e) { Debug.LogException(e); }
+            }
             return handlers.Count > 0;
         }
 
