@@ -208,6 +208,9 @@ namespace Pelnerix.Boot
                 SetField(hand, "m_layout", hand.GetComponent<HandViewLayout>());
                 SetField(hand, "m_controller", hand.GetComponent<HandViewCardController>() ?? hand.gameObject.AddComponent<HandViewCardController>());
             };
+            // The collection's cost filter: a toggle for each cost from 0 to 7, the last for 7 and more.
+            Placeholders.PrefabContents[typeof(Assets.Code.Game.UI.Common.Radio.CardFilterRadioGroup)] = c => SetField(c, "m_toggles",
+                Enumerable.Range(0, 8).Select(i => (Toggle)Placeholders.AddChild(c, typeof(Toggle), "cost" + i)).ToArray());
         }
 
         /// <summary>What the menus' animator controller assets hold (states, the bools leading to them, their
@@ -246,12 +249,12 @@ namespace Pelnerix.Boot
                 row.transform.SetParent((Transform)GetField(ladder, "m_content"), false);
                 SetField(ladder, "m_ladderPlayers", new System.Collections.Generic.List<LadderPlayer> { row.GetComponent<LadderPlayer>() });
             };
-            // The collection menu's three tabs share one toggle group: turning one on turns the others off.
-            Placeholders.PrefabContents[typeof(CollectionMenuUI)] = menu =>
-            {
-                var group = ((Toggle)GetField(menu, "m_cardToggle")).group;
-                foreach (var tab in new[] { "m_deckToggle", "m_offeringsToggle" }) ((Toggle)GetField(menu, tab)).group = group;
-            };
+            // Tabs that share one toggle group: turning one on turns the others off (the collection menu's, the
+            // leaderboard's, the customisation's, the booster shop's offers).
+            Placeholders.PrefabContents[typeof(CollectionMenuUI)] = menu => OneGroup(menu, "m_cardToggle", "m_deckToggle", "m_offeringsToggle");
+            Placeholders.PrefabContents[typeof(LadderUI)] = menu => OneGroup(menu, "m_seasonTab", "m_lifetimeTab");
+            Placeholders.PrefabContents[typeof(Assets.Code.Game.UI.Custo.CustoUI)] = menu => OneGroup(menu, "m_dialogToggle", "m_pedestalToggle");
+            Placeholders.PrefabContents[typeof(BoosterUI)] = menu => OneGroup(menu, "m_shopItem1", "m_shopItem2", "m_shopItem3");
             // The chat window: it and its send button sit in holders of their own (shown and hidden with them), and
             // its one message field is the user selector's, which the pattern check and the user list button share.
             Placeholders.PrefabContents[typeof(Pelnerix.OMG.UI.Chat.ChatConversationWindow)] = window =>
@@ -267,6 +270,17 @@ namespace Pelnerix.Boot
                     SetField(owner, field, input);
                 }
             };
+        }
+
+        // One toggle group, beside the owner, for the toggles of its fields (or their toggle, for a shop item).
+        static void OneGroup(Component owner, params string[] toggles)
+        {
+            var group = (ToggleGroup)Placeholders.AddChild(owner, typeof(ToggleGroup), "toggleGroup");
+            foreach (var name in toggles)
+            {
+                var field = GetField(owner, name);
+                ((Toggle)(field is ShopItem item ? GetField(item, "button") : field)).group = group;
+            }
         }
 
         static void InHolder(Transform t)

@@ -184,6 +184,8 @@ namespace UnityEngine
                 {
                     if (depth >= MaxDepth) continue;
                     if (engineType && !(typeof(Component).IsAssignableFrom(ft) || ft == typeof(GameObject))) continue;
+                    // A toggle has no group unless its prefab gives it one.
+                    if (f.DeclaringType.Assembly == s_engine && ft == typeof(UI.ToggleGroup)) continue;
                     v = MakeFor(ft, FieldLabel(f), owner, depth + 1);
                 }
                 else if (!ft.IsValueType && !ft.IsAbstract && !ft.IsInterface && !typeof(Delegate).IsAssignableFrom(ft)
