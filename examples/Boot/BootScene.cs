@@ -323,13 +323,27 @@ namespace Pelnerix.Boot
 
         static string PathOf(Transform t) { return t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name; }
 
-        /// <summary>The shown object whose path from its root is the given path or ends with it ("/"-separated names).</summary>
+        /// <summary>The shown object whose path from its root is the given path or ends with it ("/"-separated names;
+        /// name[n]: the n-th, from 1, of the shown children of that name, as tree lists them).</summary>
         public static GameObject Find(string path)
         {
-            path = path.Trim('/');
+            var names = path.Trim('/').Split('/');
             var shown = UnityEngine.Object.FindObjectsOfType<Transform>().Where(t => t.gameObject.activeInHierarchy).ToList();
-            var exact = shown.FirstOrDefault(t => PathOf(t) == path);
-            return exact != null ? exact.gameObject : shown.Where(t => PathOf(t).EndsWith("/" + path)).Select(t => t.gameObject).FirstOrDefault();
+            var exact = shown.FirstOrDefault(t => PathIs(t, names, true));
+            return exact != null ? exact.gameObject : shown.Where(t => PathIs(t, names, false)).Select(t => t.gameObject).FirstOrDefault();
+        }
+
+        // Whether the path of t ends with the names (whole: is the names).
+        static bool PathIs(Transform t, string[] names, bool whole)
+        {
+            for (int i = names.Length - 1; i >= 0; i--, t = t.parent)
+            {
+                var m = Regex.Match(names[i], @"^(.*)\[(\d{1,9})\]$");
+                if (t == null || t.name != (m.Success ? m.Groups[1].Value : names[i])) return false;
+                if (m.Success && (t.parent == null || t.parent.Cast<Transform>().Where(s => s.gameObject.activeSelf && s.name == t.name)
+                    .ElementAtOrDefault(int.Parse(m.Groups[2].Value) - 1) != t)) return false;
+            }
+            return !whole || t == null;
         }
 
         /// <summary>The open UI: every shown canvas (not inside another) with what its objects show.</summary>

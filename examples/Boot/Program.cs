@@ -1,7 +1,8 @@
 // The start program: the engine host's part only. It starts the server stand-in, prepares the run
 // folder, creates the boot scene's root objects, runs frames (about 30 a second) and passes the
 // player's commands typed on standard input to the UI:
-//   click <path>         a click on the object (path: '/'-separated names, or the end of one)
+//   click <path>         a click on the object (path: '/'-separated names, or the end of one; name[n]: the n-th,
+//                        from 1, of the shown children of that name, as tree lists them)
 //   type <path> <text>   types the text into the input field at path
 //   drag <path> <target> drags the object at path onto the target's object (a card of the hand onto a board cell) and drops it
 //   tree                 prints the open UI with its texts, fields and buttons
