@@ -261,6 +261,11 @@ namespace Pelnerix.Boot
             {
                 InHolder(window.transform);
                 InHolder(((Component)GetField(window, "m_sendButton")).transform);
+                // The message panel's spacers, its first and last children (the messages go between them).
+                var panel = (Transform)GetField(window, "m_messagePanel");
+                ((Component)GetField(window, "m_topPlacebo")).transform.SetParent(panel, false);
+                ((Component)GetField(window, "m_topPlacebo")).transform.SetAsFirstSibling();
+                ((Component)GetField(window, "m_bottomPlacebo")).transform.SetParent(panel, false);
                 var selector = GetField(window, "m_chatUserSelector");
                 var input = GetField(selector, "m_inputField");
                 foreach (var owner in new[] { window, GetField(selector, "m_inputFieldPatternEnforcement"), GetField(selector, "m_openUserListButton") })

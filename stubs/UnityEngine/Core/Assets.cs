@@ -151,10 +151,11 @@ namespace UnityEngine
         }
 
         /// <summary>Fills the null serialized fields of a component, ScriptableObject or serializable object.</summary>
-        internal static void Fill(object target, int depth)
+        internal static void Fill(object target, int depth, Component holder = null)
         {
             if (target == null) return;
-            var owner = target as Component;
+            // A serializable object's references are made inside the component that holds it.
+            var owner = target as Component ?? holder;
             bool engineType = target.GetType().Assembly == s_engine;
             foreach (var f in Cloner.SerializedFields(target.GetType()))
             {
@@ -167,7 +168,7 @@ namespace UnityEngine
                 {
                     // Already made by the constructor: fill the inside of serializable objects.
                     if (!ft.IsValueType && !(cur is string) && !(cur is IEnumerable) && ft.IsDefined(typeof(SerializableAttribute), false) && depth < MaxDepth)
-                        Fill(cur, depth + 1);
+                        Fill(cur, depth + 1, owner);
                     continue;
                 }
                 object v = null;
@@ -192,7 +193,7 @@ namespace UnityEngine
                     && (ft.IsDefined(typeof(SerializableAttribute), false) || ft.Namespace == "UnityEngine.Events") && depth < MaxDepth)
                 {
                     try { v = Activator.CreateInstance(ft, true); } catch { v = null; }
-                    if (v != null && ft.Namespace != "UnityEngine.Events") Fill(v, depth + 1);
+                    if (v != null && ft.Namespace != "UnityEngine.Events") Fill(v, depth + 1, owner);
                 }
                 if (v != null) f.SetValue(target, v);
             }
