@@ -3,6 +3,7 @@
 // player's commands typed on standard input to the UI:
 //   click <path>         a click on the object (path: '/'-separated names, or the end of one; name[n]: the n-th,
 //                        from 1, of the shown children of that name, as tree lists them)
+//   press <path>         a right click on the object (what a long press does on a touch screen)
 //   type <path> <text>   types the text into the input field at path
 //   drag <path> <target> drags the object at path onto the target's object (a card of the hand onto a board cell) and drops it
 //   tree                 prints the open UI with its texts, fields and buttons
@@ -86,10 +87,11 @@ namespace Pelnerix.Boot
                     Input.SimulateText(command.Substring(5));
                     return;
                 case "click" when parts.Length > 1:
+                case "press" when parts.Length > 1:
                 case "type" when parts.Length > 1:
                     var target = BootScene.Find(parts[1]);
-                    bool done = target != null && (parts[0] == "click"
-                        ? EventSystem.SimulateClick(target)
+                    bool done = target != null && (parts[0] != "type"
+                        ? EventSystem.SimulateClick(target, parts[0] == "press" ? PointerEventData.InputButton.Right : PointerEventData.InputButton.Left)
                         : EventSystem.SimulateType(target, parts.Length > 2 ? parts[2] : ""));
                     if (!done) Console.WriteLine(target == null ? "no shown object at " + parts[1] : parts[0] + " did not reach " + parts[1]);
                     return;
@@ -106,7 +108,7 @@ namespace Pelnerix.Boot
                     EventSystem.SimulateDrop();
                     return;
                 default:
-                    Console.WriteLine("commands: click <path> | type <path> <text> | drag <path> <target> | key <KeyCode> | keys <text> | tree | wait <seconds|path> | quit");
+                    Console.WriteLine("commands: click <path> | press <path> | type <path> <text> | drag <path> <target> | key <KeyCode> | keys <text> | tree | wait <seconds|path> | quit");
                     return;
             }
         }

@@ -296,12 +296,12 @@ namespace UnityEngine.EventSystems
         }
 
         /// <summary>
-        /// Stand-in only: a left click of the host on the target, as the engine sends it: pointer enter, pointer down
+        /// Stand-in only: a click of the host on the target (the left button unless told), as the engine sends it: pointer enter, pointer down
         /// (selecting the pressed object), pointer up and click, each to the first object up the hierarchy that handles it.
-        /// Button, Toggle, Dropdown... react through their IPointerClickHandler. False if the click can't reach the target
-        /// (no EventSystem, object hidden, or a CanvasGroup above blocks raycasts).
+        /// Button, Toggle, Dropdown... react through their IPointerClickHandler (to the left button only). False if the click
+        /// can't reach the target (no EventSystem, object hidden, or a CanvasGroup above blocks raycasts).
         /// </summary>
-        public static bool SimulateClick(GameObject target)
+        public static bool SimulateClick(GameObject target, PointerEventData.InputButton button = PointerEventData.InputButton.Left)
         {
             // The engine reads input in the EventSystem's Update, after the Start of the objects shown since the last frame.
             LifeCycle.RunStarts();
@@ -310,6 +310,7 @@ namespace UnityEngine.EventSystems
                 return false;
             SimulatePointerEnter(target);
             var data = es.NewPointer();
+            data.button = button;
             data.pressPosition = data.position;
             data.pointerPressRaycast = RaycastOn(target);
 
