@@ -237,6 +237,12 @@ namespace Pelnerix.Boot
             AnimatorControllerStandIn.RegisterFor(typeof(RewardUI), Menu().Event("Open", "showReward"));
             // The wheel's spin stops on the reward's slice, then shows the reward.
             AnimatorControllerStandIn.RegisterFor(typeof(KrosmicWheelUI), Menu().Trigger("Spin", "Spin").Event("Spin", "AdjustWheel").Event("Spin", "DisplayRewards"));
+            // The main menu's opening animation brings in its booster and wheel buttons.
+            AnimatorControllerStandIn.RegisterFor(typeof(MainMenuUI), Menu().Event("Open", "AnimateEventButtons"));
+            // The gods' dialog bubbles: a bubble's opening, and its next line while open, write the line into it.
+            AnimatorControllerStandIn.RegisterFor(typeof(Assets.Art.UI.NewUI.Code.Tuto.GodDialogs), new AnimatorControllerStandIn()
+                .Trigger("DialogEcaOpen", "EcaDialog").Trigger("NextText", "EcaDialog", "EcaDialog").Event("EcaDialog", "NextEcaDialog")
+                .Trigger("DialogIopOpen", "IopDialog").Trigger("NextText", "IopDialog", "IopDialog").Event("IopDialog", "NextIopDialog"));
         }
 
         /// <summary>What the prefabs' own references hold beyond blank placeholders, given to the engine stand-in.</summary>
@@ -255,6 +261,14 @@ namespace Pelnerix.Boot
             Placeholders.PrefabContents[typeof(LadderUI)] = menu => OneGroup(menu, "m_seasonTab", "m_lifetimeTab");
             Placeholders.PrefabContents[typeof(Assets.Code.Game.UI.Custo.CustoUI)] = menu => OneGroup(menu, "m_dialogToggle", "m_pedestalToggle");
             Placeholders.PrefabContents[typeof(BoosterUI)] = menu => OneGroup(menu, "m_shopItem1", "m_shopItem2", "m_shopItem3");
+            // The gods' dialogs animate on their own object, where the animation events reach them.
+            Placeholders.PrefabContents[typeof(Assets.Art.UI.NewUI.Code.Tuto.GodDialogs)] = d => SetField(d, "m_animator", d.gameObject.AddComponent<Animator>());
+            // The main menu's wheel button comes in and goes out with its own animation.
+            Placeholders.PrefabContents[typeof(MainMenuUI)] = ui =>
+            {
+                ((Component)GetField(ui, "m_wheelButtonAnimated")).gameObject.SetActive(false);
+                SetField(ui, "m_wheelButtonAnimated", ((Component)GetField(ui, "m_wheelButton")).gameObject.AddComponent<AnimatedMenu>());
+            };
             // The chat window: it and its send button sit in holders of their own (shown and hidden with them), and
             // its one message field is the user selector's, which the pattern check and the user list button share.
             Placeholders.PrefabContents[typeof(Pelnerix.OMG.UI.Chat.ChatConversationWindow)] = window =>

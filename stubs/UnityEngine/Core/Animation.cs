@@ -85,8 +85,8 @@ namespace UnityEngine
         /// <summary>SetBool(parameter, value) enters the state.</summary>
         public AnimatorControllerStandIn Bool(string parameter, bool value, string state) { m_transitions[(parameter, value)] = state; return this; }
 
-        /// <summary>SetTrigger(trigger) enters the state.</summary>
-        public AnimatorControllerStandIn Trigger(string trigger, string state) { m_transitions[(trigger, "trigger")] = state; return this; }
+        /// <summary>SetTrigger(trigger) enters the state (only from the state <paramref name="from"/> when it is given).</summary>
+        public AnimatorControllerStandIn Trigger(string trigger, string state, string from = null) { m_transitions[(from == null ? trigger : from + "/" + trigger, "trigger")] = state; return this; }
 
         /// <summary>The state entered when the animator starts.</summary>
         public AnimatorControllerStandIn Entry(string state) { m_entry = state; return this; }
@@ -233,7 +233,8 @@ namespace UnityEngine
         {
             var c = Controller;
             if (c == null) { Enter(parameter, 0); return; }
-            if (c.m_transitions.TryGetValue((parameter, value), out var state)) Enter(state, 0);
+            m_layers.TryGetValue(0, out var current);
+            if (c.m_transitions.TryGetValue((current.m_name + "/" + parameter, value), out var state) || c.m_transitions.TryGetValue((parameter, value), out state)) Enter(state, 0);
         }
 
         void Enter(string stateName, int layer)
