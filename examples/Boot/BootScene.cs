@@ -263,12 +263,20 @@ namespace Pelnerix.Boot
             Placeholders.PrefabContents[typeof(BoosterUI)] = menu => OneGroup(menu, "m_shopItem1", "m_shopItem2", "m_shopItem3");
             // The gods' dialogs animate on their own object, where the animation events reach them.
             Placeholders.PrefabContents[typeof(Assets.Art.UI.NewUI.Code.Tuto.GodDialogs)] = d => SetField(d, "m_animator", d.gameObject.AddComponent<Animator>());
+            // The login screen's debug controls sit in its debug panel (hidden unless asked for).
+            Placeholders.PrefabContents[typeof(LoginUI)] = ui =>
+            {
+                foreach (var control in new[] { "m_forceIntroButton", "m_tutoStepDropdown" })
+                    ((Component)GetField(ui, control)).transform.SetParent(((GameObject)GetField(ui, "m_debugPanel")).transform, false);
+            };
             // The main menu's wheel button comes in and goes out with its own animation.
             Placeholders.PrefabContents[typeof(MainMenuUI)] = ui =>
             {
                 ((Component)GetField(ui, "m_wheelButtonAnimated")).gameObject.SetActive(false);
                 SetField(ui, "m_wheelButtonAnimated", ((Component)GetField(ui, "m_wheelButton")).gameObject.AddComponent<AnimatedMenu>());
             };
+            // The offerings' info window is hidden until it is opened.
+            Placeholders.PrefabContents[typeof(GameSingleton).Assembly.GetType("OfferingInfoWindow", true)] = w => w.gameObject.SetActive(false);
             // The chat window: it and its send button sit in holders of their own (shown and hidden with them), and
             // its one message field is the user selector's, which the pattern check and the user list button share.
             Placeholders.PrefabContents[typeof(Pelnerix.OMG.UI.Chat.ChatConversationWindow)] = window =>
