@@ -208,6 +208,9 @@ namespace Pelnerix.Boot
                 SetField(hand, "m_layout", hand.GetComponent<HandViewLayout>());
                 SetField(hand, "m_controller", hand.GetComponent<HandViewCardController>() ?? hand.gameObject.AddComponent<HandViewCardController>());
             };
+            // The collection's cost filter: a toggle for each cost from 0 to 7, the last for 7 and more.
+            Placeholders.PrefabContents[typeof(Assets.Code.Game.UI.Common.Radio.CardFilterRadioGroup)] = c => SetField(c, "m_toggles",
+                Enumerable.Range(0, 8).Select(i => (Toggle)Placeholders.AddChild(c, typeof(Toggle), "cost" + i)).ToArray());
         }
 
         /// <summary>What the menus' animator controller assets hold (states, the bools leading to them, their
@@ -234,6 +237,12 @@ namespace Pelnerix.Boot
             AnimatorControllerStandIn.RegisterFor(typeof(RewardUI), Menu().Event("Open", "showReward"));
             // The wheel's spin stops on the reward's slice, then shows the reward.
             AnimatorControllerStandIn.RegisterFor(typeof(KrosmicWheelUI), Menu().Trigger("Spin", "Spin").Event("Spin", "AdjustWheel").Event("Spin", "DisplayRewards"));
+            // The main menu's opening animation brings in its booster and wheel buttons.
+            AnimatorControllerStandIn.RegisterFor(typeof(MainMenuUI), Menu().Event("Open", "AnimateEventButtons"));
+            // The gods' dialog bubbles: a bubble's opening, and its next line while open, write the line into it.
+            AnimatorControllerStandIn.RegisterFor(typeof(Assets.Art.UI.NewUI.Code.Tuto.GodDialogs), new AnimatorControllerStandIn()
+                .Trigger("DialogEcaOpen", "EcaDialog").Trigger("NextText", "EcaDialog", "EcaDialog").Event("EcaDialog", "NextEcaDialog")
+                .Trigger("DialogIopOpen", "IopDialog").Trigger("NextText", "IopDialog", "IopDialog").Event("IopDialog", "NextIopDialog"));
         }
 
         /// <summary>What the prefabs' own references hold beyond blank placeholders, given to the engine stand-in.</summary>
@@ -246,18 +255,39 @@ namespace Pelnerix.Boot
                 row.transform.SetParent((Transform)GetField(ladder, "m_content"), false);
                 SetField(ladder, "m_ladderPlayers", new System.Collections.Generic.List<LadderPlayer> { row.GetComponent<LadderPlayer>() });
             };
-            // The collection menu's three tabs share one toggle group: turning one on turns the others off.
-            Placeholders.PrefabContents[typeof(CollectionMenuUI)] = menu =>
+            // Tabs that share one toggle group: turning one on turns the others off (the collection menu's, the
+            // leaderboard's, the customisation's, the booster shop's offers).
+            Placeholders.PrefabContents[typeof(CollectionMenuUI)] = menu => OneGroup(menu, "m_cardToggle", "m_deckToggle", "m_offeringsToggle");
+            Placeholders.PrefabContents[typeof(LadderUI)] = menu => OneGroup(menu, "m_seasonTab", "m_lifetimeTab");
+            Placeholders.PrefabContents[typeof(Assets.Code.Game.UI.Custo.CustoUI)] = menu => OneGroup(menu, "m_dialogToggle", "m_pedestalToggle");
+            Placeholders.PrefabContents[typeof(BoosterUI)] = menu => OneGroup(menu, "m_shopItem1", "m_shopItem2", "m_shopItem3");
+            // The gods' dialogs animate on their own object, where the animation events reach them.
+            Placeholders.PrefabContents[typeof(Assets.Art.UI.NewUI.Code.Tuto.GodDialogs)] = d => SetField(d, "m_animator", d.gameObject.AddComponent<Animator>());
+            // The login screen's debug controls sit in its debug panel (hidden unless asked for).
+            Placeholders.PrefabContents[typeof(LoginUI)] = ui =>
             {
-                var group = ((Toggle)GetField(menu, "m_cardToggle")).group;
-                foreach (var tab in new[] { "m_deckToggle", "m_offeringsToggle" }) ((Toggle)GetField(menu, tab)).group = group;
+                foreach (var control in new[] { "m_forceIntroButton", "m_tutoStepDropdown" })
+                    ((Component)GetField(ui, control)).transform.SetParent(((GameObject)GetField(ui, "m_debugPanel")).transform, false);
             };
+            // The main menu's wheel button comes in and goes out with its own animation.
+            Placeholders.PrefabContents[typeof(MainMenuUI)] = ui =>
+            {
+                ((Component)GetField(ui, "m_wheelButtonAnimated")).gameObject.SetActive(false);
+                SetField(ui, "m_wheelButtonAnimated", ((Component)GetField(ui, "m_wheelButton")).gameObject.AddComponent<AnimatedMenu>());
+            };
+            // The offerings' info window is hidden until it is opened.
+            Placeholders.PrefabContents[typeof(GameSingleton).Assembly.GetType("OfferingInfoWindow", true)] = w => w.gameObject.SetActive(false);
             // The chat window: it and its send button sit in holders of their own (shown and hidden with them), and
             // its one message field is the user selector's, which the pattern check and the user list button share.
             Placeholders.PrefabContents[typeof(Pelnerix.OMG.UI.Chat.ChatConversationWindow)] = window =>
             {
                 InHolder(window.transform);
                 InHolder(((Component)GetField(window, "m_sendButton")).transform);
+                // The message panel's spacers, its first and last children (the messages go between them).
+                var panel = (Transform)GetField(window, "m_messagePanel");
+                ((Component)GetField(window, "m_topPlacebo")).transform.SetParent(panel, false);
+                ((Component)GetField(window, "m_topPlacebo")).transform.SetAsFirstSibling();
+                ((Component)GetField(window, "m_bottomPlacebo")).transform.SetParent(panel, false);
                 var selector = GetField(window, "m_chatUserSelector");
                 var input = GetField(selector, "m_inputField");
                 foreach (var owner in new[] { window, GetField(selector, "m_inputFieldPatternEnforcement"), GetField(selector, "m_openUserListButton") })
@@ -267,6 +297,17 @@ namespace Pelnerix.Boot
                     SetField(owner, field, input);
                 }
             };
+        }
+
+        // One toggle group, beside the owner, for the toggles of its fields (or their toggle, for a shop item).
+        static void OneGroup(Component owner, params string[] toggles)
+        {
+            var group = (ToggleGroup)Placeholders.AddChild(owner, typeof(ToggleGroup), "toggleGroup");
+            foreach (var name in toggles)
+            {
+                var field = GetField(owner, name);
+                ((Toggle)(field is ShopItem item ? GetField(item, "button") : field)).group = group;
+            }
         }
 
         static void InHolder(Transform t)
@@ -309,13 +350,27 @@ namespace Pelnerix.Boot
 
         static string PathOf(Transform t) { return t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name; }
 
-        /// <summary>The shown object whose path from its root is the given path or ends with it ("/"-separated names).</summary>
+        /// <summary>The shown object whose path from its root is the given path or ends with it ("/"-separated names;
+        /// name[n]: the n-th, from 1, of the shown children of that name, as tree lists them).</summary>
         public static GameObject Find(string path)
         {
-            path = path.Trim('/');
+            var names = path.Trim('/').Split('/');
             var shown = UnityEngine.Object.FindObjectsOfType<Transform>().Where(t => t.gameObject.activeInHierarchy).ToList();
-            var exact = shown.FirstOrDefault(t => PathOf(t) == path);
-            return exact != null ? exact.gameObject : shown.Where(t => PathOf(t).EndsWith("/" + path)).Select(t => t.gameObject).FirstOrDefault();
+            var exact = shown.FirstOrDefault(t => PathIs(t, names, true));
+            return exact != null ? exact.gameObject : shown.Where(t => PathIs(t, names, false)).Select(t => t.gameObject).FirstOrDefault();
+        }
+
+        // Whether the path of t ends with the names (whole: is the names).
+        static bool PathIs(Transform t, string[] names, bool whole)
+        {
+            for (int i = names.Length - 1; i >= 0; i--, t = t.parent)
+            {
+                var m = Regex.Match(names[i], @"^(.*)\[(\d{1,9})\]$");
+                if (t == null || t.name != (m.Success ? m.Groups[1].Value : names[i])) return false;
+                if (m.Success && (t.parent == null || t.parent.Cast<Transform>().Where(s => s.gameObject.activeSelf && s.name == t.name)
+                    .ElementAtOrDefault(int.Parse(m.Groups[2].Value) - 1) != t)) return false;
+            }
+            return !whole || t == null;
         }
 
         /// <summary>The open UI: every shown canvas (not inside another) with what its objects show.</summary>
