@@ -151,6 +151,8 @@ namespace Pelnerix.Boot
             };
             // The counters' cap (a greater value shows as "99+").
             Placeholders.PrefabContents[typeof(Assets.Art.UI.NewUI.Code.Common.Counter)] = c => JsonUtility.FromJsonOverwrite("{\"m_maxValue\":99}", c);
+            // The quest cards' intro text keys, by quest kind.
+            Placeholders.PrefabContents[typeof(ChallengeUI)] = c => JsonUtility.FromJsonOverwrite("{\"m_introTextForOnceTuto\":\"TUTORIAL_CHALLENGE\",\"m_introTextForOnceOther\":\"ECAFLIPS_CHALLENGE\",\"m_introTextForEveryDay\":\"QUEST_DAILY\",\"m_introTextForOther\":\"QUEST_DAILY\"}", c);
             // The collection's card list slots: which kind of slot each prefab is (CardListSlot.SlotType).
             Placeholders.PrefabContents[typeof(CardListCardSlot)] = c => JsonUtility.FromJsonOverwrite("{\"m_type\":" + (int)CardListSlot.SlotType.Card + "}", c);
             Placeholders.PrefabContents[typeof(CardListEmptySlot)] = c => JsonUtility.FromJsonOverwrite("{\"m_type\":" + (int)CardListSlot.SlotType.Empty + "}", c);

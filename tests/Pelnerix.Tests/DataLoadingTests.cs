@@ -110,5 +110,22 @@ namespace Pelnerix.Tests
                     Assert.Equal((uint)back["m_uuid"], config.GetCardBack(Enum.Parse<God>((string)data["ForGod"])).Id.Value);
             }
         }
+
+        /// <summary>Every text key the code names (i18nTextKey.X in 001_Assets) and the keys it builds for the shipped cards, quests and offerings have an entry in each language.</summary>
+        [Fact]
+        public void EveryTextKeyTheCodeAsksForIsInEachLanguage()
+        {
+            var sources = Directory.GetFiles(Path.Combine(BootScene.RepoRoot(), "001_Assets"), "*.cs", SearchOption.AllDirectories);
+            var keys = sources.SelectMany(f => System.Text.RegularExpressions.Regex.Matches(File.ReadAllText(f), @"i18nTextKey\.([A-Z0-9_]+)").Select(m => m.Groups[1].Value)).ToHashSet();
+            string[] Ids(string folder) { return Directory.GetFiles(Bundles("data", "bin", folder), "*.json").Select(Path.GetFileNameWithoutExtension).ToArray(); }
+            keys.UnionWith(Ids("cards").SelectMany(id => new[] { "CARD_NAME_" + id, "CARD_DESC_" + id }));
+            keys.UnionWith(Ids("quests").SelectMany(id => new[] { "QUEST_NAME_" + id, "QUEST_DESC_" + id }));
+            keys.UnionWith(Ids("offerings").SelectMany(id => new[] { "OFFERING_NAME_" + id, "OFFERING_DESC_" + id }));
+            foreach (var language in new[] { "language.en", "language.fr" })
+            {
+                var entries = Read("localized", language, "Data.asset.json")["m_entries"].Select(e => (string)e["m_key"]).ToHashSet();
+                Assert.True(keys.IsSubsetOf(entries), language + " misses " + string.Join(", ", keys.Except(entries).OrderBy(k => k)));
+            }
+        }
     }
 }
