@@ -219,7 +219,7 @@ namespace Pelnerix.Tests
                 Assert.True(game.WaitUntil(() => game.Server.Accounts.FindByLogin("player").OfferingsRevealed.Contains(1)), game.Diag());
                 Assert.Equal("0", BootScene.Find("offeringsToggle/text").GetComponent<Text>().text);
                 Click(game, "StoryOffering(Clone)/button");
-                Assert.True(game.WaitUntil(() => Shows("storyDescription  \"The first story of the world\"")), game.Diag());
+                Assert.True(game.WaitUntil(() => Shows("storyDescription  \"The first story of the gods, told for the new ones.\"")), game.Diag());
             }
         }
 
