@@ -1,27 +1,29 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 using UnityEngine;
 
 namespace Pelnerix.OMG.Network
 {
     /// <summary>
-    /// Groups the handlers of a feature on a connection. Each message received for the frame is
-    /// queued, and the handlers' coroutines run one after the other in arrival order. Dispose
-    /// unregisters every handler and drops what is still queued.
+    /// Groups the handlers of a feature on a connection. Each message received is queued on its
+    /// connection, and the handlers' coroutines of all the connection's frames run one after the
+    /// other in arrival order. Dispose unregisters every handler and drops what the frame still has queued.
     /// </summary>
     public class MessageFrame : IDisposable
     {
         protected readonly IConnection m_connection;
 
         private readonly List<IMessageHandler> m_handlers = new List<IMessageHandler>();
-        private readonly Queue<IEnumerator> m_queue = new Queue<IEnumerator>();
-        private bool m_running;
+        private static readonly ConditionalWeakTable<IConnection, ConnectionQueue> s_queues = new ConditionalWeakTable<IConnection, ConnectionQueue>();
+        private readonly ConnectionQueue m_queue;
         private bool m_disposed;
 
         public MessageFrame(IConnection connection)
         {
             m_connection = connection;
+            m_queue = s_queues.GetOrCreateValue(connection);
         }
 
         /// <summary>
@@ -40,11 +42,11 @@ namespace Pelnerix.OMG.Network
             {
                 return;
             }
-            m_queue.Enqueue(routine);
-            if (!m_running)
+            m_queue.Routines.Enqueue(new KeyValuePair<MessageFrame, IEnumerator>(this, routine));
+            if (!m_queue.Running)
             {
-                m_running = true;
-                CoroutineHost().StartCoroutine(RunQueue());
+                m_queue.Running = true;
+                CoroutineHost().StartCoroutine(RunQueue(m_queue));
             }
         }
 
@@ -70,11 +72,16 @@ namespace Pelnerix.OMG.Network
             CoroutineHost().StopCoroutine(routine);
         }
 
-        private IEnumerator RunQueue()
+        private static IEnumerator RunQueue(ConnectionQueue queue)
         {
-            while (!m_disposed && m_queue.Count > 0)
+            while (queue.Routines.Count > 0)
             {
-                IEnumerator routine = m_queue.Dequeue();
+                KeyValuePair<MessageFrame, IEnumerator> next = queue.Routines.Dequeue();
+                if (next.Key.m_disposed)
+                {
+                    continue;
+                }
+                IEnumerator routine = next.Value;
                 // A handler that disposes its own frame still runs to its end; only the queued ones are dropped.
                 while (true)
                 {
@@ -96,7 +103,7 @@ namespace Pelnerix.OMG.Network
                     yield return current;
                 }
             }
-            m_running = false;
+            queue.Running = false;
         }
 
         public virtual void Dispose()
@@ -111,7 +118,12 @@ namespace Pelnerix.OMG.Network
                 m_connection.Unregister(handler);
             }
             m_handlers.Clear();
-            m_queue.Clear();
+        }
+
+        private class ConnectionQueue
+        {
+            public readonly Queue<KeyValuePair<MessageFrame, IEnumerator>> Routines = new Queue<KeyValuePair<MessageFrame, IEnumerator>>();
+            public bool Running;
         }
 
         private class Handler<T> : IMessageHandler where T : class
