@@ -47,11 +47,12 @@ public class GodUIAssetDictionnary
 	}
 
 	/// <summary>
-	/// The common bundle stays loaded, so the picture is passed to onLoaded at once.
+	/// The common bundle stays loaded; the picture is passed to onLoaded on the next frame, as a load
+	/// does, so the caller has stored the load's coroutine before its callback clears it.
 	/// </summary>
 	public IEnumerator Load(God god, GodCommonUIAssetType type, Action<Sprite> onLoaded)
 	{
+		yield return null;
 		onLoaded(GetCommonAsset(god, type));
-		yield break;
 	}
 }
