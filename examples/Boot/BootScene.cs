@@ -195,6 +195,14 @@ namespace Pelnerix.Boot
                 var animations = GetField(ui, "m_cardAnimationController");
                 SetField(animations, "_playerHand", hand.gameObject);
                 SetField(animations, "_opponentHand", ((HandView)GetField(ui, "m_opponentHandView")).gameObject);
+                // Each HUD shows its fighter's nickname and holds the hand of its action point reserve (the player's on the player's side).
+                foreach (var hud in ui.GetComponentsInChildren<PlayerHUD>(true))
+                {
+                    var reserve = (HandView)GetField(hud.PlayerInfos, "m_paReserveHandView");
+                    ((Component)GetField(hud.PlayerInfos, "m_nickname")).transform.SetParent(hud.transform, false);
+                    reserve.transform.SetParent(hud.transform, false);
+                    SetField(reserve.HandViewLayout, "m_playerSide", hud is LocalPlayerHUD);
+                }
             };
             // The board's ground, under the cells, that the pointer is cast on.
             Placeholders.PrefabContents[typeof(Board)] = board =>

@@ -286,6 +286,7 @@ namespace Assets.Code.Game.Main
 			yield return m_playgroundView.Load(loadParameters, false, false, true, OmgMain.Sequencer);
 			OmgMain.Playground = m_playgroundView;
 			loadParameters.extraPoolingParsers -= m_playgroundView.HandleExtraPoolingParsers;
+			yield return m_frontGameUI.setInfo(fightInfo, loadParameters);
 
 			// ----- Dofus
 
