@@ -48,6 +48,10 @@ namespace Pelnerix.Tests
                 Assert.Null(load.error);
             }
 
+            // The card catalogue, as the game reads it at its start (the match's history reads it).
+            var catalogue = ((TradingCardDictionary)typeof(GameSingleton).GetField("m_tradingCardDictionary", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(singleton)).InitializeCardAsync("data/cards");
+            Assert.True(EngineLoop.RunUntil(() => !catalogue.MoveNext(), TimeSpan.FromSeconds(20)), "no card catalogue");
+
             // The match's HUD, as FightState opens it once the match is known; its Start picks the HUD.
             NewMatch();
             OmgMain.FrontGameUI = Placeholders.Spawn<FrontGameUI>("FrontGameUI");

@@ -6,7 +6,7 @@ using Pelnerix.OMG.Games.Data.Events;
 namespace Assets.Code.Game.Events
 {
 	/// <summary>
-	/// Plays the server's game events: ExecuteImmediate updates the model at once, Execute plays
+	/// Plays the server's game events: ExecuteImmediate updates the model and the match history at once, Execute plays
 	/// them on the board as an ExecutionTree, one list after another in arrival order.
 	/// </summary>
 	public static class GameEventLogicExecutor
@@ -85,6 +85,8 @@ namespace Assets.Code.Game.Events
 			foreach (GameEvent evt in list)
 			{
 				s_hierarchy[evt] = new HierarchyItem(evt, parentItem);
+				// The history reads the board's state before the event changes it.
+				OmgMain.FrontGameUI.History.Add(evt, parent);
 
 				IEventExecutor executor = evt.GetExecutor();
 				if (parent is EffectStoppedEvent)
