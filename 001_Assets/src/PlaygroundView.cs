@@ -80,12 +80,19 @@ public class PlaygroundView : MonoBehaviour
 			yield break;
 		}
 
+		// Without environments in the parameters, each side's environment comes from its god bundle.
+		FightInfo fightInfo = OmgMain.FightInfo;
+		if (null != fightInfo && null == parameters.allyEnvironmentDefinition && null == parameters.opponentEnvironmentDefinition)
+		{
+			yield return LoadGodAsset<EnvironmentDefinition>(fightInfo.Allied.God, "Environment_{0}.asset", e => parameters.allyEnvironmentDefinition = e);
+			yield return LoadGodAsset<EnvironmentDefinition>(fightInfo.Opponent.God, "Environment_{0}.asset", e => parameters.opponentEnvironmentDefinition = e);
+		}
+
 		// The pointer is cast on the board's ground to find the cell under it.
 		IsoWorld.activeCollider = m_board.GetComponentInChildren<Collider>();
 		m_board.InitializeEnvironment(parameters);
 		yield return null;
 
-		FightInfo fightInfo = OmgMain.FightInfo;
 		if (null != fightInfo)
 		{
 			if (initializePiles)
@@ -99,8 +106,8 @@ public class PlaygroundView : MonoBehaviour
 		// Without avatars in the parameters, each god's avatar comes from its god bundle.
 		if (!skipGods && null != fightInfo && null == parameters.allyAvatar && null == parameters.opponentAvatar)
 		{
-			yield return LoadAvatar(fightInfo.Allied.God, a => parameters.allyAvatar = a);
-			yield return LoadAvatar(fightInfo.Opponent.God, a => parameters.opponentAvatar = a);
+			yield return LoadGodAsset<GodView>(fightInfo.Allied.God, "God_{0}.prefab", a => parameters.allyAvatar = a);
+			yield return LoadGodAsset<GodView>(fightInfo.Opponent.God, "God_{0}.prefab", a => parameters.opponentAvatar = a);
 		}
 
 		if (!skipGods && null != parameters.allyAvatar && null != parameters.opponentAvatar)
@@ -119,13 +126,13 @@ public class PlaygroundView : MonoBehaviour
 		}
 	}
 
-	private static IEnumerator LoadAvatar(com.pelnerix.omg.data.God god, Action<GodView> loaded)
+	private static IEnumerator LoadGodAsset<T>(com.pelnerix.omg.data.God god, string assetFormat, Action<T> loaded) where T : UnityEngine.Object
 	{
 		string bundleName = com.pelnerix.omg.bundle.AssetBundleUtility.GetGodAssetsBundleName(god.ToString());
 		yield return com.pelnerix.omg.bundle.AssetBundleManager.LoadAssetBundle(bundleName, true);
-		var operation = com.pelnerix.omg.bundle.AssetBundleManager.LoadAsset<GodView>(bundleName, string.Format("God_{0}.prefab", god));
+		var operation = com.pelnerix.omg.bundle.AssetBundleManager.LoadAsset<T>(bundleName, string.Format(assetFormat, god));
 		yield return operation;
-		loaded(operation.GetAsset<GodView>());
+		loaded(operation.GetAsset<T>());
 	}
 
 	/// <summary>

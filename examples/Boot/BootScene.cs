@@ -204,6 +204,22 @@ namespace Pelnerix.Boot
                     SetField(reserve.HandViewLayout, "m_playerSide", hud is LocalPlayerHUD);
                 }
             };
+            // The dofus' looks: an entry for each kind of dofus, its definitions blank.
+            Placeholders.PrefabContents[typeof(DofusDictionary)] = dictionary =>
+            {
+                var entryType = typeof(DofusDictionary).GetNestedType("Entry", BindingFlags.NonPublic);
+                var types = (com.pelnerix.omg.data.DofusType[])Enum.GetValues(typeof(com.pelnerix.omg.data.DofusType));
+                var entries = Array.CreateInstance(entryType, types.Length);
+                for (int i = 0; i < types.Length; i++)
+                {
+                    var entry = Activator.CreateInstance(entryType, true);
+                    SetField(entry, "type", types[i]);
+                    SetField(entry, "hidden", Placeholders.Asset(typeof(DofusDefinition), types[i] + "Hidden"));
+                    SetField(entry, "revealed", Placeholders.Asset(typeof(DofusDefinition), types[i] + "Revealed"));
+                    entries.SetValue(entry, i);
+                }
+                SetField(dictionary, "m_entries", entries);
+            };
             // The board's ground, under the cells, that the pointer is cast on.
             Placeholders.PrefabContents[typeof(Board)] = board =>
             {
