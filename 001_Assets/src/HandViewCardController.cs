@@ -92,7 +92,7 @@ public class HandViewCardController : MonoBehaviour
 			return;
 		}
 
-		if (card.IsCastRestricted || !card.EnoughActionPoints || !card.CanPaySecondaryCost)
+		if (!card.Playable)
 		{
 			GameSingleton.Instance.OnCardDragError.SafeInvoke(card, IsDragEnabled);
 			return;

@@ -195,15 +195,17 @@ namespace Pelnerix.Boot
                 var animations = GetField(ui, "m_cardAnimationController");
                 SetField(animations, "_playerHand", hand.gameObject);
                 SetField(animations, "_opponentHand", ((HandView)GetField(ui, "m_opponentHandView")).gameObject);
-                // Each HUD shows its fighter's nickname and holds the hand of its action point reserve (the player's on the player's side).
+                // Each HUD shows its fighter's nickname and action points and holds the hand of its action point reserve (the player's on the player's side).
                 foreach (var hud in ui.GetComponentsInChildren<PlayerHUD>(true))
                 {
                     var reserve = (HandView)GetField(hud.PlayerInfos, "m_paReserveHandView");
-                    ((Component)GetField(hud.PlayerInfos, "m_nickname")).transform.SetParent(hud.transform, false);
-                    reserve.transform.SetParent(hud.transform, false);
+                    foreach (var field in new[] { "m_nickname", "m_paCount", "m_paReserveHandView" })
+                        ((Component)GetField(hud.PlayerInfos, field)).transform.SetParent(hud.transform, false);
                     SetField(reserve.HandViewLayout, "m_playerSide", hud is LocalPlayerHUD);
                 }
             };
+            // The action point reserve's card shows its count.
+            Placeholders.PrefabContents[typeof(CardView_BonusPa)] = card => SetField(card, "m_paTexts", new[] { (Text)Placeholders.AddChild(card, typeof(Text), "paText") });
             // The dofus' looks: an entry for each kind of dofus, its definitions blank.
             Placeholders.PrefabContents[typeof(DofusDictionary)] = dictionary =>
             {
