@@ -20,7 +20,6 @@ namespace Pelnerix.Tests
         public readonly GameSession Game = GameSession.Start();
         bool m_found, m_mulliganDone;
         public List<int> DealtCards, ShownAfterMulligan;
-        public int ChosenCard;
 
         public MatchSession()
         {
@@ -52,19 +51,26 @@ namespace Pelnerix.Tests
         public object StateOnceFound;
         public God AlliedGod;
 
-        /// <summary>The mulligan: the first dealt card is chosen and the choice confirmed; its replacement is shown.</summary>
+        /// <summary>The mulligan: the first two dealt cards are chosen and the choice confirmed; their replacements are shown, then the kept and new cards go to the hand.</summary>
         public void Mulligan()
         {
             FindMatch();
             if (m_mulliganDone) return;
             m_mulliganDone = true;
-            var first = UnityEngine.Object.FindObjectOfType<MulliganUI>().GetComponentsInChildren<MulliganCardViewController>().First();
-            ChosenCard = first.GetComponent<CardView>().CardInstanceId.Value;
-            Require(EventSystem.SimulateClick(first.gameObject), "card");
+            var chosen = UnityEngine.Object.FindObjectOfType<MulliganUI>().GetComponentsInChildren<MulliganCardViewController>().Take(2).ToList();
+            ChosenCards = chosen.Select(c => c.GetComponent<CardView>().CardInstanceId.Value).ToList();
+            foreach (var card in chosen) Require(EventSystem.SimulateClick(card.gameObject), "card");
             Click("confirmButtonAlert/button");
-            Require(Game.WaitUntil(() => !ShownCards().Contains(ChosenCard) && ShownCards().Count == DealtCards.Count), "the chosen card was not replaced");
+            // The frames run faster than the clock here: held for the server's 2 s to the dofus placement, as a
+            // client showing the exchange at its real pace is when the placement comes.
+            System.Threading.Thread.Sleep(2500);
+            Require(Game.WaitUntil(() => !ShownCards().Intersect(ChosenCards).Any() && ShownCards().Count == DealtCards.Count), "the chosen cards were not replaced");
             ShownAfterMulligan = ShownCards();
+            MulliganCardsInHand = Game.WaitUntil(() => !ShownAfterMulligan.Except(OmgMain.FrontGameUI.PlayerHandView.Cards.Select(c => c.CardInstanceId.Value)).Any());
         }
+
+        public List<int> ChosenCards;
+        public bool MulliganCardsInHand;
 
         public Coords PlayedOn;
         public CardView PlayedCard;
@@ -212,13 +218,13 @@ namespace Pelnerix.Tests
         }
 
         [Fact]
-        public void MulliganReplacesTheChosenCard()
+        public void MulliganExchangesTheChosenCardsIntoTheHand()
         {
             m_match.Mulligan();
 
-            Assert.DoesNotContain(m_match.ChosenCard, m_match.ShownAfterMulligan);
-            Assert.Equal(m_match.DealtCards.Where(c => c != m_match.ChosenCard).OrderBy(c => c), m_match.ShownAfterMulligan.Intersect(m_match.DealtCards).OrderBy(c => c));
-            Assert.Single(m_match.ShownAfterMulligan.Except(m_match.DealtCards));
+            Assert.Empty(m_match.ShownAfterMulligan.Intersect(m_match.ChosenCards));
+            Assert.Equal(2, m_match.ShownAfterMulligan.Except(m_match.DealtCards).Count());
+            Assert.True(m_match.MulliganCardsInHand);
         }
 
         [Fact]
