@@ -14,7 +14,7 @@ namespace Pelnerix.ServerStandIn
         {
             DataFolder = dataFolder;
             Accounts = new AccountStore();
-            Login = new LoginService(Accounts);
+            Login = new LoginService(Accounts, Matches);
             Data = GameData.Load(dataFolder);
         }
 

@@ -24,11 +24,13 @@ namespace Pelnerix.ServerStandIn
         private static readonly CommonMessages.ServiceId Proxy = CoreSpinServices.ProxyService;
 
         private readonly AccountStore m_accounts;
+        private readonly MatchLink m_matches;
         private readonly RSA m_key = RSA.Create(2048);
 
-        public LoginService(AccountStore accounts)
+        public LoginService(AccountStore accounts, MatchLink matches)
         {
             m_accounts = accounts;
+            m_matches = matches;
             var request = new CertificateRequest("CN=GameServer stand-in", m_key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
             using (X509Certificate2 certificate = request.CreateSelfSigned(DateTimeOffset.UtcNow.AddDays(-1), DateTimeOffset.UtcNow.AddYears(1)))
                 Certificate = certificate.RawData;
@@ -173,16 +175,20 @@ namespace Pelnerix.ServerStandIn
             CreateSession(session);
         }
 
-        private static void CreateSession(ClientSession session)
+        /// <summary>An account that plays a running match is told to take it back (reconnection tag "Match").</summary>
+        private void CreateSession(ClientSession session)
         {
             Account account = session.Account;
+            bool inMatch = m_matches.AccountInMatch != null && m_matches.AccountInMatch(account);
             session.Send(PelnerixAuthProtocol.AuthSuccess.CreateBuilder()
                 .SetNickName(account.Nickname)
                 .SetLang(account.Lang)
                 .SetCommunity(account.Community)
                 .Build(), Proxy);
             session.SessionCreated = true;
-            session.Send(ProxyProtocol.SessionCreationResult.CreateBuilder().SetSuccess(true).SetReconnection(false).Build(), Proxy);
+            var result = ProxyProtocol.SessionCreationResult.CreateBuilder().SetSuccess(true).SetReconnection(inMatch);
+            if (inMatch) result.AddReconnectionTags("Match");
+            session.Send(result.Build(), Proxy);
         }
 
         /// <summary>

@@ -17,6 +17,8 @@ namespace Pelnerix.ServerStandIn
         public Func<ClientSession, ClientSession, bool> AddWatcher { get; set; }
         /// <summary>A watcher stops receiving the match it watched.</summary>
         public Action<ClientSession> RemoveWatcher { get; set; }
+        /// <summary>Whether the account plays a running match (which a new session of it takes back).</summary>
+        public Func<Account, bool> AccountInMatch { get; set; }
 
         public bool InMatch(ClientSession session)
         {

@@ -149,14 +149,38 @@ namespace Pelnerix.Tests
             EventsAfterOpponentTurn = Fight.FightFrame.LastGameEventId;
         }
 
+        public object StateAfterReconnection;
+        public List<int> HandBeforeDisconnection, HandAfterReconnection;
+
+        static List<int> HandCards()
+        {
+            return OmgMain.FrontGameUI.PlayerHandView.Cards.Select(c => c.CardInstanceId.Value).OrderBy(c => c).ToList();
+        }
+
+        /// <summary>In my turn, the game menu's disconnect, confirmed; the player logs in again and is back in the match, in the turn.</summary>
+        public void Reconnect()
+        {
+            EndTurn();
+            if (StateAfterReconnection != null) return;
+            HandBeforeDisconnection = HandCards();
+            Click("gamemenuui(Clone)/disconnectButton");
+            Require(Game.WaitUntil(() => GameSession.IsOpen<PopupInfoUI>() && BootScene.Find("buttonYes") != null), "no confirmation");
+            Click("buttonYes");
+            Game.Login("player", "player");
+            Require(Game.WaitUntil(() => Fight != null && Fight.CurrentState is MyTurnFightState && OmgMain.FrontGameUI.EndOfTurnButton.Interactable), "not back in the match");
+            HandAfterReconnection = HandCards();
+            StateAfterReconnection = MainStateMachine.Instance.CurrentState;
+        }
+
         public bool DefeatShown;
 
         /// <summary>Give up from the game menu, confirmed: the defeat screen.</summary>
         public void Resign()
         {
-            EndTurn();
+            Reconnect();
             if (DefeatShown) return;
-            Click("gamemenuui(Clone)/giveUpButton");
+            // Back in the match, the game menu shown is the one the new login made.
+            Click("giveUpButton");
             Require(Game.WaitUntil(() => GameSession.IsOpen<PopupInfoUI>() && BootScene.Find("buttonYes") != null), "no confirmation");
             Click("buttonYes");
             Require(Game.WaitUntil(() => GameSession.IsOpen<VictoryDefeatUI>() && BootScene.Find("defeatui(Clone)/continueButton") != null), "no defeat screen");
@@ -252,6 +276,15 @@ namespace Pelnerix.Tests
 
             Assert.True(m_match.OpponentTurnSeen);
             Assert.True(m_match.EventsAfterOpponentTurn > m_match.EventsBeforeOpponentTurn);
+        }
+
+        [Fact]
+        public void PlayerWhoDisconnectsMidMatchIsBackInItOnLoggingInAgain()
+        {
+            m_match.Reconnect();
+
+            Assert.IsType<FightState>(m_match.StateAfterReconnection);
+            Assert.Equal(m_match.HandBeforeDisconnection, m_match.HandAfterReconnection);
         }
 
         [Fact]

@@ -34,6 +34,7 @@ namespace Assets.Code.Game.Main
 	public class FightState : MainStateBehaviour, StateDisconnectionHandlable
 	{
 		private PlaygroundView m_playgroundView;
+		private GameObject m_boardInstance;
 		private MatchTooltipFactory m_tooltipFactory;
 		private FrontGameUI m_frontGameUI;
 		private WaitOpponentVersusUI m_waitVersusUI;
@@ -245,7 +246,7 @@ namespace Assets.Code.Game.Main
 
 			operation = boardLoadOp.LoadAssetAsync("Prefabs/Board.prefab", typeof(GameObject));
 			yield return operation;
-			GameObject boardInstance = UnityEngine.GameObject.Instantiate(operation.Result) as GameObject;
+			GameObject boardInstance = m_boardInstance = UnityEngine.GameObject.Instantiate(operation.Result) as GameObject;
 			Board board = boardInstance.GetComponentInChildren<Board>();
 			yield return OmgMain.Sequencer.Enqueue(eventLogicExecutor.SetView(board));
 
@@ -405,6 +406,13 @@ namespace Assets.Code.Game.Main
 
 				UnityEngine.Object.Destroy(m_playgroundView.gameObject);
 				m_playgroundView = null;
+			}
+
+			// The board goes with the fight, so that the next fight's playground finds its own.
+			if (m_boardInstance != null)
+			{
+				UnityEngine.Object.Destroy(m_boardInstance);
+				m_boardInstance = null;
 			}
 
 			if (m_fightStateMachine != null)
