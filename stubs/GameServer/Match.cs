@@ -152,6 +152,9 @@ namespace Pelnerix.ServerStandIn
             lock (m_lock) return account != null && m_phase != Phase.Finished && m_sides.Any(s => s.Account == account);
         }
 
+        /// <summary>A tutorial fight (the client takes back only other matches: its reconnection opens a plain fight).</summary>
+        internal bool IsTutorial { get { return TutorialService.StepAfter(m_type) >= 0; } }
+
         /// <summary>The stand-in's deck: a preset of the unlock game's god, else of another god than the player's.</summary>
         private DeckRecord StandInDeck(DeckRecord other)
         {

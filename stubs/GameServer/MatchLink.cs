@@ -17,7 +17,7 @@ namespace Pelnerix.ServerStandIn
         public Func<ClientSession, ClientSession, bool> AddWatcher { get; set; }
         /// <summary>A watcher stops receiving the match it watched.</summary>
         public Action<ClientSession> RemoveWatcher { get; set; }
-        /// <summary>Whether the account plays a running match (which a new session of it takes back).</summary>
+        /// <summary>Whether the account plays a running match other than a tutorial fight (which a new session of it takes back).</summary>
         public Func<Account, bool> AccountInMatch { get; set; }
 
         public bool InMatch(ClientSession session)

@@ -69,7 +69,7 @@ namespace Pelnerix.ServerStandIn
                 new MatchPlayer(first.Session, DeckOf(first.Session, first.DeckId), first.Nickname, first.Custom),
                 new MatchPlayer(second.Session, DeckOf(second.Session, second.DeckId), second.Nickname, second.Custom));
             link.AddWatcher = (player, watcher) => { Match match = Of(player); return match != null && match.AddWatcher(player, watcher); };
-            link.AccountInMatch = account => Snapshot().Any(m => m.HasAccount(account));
+            link.AccountInMatch = account => Snapshot().Any(m => m.HasAccount(account) && !m.IsTutorial);
             link.RemoveWatcher = watcher =>
             {
                 foreach (Match match in Snapshot()) match.RemoveWatcher(watcher);

@@ -39,11 +39,11 @@ namespace Pelnerix.ServerStandIn
             server.On<ShopPublicProtocol.ShopApiKeyCmd>(OnShopApiKey);
         }
 
-        /// <summary>The catalogue: item id, boosters of one kind, their count and kama price.</summary>
+        /// <summary>The catalogue: item id, boosters of one kind (of an extension whose cards boosters give), their count and kama price.</summary>
         public static List<ShopPublicProtocol.ItemListEvent.Types.Item> Items(GameData data)
         {
             var items = new List<ShopPublicProtocol.ItemListEvent.Types.Item>();
-            foreach (uint extension in data.Cards.Values.Select(c => c.Extension).Distinct().OrderBy(e => e))
+            foreach (uint extension in data.Cards.Values.Where(c => c.IsMain).Select(c => c.Extension).Distinct().OrderBy(e => e))
                 foreach (uint booster in data.Boosters)
                     foreach (var offer in Offers)
                         items.Add(ShopPublicProtocol.ItemListEvent.Types.Item.CreateBuilder()
