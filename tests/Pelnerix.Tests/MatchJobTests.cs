@@ -151,6 +151,7 @@ namespace Pelnerix.Tests
 
         public object StateAfterReconnection;
         public List<int> HandBeforeDisconnection, HandAfterReconnection;
+        public int GameMenusAfterReconnection;
 
         static List<int> HandCards()
         {
@@ -170,6 +171,7 @@ namespace Pelnerix.Tests
             Require(Game.WaitUntil(() => Fight != null && Fight.CurrentState is MyTurnFightState && OmgMain.FrontGameUI.EndOfTurnButton.Interactable), "not back in the match");
             HandAfterReconnection = HandCards();
             StateAfterReconnection = MainStateMachine.Instance.CurrentState;
+            GameMenusAfterReconnection = UnityEngine.Object.FindObjectsOfType<GameMenuUI>().Length;
         }
 
         public bool DefeatShown;
@@ -179,7 +181,6 @@ namespace Pelnerix.Tests
         {
             Reconnect();
             if (DefeatShown) return;
-            // Back in the match, the game menu shown is the one the new login made.
             Click("giveUpButton");
             Require(Game.WaitUntil(() => GameSession.IsOpen<PopupInfoUI>() && BootScene.Find("buttonYes") != null), "no confirmation");
             Click("buttonYes");
@@ -285,6 +286,7 @@ namespace Pelnerix.Tests
 
             Assert.IsType<FightState>(m_match.StateAfterReconnection);
             Assert.Equal(m_match.HandBeforeDisconnection, m_match.HandAfterReconnection);
+            Assert.Equal(1, m_match.GameMenusAfterReconnection);
         }
 
         [Fact]

@@ -69,6 +69,8 @@ namespace Assets.Code.Game.Main
             yield return GameSingleton.LoadUrls(GameSingleton.CurrentServerInfo);
 
             InitLoginFrame();
+            // At a new login the session before's menu goes, as UICreator.Initialize replaces the first start's.
+            UICreator.Instance.UnloadUI(ResourcesLoader.UIMenu.GameMenuUI);
             UICreator.Instance.CreateUI<GameMenuUI>(ResourcesLoader.UIMenu.GameMenuUI, true, UICreator.CanvasLevel.Top);
 
             if(m_frame.DisplayGuestLogin())
