@@ -21,6 +21,7 @@ namespace Assets.Code.Game.Main.FightStates
 		private MulliganUI m_ui;
 		protected List<CardInstance> m_startWithCard;
 		protected MulliganFrame m_frame;
+		private bool m_cardsDrawn;
 
 		public MulliganState()
 		{
@@ -56,6 +57,7 @@ namespace Assets.Code.Game.Main.FightStates
 					yield return null;
 				}
 				yield return this.m_ui.DrawCards();
+				this.m_cardsDrawn = true;
 			}
 		}
 
@@ -70,6 +72,7 @@ namespace Assets.Code.Game.Main.FightStates
 			{
 				this.m_ui.SetCards(this.m_startWithCard);
 				this.m_ui.DrawCards().InvokeRecursively();
+				this.m_cardsDrawn = true;
 			}
 		}
 
@@ -142,6 +145,14 @@ namespace Assets.Code.Game.Main.FightStates
 			int bonusCardCount = bonusCards.Count;
 			Fighter fighter = OmgMain.FightInfo.Allied;
 			DeckInstance deck = fighter.Deck;
+			// A spectator come during the watched player's mulligan may get its end while its own
+			// cards are still being dealt; the state's end stops the wait.
+			while (!this.m_cardsDrawn)
+			{
+				if (this.m_frame == null)
+					yield break;
+				yield return null;
+			}
 			this.m_ui.ConfirmButton.gameObject.SetActive(false);
 			yield return this.m_ui.ClearCards();
 			if (switchedCardCount > 0)
