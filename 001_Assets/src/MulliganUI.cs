@@ -215,6 +215,11 @@ public class MulliganUI : BaseMenu
 	/// </summary>
 	public IEnumerator ClearCards()
 	{
+		// A spectator may get the player's choice before its cards are set and drawn (their controllers come at the draw's end).
+		while (m_cards == null || m_cards.Exists(c => c.Controller == null))
+		{
+			yield return null;
+		}
 		int cardCount = m_cards.Count;
 		for (int i = 0; i < cardCount; i++)
 		{

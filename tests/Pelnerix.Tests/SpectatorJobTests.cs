@@ -78,8 +78,8 @@ namespace Pelnerix.Tests
 
             // The player's mulligan and the dofus' placement reach the spectator, each once; its turn follows.
             m_player.Write(GamesInitPublicProtocol.PlayerReadyCmd.DefaultInstance, OmgServerConnection.GAME_SERVICE_ID);
+            // The player chooses at once: the spectator gets the choice before its mulligan cards are drawn.
             PlayerReceives<GamesInitPublicProtocol.MulliganStartEvent>();
-            Assert.True(m_game.WaitUntil(() => UnityEngine.Object.FindObjectsOfType<MulliganCardViewController>().Length > 0), m_game.Diag());
             m_player.Write(GamesInitPublicProtocol.MulliganChoiceCmd.DefaultInstance, OmgServerConnection.GAME_SERVICE_ID);
             PlayerReceives<GamesInitPublicProtocol.DofusPlacementEvent>();
             m_player.Write(GamesInitPublicProtocol.PlayerReadyCmd.DefaultInstance, OmgServerConnection.GAME_SERVICE_ID);
