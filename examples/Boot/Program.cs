@@ -95,11 +95,12 @@ namespace Pelnerix.Boot
                 case "click" when parts.Length > 1:
                 case "press" when parts.Length > 1:
                 case "type" when parts.Length > 1:
-                    var target = BootScene.Find(parts[1]);
+                    var path = parts[0] == "type" ? parts[1] : command.Substring(parts[0].Length).Trim();
+                    var target = BootScene.Find(path);
                     bool done = target != null && (parts[0] != "type"
                         ? EventSystem.SimulateClick(target, parts[0] == "press" ? PointerEventData.InputButton.Right : PointerEventData.InputButton.Left)
                         : EventSystem.SimulateType(target, parts.Length > 2 ? parts[2] : ""));
-                    if (!done) Console.WriteLine(target == null ? "no shown object at " + parts[1] : parts[0] + " did not reach " + parts[1]);
+                    if (!done) Console.WriteLine(target == null ? "no shown object at " + path : parts[0] + " did not reach " + path);
                     return;
                 case "drag" when parts.Length > 2:
                     var dragged = BootScene.Find(parts[1]);
