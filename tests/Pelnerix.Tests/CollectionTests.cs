@@ -197,12 +197,12 @@ namespace Pelnerix.Tests
         [InlineData("ATT:2-3", "102 106 110")]
         [InlineData("HP=3+", "102 103 106 107 110 111")]
         [InlineData("PM=2", "103 107 111")]
-        [InlineData("1 cra", "105")]
+        [InlineData("1 cra", "37 105 201 367 372 379 546 575")]
         [InlineData("\"1 cra\"", "")]
-        [InlineData("\"cra 1\"", "105")]
+        [InlineData("\"cra 1\"", "37 105 201 367 372 379 546 575")]
         [InlineData("Cra AP=2", "106 108")]
         [InlineData("AP=99999999999", "")]
-        [InlineData("  ", "78 90 101 102 103 104 105 106 107 108 109 110 111 112 263 504")]
+        [InlineData("  ", "37 78 90 101 102 103 104 105 106 107 108 109 110 111 112 162 201 263 367 372 379 504 546 575")]
         public void TextCardFilter_keeps_matching_cards(string search, string expected)
         {
             var filter = new TextCardFilter(search);
