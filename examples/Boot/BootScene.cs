@@ -297,6 +297,12 @@ namespace Pelnerix.Boot
                 foreach (var control in new[] { "m_forceIntroButton", "m_tutoStepDropdown" })
                     ((Component)GetField(ui, control)).transform.SetParent(((GameObject)GetField(ui, "m_debugPanel")).transform, false);
             };
+            // The collection's card popup: the evolutive card's buttons sit in the holders its code shows and hides.
+            Placeholders.PrefabContents[typeof(CollectionCardZoomPopupUI)] = popup =>
+            {
+                foreach (var (button, holder) in new[] { ("m_xpGainButton", "m_xpGainButtonDummy"), ("m_showSourceButton", "m_showSourceButtonDummy"), ("m_evolutiveCardDetailsButton", "m_evolutiveCardContainer") })
+                    ((Component)GetField(popup, button)).transform.SetParent(((GameObject)GetField(popup, holder)).transform, false);
+            };
             // The main menu's wheel button comes in and goes out with its own animation.
             Placeholders.PrefabContents[typeof(MainMenuUI)] = ui =>
             {
