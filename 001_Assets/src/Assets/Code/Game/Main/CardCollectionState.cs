@@ -119,8 +119,8 @@ namespace Assets.Code.Game.Main
 
         #region Tuto
         /// <summary>
-        /// Picks at most one hint flow per visit. Offering wins and returns early once the coffer
-        /// block is done and the chest block is not. Recycling and crafting can both be armed.
+        /// Picks at most one hint flow per visit. Offering wins and returns early once the first
+        /// Infinite block is done and the offerings block is not. Recycling and crafting can both be armed.
         /// </summary>
         void Tutorial()
         {
@@ -129,7 +129,7 @@ namespace Assets.Code.Game.Main
             // price of 40, 10 fragments and a recycle value of 30, crafting is suggested.
             var craftingcost = OmgMain.DeckConfiguration.GetBuyingPrice(CardRarity.Common, false);
 
-            if (!OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.CollectionOfferings) && OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.TrainingFightDone))
+            if (!OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.CollectionOfferings) && OmgMain.PlayerProfile.IsTutorialBlockDone(TutorialBlock.FirstInfinite))
             {
                 StartCoroutine(TutorialOffering());
                 return;
@@ -168,8 +168,8 @@ namespace Assets.Code.Game.Main
             // replay it.
             TutoHelper.UnlockTutoBlock(TutorialBlock.CollectionOfferings);
 
-            // First throws if the player owns no Infinite card. This branch therefore
-            // relies on the coffer step having granted one.
+            // The first Infinite block is done once a booster revealed an Infinite card, so one is
+            // owned here.
             var entry = OmgMain.PlayerProfile.Cards.First(pair => GameSingleton.Instance.GetTradingCard(pair.Key).CardDataAsset.Data.Rarity == CardRarity.Infinite);
             TradingCardAsset card = GameSingleton.Instance.GetTradingCard(entry.Key);
 
