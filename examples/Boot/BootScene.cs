@@ -159,6 +159,12 @@ namespace Pelnerix.Boot
             // The deck choice's custom deck slots (three a god).
             Placeholders.PrefabContents[typeof(DeckSelection)] = c => SetField(c, "m_deckCustomSlots",
                 Enumerable.Range(1, 3).Select(i => (DeckCustomSlot)Placeholders.AddChild(c, typeof(DeckCustomSlot), "deckCustomSlot" + i)).ToArray());
+            // A custom deck slot's deck (name, picture, border, invalid mark) is on its toggle, hidden with it once the slot is empty.
+            Placeholders.PrefabContents[typeof(DeckCustomSlot)] = slot =>
+            {
+                foreach (var field in new[] { "m_name", "m_illustration", "m_border", "m_invalidDeckImage" })
+                    ((Component)GetField(slot, field)).transform.SetParent(((Component)GetField(slot, "m_toggleAnimated")).transform, false);
+            };
             // The deck choice's god buttons (one a god of the data).
             Placeholders.PrefabContents[typeof(GodSelection)] = c => SetField(c, "m_godButtons",
                 Enumerable.Range(1, 3).Select(i => (GodButton)Placeholders.AddChild(c, typeof(GodButton), "godButton" + i)).ToArray());

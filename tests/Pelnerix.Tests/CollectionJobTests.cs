@@ -129,7 +129,7 @@ namespace Pelnerix.Tests
                 Assert.True(game.WaitUntil(GameSession.MainMenuOpen), game.Diag());
                 Click(game, "mainmenuui(Clone)/playButton");
                 Assert.True(game.WaitUntil(() => GameSession.IsOpen<MatchmakingUI>()), game.Diag());
-                Assert.Equal("My deck", BootScene.Find("deckCustomSlot1/name").GetComponent<Text>().text);
+                Assert.Equal("My deck", BootScene.Find("deckCustomSlot1/toggleAnimated/name").GetComponent<Text>().text);
                 Click(game, "deckCustomSlot1/toggleAnimated");
                 Click(game, "deckSelection/deleteButton");
                 Confirm(game);
