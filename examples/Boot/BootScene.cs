@@ -313,6 +313,13 @@ namespace Pelnerix.Boot
             Placeholders.PrefabContents[typeof(GameSingleton).Assembly.GetType("OfferingInfoWindow", true)] = w => w.gameObject.SetActive(false);
             // The chat window: it and its send button sit in holders of their own (shown and hidden with them), and
             // its one message field is the user selector's, which the pattern check and the user list button share.
+            // A contact's status shows no user name: that one (the local player's, set with each status) is the status dropdown's.
+            Placeholders.PrefabContents[typeof(Pelnerix.OMG.UI.Chat.ContactItemUI)] = item =>
+            {
+                var status = GetField(item, "m_status");
+                UnityEngine.Object.DestroyImmediate(((Component)GetField(status, "m_userName")).gameObject);
+                SetField(status, "m_userName", null);
+            };
             Placeholders.PrefabContents[typeof(Pelnerix.OMG.UI.Chat.ChatConversationWindow)] = window =>
             {
                 InHolder(window.transform);
