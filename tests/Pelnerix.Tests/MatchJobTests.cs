@@ -305,6 +305,15 @@ namespace Pelnerix.Tests
 
             Assert.IsType<MatchMakingState>(m_match.StateAfterDefeat);
             Assert.Null(MatchSession.Fight);
+
+            // Back on the main menu, the collection opens without its Infinite card hint (no Infinite card owned).
+            var game = m_match.Game;
+            game.WaitUntil(() => false, TimeSpan.FromSeconds(0.5));
+            Assert.True(EventSystem.SimulateClick(BootScene.Find("matchmakingui(Clone)/returnButton")) && game.WaitUntil(GameSession.MainMenuOpen), game.Diag());
+            game.WaitUntil(() => false, TimeSpan.FromSeconds(0.5));
+            Assert.True(EventSystem.SimulateClick(BootScene.Find("collectionButton")) && game.WaitUntil(() => GameSession.IsOpen<CollectionMenuUI>()), game.Diag());
+            game.WaitUntil(() => false, TimeSpan.FromSeconds(0.5));
+            Assert.Empty(game.Exceptions);
         }
     }
 }
