@@ -315,8 +315,18 @@ namespace Pelnerix.Boot
                 ((Component)GetField(ui, "m_wheelButtonAnimated")).gameObject.SetActive(false);
                 SetField(ui, "m_wheelButtonAnimated", ((Component)GetField(ui, "m_wheelButton")).gameObject.AddComponent<AnimatedMenu>());
             };
-            // The offerings' info window is hidden until it is opened.
-            Placeholders.PrefabContents[typeof(GameSingleton).Assembly.GetType("OfferingInfoWindow", true)] = w => w.gameObject.SetActive(false);
+            // The offerings' info window is hidden until it is opened; the story's, the book's (its shop link) and the
+            // completed sheet's contents (its get button) sit in the sections the window shows and hides.
+            Placeholders.PrefabContents[typeof(GameSingleton).Assembly.GetType("OfferingInfoWindow", true)] = w =>
+            {
+                foreach (var (section, contents) in new[] {
+                    ("m_contentStory", new[] { "m_storyNameImage", "m_storyImage", "m_storyNameDesc", "m_storyDescription" }),
+                    ("m_contentBook", new[] { "m_bookImage", "m_bookImageMini", "m_bookNameDesc", "m_bookDescription", "m_btnShopLink" }),
+                    ("m_contentSheetCompleted", new[] { "m_sheetCompletedReward", "m_sheetCompletedImage", "m_sheetCompletedCardDummy", "m_sheetCompletedGetButton" }) })
+                    foreach (var content in contents)
+                        ((Component)GetField(w, content)).transform.SetParent(((GameObject)GetField(w, section)).transform, false);
+                w.gameObject.SetActive(false);
+            };
             // The chat window: it and its send button sit in holders of their own (shown and hidden with them), and
             // its one message field is the user selector's, which the pattern check and the user list button share.
             // A contact's status shows no user name: that one (the local player's, set with each status) is the status dropdown's.

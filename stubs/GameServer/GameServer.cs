@@ -49,7 +49,7 @@ namespace Pelnerix.ServerStandIn
             new CollectionService(Data).Register(Spin);
             new ShopService(Data, Accounts).Register(Spin);
             new QuestService(Data).Register(Spin);
-            new OfferingsService().Register(Spin);
+            new OfferingsService(Data).Register(Spin);
             new WheelService(Data).Register(Spin);
             new LeaderboardService(Accounts).Register(Spin);
             new TutorialService().Register(Spin);

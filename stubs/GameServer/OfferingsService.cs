@@ -1,7 +1,7 @@
 // Plain stand-in for the game's server, written for this project (not the real server): the
 // account's offerings (owned revealed and unrevealed, sheets done and rewarded): giving one (a
-// quest's reward), revealing an owned offering and marking a done sheet rewarded. The data ships no offering content, so a sheet
-// gives nothing more than its rewarded state.
+// quest's reward), which credits a treasure's or quest offering's reward and marks done a sheet whose
+// offerings are then all owned, revealing an owned offering, and rewarding a done sheet (its completion reward).
 using System.Linq;
 using Pelnerix.OMG.Player;
 using Pelnerix.Spin;
@@ -10,6 +10,13 @@ namespace Pelnerix.ServerStandIn
 {
     public sealed class OfferingsService
     {
+        private readonly GameData m_data;
+
+        public OfferingsService(GameData data)
+        {
+            m_data = data;
+        }
+
         public void Register(SpinServer server)
         {
             server.On<PlayerPublicProtocol.RevealOfferingCmd>(OnReveal);
@@ -28,8 +35,11 @@ namespace Pelnerix.ServerStandIn
                 .AddRangeDoneIds(account.OfferingSheetsDone).AddRangeRewardedIds(account.OfferingSheetsRewarded).Build();
         }
 
-        /// <summary>Gives an offering to the account, unrevealed, and tells the client.</summary>
-        public static void Obtain(ClientSession session, uint offering, CommonMessages.ServiceId serviceId)
+        /// <summary>
+        /// Gives an offering to the account, unrevealed, and tells the client; given the game data, it
+        /// credits the offering's reward and marks done the sheets it completes.
+        /// </summary>
+        public static void Obtain(ClientSession session, uint offering, CommonMessages.ServiceId serviceId, GameData data = null)
         {
             Account account = session.Account;
             lock (account)
@@ -37,7 +47,24 @@ namespace Pelnerix.ServerStandIn
                 if (account.OfferingsRevealed.Contains(offering) || account.OfferingsUnrevealed.Contains(offering)) return;
                 account.OfferingsUnrevealed.Add(offering);
                 session.Send(PlayerPublicProtocol.OfferingObtainedEvent.CreateBuilder().SetOfferingId(offering).Build(), serviceId);
+                if (data == null) return;
+                GameData.OfferingInfo info;
+                if (data.Offerings.TryGetValue(offering, out info)) Credit(session, info, serviceId);
+                var done = data.Sheets.Where(s => s.Offerings.Contains(offering) && !account.OfferingSheetsDone.Contains(s.Id)
+                    && s.Offerings.All(o => account.OfferingsRevealed.Contains(o) || account.OfferingsUnrevealed.Contains(o))).ToList();
+                if (done.Count == 0) return;
+                account.OfferingSheetsDone.AddRange(done.Select(s => s.Id));
+                session.Send(Sheets(account), serviceId);
             }
+        }
+
+        /// <summary>Credits a reward's currencies to the account and tells the client its balance.</summary>
+        private static void Credit(ClientSession session, GameData.Gains gains, CommonMessages.ServiceId serviceId)
+        {
+            if (gains.Kamas == 0 && gains.Fragments == 0 && gains.WheelTokens == 0) return;
+            gains.CreditTo(session.Account);
+            session.Send(ProfileService.Balance(session.Account), serviceId);
+            session.Send(PlayerPublicProtocol.PlayerWheelTokensEvent.CreateBuilder().SetWheelTokens(session.Account.WheelTokens).SetFromReward(true).Build(), serviceId);
         }
 
         private void OnReveal(ClientSession session, PlayerPublicProtocol.RevealOfferingCmd msg, CommonMessages.ServiceId serviceId)
@@ -56,7 +83,11 @@ namespace Pelnerix.ServerStandIn
             lock (account)
             {
                 if (account.OfferingSheetsDone.Contains(msg.SheetId) && !account.OfferingSheetsRewarded.Contains(msg.SheetId))
+                {
                     account.OfferingSheetsRewarded.Add(msg.SheetId);
+                    GameData.SheetInfo sheet = m_data.Sheets.FirstOrDefault(s => s.Id == msg.SheetId);
+                    if (sheet != null) Credit(session, sheet, serviceId);
+                }
                 session.Send(Sheets(account), serviceId);
             }
         }

@@ -47,19 +47,20 @@ namespace Pelnerix.ServerStandIn
                     .SetState((QuestState)quest.State)
                     .SetValue(quest.Value)
                     .SetSeen(quest.Seen)
-                    .SetReward(Reward(questData))
+                    .SetReward(Reward(questData, data))
                     .Build());
             }
             return builder.Build();
         }
 
-        private static RewardPublicProtocol.Reward Reward(GameData.QuestData quest)
+        /// <summary>The quest's currencies and its quest offerings (whose reward the client's reward screen adds); its other offerings come apart, obtained.</summary>
+        private static RewardPublicProtocol.Reward Reward(GameData.QuestData quest, GameData data)
         {
             var reward = RewardPublicProtocol.Reward.CreateBuilder();
             if (quest.Kamas > 0) reward.SetKamas(quest.Kamas);
             if (quest.Fragments > 0) reward.SetFragments(quest.Fragments);
             if (quest.WheelTokens > 0) reward.SetWheelTokens(quest.WheelTokens);
-            return reward.AddRangeOfferings(quest.Offerings).Build();
+            return reward.AddRangeOfferings(quest.Offerings.Where(o => data.Offerings.TryGetValue(o, out var offering) && offering.Kind.Contains("QuestOfferingDetailsData"))).Build();
         }
 
         /// <summary>
@@ -114,10 +115,8 @@ namespace Pelnerix.ServerStandIn
                     if (data == null || !account.Quests.TryGetValue(id, out quest) || quest.State != (int)QuestState.DONE) continue;
                     quest.State = (int)QuestState.REWARDED;
                     quest.Seen = true;
-                    account.Kamas += data.Kamas;
-                    account.Fragments += data.Fragments;
-                    account.WheelTokens += data.WheelTokens;
-                    foreach (uint offering in data.Offerings) OfferingsService.Obtain(session, offering, serviceId);
+                    data.CreditTo(account);
+                    foreach (uint offering in data.Offerings) OfferingsService.Obtain(session, offering, serviceId, m_data);
                     rewarded.Add(id);
                 }
                 var answer = Quests(account, m_data, UpdateReason.CLAIM_REWARD, rewarded).ToBuilder().AddRangeQuestRewarded(rewarded.Select(id => (int)id)).Build();

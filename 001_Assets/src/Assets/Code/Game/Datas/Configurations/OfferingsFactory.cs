@@ -43,7 +43,7 @@ namespace Assets.Code.Game.Datas.Configurations
 
         /// <summary>
         /// Every OfferingType needs a case here; an unlisted value throws NotImplementedException
-        /// rather than returning null.
+        /// rather than returning null. A card offering has no item of its own: null.
         /// </summary>
         private OfferingItemUI SelectPrefab(OfferingType type)
         {
@@ -58,6 +58,7 @@ namespace Assets.Code.Game.Datas.Configurations
                 case OfferingType.Treasure: gameObject = m_bonusPrefabPath.LoadImmediate(k_loadingKey); break;
                 case OfferingType.Eliacube: gameObject = m_eliacubePrefabPath.LoadImmediate(k_loadingKey); break;
                 case OfferingType.Quest: gameObject = m_questPrefabPath.LoadImmediate(k_loadingKey); break;
+                case OfferingType.Card: return null;
                 default: throw new NotImplementedException("[OfferingsFactory] Unhandled OfferingType '" + type + "'.");
             }
 
