@@ -121,19 +121,40 @@ namespace Pelnerix.Boot
 
         /// <summary>The key that opens the game console (the activator's shortcut).</summary>
         public const KeyCode ConsoleKey = KeyCode.F1;
+        /// <summary>The keys that open the card dropper and the cheat keys' window.</summary>
+        public const KeyCode CardDropperKey = KeyCode.F2, CheatKeysKey = KeyCode.F3;
+        /// <summary>The cheat key (held with a click on the board, the cheat keys' window open) and the card it plays.</summary>
+        public const KeyCode CheatKey = KeyCode.Alpha1;
+        public const uint CheatKeyCard = 105;
 
-        // The designers' windows: the log viewer and the game console, opened by the shortcut key.
+        // The designers' windows: the log viewer, and the game console, the card dropper and the cheat keys, each opened by its shortcut key.
         static void CreateSuperUserActivator()
         {
             var root = new GameObject("SuperUserActivator");
             Child(root, "Reporter", typeof(Reporter));
             var console = Child(root, "GameConsole", typeof(Pelnerix.GameConsole.GameConsoleUI), typeof(Pelnerix.GameConsole.GameConsoleCommandLoader));
+            var dropper = Child(root, "CardDropper", typeof(CardDropper));
+            var cheatKeys = Child(root, "CheatKeys", typeof(CheatKeys));
+            // The cheat key's card: the scene's reference to the shipped trading card asset (its data loads with the data bundle).
+            var card = ScriptableObject.CreateInstance<TradingCardAsset>();
+            card.name = "tradingcard_" + CheatKeyCard;
+            JsonUtility.FromJsonOverwrite("{\"m_uuid\":" + CheatKeyCard + "}", card);
+            var cheat = new CheatKeys.Shortcut();
+            SetField(cheat, "m_key", CheatKey);
+            SetField(cheat, "m_card", card);
+            SetField(cheatKeys.GetComponent<CheatKeys>(), "m_shortcuts", new System.Collections.Generic.List<CheatKeys.Shortcut> { cheat });
+
             var activator = root.AddComponent<SuperUserActivator>();
-            var shortcut = Activator.CreateInstance(typeof(SuperUserActivator).GetNestedType("Shortcut", BindingFlags.NonPublic), true);
-            SetField(shortcut, "m_key", ConsoleKey);
-            SetField(shortcut, "m_window", console.GetComponent<Pelnerix.GameConsole.GameConsoleUI>());
-            var list = (System.Collections.IList)Activator.CreateInstance(typeof(System.Collections.Generic.List<>).MakeGenericType(shortcut.GetType()));
-            list.Add(shortcut);
+            var shortcutType = typeof(SuperUserActivator).GetNestedType("Shortcut", BindingFlags.NonPublic);
+            var list = (System.Collections.IList)Activator.CreateInstance(typeof(System.Collections.Generic.List<>).MakeGenericType(shortcutType));
+            foreach (var (key, window) in new (KeyCode, SuperUserWindow)[] { (ConsoleKey, console.GetComponent<Pelnerix.GameConsole.GameConsoleUI>()),
+                (CardDropperKey, dropper.GetComponent<CardDropper>()), (CheatKeysKey, cheatKeys.GetComponent<CheatKeys>()) })
+            {
+                var shortcut = Activator.CreateInstance(shortcutType, true);
+                SetField(shortcut, "m_key", key);
+                SetField(shortcut, "m_window", window);
+                list.Add(shortcut);
+            }
             SetField(activator, "m_shortcuts", list);
         }
 
@@ -420,6 +441,25 @@ namespace Pelnerix.Boot
             return !whole || t == null;
         }
 
+        /// <summary>The object's place on the screen: a UI object's own, a board object's seen by the main camera.</summary>
+        public static Vector2 ScreenPoint(GameObject target)
+        {
+            return target.GetComponentInParent<Canvas>() != null ? (Vector2)target.transform.position : (Vector2)Camera.main.WorldToScreenPoint(target.transform.position);
+        }
+
+        /// <summary>A click of the host seen by the engine's input (and by IMGUI) on a grid entry of an open IMGUI window or on a
+        /// shown object (which the UI's event system also gets), with the key held (LeftShift/RightShift: the click has Shift);
+        /// what went wrong, or null.</summary>
+        public static string HostClick(string at, bool entry, KeyCode held = KeyCode.None)
+        {
+            var target = entry ? null : Find(at);
+            var position = entry ? FindEntry(at) : target != null ? ScreenPoint(target) : (Vector2?)null;
+            if (position == null) return entry ? "no grid entry " + at : "no shown object at " + at;
+            bool shift = held == KeyCode.LeftShift || held == KeyCode.RightShift;
+            Input.SimulateClick(position.Value, shift ? EventModifiers.Shift : EventModifiers.None, held);
+            return target != null && !EventSystem.SimulateClick(target) ? "click did not reach " + at : null;
+        }
+
         /// <summary>The open UI: every shown canvas (not inside another) with what its objects show.</summary>
         public static string Tree()
         {
@@ -432,7 +472,28 @@ namespace Pelnerix.Boot
                 }
             foreach (var console in UnityEngine.Object.FindObjectsOfType<Pelnerix.GameConsole.GameConsoleUI>())
                 if (console.gameObject.activeInHierarchy) sb.AppendLine("GameConsole").AppendLine(ConsoleText(console));
+            // The open IMGUI windows (the card dropper, the cheat keys): what their last OnGUI drew.
+            foreach (var window in Windows())
+            {
+                sb.AppendLine(PathOf(window.Key.transform) + " (IMGUI window)");
+                foreach (var c in window.Value)
+                    sb.Append("  ").AppendLine(c.kind == "label" ? "\"" + c.text + "\"" : "[" + c.kind + " \"" + c.text + "\"]");
+            }
             return sb.ToString();
+        }
+
+        static System.Collections.Generic.IEnumerable<System.Collections.Generic.KeyValuePair<MonoBehaviour, System.Collections.Generic.List<GUIDrawn>>> Windows()
+        {
+            return GUI.Drawn.Where(w => w.Key != null && w.Key.isActiveAndEnabled);
+        }
+
+        /// <summary>The screen position of the middle of the first grid entry of an open IMGUI window showing that text; null when none.</summary>
+        public static Vector2? FindEntry(string text)
+        {
+            foreach (var window in Windows())
+                foreach (var c in window.Value)
+                    if (c.kind == "entry" && c.text == text) return new Vector2(c.rect.center.x, Screen.height - c.rect.center.y);
+            return null;
         }
 
         // Shown objects that show something (text, field, button... or a game component), with their parents.

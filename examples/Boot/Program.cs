@@ -8,8 +8,12 @@
 //   drag <path> <target> drags the object at path onto the target's object (a card of the hand onto a board cell) and drops it
 //   tree                 prints the open UI with its texts, fields and buttons
 //   wait <seconds|path>  holds the next commands for a while, or until the object is shown (60 s at most)
-//   key <KeyCode>        a key press (F1 opens the game console; Tab, UpArrow, Return in it)
-//   keys <text>          characters typed to the focused text field of the game console
+//   key <KeyCode>        a key press (F1 opens the game console, F2 the card dropper, F3 the cheat keys; Tab, UpArrow, Return in the console)
+//   keys <text>          characters typed to the focused text field (the game console's, the card dropper's search)
+//   pick <entry>         a click on the grid entry of an open IMGUI window (the card dropper's cards) showing that text
+//   hold <KeyCode> click <path> | hold <KeyCode> pick <entry>
+//                        that click with the key held: the engine's input sees the click (the pointer on the object,
+//                        the left button down) and the key held in its frame; LeftShift/RightShift: the click has Shift
 //   quit                 quits the application
 // With --join it starts no server stand-in and joins the one a first start program runs (the shipped
 // server list's HTTP port); its run folder is then ./run-join unless $UNITY_STANDIN_DATA names one.
@@ -102,22 +106,34 @@ namespace Pelnerix.Boot
                         : EventSystem.SimulateType(target, parts.Length > 2 ? parts[2] : ""));
                     if (!done) Console.WriteLine(target == null ? "no shown object at " + path : parts[0] + " did not reach " + path);
                     return;
+                case "pick" when parts.Length > 1:
+                    Report(BootScene.HostClick(command.Substring(4).Trim(), true, KeyCode.None));
+                    return;
+                case "hold" when parts.Length > 2:
+                    var how = parts[2].Split(new[] { ' ' }, 2);
+                    if (!Enum.TryParse<KeyCode>(parts[1], true, out var held)) Console.WriteLine("no key " + parts[1]);
+                    else if (how.Length < 2 || how[0] != "click" && how[0] != "pick") Console.WriteLine("hold <KeyCode> click <path> | hold <KeyCode> pick <entry>");
+                    else Report(BootScene.HostClick(how[1].Trim(), how[0] == "pick", held));
+                    return;
                 case "drag" when parts.Length > 2:
                     var dragged = BootScene.Find(parts[1]);
                     var onto = BootScene.Find(parts[2]);
                     if (dragged == null || onto == null) { Console.WriteLine("no shown object at " + (dragged == null ? parts[1] : parts[2])); return; }
-                    // The target's place on the screen: a UI object's own, a board object's seen by the main camera.
-                    Vector2 to = onto.GetComponentInParent<Canvas>() != null ? (Vector2)onto.transform.position : (Vector2)Camera.main.WorldToScreenPoint(onto.transform.position);
-                    if (!EventSystem.SimulateDrag(dragged, to)) { Console.WriteLine("drag did not reach " + parts[1]); return; }
+                    if (!EventSystem.SimulateDrag(dragged, BootScene.ScreenPoint(onto))) { Console.WriteLine("drag did not reach " + parts[1]); return; }
                     // Held there for two frames (the board follows the pointer), then released.
                     EngineLoop.Step();
                     EngineLoop.Step();
                     EventSystem.SimulateDrop();
                     return;
                 default:
-                    Console.WriteLine("commands: click <path> | press <path> | type <path> <text> | drag <path> <target> | key <KeyCode> | keys <text> | tree | wait <seconds|path> | quit");
+                    Console.WriteLine("commands: click <path> | press <path> | type <path> <text> | drag <path> <target> | key <KeyCode> | keys <text> | pick <entry> | hold <KeyCode> click <path> | hold <KeyCode> pick <entry> | tree | wait <seconds|path> | quit");
                     return;
             }
+        }
+
+        static void Report(string error)
+        {
+            if (error != null) Console.WriteLine(error);
         }
     }
 }

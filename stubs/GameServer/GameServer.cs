@@ -63,6 +63,7 @@ namespace Pelnerix.ServerStandIn
             Spectators.Register(Spin);
             new AdminService(Data, Accounts, Spectators).Register(Spin);
             new FastChatService(Matches).Register(Spin);
+            new CheatService(Data, Matches).Register(Spin);
             Spin.Start();
             Chat.Start(Login);
             m_http = new HttpFront(httpPort, Accounts, DataFolder, () => Spin.Port, () => Chat.Port);

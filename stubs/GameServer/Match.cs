@@ -44,7 +44,7 @@ namespace Pelnerix.ServerStandIn
         public IList<GamesCreationPublicProtocol.SelectedCustomisationSlot> Custom { get; private set; }
     }
 
-    public sealed class Match
+    public sealed partial class Match
     {
         public const int Columns = 10;
         public const int Rows = 5;

@@ -34,12 +34,14 @@ namespace Pelnerix.Tests
         /// static OmgMain.OnPlayerProfileLoaded keeps the handlers of the previous scene's objects (never
         /// removed in the game), which then run on destroyed objects: every engine reset drops them.
         /// The static ActionsDelaying.WhenDataLoaded holds back the server's events again until the new
-        /// scene's data has loaded, as at a real start.
+        /// scene's data has loaded, as at a real start. A fight the reset ends leaves no fight info behind (as leaving
+        /// the fight state does): the card dropper tells a fight by it.
         /// </summary>
         [ModuleInitializer]
         internal static void ForgetPreviousScenes()
         {
             EngineLoop.Resetting += () => typeof(OmgMain).GetField("OnPlayerProfileLoaded", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            EngineLoop.Resetting += OmgMain.ClearFightInfo;
             EngineLoop.Resetting += () =>
             {
                 typeof(ActionsDelaying).GetField("m_delaying", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(ActionsDelaying.WhenDataLoaded, true);

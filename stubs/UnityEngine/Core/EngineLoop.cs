@@ -98,15 +98,17 @@ namespace UnityEngine
             }
         }
 
-        // The immediate-mode GUI: OnGUI once a frame for each key event of the frame, else once to repaint.
+        // The immediate-mode GUI: OnGUI once a frame for each key or click event of the frame, else once to repaint.
         static void RunGUI()
         {
             var events = Input.NextFrame();
+            GUI.BeginFrame();
             foreach (var e in events.Count == 0 ? new List<Event> { new Event { type = EventType.Repaint } } : events.ToList())
             {
                 Event.current = e;
-                LifeCycle.RunMessage("OnGUI");
+                LifeCycle.RunMessage("OnGUI", GUI.BeginPass);
             }
+            GUI.EndFrame();
             Event.current = null;
         }
 

@@ -1,7 +1,10 @@
 // Plain stand-in for the game engine, written for this project (draws nothing): the immediate-mode
-// GUI. The frame loop calls OnGUI once a frame per key event of the host (Input.SimulateKey/SimulateText),
-// else once to repaint; nothing is drawn: no button is ever pressed, and a text field returns the text
-// it was given plus the characters typed while it has the focus.
+// GUI. The frame loop calls OnGUI once a frame per key or click event of the host (Input.SimulateKey/
+// SimulateText/SimulateClick), else once to repaint; nothing is drawn: no button is ever pressed, a text
+// field returns the text it was given plus the characters typed while it has the focus (less those
+// Backspace takes away; a field no longer drawn loses the focus), and a selection grid returns the entry a host click hits. What each behaviour's
+// last OnGUI pass drew with GUI (labels, boxes, text fields, buttons, grid entries, with their places) is
+// kept for the host (GUI.Drawn).
 using System;
 using System.Collections.Generic;
 
@@ -41,6 +44,8 @@ namespace UnityEngine
         public KeyCode keyCode { get; set; }
         public string commandName { get; set; } = "";
         public float pressure { get; set; }
+        /// <summary>Stand-in only: the key held during a host click (Input.GetKey tells it in the click's frame).</summary>
+        internal KeyCode held;
 
         public bool shift { get { return (modifiers & EventModifiers.Shift) != 0; } set { modifiers = value ? modifiers | EventModifiers.Shift : modifiers & ~EventModifiers.Shift; } }
         public bool control { get { return (modifiers & EventModifiers.Control) != 0; } set { modifiers = value ? modifiers | EventModifiers.Control : modifiers & ~EventModifiers.Control; } }
@@ -216,10 +221,63 @@ namespace UnityEngine
         public void Copy() { if (hasSelection) GUIUtility.systemCopyBuffer = SelectedText; }
     }
 
+    /// <summary>Stand-in only: a control an OnGUI pass drew with GUI ("label", "text field", "button" or "entry" of a grid), in GUI coordinates.</summary>
+    public struct GUIDrawn
+    {
+        public string kind;
+        public Rect rect;
+        public string text;
+    }
+
     public class GUI
     {
         static string s_nextControlName = "";
         static string s_focused = "";
+        // The named text fields drawn in this frame and the last: a focused field no longer drawn has lost the focus.
+        static HashSet<string> s_named = new HashSet<string>(), s_namedBefore = new HashSet<string>();
+        static MonoBehaviour s_drawing;
+        static Dictionary<MonoBehaviour, List<GUIDrawn>> s_pass = new Dictionary<MonoBehaviour, List<GUIDrawn>>();
+        static Dictionary<MonoBehaviour, List<GUIDrawn>> s_drawn = new Dictionary<MonoBehaviour, List<GUIDrawn>>();
+
+        /// <summary>Stand-in only: what each behaviour's last OnGUI pass of the last frame drew with GUI.</summary>
+        public static IReadOnlyDictionary<MonoBehaviour, List<GUIDrawn>> Drawn { get { return s_drawn; } }
+
+        // The frame loop: a frame's passes start, a behaviour's OnGUI is called, the frame's passes end.
+        internal static void BeginFrame()
+        {
+            s_pass = new Dictionary<MonoBehaviour, List<GUIDrawn>>();
+            s_namedBefore = s_named;
+            s_named = new HashSet<string>();
+        }
+        internal static void BeginPass(MonoBehaviour b) { s_drawing = b; s_pass.Remove(b); }
+        internal static void EndFrame() { s_drawing = null; s_drawn = s_pass; }
+
+        static void Record(string kind, Rect rect, string text)
+        {
+            if (s_drawing == null || string.IsNullOrEmpty(text) && kind == "label") return;
+            if (!s_pass.TryGetValue(s_drawing, out var list)) s_pass[s_drawing] = list = new List<GUIDrawn>();
+            list.Add(new GUIDrawn { kind = kind, rect = rect, text = text ?? "" });
+        }
+
+        // A selection grid: the entry under a host click (its MouseUp) is selected.
+        static int Grid(Rect position, int selected, string[] texts, int xCount)
+        {
+            int columns = Math.Max(1, xCount), rows = (texts.Length + columns - 1) / columns;
+            var e = Event.current;
+            for (int i = 0; i < texts.Length; i++)
+            {
+                var cell = new Rect(position.x + i % columns * position.width / columns, position.y + i / columns * position.height / Math.Max(1, rows),
+                    position.width / columns, position.height / Math.Max(1, rows));
+                Record("entry", cell, texts[i]);
+                if (e.type == EventType.MouseUp && e.button == 0 && cell.Contains(e.mousePosition))
+                {
+                    selected = i;
+                    changed = true;
+                    e.Use();
+                }
+            }
+            return selected;
+        }
 
         public static Color color { get; set; } = Color.white;
         public static Color backgroundColor { get; set; } = Color.white;
@@ -232,36 +290,42 @@ namespace UnityEngine
 
         public static void SetNextControlName(string name) { s_nextControlName = name ?? ""; }
 
-        // A text field: the focused one takes the character typed in this event.
+        // A text field: the focused one takes the character typed in this event (Backspace takes its last one away).
         internal static string Edit(string text)
         {
             var name = s_nextControlName;
             s_nextControlName = "";
             var e = Event.current;
+            if (name.Length > 0) s_named.Add(name);
             if (name.Length > 0 && name == s_focused && e.type == EventType.KeyDown && e.keyCode == KeyCode.None && e.character >= ' ')
             {
                 text = (text ?? "") + e.character;
                 e.Use();
             }
+            else if (name.Length > 0 && name == s_focused && e.type == EventType.KeyDown && e.keyCode == KeyCode.Backspace && !string.IsNullOrEmpty(text))
+            {
+                text = text.Substring(0, text.Length - 1);
+                e.Use();
+            }
             return text;
         }
-        public static string GetNameOfFocusedControl() { return s_focused; }
+        public static string GetNameOfFocusedControl() { return s_named.Contains(s_focused) || s_namedBefore.Contains(s_focused) ? s_focused : ""; }
         public static void FocusControl(string name) { s_focused = name ?? ""; }
         public static void FocusWindow(int windowID) { }
 
-        public static void Label(Rect position, string text) { }
-        public static void Label(Rect position, string text, GUIStyle style) { }
+        public static void Label(Rect position, string text) { Record("label", position, text); }
+        public static void Label(Rect position, string text, GUIStyle style) { Record("label", position, text); }
         public static void Label(Rect position, GUIContent content) { }
         public static void Label(Rect position, GUIContent content, GUIStyle style) { }
         public static void Label(Rect position, Texture image) { }
         public static void Box(Rect position, string text) { }
-        public static void Box(Rect position, string text, GUIStyle style) { }
+        public static void Box(Rect position, string text, GUIStyle style) { Record("label", position, text); }
         public static void Box(Rect position, GUIContent content) { }
         public static void Box(Rect position, GUIContent content, GUIStyle style) { }
         public static void DrawTexture(Rect position, Texture image) { }
         public static void DrawTexture(Rect position, Texture image, ScaleMode scaleMode) { }
         public static void DrawTexture(Rect position, Texture image, ScaleMode scaleMode, bool alphaBlend) { }
-        public static bool Button(Rect position, string text) { return false; }
+        public static bool Button(Rect position, string text) { Record("button", position, text); return false; }
         public static bool Button(Rect position, string text, GUIStyle style) { return false; }
         public static bool Button(Rect position, GUIContent content) { return false; }
         public static bool Button(Rect position, GUIContent content, GUIStyle style) { return false; }
@@ -270,13 +334,18 @@ namespace UnityEngine
         public static bool Toggle(Rect position, bool value, string text) { return value; }
         public static bool Toggle(Rect position, bool value, string text, GUIStyle style) { return value; }
         public static string TextField(Rect position, string text) { return text; }
-        public static string TextField(Rect position, string text, int maxLength) { return Cap(text, maxLength); }
+        public static string TextField(Rect position, string text, int maxLength)
+        {
+            text = Cap(Edit(text), maxLength);
+            Record("text field", position, text);
+            return text;
+        }
         public static string TextField(Rect position, string text, GUIStyle style) { return text; }
         public static string TextField(Rect position, string text, int maxLength, GUIStyle style) { return Cap(text, maxLength); }
         public static string PasswordField(Rect position, string password, char maskChar) { return password; }
         public static string TextArea(Rect position, string text) { return text; }
         public static string TextArea(Rect position, string text, GUIStyle style) { return text; }
-        public static int SelectionGrid(Rect position, int selected, string[] texts, int xCount) { return selected; }
+        public static int SelectionGrid(Rect position, int selected, string[] texts, int xCount) { return Grid(position, selected, texts, xCount); }
         public static int SelectionGrid(Rect position, int selected, string[] texts, int xCount, GUIStyle style) { return selected; }
         public static int SelectionGrid(Rect position, int selected, GUIContent[] content, int xCount) { return selected; }
         public static int Toolbar(Rect position, int selected, string[] texts) { return selected; }

@@ -318,11 +318,13 @@ namespace UnityEngine
             }
         }
 
-        internal static void RunMessage(string name)
+        // before: called for each behaviour that has the message, before it is called.
+        internal static void RunMessage(string name, Action<MonoBehaviour> before = null)
         {
             foreach (var mb in s_behaviours.ToArray())
             {
                 if (!mb.m_started || Object.IsNull(mb) || !mb.isActiveAndEnabled) continue;
+                if (before != null && Has(mb, name)) before(mb);
                 Call(mb, name);
             }
         }

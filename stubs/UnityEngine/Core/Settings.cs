@@ -79,7 +79,7 @@ namespace UnityEngine
     {
         static readonly Gyroscope s_gyro = new Gyroscope();
 
-        // Stand-in only: the host's key presses (no device is read).
+        // Stand-in only: the host's key presses and clicks (no device is read).
         static readonly System.Collections.Concurrent.ConcurrentQueue<Event> s_pending = new System.Collections.Concurrent.ConcurrentQueue<Event>();
         static readonly List<Event> s_frame = new List<Event>();
 
@@ -96,6 +96,17 @@ namespace UnityEngine
             foreach (var c in text ?? "") s_pending.Enqueue(new Event { type = EventType.KeyDown, character = c });
         }
 
+        /// <summary>Stand-in only: a click of the left button at the screen position in the next frame, with the modifiers
+        /// and the key held: the pointer moves there at once; GetMouseButtonDown(0) and GetKey(held) tell it during
+        /// that frame, and OnGUI gets its MouseDown and MouseUp events (at that place in GUI coordinates).</summary>
+        public static void SimulateClick(Vector2 position, EventModifiers modifiers = EventModifiers.None, KeyCode held = KeyCode.None)
+        {
+            mousePosition = position;
+            var at = new Vector2(position.x, Screen.height - position.y);
+            s_pending.Enqueue(new Event { type = EventType.MouseDown, mousePosition = at, modifiers = modifiers, held = held, clickCount = 1 });
+            s_pending.Enqueue(new Event { type = EventType.MouseUp, mousePosition = at, modifiers = modifiers, held = held, clickCount = 1 });
+        }
+
         /// <summary>The key events of this frame (taken at its start).</summary>
         internal static List<Event> NextFrame()
         {
@@ -107,7 +118,7 @@ namespace UnityEngine
         static bool Held(KeyCode key)
         {
             foreach (var e in s_frame)
-                if (e.keyCode == key || (e.shift && (key == KeyCode.LeftShift || key == KeyCode.RightShift))
+                if (e.keyCode == key || e.held == key && key != KeyCode.None || (e.shift && (key == KeyCode.LeftShift || key == KeyCode.RightShift))
                     || (e.control && (key == KeyCode.LeftControl || key == KeyCode.RightControl))
                     || (e.alt && (key == KeyCode.LeftAlt || key == KeyCode.RightAlt))) return true;
             return false;
@@ -120,7 +131,7 @@ namespace UnityEngine
         public static bool GetKeyUp(KeyCode key) { return false; }
         public static bool GetKeyUp(string name) { return false; }
         public static bool GetMouseButton(int button) { return false; }
-        public static bool GetMouseButtonDown(int button) { return false; }
+        public static bool GetMouseButtonDown(int button) { foreach (var e in s_frame) if (e.type == EventType.MouseDown && e.button == button) return true; return false; }
         public static bool GetMouseButtonUp(int button) { return false; }
         public static Touch GetTouch(int index) { throw new ArgumentException("Index out of bounds."); }
         /// <summary>Where the host's pointer is (EventSystem.SimulateDrag moves it).</summary>
