@@ -175,12 +175,12 @@ namespace Pelnerix.Boot
                 iso.LocalIsoPosition = new Vector3(i / 5, i % 5, 0f);
                 return new BoardCell { gameObject = iso.gameObject, transform = iso.transform, isoObject = iso, tintGroup = iso.GetComponent<TintedSpriteRendererGroup>() };
             }).ToArray());
-            // The match's fast chat: in its choices panel, a button for each fast chat text.
+            // The match's fast chat: in its choices panel, a button for each fast chat text and emote.
             Placeholders.PrefabContents[typeof(FastChatUI)] = ui =>
             {
                 var panel = (Animator)GetField(ui, "m_choicesAnimator");
                 var entryType = typeof(FastChatUI).GetNestedType("Entry", BindingFlags.NonPublic);
-                var texts = Enumerable.Range((int)com.pelnerix.omg.data.FastChatEntry.TEXT_1, 6).Select(i => (com.pelnerix.omg.data.FastChatEntry)i).ToList();
+                var texts = Enumerable.Range((int)com.pelnerix.omg.data.FastChatEntry.TEXT_1, 10).Select(i => (com.pelnerix.omg.data.FastChatEntry)i).ToList();
                 var entries = Array.CreateInstance(entryType, texts.Count);
                 for (int i = 0; i < texts.Count; i++)
                 {
@@ -469,6 +469,8 @@ namespace Pelnerix.Boot
                 case Toggle toggle: return "[toggle " + (toggle.isOn ? "on" : "off") + off + "]";
                 case Dropdown dd: return "[dropdown " + dd.value + ": " + string.Join(" | ", dd.options.Select(o => o.text)) + off + "]";
                 case Slider slider: return "[slider " + slider.value + off + "]";
+                case Image image when image.sprite != null && image.sprite.name != "": return "[image " + image.sprite.name + "]";
+                case UISpriteRenderer renderer when renderer.sprite != null && renderer.sprite.name != "": return "<UISpriteRenderer " + renderer.sprite.name + ">";
             }
             var type = c.GetType();
             return type.Assembly == typeof(GameSingleton).Assembly ? "<" + type.Name + ">" : null;

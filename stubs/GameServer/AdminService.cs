@@ -42,6 +42,9 @@ namespace Pelnerix.ServerStandIn
             Add("player/tutoBlock", "Switch a tutorial block on or off", TutoBlock);
             Add("player/giveAllCards", "Give every card as many times as a deck may hold", GiveAllCards);
             Add("player/seasonReward", "Set the best level and rank of a season, rewarded at the next login", SetSeasonReward);
+            // Customisations (emotes, chat texts, pedestals, trophies) of the data, given to the admin's own account.
+            Add("player/customisation", "Give a customisation", (s, a, id) => a.Length < 1 ? null : GiveCustomisations(s, new[] { int.Parse(a[0], CultureInfo.InvariantCulture) }, id));
+            Add("player/customisationAll", "Give every customisation", (s, a, id) => GiveCustomisations(s, m_data.Customisations, id));
             Add("quest/listCurrent", "List the player's quests", (s, a, id) => string.Join("\n",
                 s.Account.Quests.OrderBy(q => q.Key).Select(q => q.Key + "\tvalue=" + q.Value.Value + " state=" + q.Value.State + " seen=" + q.Value.Seen)));
             Add("quest/setValue", "Set the progress of a quest", QuestSetValue);
@@ -166,6 +169,20 @@ namespace Pelnerix.ServerStandIn
             if (season <= 0 || level < 0 || level > 30 || rank < 0) return null;
             session.Account.SeasonsToReward[(uint)season] = new SeasonReward { Level = (uint)level, Kamas = 10 * level };
             return "season " + season + ": level=" + level + " rank=" + rank + ", rewarded at the next login";
+        }
+
+        /// <summary>Adds the customisations the account lacks and tells the client of each, so it can be chosen (an id
+        /// that the data lacks: bad arguments).</summary>
+        private string GiveCustomisations(ClientSession session, IEnumerable<int> ids, CommonMessages.ServiceId serviceId)
+        {
+            Account account = session.Account;
+            if (ids.Any(i => !m_data.Customisations.Contains(i))) return null;
+            foreach (int id in ids.Where(i => !account.Customisations.Contains(i)).ToList())
+            {
+                account.Customisations.Add(id);
+                session.Send(PlayerPublicProtocol.CustomisationUnlockedEvent.CreateBuilder().SetCustomisationId(id).Build(), serviceId);
+            }
+            return "customisations: " + string.Join(", ", account.Customisations.OrderBy(c => c));
         }
 
         private string QuestSetValue(ClientSession session, string[] args, CommonMessages.ServiceId serviceId)
