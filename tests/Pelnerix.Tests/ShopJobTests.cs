@@ -30,13 +30,13 @@ namespace Pelnerix.Tests
         }
 
         /// <summary>Waits until the object at path is shown and a click reaches it.</summary>
-        static void Click(GameSession game, string path)
+        internal static void Click(GameSession game, string path)
         {
             Assert.True(game.WaitUntil(() => BootScene.Find(path) is GameObject shown && EventSystem.SimulateClick(shown)), "no click on " + path + "\n" + game.Diag());
         }
 
         /// <summary>Types a command in the game console (opened and closed with its key), as an admin does.</summary>
-        static void ConsoleCommand(GameSession game, string command)
+        internal static void ConsoleCommand(GameSession game, string command)
         {
             Input.SimulateKey(BootScene.ConsoleKey);
             Assert.True(game.WaitUntil(() => UnityEngine.Object.FindObjectOfType<Pelnerix.GameConsole.GameConsoleUI>() != null), game.Diag());
