@@ -308,6 +308,20 @@ namespace Pelnerix.Boot
             {
                 foreach (var (button, holder) in new[] { ("m_xpGainButton", "m_xpGainButtonDummy"), ("m_showSourceButton", "m_showSourceButtonDummy"), ("m_evolutiveCardDetailsButton", "m_evolutiveCardContainer") })
                     ((Component)GetField(popup, button)).transform.SetParent(((GameObject)GetField(popup, holder)).transform, false);
+                // Its xp bars are sliced images: the bar's width is worked out from their sprite's border.
+                foreach (var bar in new[] { "m_evolutiveCardProgressBar", "m_maxedEvolutiveCardProgressBar" })
+                    ((Image)GetField(popup, bar)).sprite = new Sprite();
+            };
+            // The evolutive card's details: a row for each of its 9 levels (0 to 8) and a sliced xp bar.
+            Placeholders.PrefabContents[typeof(Assets.Code.Game.UI.Collection.EvolutiveCard.EvolutiveDetailsCardView)] = view =>
+            {
+                SetField(view, "m_levels", Enumerable.Range(0, 9).Select(i =>
+                {
+                    var level = Placeholders.AddChild(view, typeof(Assets.Code.Game.UI.Collection.EvolutiveCard.EvolutiveCardLevel), "level" + (i + 1));
+                    SetField(level, "m_level", i);
+                    return (Assets.Code.Game.UI.Collection.EvolutiveCard.EvolutiveCardLevel)level;
+                }).ToList());
+                ((Image)GetField(view, "m_evolutiveCardProgressBar")).sprite = new Sprite();
             };
             // The main menu's wheel button comes in and goes out with its own animation.
             Placeholders.PrefabContents[typeof(MainMenuUI)] = ui =>

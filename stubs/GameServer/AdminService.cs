@@ -41,6 +41,7 @@ namespace Pelnerix.ServerStandIn
             Add("player/tutoStep", "Set the tutorial step", TutoStep);
             Add("player/tutoBlock", "Switch a tutorial block on or off", TutoBlock);
             Add("player/giveAllCards", "Give every card as many times as a deck may hold", GiveAllCards);
+            Add("player/cardXP", "Set the experience of an evolutive card", CardXp);
             Add("player/seasonReward", "Set the best level and rank of a season, rewarded at the next login", SetSeasonReward);
             Add("quest/listCurrent", "List the player's quests", (s, a, id) => string.Join("\n",
                 s.Account.Quests.OrderBy(q => q.Key).Select(q => q.Key + "\tvalue=" + q.Value.Value + " state=" + q.Value.State + " seen=" + q.Value.Seen)));
@@ -154,6 +155,17 @@ namespace Pelnerix.ServerStandIn
             }
             session.Send(ProfileService.Cards(account.Cards, false), serviceId);
             return "cards: " + account.Cards.Values.Sum();
+        }
+
+        /// <summary>The levels reached give their cards and offerings, as experience bought does.</summary>
+        private string CardXp(ClientSession session, string[] args, CommonMessages.ServiceId serviceId)
+        {
+            if (args.Length < 2) return null;
+            int card = int.Parse(args[0], CultureInfo.InvariantCulture);
+            if (card < 0 || !m_data.EvolutiveCards.ContainsKey((uint)card)) return null;
+            EvolutiveCards.SetXp(session, m_data, (uint)card, int.Parse(args[1], CultureInfo.InvariantCulture), null, serviceId);
+            int xp = EvolutiveCards.Xp(session.Account, (uint)card);
+            return "evolutive card " + card + ": xp=" + xp + " level=" + (EvolutiveCards.LevelAt(xp) + 1);
         }
 
         /// <summary>The season's reward waits for the account's next login: 10 kamas a level reached.</summary>

@@ -1,6 +1,6 @@
 // Plain stand-in for the game's server, written for this project (not the real server): the card
 // collection and the decks: listing, crafting and recycling with fragments at the prices and
-// limits of the deck configuration data, evolutive card experience, saving and removing decks.
+// limits of the deck configuration data, evolutive card experience bought with kamas, saving and removing decks.
 using System.Collections.Generic;
 using System.Linq;
 using Pelnerix.OMG.Player;
@@ -99,16 +99,24 @@ namespace Pelnerix.ServerStandIn
         }
 
         /// <summary>
-        /// The data ships no evolutive card (no level nor price to buy experience at): nothing is
-        /// bought and the unchanged fragments and experience are sent back.
+        /// Buys experience on an evolutive card the account owns, below the max level, when the kamas cover the
+        /// price at its level; the kamas and the experience are sent back either way.
         /// </summary>
         private void OnEvolutiveCardBuyXp(ClientSession session, PlayerPublicProtocol.EvolutiveCardBuyXpCmd msg, CommonMessages.ServiceId serviceId)
         {
             Account account = session.Account;
             lock (account)
             {
-                session.Send(PlayerPublicProtocol.PlayerFragmentEvent.CreateBuilder().SetFragments(account.Fragments).SetFromReward(false).Build(), serviceId);
-                session.Send(ProfileService.EvolutiveCards(account, false), serviceId);
+                List<GameData.EvolutiveLevel> levels;
+                int xp = EvolutiveCards.Xp(account, msg.EvolutiveCardId);
+                int level = EvolutiveCards.LevelAt(xp);
+                bool bought = m_data.EvolutiveCards.TryGetValue(msg.EvolutiveCardId, out levels) && EvolutiveCards.Owns(account, msg.EvolutiveCardId, levels)
+                              && level < EvolutiveCards.MaxLevel && account.Kamas >= EvolutiveCards.KamaCost(level);
+                // The experience goes first: the popup works out the next purchase's price when the kamas come.
+                if (bought) account.Kamas -= EvolutiveCards.KamaCost(level);
+                if (bought) EvolutiveCards.SetXp(session, m_data, msg.EvolutiveCardId, xp + EvolutiveCards.XpBought, null, serviceId);
+                else session.Send(ProfileService.EvolutiveCards(account, false), serviceId);
+                session.Send(ProfileService.Balance(account), serviceId);
             }
         }
 

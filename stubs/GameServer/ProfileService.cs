@@ -122,10 +122,12 @@ namespace Pelnerix.ServerStandIn
             return builder.Build();
         }
 
-        public static PlayerPublicProtocol.EvolutiveCardsXpEvent EvolutiveCards(Account account, bool initial)
+        /// <param name="usedCards">the trading cards played in a match (null: none)</param>
+        public static PlayerPublicProtocol.EvolutiveCardsXpEvent EvolutiveCards(Account account, bool initial, IEnumerable<uint> usedCards = null)
         {
             return PlayerPublicProtocol.EvolutiveCardsXpEvent.CreateBuilder()
                 .SetInitial(initial)
+                .AddRangeTradingCardsUsed(usedCards ?? Enumerable.Empty<uint>())
                 .AddRangeCardXp(account.EvolutiveCardsXp.OrderBy(c => c.Key).Select(c =>
                     PlayerPublicProtocol.EvolutiveCardsXpEvent.Types.EvolutiveCardXp.CreateBuilder().SetEvolutiveCardId(c.Key).SetXp(c.Value).Build()))
                 .Build();

@@ -192,17 +192,17 @@ namespace Pelnerix.Tests
         // Common summon AP1 ATT1 HP2 MP1, 2 Silver AP2 ATT2 HP3 MP1, 3 Gold AP4 ATT4 HP5 MP2, 4 a spell AP2.
         [Theory]
         [InlineData("AP=2", "102 104 106 108 110 112")]
-        [InlineData("ap:1-", "101 105 109")]
+        [InlineData("ap:1-", "101 105 109 120 121 122")]
         [InlineData("PA=4+", "103 107 111")]
-        [InlineData("ATT:2-3", "102 106 110")]
-        [InlineData("HP=3+", "102 103 106 107 110 111")]
+        [InlineData("ATT:2-3", "102 106 110 121 122")]
+        [InlineData("HP=3+", "102 103 106 107 110 111 121 122")]
         [InlineData("PM=2", "103 107 111")]
         [InlineData("1 cra", "37 105 201 367 372 379 546 575")]
         [InlineData("\"1 cra\"", "")]
         [InlineData("\"cra 1\"", "37 105 201 367 372 379 546 575")]
         [InlineData("Cra AP=2", "106 108")]
         [InlineData("AP=99999999999", "")]
-        [InlineData("  ", "37 78 90 101 102 103 104 105 106 107 108 109 110 111 112 162 201 263 367 372 379 504 546 575")]
+        [InlineData("  ", "37 78 90 101 102 103 104 105 106 107 108 109 110 111 112 120 121 122 162 201 263 367 372 379 504 546 575")]
         public void TextCardFilter_keeps_matching_cards(string search, string expected)
         {
             var filter = new TextCardFilter(search);

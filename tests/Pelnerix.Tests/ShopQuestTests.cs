@@ -230,7 +230,7 @@ namespace Pelnerix.Tests
             GameSingleton singleton = Placeholders.Spawn<GameSingleton>("GameSingleton");
             var dictionary = (TradingCardDictionary)typeof(GameSingleton).GetField("m_tradingCardDictionary", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(singleton);
             singleton.StartCoroutine(dictionary.InitializeCardAsync("data/cards"));
-            Wait(() => dictionary.Count() == 25 || dictionary.initializationFailed);
+            Wait(() => dictionary.Count() == 28 || dictionary.initializationFailed);
             Assert.False(dictionary.initializationFailed);
             var profile = new PlayerProfile(1, "opener");
             BoosterContentEvent content = BoosterContentEvent.CreateBuilder().SetBoosterType(401).AddTradingCards(101).AddTradingCards(102).Build();
