@@ -269,6 +269,9 @@ namespace Pelnerix.Boot
             AnimatorControllerStandIn.RegisterFor(typeof(TutoMenuUI), tutoMenu);
             // The reward screen's opening animation shows its first page of rewards.
             AnimatorControllerStandIn.RegisterFor(typeof(RewardUI), Menu().Event("Open", "showReward"));
+            // An evolutive card's xp page fills its bar once its opening animation ends.
+            foreach (var page in new[] { typeof(Assets.Code.Game.UI.Reward.SingleEvolutiveCardRewardUI), typeof(Assets.Code.Game.UI.Reward.MultipleEvolutiveCardRewardUI) })
+                AnimatorControllerStandIn.RegisterFor(page, new AnimatorControllerStandIn().Bool("IsOpen", true, "Open").Event("Open", "OnOpenAnimationEnd"));
             // The wheel's spin stops on the reward's slice, then shows the reward.
             AnimatorControllerStandIn.RegisterFor(typeof(KrosmicWheelUI), Menu().Trigger("Spin", "Spin").Event("Spin", "AdjustWheel").Event("Spin", "DisplayRewards"));
             // The main menu's opening animation brings in its booster and wheel buttons.

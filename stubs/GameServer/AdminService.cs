@@ -163,7 +163,7 @@ namespace Pelnerix.ServerStandIn
             if (args.Length < 2) return null;
             int card = int.Parse(args[0], CultureInfo.InvariantCulture);
             if (card < 0 || !m_data.EvolutiveCards.ContainsKey((uint)card)) return null;
-            EvolutiveCards.SetXp(session, m_data, (uint)card, int.Parse(args[1], CultureInfo.InvariantCulture), null, serviceId);
+            EvolutiveCards.SetXp(session, m_data, new Dictionary<uint, int> { [(uint)card] = int.Parse(args[1], CultureInfo.InvariantCulture) }, null, serviceId);
             int xp = EvolutiveCards.Xp(session.Account, (uint)card);
             return "evolutive card " + card + ": xp=" + xp + " level=" + (EvolutiveCards.LevelAt(xp) + 1);
         }

@@ -114,7 +114,7 @@ namespace Pelnerix.ServerStandIn
                               && level < EvolutiveCards.MaxLevel && account.Kamas >= EvolutiveCards.KamaCost(level);
                 // The experience goes first: the popup works out the next purchase's price when the kamas come.
                 if (bought) account.Kamas -= EvolutiveCards.KamaCost(level);
-                if (bought) EvolutiveCards.SetXp(session, m_data, msg.EvolutiveCardId, xp + EvolutiveCards.XpBought, null, serviceId);
+                if (bought) EvolutiveCards.SetXp(session, m_data, new Dictionary<uint, int> { [msg.EvolutiveCardId] = xp + EvolutiveCards.XpBought }, null, serviceId);
                 else session.Send(ProfileService.EvolutiveCards(account, false), serviceId);
                 session.Send(ProfileService.Balance(account), serviceId);
             }

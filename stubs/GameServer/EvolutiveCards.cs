@@ -53,23 +53,26 @@ namespace Pelnerix.ServerStandIn
         }
 
         /// <summary>
-        /// Sets the account's experience on a card (kept within the scale). Each level reached gives its trading
-        /// card (one copy, when the account has none) and its offerings; they are sent before the experience, from
-        /// which the client shows the level rewards. usedCards: the trading cards played in a match.
+        /// Sets the account's experience on cards (card id -> experience, kept within the scale). Each level reached
+        /// gives its trading card (one copy, when the account has none) and its offerings; they are sent before the
+        /// experience, from which the client shows the level rewards. usedCards: the trading cards played in a match.
         /// </summary>
-        public static void SetXp(ClientSession session, GameData data, uint card, int xp, IEnumerable<uint> usedCards, CommonMessages.ServiceId serviceId)
+        public static void SetXp(ClientSession session, GameData data, IDictionary<uint, int> xps, IEnumerable<uint> usedCards, CommonMessages.ServiceId serviceId)
         {
             Account account = session.Account;
             lock (account)
             {
-                xp = Math.Max(0, Math.Min(xp, s_xpForLevel[MaxLevel]));
                 var given = new Dictionary<uint, int>();
-                foreach (GameData.EvolutiveLevel level in LevelsReached(data.EvolutiveCards[card], Xp(account, card), xp))
+                foreach (var card in xps)
                 {
-                    if (!account.Cards.TryGetValue(level.TradingCard, out int owned) || owned == 0) given[level.TradingCard] = account.Cards[level.TradingCard] = 1;
-                    foreach (uint offering in level.Offerings) OfferingsService.Obtain(session, offering, serviceId);
+                    int xp = Math.Max(0, Math.Min(card.Value, s_xpForLevel[MaxLevel]));
+                    foreach (GameData.EvolutiveLevel level in LevelsReached(data.EvolutiveCards[card.Key], Xp(account, card.Key), xp))
+                    {
+                        if (!account.Cards.TryGetValue(level.TradingCard, out int owned) || owned == 0) given[level.TradingCard] = account.Cards[level.TradingCard] = 1;
+                        foreach (uint offering in level.Offerings) OfferingsService.Obtain(session, offering, serviceId);
+                    }
+                    account.EvolutiveCardsXp[card.Key] = (uint)xp;
                 }
-                account.EvolutiveCardsXp[card] = (uint)xp;
                 if (given.Count > 0) session.Send(ProfileService.Cards(given, true), serviceId);
                 session.Send(ProfileService.EvolutiveCards(account, false, usedCards), serviceId);
             }

@@ -44,7 +44,7 @@ namespace Pelnerix.ServerStandIn
         public IList<GamesCreationPublicProtocol.SelectedCustomisationSlot> Custom { get; private set; }
     }
 
-    public sealed class Match
+    public sealed partial class Match
     {
         public const int Columns = 10;
         public const int Rows = 5;
@@ -575,6 +575,7 @@ namespace Pelnerix.ServerStandIn
                 };
                 m_board.Add(summon);
                 effects.Add(MatchEvents.NewSummon(summon.Id, side.Index, card, tradingCardId, summon.X, summon.Y, true));
+                EvolutiveXpGained(side, summon, effects);
             }
             else
             {
@@ -697,11 +698,13 @@ namespace Pelnerix.ServerStandIn
                 int step = won ? TutorialService.StepAfter(m_type) : -1;
                 lock (side.Account) if (step <= side.Account.TutorialStep) step = -1;
                 if (step >= 0) finished.AddResultHandlers(ResultHandlerType.TUTORIAL_STEP);
+                if (GainedEvolutiveXp(side)) finished.AddResultHandlers(ResultHandlerType.EVOLUTIVE_CARDS);
                 if (!started) continue;
                 GamesPublicProtocol.GameFinishedEvent message = finished.Build();
                 side.Session.Send(message, MatchService.Service);
                 foreach (ClientSession watcher in side.Watchers) watcher.Send(message.ToBuilder().ClearResultHandlers().Build(), MatchService.Service);
                 QuestService.RecordMatch(side.Session, m_service.Data, won, MatchService.Service);
+                SendEvolutiveXp(side);
                 if (step >= 0)
                     lock (side.Account)
                     {
