@@ -1,6 +1,6 @@
 // Plain stand-in for the game's server, written for this project (not the real server): the
 // account's offerings (owned revealed and unrevealed, sheets done and rewarded): giving one (a
-// quest's reward), revealing an owned offering and marking a done sheet rewarded. The data ships no offering content, so a sheet
+// quest's or an evolutive card level's reward), revealing an owned offering and marking a done sheet rewarded. The data ships no offering content, so a sheet
 // gives nothing more than its rewarded state.
 using System.Linq;
 using Pelnerix.OMG.Player;
