@@ -1,6 +1,6 @@
 // Plain stand-in for the game's server, written for this project (not the real server): the
 // account's offerings (owned revealed and unrevealed, sheets done and rewarded): giving one (a
-// quest's reward), which credits a treasure's or quest offering's reward and marks done a sheet whose
+// quest's or an evolutive card level's reward), which credits a treasure's or quest offering's reward and marks done a sheet whose
 // offerings are then all owned, revealing an owned offering, and rewarding a done sheet (its completion reward).
 using System.Linq;
 using Pelnerix.OMG.Player;
@@ -36,10 +36,10 @@ namespace Pelnerix.ServerStandIn
         }
 
         /// <summary>
-        /// Gives an offering to the account, unrevealed, and tells the client; given the game data, it
-        /// credits the offering's reward and marks done the sheets it completes.
+        /// Gives an offering to the account, unrevealed, and tells the client; it credits the offering's
+        /// reward and marks done the sheets it completes.
         /// </summary>
-        public static void Obtain(ClientSession session, uint offering, CommonMessages.ServiceId serviceId, GameData data = null)
+        public static void Obtain(ClientSession session, uint offering, CommonMessages.ServiceId serviceId, GameData data)
         {
             Account account = session.Account;
             lock (account)
@@ -47,7 +47,6 @@ namespace Pelnerix.ServerStandIn
                 if (account.OfferingsRevealed.Contains(offering) || account.OfferingsUnrevealed.Contains(offering)) return;
                 account.OfferingsUnrevealed.Add(offering);
                 session.Send(PlayerPublicProtocol.OfferingObtainedEvent.CreateBuilder().SetOfferingId(offering).Build(), serviceId);
-                if (data == null) return;
                 GameData.OfferingInfo info;
                 if (data.Offerings.TryGetValue(offering, out info)) Credit(session, info, serviceId);
                 var done = data.Sheets.Where(s => s.Offerings.Contains(offering) && !account.OfferingSheetsDone.Contains(s.Id)
