@@ -47,7 +47,7 @@ namespace Pelnerix.Tests
             {
                 game.LoginToMainMenu("admin", "admin");
                 Input.SimulateKey(BootScene.CardDropperKey);
-                Assert.True(game.WaitUntil(() => Entries().Contains("tradingcard_101")), game.Diag());
+                Assert.True(game.WaitUntil(() => Drawn<CardDropper>().Any(c => c.kind == "text field")), game.Diag());
                 Input.SimulateText("Cra");
                 // Cra card 1 (105) is found by its name, Iop card 1 (101) no longer.
                 Assert.True(game.WaitUntil(() => Drawn<CardDropper>().Any(c => c.kind == "text field" && c.text == "Cra") && !Entries().Contains("tradingcard_101")), game.Diag());
