@@ -95,7 +95,8 @@ namespace Pelnerix.Tests
         [Fact]
         public void AnOpenedBoostersCardsJoinTheCollection()
         {
-            using (var game = MainMenu(a => a.Boosters[401] = 1))
+            // The first Infinite card's hint (which a booster may reveal) is seen: it would hold the opened cards.
+            using (var game = MainMenu(a => { a.Boosters[401] = 1; a.TutorialBlocks.Add((int)TutorialBlock.FirstInfinite); }))
             {
                 int before = OmgMain.PlayerProfile.Cards.Values.Sum();
                 Click(game, "boosterButton");
