@@ -3,8 +3,11 @@
 // itself). It sends the events a client's fight waits for, computed from the commands and the
 // match's state: game start, mulligan, dofus placement, turns with their timers (AP per turn, the AP
 // reserve, a card drawn), a played card (card moved, AP used, the card's summon or damage from the
-// card's data), the end of the game (a won tutorial game moves the account's tutorial step on); and
-// it answers reconnections. No other game rules.
+// card's data), the movement phase at a turn's end (each summon past its first turn walks toward the
+// other side up to its movement points, then attacks the object in front of it), the removal of an
+// object at 0 life (a summon's card to the graveyard), the end of the game when a side's last dofus
+// breaks (a won tutorial game moves the account's tutorial step on); and it answers reconnections.
+// No other game rules.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -49,7 +52,8 @@ namespace Pelnerix.ServerStandIn
         public const int Columns = 10;
         public const int Rows = 5;
         public const int MaxActionPoints = 10;
-        public const int DofusBaseLife = 5;
+        /// <summary>Low, as the decks are small (8 cards): a match is won in a few turns.</summary>
+        public const int DofusBaseLife = 2;
         public const int InitialHand = 3;
         public const int StartingApReserve = 1;
 
@@ -87,7 +91,9 @@ namespace Pelnerix.ServerStandIn
 
         private sealed class BoardObject
         {
-            public int Id, Owner, Card, X, Y, Life;
+            public int Id, Owner, Card, X, Y, Life, Attack, MovementPoint;
+            /// <summary>The owner's turn it came in (it acts from the next one: summoning sickness).</summary>
+            public int Turn;
             public uint TradingCardId;
             public bool IsDofus;
         }
@@ -495,10 +501,15 @@ namespace Pelnerix.ServerStandIn
             SendAll(GamesPlayingPublicProtocol.EndOfTurnEvent.CreateBuilder().SetOutOfTime(outOfTime).SetPlayerIndex(side.Index).Build());
             int ended = NextRoot();
             SendEvents(ended, viewer => MatchEvents.TurnEnded(ended, side.Index));
-            // The summons do not move: the movement phase starts and ends at once.
+            List<GameEventData.Builder> phase = MovementPhase(side);
             int movement = NextRoot();
-            SendEvents(movement, viewer => MatchEvents.MovementPhaseStarted(movement, side.Index).AddTriggeredEvents(MatchEvents.MovementPhaseEnded(side.Index)));
-            StartTurn(Other(side));
+            SendEvents(movement, viewer =>
+            {
+                var started = MatchEvents.MovementPhaseStarted(movement, side.Index);
+                foreach (GameEventData.Builder action in phase) started.AddTriggeredEvents(action.Clone());
+                return started.AddTriggeredEvents(MatchEvents.MovementPhaseEnded(side.Index));
+            });
+            if (!FinishIfBeaten()) StartTurn(Other(side));
         }
 
         private bool IsTurnOf(Side side)
@@ -571,7 +582,7 @@ namespace Pelnerix.ServerStandIn
                 var summon = new BoardObject
                 {
                     Id = m_nextObject++, Owner = side.Index, Card = card, TradingCardId = tradingCardId,
-                    X = location.Cell.X, Y = location.Cell.Y, Life = data.Life
+                    X = location.Cell.X, Y = location.Cell.Y, Life = data.Life, Attack = data.Attack, MovementPoint = data.MovementPoint, Turn = side.Turns
                 };
                 m_board.Add(summon);
                 effects.Add(MatchEvents.NewSummon(summon.Id, side.Index, card, tradingCardId, summon.X, summon.Y, true));
@@ -592,9 +603,16 @@ namespace Pelnerix.ServerStandIn
                     .AddTriggeredEvents(MatchEvents.CardMoved(side.Index, card, tradingCardId, CardLocation.OwnHand, data.IsSummon ? CardLocation.Playground : CardLocation.OwnGraveyard))
                     .AddTriggeredEvents(played);
             });
+            FinishIfBeaten();
+            return null;
+        }
+
+        /// <summary>A side with no dofus left loses the match; true then.</summary>
+        private bool FinishIfBeaten()
+        {
             Side beaten = m_sides.FirstOrDefault(s => !m_board.Any(o => o.IsDofus && o.Owner == s.Index));
             if (beaten != null) Finish(beaten, Reason.DOFUS_DESTROYED);
-            return null;
+            return beaten != null;
         }
 
         private void Damage(BoardObject target, int damager, int damage, List<GameEventData.Builder> events)
@@ -604,14 +622,44 @@ namespace Pelnerix.ServerStandIn
             events.Add(MatchEvents.Damage(target.Id, damager, before, target.Life));
             if (target.Life > 0) return;
             m_board.Remove(target);
-            events.Add(MatchEvents.FightObjectRemoved(target.Id, true));
+            var removed = MatchEvents.FightObjectRemoved(target.Id, true);
+            events.Add(removed);
             if (!target.IsDofus)
             {
                 m_sides[target.Owner].Graveyard.Add(target.Card);
                 events.Add(MatchEvents.CardMoved(target.Owner, target.Card, target.TradingCardId, CardLocation.Playground, CardLocation.OwnGraveyard));
             }
+            // The client's dofus break script looks for it among the removal's triggered events.
             else if (!m_board.Any(o => o.IsDofus && o.Owner == target.Owner))
-                events.Add(MatchEvents.LastDofusDestroyed());
+                removed.AddTriggeredEvents(MatchEvents.LastDofusDestroyed());
+        }
+
+        /// <summary>
+        /// The side's summons past their first turn act, the foremost first: each walks toward the other
+        /// side up to its movement points through empty cells, then attacks the other side's object in
+        /// front of it. Stops once a side has no dofus left.
+        /// </summary>
+        private List<GameEventData.Builder> MovementPhase(Side side)
+        {
+            int direction = side.Index == 0 ? 1 : -1;
+            var events = new List<GameEventData.Builder>();
+            foreach (BoardObject summon in m_board.Where(o => !o.IsDofus && o.Owner == side.Index && o.Turn < side.Turns).OrderByDescending(o => o.X * direction).ToList())
+            {
+                int from = summon.X;
+                while (Math.Abs(summon.X - from) < summon.MovementPoint && summon.X + direction >= 0 && summon.X + direction < Columns
+                    && ObjectAt(summon.X + direction, summon.Y) == null)
+                    summon.X += direction;
+                if (summon.X != from) events.Add(MatchEvents.FightObjectMoved(summon.Id, from, summon.X, summon.Y));
+                BoardObject defender = ObjectAt(summon.X + direction, summon.Y);
+                if (defender == null || defender.Owner == side.Index || summon.Attack <= 0) continue;
+                var hits = new List<GameEventData.Builder>();
+                Damage(defender, summon.Id, summon.Attack, hits);
+                var attack = MatchEvents.FightAttack(summon.Id, defender.Id);
+                foreach (GameEventData.Builder hit in hits) attack.AddTriggeredEvents(hit);
+                events.Add(MatchEvents.FightStarted(summon.Id, defender.Id).AddTriggeredEvents(attack));
+                if (m_sides.Any(s => !m_board.Any(o => o.IsDofus && o.Owner == s.Index))) break;
+            }
+            return events;
         }
 
         // ----- the stand-in's turn: it plays the first card it can, then ends its turn

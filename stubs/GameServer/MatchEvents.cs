@@ -110,6 +110,23 @@ namespace Pelnerix.ServerStandIn
             return Event(EventType.FIGHT_OBJECT_REMOVED).SetInt1(fightObject).SetBool1(killed);
         }
 
+        public static GameEventData.Builder FightObjectMoved(int fightObject, int fromX, int toX, int y)
+        {
+            return Event(EventType.FIGHT_OBJECT_MOVED).SetInt1(fightObject).SetCellCoord1(Cell(fromX, y)).SetCellCoord2(Cell(toX, y))
+                .SetMovementType1(Common.MovementType.WALK);
+        }
+
+        /// <summary>A fight of one attacker on one defender, the attacks one after the other.</summary>
+        public static GameEventData.Builder FightStarted(int attacker, int defender)
+        {
+            return Event(EventType.FIGHT_STARTED).SetInt1(attacker).SetInt2(defender).SetBool1(false);
+        }
+
+        public static GameEventData.Builder FightAttack(int attacker, int defender)
+        {
+            return Event(EventType.FIGHT_ATTACK).SetInt1(attacker).SetInt2(defender);
+        }
+
         public static GameEventData.Builder LastDofusDestroyed()
         {
             return Event(EventType.LAST_DOFUS_DESTROYED);

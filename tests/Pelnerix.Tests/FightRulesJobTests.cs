@@ -1,0 +1,106 @@
+// End-to-end test of the fight's rules (issue 23) as a player plays them: from the main menu of the
+// booted game, a match against the server stand-in's opponent, won by play (summons that walk and
+// attack, spells that deal their damage) when the opponent's last dofus breaks.
+using System;
+using System.Linq;
+using Assets.Code.Game.Main;
+using Assets.Code.Game.Main.FightStates;
+using com.pelnerix.omg.data;
+using Pelnerix.Boot;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Pelnerix.Tests
+{
+    [Collection("Engine")]
+    public class FightRulesJobTests : IDisposable
+    {
+        readonly GameSession m_game = GameSession.Start();
+
+        public void Dispose()
+        {
+            m_game.Dispose();
+        }
+
+        static FightStateMachine Fight { get { return UnityEngine.Object.FindObjectOfType<FightStateMachine>(); } }
+
+        [Fact]
+        public void MatchIsWonByBreakingTheOpponentsLastDofus()
+        {
+            m_game.LoginToMainMenu();
+            Click("mainmenuui(Clone)/playButton");
+            Require(m_game.WaitUntil(() => BootScene.Find("matchmakingui(Clone)/playButton") is GameObject play && play.GetComponent<Button>().interactable), "matchmaking not ready");
+            Click("matchmakingui(Clone)/playButton");
+            Require(m_game.WaitUntil(() => Fight != null && Fight.CurrentState is MulliganState && BootScene.Find("confirmButtonAlert/button") != null), "no mulligan");
+            Click("confirmButtonAlert/button");
+
+            bool moved = false;
+            Func<bool> won = () => BootScene.Find("victoryui(Clone)/continueButton") != null;
+            for (int turn = 0; turn < 40 && !won(); turn++)
+            {
+                Require(m_game.WaitUntil(() => won() || Fight.CurrentState is MyTurnFightState && OmgMain.FrontGameUI.EndOfTurnButton.Interactable, TimeSpan.FromSeconds(60)), "no turn of mine");
+                if (won()) break;
+                moved |= OmgMain.Playground.Board.Summons.Any(s => s.IsMine && s.Coords.x > 1);
+                CardView card;
+                while (!won() && (card = OmgMain.FrontGameUI.PlayerHandView.Cards.FirstOrDefault(c => c.EnoughActionPoints && Target(c, turn) != null)) != null)
+                {
+                    DragOnCell(card, Target(card, turn));
+                    Require(m_game.WaitUntil(() => !OmgMain.FrontGameUI.PlayerHandView.Cards.Contains(card) && !card.IsBeingPlayed), "the card was not played");
+                    m_game.WaitUntil(() => false, TimeSpan.FromSeconds(0.3));
+                }
+                if (won()) break;
+                Require(EventSystem.SimulateClick(OmgMain.FrontGameUI.EndOfTurnButton.GetComponentInChildren<Button>().gameObject), "end of turn");
+                Require(m_game.WaitUntil(() => won() || Fight.CurrentState is OpponentTurnFightState), "no opponent turn");
+            }
+
+            Require(won(), "no victory " + string.Join(" ", Dofuses(false)) + " / mine " + string.Join(" ", Dofuses(true)) + " / summons " + string.Join(" ", OmgMain.Playground.Board.Summons.Select(s => s.IsMine + "@" + s.Coords)) + " hand " + string.Join(" ", OmgMain.FrontGameUI.PlayerHandView.Cards.Select(c => c.TradingCard.CardData.Id + ":" + c.EnoughActionPoints + ":" + (Target(c, 40) != null))));
+            Assert.True(moved);
+            Assert.Empty(Dofuses(false));
+            Assert.Equal(1, m_game.Server.Accounts.FindByLogin("player").Victories);
+            Assert.Empty(m_game.Exceptions);
+        }
+
+        static System.Collections.Generic.IEnumerable<Coords> Dofuses(bool mine)
+        {
+            return OmgMain.BoardSynchronizedState.GetTargetableDofusLocations(d => d.isMine == mine && !d.isDestroyed).OfType<CardTargetCell>().Select(c => c.Coords);
+        }
+
+        /// <summary>
+        /// Where the card goes: a summon in a row whose opponent's dofus stands, with the fewest of the
+        /// opponent's summons in the way (the stand-in fills its rows from the first); a spell, once no
+        /// summon is left in the hand and the summons have had their turns to walk, on an opponent's
+        /// dofus that no summon of the player's walks to.
+        /// </summary>
+        static Coords Target(CardView card, int turn)
+        {
+            var cells = OmgMain.CardTargetValidator.GetValidTargets(card.CardInstance, card.TradingCard.CardData.CastTarget, null)
+                .OfType<CardTargetCell>().Select(c => c.Coords).ToList();
+            Func<int, bool, int> inRow = (row, mine) => OmgMain.Playground.Board.Summons.Count(s => s.Coords.y == row && s.IsMine == mine);
+            var dofuses = Dofuses(false).ToList();
+            if (card.TradingCard.CardType == CardType.Summon)
+                return cells.Where(c => dofuses.Any(d => d.y == c.y)).OrderBy(c => inRow(c.y, false)).ThenBy(c => inRow(c.y, true)).ThenBy(c => -c.y).FirstOrDefault();
+            if (turn < 8 || OmgMain.FrontGameUI.PlayerHandView.Cards.Any(c => c.TradingCard.CardType == CardType.Summon)) return null;
+            return cells.Where(c => dofuses.Contains(c) && inRow(c.y, true) == 0).OrderBy(c => -inRow(c.y, false)).FirstOrDefault();
+        }
+
+        void DragOnCell(CardView card, Coords cell)
+        {
+            Vector2 screen = Camera.main.WorldToScreenPoint(IsoWorld.IsoToWorld(new Vector3(cell.x, cell.y, 0f)));
+            Require(EventSystem.SimulateDrag(card.gameObject, screen), "drag");
+            Require(m_game.WaitUntil(() => OmgMain.Playground.Board.CurrentMouseTarget is CardTargetCell target && target.Coords == cell), "the pointer is not on " + cell);
+            EventSystem.SimulateDrop();
+        }
+
+        void Click(string path)
+        {
+            Require(EventSystem.SimulateClick(BootScene.Find(path)), path);
+        }
+
+        void Require(bool ok, string what)
+        {
+            if (!ok) throw new InvalidOperationException(what + "\n" + m_game.Diag());
+        }
+    }
+}
