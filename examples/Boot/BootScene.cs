@@ -157,8 +157,13 @@ namespace Pelnerix.Boot
             Placeholders.PrefabContents[typeof(CardListCardSlot)] = c => JsonUtility.FromJsonOverwrite("{\"m_type\":" + (int)CardListSlot.SlotType.Card + "}", c);
             Placeholders.PrefabContents[typeof(CardListEmptySlot)] = c => JsonUtility.FromJsonOverwrite("{\"m_type\":" + (int)CardListSlot.SlotType.Empty + "}", c);
             // The deck choice's custom deck slots (three a god).
-            Placeholders.PrefabContents[typeof(DeckSelection)] = c => SetField(c, "m_deckCustomSlots",
-                Enumerable.Range(1, 3).Select(i => (DeckCustomSlot)Placeholders.AddChild(c, typeof(DeckCustomSlot), "deckCustomSlot" + i)).ToArray());
+            // The buy button of a locked god's preset sits in the buy part, hidden with it for an unlocked god.
+            Placeholders.PrefabContents[typeof(DeckSelection)] = c =>
+            {
+                SetField(c, "m_deckCustomSlots",
+                    Enumerable.Range(1, 3).Select(i => (DeckCustomSlot)Placeholders.AddChild(c, typeof(DeckCustomSlot), "deckCustomSlot" + i)).ToArray());
+                ((Component)GetField(c, "m_buyButton")).transform.SetParent(((GameObject)GetField(c, "m_buyPrecoObject")).transform, false);
+            };
             // A custom deck slot's deck (name, picture, border, invalid mark) is on its toggle, hidden with it once the slot is empty.
             Placeholders.PrefabContents[typeof(DeckCustomSlot)] = slot =>
             {
@@ -175,6 +180,22 @@ namespace Pelnerix.Boot
                 iso.LocalIsoPosition = new Vector3(i / 5, i % 5, 0f);
                 return new BoardCell { gameObject = iso.gameObject, transform = iso.transform, isoObject = iso, tintGroup = iso.GetComponent<TintedSpriteRendererGroup>() };
             }).ToArray());
+            // A pile's viewer (the graveyard's): its card slot's size, the scroll area's size, its two end piles at its
+            // edges, the space between cards and how many show in each end's pile; its canvas units are a hundredth of
+            // the world's (the scale its layout works with).
+            Placeholders.PrefabContents[typeof(PilePreview)] = c =>
+            {
+                var slot = (Component)GetField(c, "m_cardPilePrefab");
+                ((RectTransform)slot.transform).sizeDelta = new Vector2(160f, 240f);
+                slot.gameObject.SetActive(false);
+                foreach (var field in new[] { "m_scrollRect", "m_resizableContent" })
+                    ((RectTransform)((Component)GetField(c, field)).transform).sizeDelta = new Vector2(1600f, 240f);
+                ((RectTransform)GetField(c, "m_rightDummy")).anchorMin = ((RectTransform)GetField(c, "m_rightDummy")).anchorMax = new Vector2(1f, 0.5f);
+                ((RectTransform)GetField(c, "m_leftDummy")).anchorMin = ((RectTransform)GetField(c, "m_leftDummy")).anchorMax = new Vector2(0f, 0.5f);
+                JsonUtility.FromJsonOverwrite("{\"m_space\":10,\"m_deltaDistanceToBePiled\":10,\"m_pileOffset\":20,\"m_nbElementVisibleInPile\":3,\"m_fadeToPileDistanceFactor\":1,\"m_fadeInPileDistanceFactor\":1}", c);
+                c.transform.localScale = Vector3.one * 0.01f;
+                ((RectTransform)c.transform).sizeDelta = new Vector2(1600f, 240f);
+            };
             // The match's fast chat: in its choices panel, a button for each fast chat text.
             Placeholders.PrefabContents[typeof(FastChatUI)] = ui =>
             {

@@ -678,13 +678,17 @@ namespace Pelnerix.ServerStandIn
             if (IsTurnOf(side)) Schedule(m_service.OpponentActionDelayMs, () => EndTurn(side, false));
         }
 
-        /// <summary>The first empty cell from the column in front of the side's dofus toward the other side.</summary>
+        /// <summary>
+        /// The first empty cell from the column in front of the side's dofus toward the other side, in
+        /// the rows where the other side's dofus stands first.
+        /// </summary>
         private Common.Location FreeCell(Side side)
         {
+            List<int> rows = Enumerable.Range(0, Rows).OrderBy(y => m_board.Any(o => o.IsDofus && o.Owner != side.Index && o.Y == y) ? 0 : 1).ToList();
             for (int step = 1; step < Columns - 1; step++)
             {
                 int x = side.Index == 0 ? step : Columns - 1 - step;
-                for (int y = 0; y < Rows; y++)
+                foreach (int y in rows)
                     if (ObjectAt(x, y) == null) return CellLocation(x, y);
             }
             return null;

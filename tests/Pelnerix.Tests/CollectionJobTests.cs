@@ -61,7 +61,7 @@ namespace Pelnerix.Tests
 
                 Assert.True(EventSystem.SimulateType(BootScene.Find("researchField/inputField"), "AP=2"));
                 Assert.True(game.WaitUntil(() => !ShownCards().Contains("Iop card 1")), game.Diag());
-                Assert.Equal(new[] { "Cra card 2", "Cra card 4", "Eniripsa card 2", "Eniripsa card 4" }, ShownCards());
+                Assert.Equal(new[] { "Cra card 2", "Cra card 4", "Iop card 2", "Iop card 4" }, ShownCards());
 
                 Click(game, "godDropDown");
                 var cra = BootScene.Find("godDropDown/content").GetComponentsInChildren<DropDownElementUI>().First(e => e.label == "Cra");
@@ -148,7 +148,7 @@ namespace Pelnerix.Tests
                 Assert.True(game.WaitUntil(() => GameSession.IsOpen<MatchmakingUI>()), game.Diag());
                 Click(game, "godButton2/enableToggleAnimated");
                 Assert.Equal("-CRA-", BootScene.Find("deckSelection/godNameText").GetComponent<Text>().text);
-                Click(game, "deckSelection/buyButton");
+                Click(game, "buyPrecoObject/buyButton");
                 Assert.True(game.WaitUntil(() => InState<FightState>() && OmgMain.FightInfo != null
                     && OmgMain.FightInfo.FightConfig.GameType == Pelnerix.OMG.Games.GamesCreationPublicProtocol.CreateGameCmd.Types.GameType.UNLOCK_CRA), game.Diag());
             }

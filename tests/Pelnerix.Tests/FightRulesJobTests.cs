@@ -44,11 +44,14 @@ namespace Pelnerix.Tests
                 if (won()) break;
                 moved |= OmgMain.Playground.Board.Summons.Any(s => s.IsMine && s.Coords.x > 1);
                 CardView card;
-                while (!won() && (card = OmgMain.FrontGameUI.PlayerHandView.Cards.FirstOrDefault(c => c.EnoughActionPoints && Target(c, turn) != null)) != null)
+                var tried = new System.Collections.Generic.List<CardView>();
+                while (!won() && (card = OmgMain.FrontGameUI.PlayerHandView.Cards.FirstOrDefault(c => !tried.Contains(c) && c.EnoughActionPoints && Target(c, turn) != null)) != null)
                 {
+                    // A card the server refuses (its error shown) goes back to the hand: tried once a turn.
+                    tried.Add(card);
                     DragOnCell(card, Target(card, turn));
-                    Require(m_game.WaitUntil(() => !OmgMain.FrontGameUI.PlayerHandView.Cards.Contains(card) && !card.IsBeingPlayed), "the card was not played");
-                    m_game.WaitUntil(() => false, TimeSpan.FromSeconds(0.3));
+                    m_game.WaitUntil(() => !OmgMain.FrontGameUI.PlayerHandView.Cards.Contains(card) && !card.IsBeingPlayed, TimeSpan.FromSeconds(5));
+                    Require(m_game.WaitUntil(() => won() || !card.IsBeingPlayed && OmgMain.OpenedMenuCount == 0), "the card is still played");
                 }
                 if (won()) break;
                 Require(EventSystem.SimulateClick(OmgMain.FrontGameUI.EndOfTurnButton.GetComponentInChildren<Button>().gameObject), "end of turn");
@@ -69,9 +72,8 @@ namespace Pelnerix.Tests
 
         /// <summary>
         /// Where the card goes: a summon in a row whose opponent's dofus stands, with the fewest of the
-        /// opponent's summons in the way (the stand-in fills its rows from the first); a spell, once no
-        /// summon is left in the hand and the summons have had their turns to walk, on an opponent's
-        /// dofus that no summon of the player's walks to.
+        /// opponent's summons in the way; a spell on an opponent's dofus, once the spells of the hand
+        /// are enough to break the dofus left (or late in the match).
         /// </summary>
         static Coords Target(CardView card, int turn)
         {
@@ -81,8 +83,9 @@ namespace Pelnerix.Tests
             var dofuses = Dofuses(false).ToList();
             if (card.TradingCard.CardType == CardType.Summon)
                 return cells.Where(c => dofuses.Any(d => d.y == c.y)).OrderBy(c => inRow(c.y, false)).ThenBy(c => inRow(c.y, true)).ThenBy(c => -c.y).FirstOrDefault();
-            if (turn < 8 || OmgMain.FrontGameUI.PlayerHandView.Cards.Any(c => c.TradingCard.CardType == CardType.Summon)) return null;
-            return cells.Where(c => dofuses.Contains(c) && inRow(c.y, true) == 0).OrderBy(c => -inRow(c.y, false)).FirstOrDefault();
+            int spells = OmgMain.FrontGameUI.PlayerHandView.Cards.Count(c => c.TradingCard.CardType != CardType.Summon);
+            if (dofuses.Count > spells && turn < 20) return null;
+            return cells.Where(c => dofuses.Contains(c)).OrderBy(c => inRow(c.y, true)).FirstOrDefault();
         }
 
         void DragOnCell(CardView card, Coords cell)
