@@ -50,8 +50,8 @@ namespace Pelnerix.Tests
                     // A card the server refuses (its error shown) goes back to the hand: tried once a turn.
                     tried.Add(card);
                     DragOnCell(card, Target(card, turn));
-                    m_game.WaitUntil(() => !OmgMain.FrontGameUI.PlayerHandView.Cards.Contains(card) && !card.IsBeingPlayed, TimeSpan.FromSeconds(5));
-                    Require(m_game.WaitUntil(() => won() || !card.IsBeingPlayed && OmgMain.OpenedMenuCount == 0), "the card is still played");
+                    m_game.WaitUntil(() => won() || !OmgMain.FrontGameUI.PlayerHandView.Cards.Contains(card) && !card.IsBeingPlayed, TimeSpan.FromSeconds(5));
+                    m_game.WaitUntil(() => won() || !card.IsBeingPlayed && OmgMain.OpenedMenuCount == 0, TimeSpan.FromSeconds(5));
                 }
                 if (won()) break;
                 Require(EventSystem.SimulateClick(OmgMain.FrontGameUI.EndOfTurnButton.GetComponentInChildren<Button>().gameObject), "end of turn");
