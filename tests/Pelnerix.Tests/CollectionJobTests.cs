@@ -61,7 +61,7 @@ namespace Pelnerix.Tests
 
                 Assert.True(EventSystem.SimulateType(BootScene.Find("researchField/inputField"), "AP=2"));
                 Assert.True(game.WaitUntil(() => !ShownCards().Contains("Iop card 1")), game.Diag());
-                Assert.Equal(new[] { "Cra card 2", "Cra card 4", "Iop card 2", "Iop card 4" }, ShownCards());
+                Assert.Equal(new[] { "Cra card 2", "Cra card 4", "Eniripsa card 2", "Eniripsa card 4" }, ShownCards());
 
                 Click(game, "godDropDown");
                 var cra = BootScene.Find("godDropDown/content").GetComponentsInChildren<DropDownElementUI>().First(e => e.label == "Cra");
