@@ -16,11 +16,6 @@ namespace Pelnerix.Tests
     [Collection("Engine")]
     public class EvolutiveJobTests
     {
-        static void Click(GameSession game, string path)
-        {
-            Assert.True(game.WaitUntil(() => BootScene.Find(path) is GameObject shown && EventSystem.SimulateClick(shown)), "no click on " + path + "\n" + game.Diag());
-        }
-
         static string Text(string path)
         {
             return BootScene.Find(path).GetComponent<Text>().text;
@@ -35,16 +30,16 @@ namespace Pelnerix.Tests
                 account.Kamas = 100;
                 account.Quests = new Dictionary<uint, QuestRecord>(); // no new quests shown over the collection
                 game.LoginToMainMenu();
-                Click(game, "collectionButton");
+                ShopJobTests.Click(game, "collectionButton");
                 Assert.True(game.WaitUntil(() => GameSession.IsOpen<CollectionMenuUI>() && BootScene.Find("researchField/inputField") != null), game.Diag());
                 Assert.True(EventSystem.SimulateType(BootScene.Find("researchField/inputField"), "Infinite"));
-                Click(game, "cardSlotPrefab(Clone)");
+                ShopJobTests.Click(game, "cardSlotPrefab(Clone)");
                 Assert.True(game.WaitUntil(() => GameSession.IsOpen<CollectionCardZoomPopupUI>()), game.Diag());
                 Assert.Equal("Infinite Eniripsa: level 1", Text("cardZoomPopup/evolutiveCardLevel"));
                 Assert.Equal("0/100", Text("cardZoomPopup/evolutiveCardProgressText"));
                 Assert.Equal("-50", Text("cardZoomPopup/xpCostText"));
 
-                Click(game, "xpGainButton");
+                ShopJobTests.Click(game, "xpGainButton");
                 Assert.True(game.WaitUntil(() => OmgMain.PlayerProfile.Kamas == 50 && Text("cardZoomPopup/evolutiveCardProgressText") == "100/300"), game.Diag());
                 Assert.Equal("Infinite Eniripsa: level 2", Text("cardZoomPopup/evolutiveCardLevel"));
                 Assert.Equal(100u, account.EvolutiveCardsXp[700]);
@@ -52,9 +47,9 @@ namespace Pelnerix.Tests
                 Assert.Contains(10u, account.OfferingsUnrevealed);
                 Assert.True(game.WaitUntil(() => GameSession.IsOpen<RewardUI>() && BootScene.Tree().Contains("titleText  \"INFINITE ENIRIPSA reaches level 2\"")), game.Diag());
                 Assert.Contains("text  \"The evolving card Infinite Eniripsa, awakened\"", BootScene.Tree());
-                Click(game, "rewardui(Clone)/continueButton");
+                ShopJobTests.Click(game, "rewardui(Clone)/continueButton");
                 Assert.True(game.WaitUntil(() => BootScene.Tree().Contains("nameRevelead  \"The Infinite's awakening\"")), game.Diag());
-                Click(game, "rewardui(Clone)/continueButton");
+                ShopJobTests.Click(game, "rewardui(Clone)/continueButton");
                 Assert.True(game.WaitUntil(() => BootScene.Find("rewardui(Clone)") == null), game.Diag());
 
                 // Level 2's price is 75 kamas: the button is off, the popup says why, and a click buys nothing.

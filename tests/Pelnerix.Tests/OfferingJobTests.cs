@@ -20,11 +20,6 @@ namespace Pelnerix.Tests
     [Collection("Engine")]
     public class OfferingJobTests
     {
-        static void Click(GameSession game, string path)
-        {
-            Assert.True(game.WaitUntil(() => BootScene.Find(path) is GameObject shown && EventSystem.SimulateClick(shown)), "no click on " + path + "\n" + game.Diag());
-        }
-
         static bool Shows(string text)
         {
             return BootScene.Tree().Contains(text);
@@ -53,7 +48,7 @@ namespace Pelnerix.Tests
                     foreach (var gain in new[] { "35 kamas", "15 kamas", "20 kamas" })
                     {
                         Assert.True(game.WaitUntil(() => GameSession.IsOpen<RewardUI>() && Shows("text  \"" + gain + "\"")), game.Diag());
-                        Click(game, "rewardui(Clone)/continueButton");
+                        ShopJobTests.Click(game, "rewardui(Clone)/continueButton");
                         Assert.True(game.WaitUntil(() => !Shows("text  \"" + gain + "\"")), game.Diag());
                     }
                     Assert.True(game.WaitUntil(() => account.Quests.Values.All(q => q.State == 3) && UnityEngine.Object.FindObjectOfType<RewardUI>() == null), game.Diag());
@@ -61,14 +56,14 @@ namespace Pelnerix.Tests
                     Assert.Equal(new uint[] { 1 }, account.OfferingSheetsDone);
                     Assert.Equal(fragments + 30, account.Fragments);
 
-                    Click(game, "collectionButton");
-                    Click(game, "offeringsToggle");
+                    ShopJobTests.Click(game, "collectionButton");
+                    ShopJobTests.Click(game, "offeringsToggle");
                     Assert.True(game.WaitUntil(() => GameSession.IsOpen<OfferingUI>() && Shows("sheetCompletedReward  \"50 kamas\"")), game.Diag());
-                    Click(game, "contentSheetCompleted/sheetCompletedGetButton");
+                    ShopJobTests.Click(game, "contentSheetCompleted/sheetCompletedGetButton");
                     Assert.True(game.WaitUntil(() => account.OfferingSheetsRewarded.Contains(1) && Shows("kamas  \"1 120\"")), game.Diag());
 
                     foreach (var item in new[] { "PuzzleOffering(Clone)[1]", "PuzzleOffering(Clone)[2]", "VideoOffering(Clone)", "TreasureOffering(Clone)", "QuestOffering(Clone)" })
-                        Click(game, item + "/button");
+                        ShopJobTests.Click(game, item + "/button");
                     Assert.True(game.WaitUntil(() => account.OfferingsRevealed.Count == 5), game.Diag());
                     Assert.Equal("0", BootScene.Find("offeringsToggle/text").GetComponent<UnityEngine.UI.Text>().text);
                     Assert.True(Shows("rewardText  \"30 fragments\"") && Shows("completionText  \"Completed\"") && Shows("textId  \"Play 10 games\""), game.Diag());
