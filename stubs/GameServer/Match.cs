@@ -681,11 +681,13 @@ namespace Pelnerix.ServerStandIn
 
         /// <summary>
         /// The first empty cell from the column in front of the side's dofus toward the other side, in
-        /// the rows where the other side's dofus stands first.
+        /// the rows where the other side's dofus stands first, those with the fewest summons first (its
+        /// summons in one row queue behind each other and break one dofus only).
         /// </summary>
         private Common.Location FreeCell(Side side)
         {
-            List<int> rows = Enumerable.Range(0, Rows).OrderBy(y => m_board.Any(o => o.IsDofus && o.Owner != side.Index && o.Y == y) ? 0 : 1).ToList();
+            List<int> rows = Enumerable.Range(0, Rows).OrderBy(y => m_board.Any(o => o.IsDofus && o.Owner != side.Index && o.Y == y) ? 0 : 1)
+                .ThenBy(y => m_board.Count(o => !o.IsDofus && o.Y == y)).ToList();
             for (int step = 1; step < Columns - 1; step++)
             {
                 int x = side.Index == 0 ? step : Columns - 1 - step;
@@ -695,12 +697,15 @@ namespace Pelnerix.ServerStandIn
             return null;
         }
 
-        /// <summary>A damage spell aims at an opponent's summon, else its dofus; another spell at the opponent's god.</summary>
+        /// <summary>
+        /// A damage spell aims at an opponent's dofus in the row with the fewest of the side's summons (they
+        /// break the others); another spell at the opponent's god.
+        /// </summary>
         private Common.Location SpellTarget(Side side, GameData.CardInfo data)
         {
             int opponent = Other(side).Index;
             BoardObject target = data.Damage <= 0 ? null
-                : m_board.FirstOrDefault(o => o.Owner == opponent && !o.IsDofus) ?? m_board.FirstOrDefault(o => o.Owner == opponent);
+                : m_board.Where(o => o.Owner == opponent && o.IsDofus).OrderBy(d => m_board.Count(o => !o.IsDofus && o.Owner == side.Index && o.Y == d.Y)).FirstOrDefault();
             if (target != null) return CellLocation(target.X, target.Y);
             return Common.Location.CreateBuilder().SetLocType(opponent == 0 ? LocationType.FIRST_PLAYER_GOD : LocationType.SECOND_PLAYER_GOD).Build();
         }

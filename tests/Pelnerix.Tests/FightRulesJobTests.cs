@@ -1,6 +1,7 @@
 // End-to-end test of the fight's rules (issue 23) as a player plays them: from the main menu of the
 // booted game, a match against the server stand-in's opponent, won by play (summons that walk and
-// attack, spells that deal their damage) when the opponent's last dofus breaks.
+// attack, spells that deal their damage) when the opponent's last dofus breaks, and lost when the
+// opponent breaks the player's last dofus.
 using System;
 using System.Linq;
 using Assets.Code.Game.Main;
@@ -29,19 +30,12 @@ namespace Pelnerix.Tests
         [Fact]
         public void MatchIsWonByBreakingTheOpponentsLastDofus()
         {
-            m_game.LoginToMainMenu();
-            Click("mainmenuui(Clone)/playButton");
-            Require(m_game.WaitUntil(() => BootScene.Find("matchmakingui(Clone)/playButton") is GameObject play && play.GetComponent<Button>().interactable), "matchmaking not ready");
-            Click("matchmakingui(Clone)/playButton");
-            Require(m_game.WaitUntil(() => Fight != null && Fight.CurrentState is MulliganState && BootScene.Find("confirmButtonAlert/button") != null), "no mulligan");
-            Click("confirmButtonAlert/button");
-
+            StartTrainingMatch();
             bool moved = false;
             Func<bool> won = () => BootScene.Find("victoryui(Clone)/continueButton") != null;
             for (int turn = 0; turn < 40 && !won(); turn++)
             {
-                Require(m_game.WaitUntil(() => won() || Fight.CurrentState is MyTurnFightState && OmgMain.FrontGameUI.EndOfTurnButton.Interactable, TimeSpan.FromSeconds(60)), "no turn of mine");
-                if (won()) break;
+                if (!MyTurn(won)) break;
                 moved |= OmgMain.Playground.Board.Summons.Any(s => s.IsMine && s.Coords.x > 1);
                 CardView card;
                 var tried = new System.Collections.Generic.List<CardView>();
@@ -54,8 +48,7 @@ namespace Pelnerix.Tests
                     m_game.WaitUntil(() => won() || !card.IsBeingPlayed && OmgMain.OpenedMenuCount == 0, TimeSpan.FromSeconds(5));
                 }
                 if (won()) break;
-                Require(EventSystem.SimulateClick(OmgMain.FrontGameUI.EndOfTurnButton.GetComponentInChildren<Button>().gameObject), "end of turn");
-                Require(m_game.WaitUntil(() => won() || Fight.CurrentState is OpponentTurnFightState), "no opponent turn");
+                EndTurn(won);
             }
 
             Require(won(), "no victory " + string.Join(" ", Dofuses(false)) + " / mine " + string.Join(" ", Dofuses(true)) + " / summons " + string.Join(" ", OmgMain.Playground.Board.Summons.Select(s => s.IsMine + "@" + s.Coords)) + " hand " + string.Join(" ", OmgMain.FrontGameUI.PlayerHandView.Cards.Select(c => c.TradingCard.CardData.Id + ":" + c.EnoughActionPoints + ":" + (Target(c, 40) != null))));
@@ -63,6 +56,42 @@ namespace Pelnerix.Tests
             Assert.Empty(Dofuses(false));
             Assert.Equal(1, m_game.Server.Accounts.FindByLogin("player").Victories);
             Assert.Empty(m_game.Exceptions);
+        }
+
+        /// <summary>The stand-in's opponent plays by the same rules: it breaks the dofus of a player who only ends turns.</summary>
+        [Fact]
+        public void MatchIsLostWhenTheOpponentBreaksThePlayersLastDofus()
+        {
+            StartTrainingMatch();
+            Func<bool> lost = () => BootScene.Find("defeatui(Clone)/continueButton") != null;
+            for (int turn = 0; turn < 30 && MyTurn(lost); turn++) EndTurn(lost);
+
+            Require(lost(), "no defeat, mine " + string.Join(" ", Dofuses(true)) + " / summons " + string.Join(" ", OmgMain.Playground.Board.Summons.Select(s => s.IsMine + "@" + s.Coords)));
+            Assert.Equal(1, m_game.Server.Accounts.FindByLogin("player").Defeats);
+            Assert.Empty(m_game.Exceptions);
+        }
+
+        void StartTrainingMatch()
+        {
+            m_game.LoginToMainMenu();
+            Click("mainmenuui(Clone)/playButton");
+            Require(m_game.WaitUntil(() => BootScene.Find("matchmakingui(Clone)/playButton") is GameObject play && play.GetComponent<Button>().interactable), "matchmaking not ready");
+            Click("matchmakingui(Clone)/playButton");
+            Require(m_game.WaitUntil(() => Fight != null && Fight.CurrentState is MulliganState && BootScene.Find("confirmButtonAlert/button") != null), "no mulligan");
+            Click("confirmButtonAlert/button");
+        }
+
+        /// <summary>Waits for the player's turn; false once the match is over.</summary>
+        bool MyTurn(Func<bool> over)
+        {
+            Require(m_game.WaitUntil(() => over() || Fight.CurrentState is MyTurnFightState && OmgMain.FrontGameUI.EndOfTurnButton.Interactable, TimeSpan.FromSeconds(60)), "no turn of mine");
+            return !over();
+        }
+
+        void EndTurn(Func<bool> over)
+        {
+            Require(EventSystem.SimulateClick(OmgMain.FrontGameUI.EndOfTurnButton.GetComponentInChildren<Button>().gameObject), "end of turn");
+            Require(m_game.WaitUntil(() => over() || Fight.CurrentState is OpponentTurnFightState), "no opponent turn");
         }
 
         static System.Collections.Generic.IEnumerable<Coords> Dofuses(bool mine)
