@@ -103,7 +103,10 @@ namespace Pelnerix.ServerStandIn
         private readonly GameType m_type;
         private readonly Side[] m_sides = new Side[2];
         private readonly List<BoardObject> m_board = new List<BoardObject>();
-        private readonly Random m_random = new Random();
+        /// <summary>Stand-in only, set by a test: the decks of the matches then started are shuffled from this seed (null: at random).</summary>
+        public static int? ShuffleSeed;
+
+        private readonly Random m_random = ShuffleSeed.HasValue ? new Random(ShuffleSeed.Value) : new Random();
         private Phase m_phase = Phase.Searching;
         private Side m_current;
         private int m_turn;

@@ -18,11 +18,19 @@ namespace Pelnerix.Tests
     [Collection("Engine")]
     public class FightRulesJobTests : IDisposable
     {
-        readonly GameSession m_game = GameSession.Start();
+        readonly GameSession m_game = StartSeeded();
+
+        // The decks' order decides how a match between the test's moves and the stand-in's opponent goes: it is fixed.
+        static GameSession StartSeeded()
+        {
+            Pelnerix.ServerStandIn.Match.ShuffleSeed = 2;
+            return GameSession.Start();
+        }
 
         public void Dispose()
         {
             m_game.Dispose();
+            Pelnerix.ServerStandIn.Match.ShuffleSeed = null;
         }
 
         static FightStateMachine Fight { get { return UnityEngine.Object.FindObjectOfType<FightStateMachine>(); } }
