@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using Assets.Code.Game.Events;
@@ -25,8 +26,12 @@ namespace Pelnerix.Tests
     {
         public readonly GameServer Server;
 
+        readonly string m_runFolder = Path.Combine(Path.GetTempPath(), "pelnerix-fight-" + Guid.NewGuid().ToString("N"));
+
         public FightData()
         {
+            // A run folder of its own, as GameSession's: no bundle cached by an earlier run.
+            Environment.SetEnvironmentVariable("UNITY_STANDIN_DATA", m_runFolder);
             EngineLoop.Reset();
             Server = BootScene.StartServer(0);
             BootScene.PrepareRunFolder(Server.HttpPort);
@@ -73,6 +78,8 @@ namespace Pelnerix.Tests
         public void Dispose()
         {
             Server.Dispose();
+            Environment.SetEnvironmentVariable("UNITY_STANDIN_DATA", null);
+            try { Directory.Delete(m_runFolder, true); } catch (IOException) { } catch (UnauthorizedAccessException) { }
         }
     }
 
