@@ -518,6 +518,16 @@ namespace Pelnerix.Boot
                     sb.AppendLine(PathOf(canvas.transform));
                     foreach (Transform child in canvas.transform) Print(child, 1, sb);
                 }
+            // The match's board (not a canvas): the dofus and summons it holds, on their cells.
+            var board = OmgMain.Playground != null ? OmgMain.Playground.Board : null;
+            if (board != null && board.isActiveAndEnabled)
+            {
+                sb.AppendLine("board");
+                foreach (var o in board.Dofuses.Cast<BoardObject>().Concat(board.Summons).OrderBy(o => o.Coords.x * 5 + o.Coords.y))
+                    sb.Append("  cell").Append(o.Coords.x * 5 + o.Coords.y).Append(o.IsMine ? "  ally " : "  opponent ").AppendLine(o is SummonController s
+                        ? "\"" + GameSingleton.GetText("CARD_NAME_" + s.CardInstance.TradingCard.CardData.Id) + "\"  life " + s.Life + "  attack " + s.Attack
+                        : "dofus  life " + ((DofusView)o).Life);
+            }
             foreach (var console in UnityEngine.Object.FindObjectsOfType<Pelnerix.GameConsole.GameConsoleUI>())
                 if (console.gameObject.activeInHierarchy) sb.AppendLine("GameConsole").AppendLine(ConsoleText(console));
             // The open IMGUI windows (the card dropper, the cheat keys): what their last OnGUI drew.

@@ -631,7 +631,8 @@ namespace Pelnerix.ServerStandIn
             if (!target.IsDofus)
             {
                 m_sides[target.Owner].Graveyard.Add(target.Card);
-                events.Add(MatchEvents.CardMoved(target.Owner, target.Card, target.TradingCardId, CardLocation.Playground, CardLocation.OwnGraveyard));
+                // Triggered by the removal, as the client's history reads it (a killed summon's card).
+                removed.AddTriggeredEvents(MatchEvents.CardMoved(target.Owner, target.Card, target.TradingCardId, CardLocation.Playground, CardLocation.OwnGraveyard));
             }
             // The client's dofus break script looks for it among the removal's triggered events.
             else if (!m_board.Any(o => o.IsDofus && o.Owner == target.Owner))
@@ -658,7 +659,8 @@ namespace Pelnerix.ServerStandIn
                 if (defender == null || defender.Owner == side.Index || summon.Attack <= 0) continue;
                 var hits = new List<GameEventData.Builder>();
                 Damage(defender, summon.Id, summon.Attack, hits);
-                var attack = MatchEvents.FightAttack(summon.Id, defender.Id);
+                // The attacker's card, by which the client's history finds who struck (and removed) the defender.
+                var attack = MatchEvents.FightAttack(summon.Id, defender.Id).SetRelatedCardInstance(summon.Card).SetRelatedTradingCardId((int)summon.TradingCardId);
                 foreach (GameEventData.Builder hit in hits) attack.AddTriggeredEvents(hit);
                 events.Add(MatchEvents.FightStarted(summon.Id, defender.Id).AddTriggeredEvents(attack));
                 if (m_sides.Any(s => !m_board.Any(o => o.IsDofus && o.Owner == s.Index))) break;
