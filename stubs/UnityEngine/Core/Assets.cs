@@ -908,12 +908,11 @@ namespace UnityEngine
 
         internal static string PathOf(string urlOrName, Hash128 hash) { return Path.Combine(Folder, NameOf(urlOrName), hash.ToString()); }
 
-        internal static void Store(string url, Hash128 hash, byte[] data)
+        internal static void Store(string path, byte[] data)
         {
-            if (!enabled || !hash.isValid) return;
-            var p = PathOf(url, hash);
-            Directory.CreateDirectory(Path.GetDirectoryName(p));
-            File.WriteAllBytes(p, data);
+            if (!enabled) return;
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllBytes(path, data);
         }
 
         internal static byte[] Fetch(string url, Hash128 hash)

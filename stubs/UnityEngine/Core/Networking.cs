@@ -135,6 +135,8 @@ namespace UnityEngine.Networking
         long m_expected = -1;
         Hash128 m_cacheHash;
         bool m_useCache;
+        // The cache file, taken when the request is sent: its run's cache, though the run folder may change before it ends.
+        string m_cachePath;
 
         public UnityWebRequest() { method = kHttpVerbGET; }
         public UnityWebRequest(string url) : this() { this.url = url; }
@@ -260,6 +262,7 @@ namespace UnityEngine.Networking
             m_started = true;
             if (m_useCache)
             {
+                m_cachePath = Caching.PathOf(url, m_cacheHash);
                 var cached = Caching.Fetch(url, m_cacheHash);
                 if (cached != null) { Finish(200, null, cached, Result.Success, null); return; }
             }
@@ -321,7 +324,7 @@ namespace UnityEngine.Networking
                         if (code >= 400) Finish(code, headers, body, Result.ProtocolError, "HTTP/1.1 " + code + " " + resp.ReasonPhrase);
                         else
                         {
-                            if (m_useCache) Caching.Store(url, m_cacheHash, body);
+                            if (m_useCache) Caching.Store(m_cachePath, body);
                             Finish(code, headers, body, Result.Success, null);
                         }
                     }
