@@ -66,17 +66,31 @@ namespace Pelnerix.Tests
             Assert.Empty(m_game.Exceptions);
         }
 
-        /// <summary>The stand-in's opponent plays by the same rules: it breaks the dofus of a player who only ends turns.</summary>
+        /// <summary>
+        /// The stand-in's opponent plays by the same rules: it breaks the dofus of a player who only ends turns. The
+        /// history finds who struck each object its summons remove.
+        /// </summary>
         [Fact]
         public void MatchIsLostWhenTheOpponentBreaksThePlayersLastDofus()
         {
-            StartTrainingMatch();
-            Func<bool> lost = () => BootScene.Find("defeatui(Clone)/continueButton") != null;
-            for (int turn = 0; turn < 30 && MyTurn(lost); turn++) EndTurn(lost);
+            var unknown = new System.Collections.Generic.List<string>();
+            Application.LogCallback onLog = (message, stack, type) => { if (message.Contains("cannot find triggerer")) lock (unknown) unknown.Add(message); };
+            Application.logMessageReceived += onLog;
+            try
+            {
+                StartTrainingMatch();
+                Func<bool> lost = () => BootScene.Find("defeatui(Clone)/continueButton") != null;
+                for (int turn = 0; turn < 30 && MyTurn(lost); turn++) EndTurn(lost);
 
-            Require(lost(), "no defeat, mine " + string.Join(" ", Dofuses(true)) + " / summons " + string.Join(" ", OmgMain.Playground.Board.Summons.Select(s => s.IsMine + "@" + s.Coords)));
-            Assert.Equal(1, m_game.Server.Accounts.FindByLogin("player").Defeats);
-            Assert.Empty(m_game.Exceptions);
+                Require(lost(), "no defeat, mine " + string.Join(" ", Dofuses(true)) + " / summons " + string.Join(" ", OmgMain.Playground.Board.Summons.Select(s => s.IsMine + "@" + s.Coords)));
+                Assert.Equal(1, m_game.Server.Accounts.FindByLogin("player").Defeats);
+                Assert.Empty(m_game.Exceptions);
+            }
+            finally
+            {
+                Application.logMessageReceived -= onLog;
+            }
+            lock (unknown) Assert.Empty(unknown);
         }
 
         void StartTrainingMatch()
