@@ -304,17 +304,20 @@ public class TutoTooltipUI : MonoBehaviourUI
         // again.
         Action onCloseCallback = onClose;
         onClose = null;
+        // This window is no longer current and is unloaded before the callbacks run, so a tooltip
+        // they display gets a window of its own instead of this closing one.
+        current = null;
         if(atOnce)
         {
-            onCloseCallback.SafeInvoke();
             UICreator.Instance.UnloadUI(this);
+            onCloseCallback.SafeInvoke();
         }
         else
         {
             animatedMenu.OnClose += () => 
             {
-                onCloseCallback.SafeInvoke();
                 UICreator.Instance.UnloadUI(this);
+                onCloseCallback.SafeInvoke();
             };
         }
 
@@ -324,8 +327,6 @@ public class TutoTooltipUI : MonoBehaviourUI
         }
 
         animatedMenu.Close();
-
-        current = null;
     }
 
     void OnDestroy()

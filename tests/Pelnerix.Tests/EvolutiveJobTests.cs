@@ -1,9 +1,11 @@
-// End-to-end test of the evolutive cards (issue 24): the game booted and logged in as a player does, XP
-// bought for the Infinite card from the collection's popup until the kamas run short, the level reached
-// giving its card and offering on their reward screens; and the server stand-in's level-crossing rule.
+// End-to-end test of the evolutive cards (issue 24): the game booted and logged in as a player does, the
+// collection's hints on the Infinite card then on the offerings, XP bought for the card from the collection's
+// popup until the kamas run short, the level reached giving its card and offering on their reward screens;
+// and the server stand-in's level-crossing rule.
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using com.pelnerix.omg.data;
 using Pelnerix.Boot;
 using Pelnerix.ServerStandIn;
 using UnityEngine;
@@ -29,12 +31,19 @@ namespace Pelnerix.Tests
                 var account = game.Server.Accounts.FindByLogin("player");
                 account.Kamas = 100;
                 account.Quests = new Dictionary<uint, QuestRecord>(); // no new quests shown over the collection
+                account.TutorialBlocks.Add((int)TutorialBlock.FirstInfinite); // as after a booster revealed the card
                 game.LoginToMainMenu();
                 ShopJobTests.Click(game, "collectionButton");
+
+                // The collection's hints: the Infinite card, then (that one closed) the offerings.
+                Assert.True(game.WaitUntil(() => BootScene.Tree().Contains("text  \"Your infinite card is here\"") && BootScene.Find("tutotooltipui(Clone)/blocker").GetComponent<Button>().interactable), game.Diag());
+                ShopJobTests.Click(game, "tutotooltipui(Clone)/blocker");
+                Assert.True(game.WaitUntil(() => BootScene.Tree().Contains("text  \"Your offerings are here\"")), game.Diag());
                 Assert.True(game.WaitUntil(() => GameSession.IsOpen<CollectionMenuUI>() && BootScene.Find("researchField/inputField") != null), game.Diag());
                 Assert.True(EventSystem.SimulateType(BootScene.Find("researchField/inputField"), "Infinite"));
                 ShopJobTests.Click(game, "cardSlotPrefab(Clone)");
                 Assert.True(game.WaitUntil(() => GameSession.IsOpen<CollectionCardZoomPopupUI>()), game.Diag());
+                Assert.Contains("text  \"Your offerings are here\"", BootScene.Tree()); // shown until the offerings are opened
                 Assert.Equal("Infinite Eniripsa: level 1", Text("cardZoomPopup/evolutiveCardLevel"));
                 Assert.Equal("0/100", Text("cardZoomPopup/evolutiveCardProgressText"));
                 Assert.Equal("-50", Text("cardZoomPopup/xpCostText"));
