@@ -35,13 +35,19 @@ namespace Pelnerix.Tests
         /// removed in the game), which then run on destroyed objects: every engine reset drops them.
         /// The static ActionsDelaying.WhenDataLoaded holds back the server's events again until the new
         /// scene's data has loaded, as at a real start. A fight the reset ends leaves no fight info behind (as leaving
-        /// the fight state does): the card dropper tells a fight by it.
+        /// the fight state does): the card dropper tells a fight by it. The hints' static TutoTooltipUI keeps the
+        /// loading of a hint that the reset ended, which would keep every later hint from being created.
         /// </summary>
         [ModuleInitializer]
         internal static void ForgetPreviousScenes()
         {
             EngineLoop.Resetting += () => typeof(OmgMain).GetField("OnPlayerProfileLoaded", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             EngineLoop.Resetting += OmgMain.ClearFightInfo;
+            EngineLoop.Resetting += () =>
+            {
+                foreach (var field in new[] { "createUiCoroutine", "m_currentParams" })
+                    typeof(TutoTooltipUI).GetField(field, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            };
             EngineLoop.Resetting += () =>
             {
                 typeof(ActionsDelaying).GetField("m_delaying", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(ActionsDelaying.WhenDataLoaded, true);
