@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using Assets.Code.Core;
 using Assets.Code.Game.Main;
+using Assets.Code.Game.Quests;
 using Pelnerix.Boot;
 using Pelnerix.ServerStandIn;
 using UnityEngine;
@@ -31,8 +32,10 @@ namespace Pelnerix.Tests
 
         /// <summary>
         /// A real run is one process; here each test's scene follows another's in one process. The game's
-        /// static OmgMain.OnPlayerProfileLoaded keeps the handlers of the previous scene's objects (never
-        /// removed in the game), which then run on destroyed objects: every engine reset drops them.
+        /// static OmgMain.OnPlayerProfileLoaded and OmgMain.QuestManager.OnUpdateQuests keep the handlers of the
+        /// previous scene's objects (never removed in the game, or only when their state is left: a main menu the
+        /// reset ended started the next scene's quest rewards on its destroyed quest UI), which then run on
+        /// destroyed objects: every engine reset drops them.
         /// The static ActionsDelaying.WhenDataLoaded holds back the server's events again until the new
         /// scene's data has loaded, as at a real start. A fight the reset ends leaves no fight info behind (as leaving
         /// the fight state does): the card dropper tells a fight by it.
@@ -41,6 +44,7 @@ namespace Pelnerix.Tests
         internal static void ForgetPreviousScenes()
         {
             EngineLoop.Resetting += () => typeof(OmgMain).GetField("OnPlayerProfileLoaded", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            EngineLoop.Resetting += () => typeof(QuestManager).GetField("OnUpdateQuests", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(OmgMain.QuestManager, null);
             EngineLoop.Resetting += OmgMain.ClearFightInfo;
             EngineLoop.Resetting += () =>
             {
