@@ -73,24 +73,14 @@ namespace Pelnerix.Tests
         [Fact]
         public void MatchIsLostWhenTheOpponentBreaksThePlayersLastDofus()
         {
-            var unknown = new System.Collections.Generic.List<string>();
-            Application.LogCallback onLog = (message, stack, type) => { if (message.Contains("cannot find triggerer")) lock (unknown) unknown.Add(message); };
-            Application.logMessageReceived += onLog;
-            try
-            {
-                StartTrainingMatch();
-                Func<bool> lost = () => BootScene.Find("defeatui(Clone)/continueButton") != null;
-                for (int turn = 0; turn < 30 && MyTurn(lost); turn++) EndTurn(lost);
+            StartTrainingMatch();
+            Func<bool> lost = () => BootScene.Find("defeatui(Clone)/continueButton") != null;
+            for (int turn = 0; turn < 30 && MyTurn(lost); turn++) EndTurn(lost);
 
-                Require(lost(), "no defeat, mine " + string.Join(" ", Dofuses(true)) + " / summons " + string.Join(" ", OmgMain.Playground.Board.Summons.Select(s => s.IsMine + "@" + s.Coords)));
-                Assert.Equal(1, m_game.Server.Accounts.FindByLogin("player").Defeats);
-                Assert.Empty(m_game.Exceptions);
-            }
-            finally
-            {
-                Application.logMessageReceived -= onLog;
-            }
-            lock (unknown) Assert.Empty(unknown);
+            Require(lost(), "no defeat, mine " + string.Join(" ", Dofuses(true)) + " / summons " + string.Join(" ", OmgMain.Playground.Board.Summons.Select(s => s.IsMine + "@" + s.Coords)));
+            Assert.Equal(1, m_game.Server.Accounts.FindByLogin("player").Defeats);
+            Assert.Empty(m_game.Exceptions);
+            Assert.DoesNotContain(m_game.Messages(), m => m.Contains("cannot find triggerer"));
         }
 
         void StartTrainingMatch()

@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using Assets.Code.Core;
@@ -24,7 +25,10 @@ namespace Pelnerix.Tests
         /// <summary>The server stand-in (accounts player/player, admin/admin, newbie/newbie).</summary>
         public GameServer Server { get; private set; }
         /// <summary>Messages of the exceptions logged since the start.</summary>
-        public List<string> Exceptions { get; } = new List<string>();
+        public List<string> Exceptions { get { return Messages(LogType.Exception); } }
+
+        /// <summary>What was logged since the start, each message with its type.</summary>
+        readonly List<(LogType type, string message)> m_logged = new List<(LogType, string)>();
 
         readonly string m_runFolder = Path.Combine(Path.GetTempPath(), "pelnerix-session-" + Guid.NewGuid().ToString("N"));
 
@@ -78,7 +82,13 @@ namespace Pelnerix.Tests
 
         void OnLog(string message, string stack, LogType type)
         {
-            if (type == LogType.Exception) Exceptions.Add(message);
+            lock (m_logged) m_logged.Add((type, message));
+        }
+
+        /// <summary>The messages logged since the start, of that type only when one is given.</summary>
+        public List<string> Messages(LogType? type = null)
+        {
+            lock (m_logged) return m_logged.Where(l => type == null || l.type == type).Select(l => l.message).ToList();
         }
 
         /// <summary>Types the login and password on the login screen (opened from the first start's choice) and clicks connect.</summary>
@@ -137,8 +147,8 @@ namespace Pelnerix.Tests
 
         public void Dispose()
         {
-            Application.logMessageReceived -= OnLog;
             EngineLoop.Reset();
+            Application.logMessageReceived -= OnLog;
             Environment.SetEnvironmentVariable("UNITY_STANDIN_DATA", null);
             if (Server != null) Server.Dispose();
             try { Directory.Delete(m_runFolder, true); } catch (IOException) { } catch (UnauthorizedAccessException) { }

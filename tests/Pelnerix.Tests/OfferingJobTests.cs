@@ -3,7 +3,6 @@
 // offerings tab where each is revealed and shown, and the completed offering sheet's reward; and the
 // rule that a card offering has no item of its own.
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using Assets.Code.Game.Datas.Configurations;
@@ -33,49 +32,40 @@ namespace Pelnerix.Tests
         [Fact]
         public void OfferingsOfEveryKindAreObtainedRevealedAndTheirSheetRewarded()
         {
-            var errors = new List<string>();
-            Application.LogCallback onLog = (message, stack, type) => { if (type == LogType.Error) lock (errors) errors.Add(message); };
-            Application.logMessageReceived += onLog;
-            try
+            GameSession game;
+            using (game = GameSession.Start())
             {
-                using (var game = GameSession.Start())
+                var account = game.Server.Accounts.FindByLogin("player");
+                account.Quests = new[] { 304u, 305u, 306u }.ToDictionary(id => id, id => new QuestRecord { State = 2, Value = 20, Seen = true });
+                int fragments = account.Fragments;
+                game.LoginToMainMenu();
+
+                foreach (var gain in new[] { "35 kamas", "15 kamas", "20 kamas" })
                 {
-                    var account = game.Server.Accounts.FindByLogin("player");
-                    account.Quests = new[] { 304u, 305u, 306u }.ToDictionary(id => id, id => new QuestRecord { State = 2, Value = 20, Seen = true });
-                    int fragments = account.Fragments;
-                    game.LoginToMainMenu();
-
-                    foreach (var gain in new[] { "35 kamas", "15 kamas", "20 kamas" })
-                    {
-                        Assert.True(game.WaitUntil(() => GameSession.IsOpen<RewardUI>() && Shows("text  \"" + gain + "\"")), game.Diag());
-                        ShopJobTests.Click(game, "rewardui(Clone)/continueButton");
-                        Assert.True(game.WaitUntil(() => !Shows("text  \"" + gain + "\"")), game.Diag());
-                    }
-                    Assert.True(game.WaitUntil(() => account.Quests.Values.All(q => q.State == 3) && UnityEngine.Object.FindObjectOfType<RewardUI>() == null), game.Diag());
-                    Assert.Equal(new uint[] { 2, 3, 4, 5, 6 }, account.OfferingsUnrevealed.OrderBy(id => id));
-                    Assert.Equal(new uint[] { 1 }, account.OfferingSheetsDone);
-                    Assert.Equal(fragments + 30, account.Fragments);
-
-                    ShopJobTests.Click(game, "collectionButton");
-                    ShopJobTests.Click(game, "offeringsToggle");
-                    Assert.True(game.WaitUntil(() => GameSession.IsOpen<OfferingUI>() && Shows("sheetCompletedReward  \"50 kamas\"")), game.Diag());
-                    ShopJobTests.Click(game, "contentSheetCompleted/sheetCompletedGetButton");
-                    Assert.True(game.WaitUntil(() => account.OfferingSheetsRewarded.Contains(1) && Shows("kamas  \"1 120\"")), game.Diag());
-
-                    foreach (var item in new[] { "PuzzleOffering(Clone)[1]", "PuzzleOffering(Clone)[2]", "VideoOffering(Clone)", "TreasureOffering(Clone)", "QuestOffering(Clone)" })
-                        ShopJobTests.Click(game, item + "/button");
-                    Assert.True(game.WaitUntil(() => account.OfferingsRevealed.Count == 5), game.Diag());
-                    Assert.Equal("0", BootScene.Find("offeringsToggle/text").GetComponent<UnityEngine.UI.Text>().text);
-                    Assert.True(Shows("rewardText  \"30 fragments\"") && Shows("completionText  \"Completed\"") && Shows("textId  \"Play 10 games\""), game.Diag());
-                    Assert.Equal(1000 + 35 + 15 + 20 + 50, account.Kamas);
-                    Assert.Empty(game.Exceptions);
+                    Assert.True(game.WaitUntil(() => GameSession.IsOpen<RewardUI>() && Shows("text  \"" + gain + "\"")), game.Diag());
+                    ShopJobTests.Click(game, "rewardui(Clone)/continueButton");
+                    Assert.True(game.WaitUntil(() => !Shows("text  \"" + gain + "\"")), game.Diag());
                 }
+                Assert.True(game.WaitUntil(() => account.Quests.Values.All(q => q.State == 3) && UnityEngine.Object.FindObjectOfType<RewardUI>() == null), game.Diag());
+                Assert.Equal(new uint[] { 2, 3, 4, 5, 6 }, account.OfferingsUnrevealed.OrderBy(id => id));
+                Assert.Equal(new uint[] { 1 }, account.OfferingSheetsDone);
+                Assert.Equal(fragments + 30, account.Fragments);
+
+                ShopJobTests.Click(game, "collectionButton");
+                ShopJobTests.Click(game, "offeringsToggle");
+                Assert.True(game.WaitUntil(() => GameSession.IsOpen<OfferingUI>() && Shows("sheetCompletedReward  \"50 kamas\"")), game.Diag());
+                ShopJobTests.Click(game, "contentSheetCompleted/sheetCompletedGetButton");
+                Assert.True(game.WaitUntil(() => account.OfferingSheetsRewarded.Contains(1) && Shows("kamas  \"1 120\"")), game.Diag());
+
+                foreach (var item in new[] { "PuzzleOffering(Clone)[1]", "PuzzleOffering(Clone)[2]", "VideoOffering(Clone)", "TreasureOffering(Clone)", "QuestOffering(Clone)" })
+                    ShopJobTests.Click(game, item + "/button");
+                Assert.True(game.WaitUntil(() => account.OfferingsRevealed.Count == 5), game.Diag());
+                Assert.Equal("0", BootScene.Find("offeringsToggle/text").GetComponent<UnityEngine.UI.Text>().text);
+                Assert.True(Shows("rewardText  \"30 fragments\"") && Shows("completionText  \"Completed\"") && Shows("textId  \"Play 10 games\""), game.Diag());
+                Assert.Equal(1000 + 35 + 15 + 20 + 50, account.Kamas);
+                Assert.Empty(game.Exceptions);
             }
-            finally
-            {
-                Application.logMessageReceived -= onLog;
-            }
-            lock (errors) Assert.Empty(errors);
+            Assert.Empty(game.Messages(LogType.Error));
         }
 
         /// <summary>A card offering (an evolutive card level's) has no item in the tab: the factory gives none rather than throwing.</summary>

@@ -247,25 +247,15 @@ namespace Pelnerix.Tests
         [Fact]
         public void ARealMoneyPurchaseEndsUnpaid()
         {
-            var log = new List<string>();
-            Application.LogCallback onLog = (message, stack, type) => { lock (log) log.Add(message); };
-            Application.logMessageReceived += onLog;
-            try
+            using (var game = MainMenu())
             {
-                using (var game = MainMenu())
-                {
-                    Click(game, "openButton");
-                    Click(game, "shopWindow/purchaseButton");
+                Click(game, "openButton");
+                Click(game, "shopWindow/purchaseButton");
 
-                    Assert.True(game.WaitUntil(() => { lock (log) return log.Any(m => m.StartsWith("[IAP]Buy error PAIDFAILED")); }), game.Diag());
-                    Assert.True(BootScene.Find("shopWindow/purchaseButton").GetComponent<Button>().interactable);
-                    Assert.Equal(1000, game.Server.Accounts.FindByLogin("player").Kamas);
-                    Assert.Equal(1000u, OmgMain.PlayerProfile.Kamas);
-                }
-            }
-            finally
-            {
-                Application.logMessageReceived -= onLog;
+                Assert.True(game.WaitUntil(() => game.Messages().Any(m => m.StartsWith("[IAP]Buy error PAIDFAILED"))), game.Diag());
+                Assert.True(BootScene.Find("shopWindow/purchaseButton").GetComponent<Button>().interactable);
+                Assert.Equal(1000, game.Server.Accounts.FindByLogin("player").Kamas);
+                Assert.Equal(1000u, OmgMain.PlayerProfile.Kamas);
             }
         }
     }
