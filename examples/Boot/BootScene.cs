@@ -525,7 +525,7 @@ namespace Pelnerix.Boot
                 sb.AppendLine("board");
                 foreach (var o in board.Dofuses.Cast<BoardObject>().Concat(board.Summons).OrderBy(o => o.Coords.x * 5 + o.Coords.y))
                     sb.Append("  cell").Append(o.Coords.x * 5 + o.Coords.y).Append(o.IsMine ? "  ally " : "  opponent ").AppendLine(o is SummonController s
-                        ? "\"" + GameSingleton.GetText("CARD_NAME_" + s.CardInstance.TradingCard.CardData.Id) + "\"  life " + s.Life + "  attack " + s.Attack
+                        ? "\"" + s.CardInstance.TradingCard.CardDataAsset.DisplayedName() + "\"  life " + s.Life + "  attack " + s.Attack
                         : "dofus  life " + ((DofusView)o).Life);
             }
             foreach (var console in UnityEngine.Object.FindObjectsOfType<Pelnerix.GameConsole.GameConsoleUI>())

@@ -915,11 +915,10 @@ namespace UnityEngine
             File.WriteAllBytes(path, data);
         }
 
-        internal static byte[] Fetch(string url, Hash128 hash)
+        internal static byte[] Fetch(string path)
         {
-            if (!enabled || !hash.isValid) return null;
-            var p = PathOf(url, hash);
-            return File.Exists(p) ? File.ReadAllBytes(p) : null;
+            if (!enabled) return null;
+            return File.Exists(path) ? File.ReadAllBytes(path) : null;
         }
 
         public static bool IsVersionCached(string url, Hash128 hash) { return hash.isValid && File.Exists(PathOf(url, hash)); }

@@ -263,7 +263,7 @@ namespace UnityEngine.Networking
             if (m_useCache)
             {
                 m_cachePath = Caching.PathOf(url, m_cacheHash);
-                var cached = Caching.Fetch(url, m_cacheHash);
+                var cached = Caching.Fetch(m_cachePath);
                 if (cached != null) { Finish(200, null, cached, Result.Success, null); return; }
             }
             Task.Run(Run);
