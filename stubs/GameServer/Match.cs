@@ -6,7 +6,8 @@
 // card's data), the movement phase at a turn's end (each summon past its first turn walks toward the
 // other side up to its movement points, then attacks the object in front of it), the removal of an
 // object at 0 life (a summon's card to the graveyard), the end of the game when a side's last dofus
-// breaks (a won tutorial game moves the account's tutorial step on); and it answers reconnections.
+// breaks or when the match can't change any more (a won tutorial game moves the account's tutorial
+// step on); and it answers reconnections.
 // No other game rules.
 using System;
 using System.Collections.Generic;
@@ -575,6 +576,8 @@ namespace Pelnerix.ServerStandIn
                 && location.Cell.X >= 0 && location.Cell.X < Columns && location.Cell.Y >= 0 && location.Cell.Y < Rows;
             if (data.IsSummon && !onCell) return CellRequired;
             if (data.IsSummon && ObjectAt(location.Cell.X, location.Cell.Y) != null) return EmptyCellRequired;
+            BoardObject target = onCell ? ObjectAt(location.Cell.X, location.Cell.Y) : null;
+            if (!data.IsSummon && data.Damage > 0 && target == null) return CellRequired;
 
             int apBefore = side.Ap;
             side.Ap -= data.CostAP;
@@ -594,7 +597,6 @@ namespace Pelnerix.ServerStandIn
             else
             {
                 side.Graveyard.Add(card);
-                BoardObject target = onCell ? ObjectAt(location.Cell.X, location.Cell.Y) : null;
                 if (target != null && data.Damage > 0) Damage(target, side.Index, data.Damage, effects);
             }
             int root = NextRoot();
@@ -611,12 +613,24 @@ namespace Pelnerix.ServerStandIn
             return null;
         }
 
-        /// <summary>A side with no dofus left loses the match; true then.</summary>
+        /// <summary>
+        /// A side with no dofus left loses the match; a match that can't change any more (both sides out of
+        /// cards, no summon in a row where the other side has a dofus) ends, lost by the side with fewer
+        /// dofus left, a draw with as many. True then.
+        /// </summary>
         private bool FinishIfBeaten()
         {
             Side beaten = m_sides.FirstOrDefault(s => !m_board.Any(o => o.IsDofus && o.Owner == s.Index));
-            if (beaten != null) Finish(beaten, Reason.DOFUS_DESTROYED);
-            return beaten != null;
+            if (beaten != null)
+            {
+                Finish(beaten, Reason.DOFUS_DESTROYED);
+                return true;
+            }
+            if (m_sides.Any(s => s.Pile.Count + s.Hand.Count > 0)
+                || m_board.Any(o => !o.IsDofus && m_board.Any(d => d.IsDofus && d.Owner != o.Owner && d.Y == o.Y))) return false;
+            int[] dofus = m_sides.Select(s => m_board.Count(o => o.IsDofus && o.Owner == s.Index)).ToArray();
+            Finish(dofus[0] == dofus[1] ? null : m_sides[dofus[0] < dofus[1] ? 0 : 1], Reason.NO_MORE_CARD);
+            return true;
         }
 
         private void Damage(BoardObject target, int damager, int damage, List<GameEventData.Builder> events)
@@ -743,19 +757,20 @@ namespace Pelnerix.ServerStandIn
             }
         }
 
+        /// <param name="loser">null: a draw</param>
         private void Finish(Side loser, Reason reason)
         {
             CancelTimer();
             bool started = m_phase != Phase.Searching;
             m_phase = Phase.Finished;
-            Side winner = Other(loser);
+            Side winner = loser == null ? null : Other(loser);
             int unlockGod = UnlockedGod(m_type);
             foreach (Side side in m_sides.Where(s => !s.IsStandIn))
             {
                 bool won = side == winner;
-                var finished = GamesPublicProtocol.GameFinishedEvent.CreateBuilder()
-                    .SetResult(GamesPublicProtocol.GameFinishedEvent.Types.Result.WIN_LOSE)
-                    .SetWinnerPlayer(winner.Index).SetLooserPlayer(loser.Index).SetReason(reason);
+                var finished = GamesPublicProtocol.GameFinishedEvent.CreateBuilder().SetReason(reason)
+                    .SetResult(winner == null ? GamesPublicProtocol.GameFinishedEvent.Types.Result.DRAW : GamesPublicProtocol.GameFinishedEvent.Types.Result.WIN_LOSE);
+                if (winner != null) finished.SetWinnerPlayer(winner.Index).SetLooserPlayer(loser.Index);
                 if (QuestsWillChange(side.Account, won)) finished.AddResultHandlers(ResultHandlerType.QUEST);
                 int step = won ? TutorialService.StepAfter(m_type) : -1;
                 lock (side.Account) if (step <= side.Account.TutorialStep) step = -1;
@@ -776,7 +791,8 @@ namespace Pelnerix.ServerStandIn
                 if (won && unlockGod != (int)com.pelnerix.omg.data.God.None && side.Account.UnlockedGods != null)
                     ProfileService.UnlockGods(side.Session, new[] { unlockGod }, MatchService.Service);
             }
-            SpinServer.Log("match finished: " + winner.Nickname + " won against " + loser.Nickname + " (" + reason + ")");
+            SpinServer.Log("match finished: " + (winner == null ? "draw between " + m_sides[0].Nickname + " and " + m_sides[1].Nickname
+                : winner.Nickname + " won against " + loser.Nickname) + " (" + reason + ")");
             m_service.Remove(this);
         }
 
