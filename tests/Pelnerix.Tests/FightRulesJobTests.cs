@@ -1,7 +1,7 @@
 // End-to-end test of the fight's rules (issue 23) as a player plays them: from the main menu of the
 // booted game, a match against the server stand-in's opponent, won by play (summons that walk and
-// attack, spells that deal their damage) when the opponent's last dofus breaks, and lost when the
-// opponent breaks the player's last dofus.
+// attack, spells that deal their damage; a damage spell dropped on an empty cell is refused) when the
+// opponent's last dofus breaks, and lost when the opponent breaks the player's last dofus.
 using System;
 using System.Linq;
 using Assets.Code.Game.Main;
@@ -39,12 +39,28 @@ namespace Pelnerix.Tests
         public void MatchIsWonByBreakingTheOpponentsLastDofus()
         {
             StartTrainingMatch();
-            bool moved = false;
+            bool moved = false, refused = false;
             Func<bool> won = () => BootScene.Find("victoryui(Clone)/continueButton") != null;
             for (int turn = 0; turn < 40 && !won(); turn++)
             {
                 if (!MyTurn(won)) break;
                 moved |= OmgMain.Playground.Board.Summons.Any(s => s.IsMine && s.Coords.x > 1);
+                CardView spell = OmgMain.FrontGameUI.PlayerHandView.Cards.FirstOrDefault(c => c.TradingCard.CardData.CastTarget == CastTarget.SummonOrDofus && c.EnoughActionPoints);
+                if (!refused && spell != null)
+                {
+                    // A damage spell dropped on an empty cell is refused (the error shown, the card back in the hand, its AP kept); on a dofus it is played.
+                    refused = true;
+                    var dofus = OmgMain.BoardSynchronizedState.GetDofusAt(Dofuses(false).First()).Value;
+                    int ap = OmgMain.FightInfo.Allied.actionPoints, life = dofus.life;
+                    DragOnCell(spell, Enumerable.Range(0, 5).Select(y => new Coords(4, y)).First(c => !OmgMain.BoardSynchronizedState.HasFightObjectAt(c)));
+                    Require(m_game.WaitUntil(() => BootScene.Tree().Contains("A valid cell is required as location") && !spell.IsBeingPlayed), "not refused");
+                    Assert.Contains(spell, OmgMain.FrontGameUI.PlayerHandView.Cards);
+                    Assert.Equal(ap, OmgMain.FightInfo.Allied.actionPoints);
+                    m_game.WaitUntil(() => OmgMain.OpenedMenuCount == 0);
+                    DragOnCell(spell, dofus.coords);
+                    Require(m_game.WaitUntil(() => !OmgMain.FrontGameUI.PlayerHandView.Cards.Contains(spell) && !spell.IsBeingPlayed && dofus.life < life), "not played");
+                    Assert.True(OmgMain.FightInfo.Allied.actionPoints < ap);
+                }
                 CardView card;
                 var tried = new System.Collections.Generic.List<CardView>();
                 while (!won() && (card = OmgMain.FrontGameUI.PlayerHandView.Cards.FirstOrDefault(c => !tried.Contains(c) && c.EnoughActionPoints && Target(c, turn) != null)) != null)
