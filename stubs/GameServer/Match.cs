@@ -780,7 +780,7 @@ namespace Pelnerix.ServerStandIn
                 GamesPublicProtocol.GameFinishedEvent message = finished.Build();
                 side.Session.Send(message, MatchService.Service);
                 foreach (ClientSession watcher in side.Watchers) watcher.Send(message.ToBuilder().ClearResultHandlers().Build(), MatchService.Service);
-                QuestService.RecordMatch(side.Session, m_service.Data, won, MatchService.Service);
+                QuestService.RecordMatch(side.Session, m_service.Data, won, side == loser, MatchService.Service);
                 SendEvolutiveXp(side);
                 if (step >= 0)
                     lock (side.Account)

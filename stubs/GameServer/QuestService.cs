@@ -76,16 +76,16 @@ namespace Pelnerix.ServerStandIn
 
         /// <summary>
         /// Counts a finished match for the session's account (for the match stand-in): its
-        /// victories or defeats, and the progress of its running quests triggered by playing or
-        /// winning a game; the changed quests are sent.
+        /// victories or defeats (a draw is neither), and the progress of its running quests triggered
+        /// by playing or winning a game; the changed quests are sent.
         /// </summary>
-        public static void RecordMatch(ClientSession session, GameData data, bool won, CommonMessages.ServiceId serviceId)
+        public static void RecordMatch(ClientSession session, GameData data, bool won, bool lost, CommonMessages.ServiceId serviceId)
         {
             Account account = session.Account;
             lock (account)
             {
                 if (won) account.Victories++;
-                else account.Defeats++;
+                else if (lost) account.Defeats++;
                 var changed = new List<uint>();
                 foreach (var quest in account.Quests)
                 {
