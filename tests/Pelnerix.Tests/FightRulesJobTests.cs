@@ -83,6 +83,41 @@ namespace Pelnerix.Tests
             Assert.DoesNotContain(m_game.Messages(), m => m.Contains("cannot find triggerer"));
         }
 
+        /// <summary>
+        /// A match neither side can change any more (both out of cards, no summon in a row of the other's dofus)
+        /// ends at once; with as many dofus each, in a draw: the draw screen, then back to the play menu.
+        /// </summary>
+        [Fact]
+        public void MatchIsDrawnWhenNeitherSideCanBreakAnotherDofus()
+        {
+            // The seed with which this play (each card at once, Target as late in the match: summons in a row of the opponent's dofus,
+            // spells on its dofus) and the opponent's leave one dofus each.
+            Pelnerix.ServerStandIn.Match.ShuffleSeed = 8;
+            // No new quests: the login's, shown late, would open over the match.
+            m_game.Server.Accounts.FindByLogin("player").Quests = new System.Collections.Generic.Dictionary<uint, Pelnerix.ServerStandIn.QuestRecord>();
+            StartTrainingMatch();
+            Func<bool> drawn = () => GameSession.IsOpen<VictoryDefeatUI>() && BootScene.Find("matchdrawui(Clone)/continueButton") != null;
+            for (int turn = 0; turn < 30 && MyTurn(drawn); turn++)
+            {
+                CardView card;
+                while (!drawn() && (card = OmgMain.FrontGameUI.PlayerHandView.Cards.FirstOrDefault(c => c.EnoughActionPoints && Target(c, 20) != null)) != null)
+                {
+                    DragOnCell(card, Target(card, 20));
+                    Require(m_game.WaitUntil(() => drawn() || !OmgMain.FrontGameUI.PlayerHandView.Cards.Contains(card)), "card not played");
+                    // As in the win: the client now and then never takes the play's success (the card stays being played).
+                    m_game.WaitUntil(() => drawn() || !card.IsBeingPlayed && OmgMain.OpenedMenuCount == 0, TimeSpan.FromSeconds(5));
+                }
+                if (!drawn()) EndTurn(drawn);
+            }
+
+            Require(drawn(), "no draw, mine " + string.Join(" ", Dofuses(true)) + " / theirs " + string.Join(" ", Dofuses(false)));
+            Assert.Equal(EndFight.Draw, OmgMain.EndFight.EndFightResult);
+            Click("matchdrawui(Clone)/continueButton");
+            Require(m_game.WaitUntil(() => MainStateMachine.Instance.CurrentState is MatchMakingState && BootScene.Find("matchmakingui(Clone)/playButton") != null), "not back on the play menu");
+            Assert.Equal(0, m_game.Server.Accounts.FindByLogin("player").Victories);
+            Assert.Empty(m_game.Exceptions);
+        }
+
         void StartTrainingMatch()
         {
             m_game.LoginToMainMenu();
