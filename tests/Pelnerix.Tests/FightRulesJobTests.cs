@@ -1,7 +1,8 @@
-// End-to-end test of the fight's rules (issue 23) as a player plays them: from the main menu of the
+// End-to-end test of the fight's rules (issues 23 and 31) as a player plays them: from the main menu of the
 // booted game, a match against the server stand-in's opponent, won by play (summons that walk and
 // attack, spells that deal their damage; a damage spell dropped on an empty cell is refused) when the
-// opponent's last dofus breaks, and lost when the opponent breaks the player's last dofus.
+// opponent's last dofus breaks, lost when the opponent breaks the player's last dofus, and drawn when
+// neither side can change the match any more with as many dofus each.
 using System;
 using System.Linq;
 using Assets.Code.Game.Main;
@@ -120,7 +121,7 @@ namespace Pelnerix.Tests
                 {
                     DragOnCell(card, Target(card, 20));
                     Require(m_game.WaitUntil(() => drawn() || !OmgMain.FrontGameUI.PlayerHandView.Cards.Contains(card)), "card not played");
-                    // As in the win: the client now and then never takes the play's success (the card stays being played).
+                    // Then, as in the win, for the play's end and any popup to close.
                     m_game.WaitUntil(() => drawn() || !card.IsBeingPlayed && OmgMain.OpenedMenuCount == 0, TimeSpan.FromSeconds(5));
                 }
                 if (!drawn()) EndTurn(drawn);
@@ -130,7 +131,9 @@ namespace Pelnerix.Tests
             Assert.Equal(EndFight.Draw, OmgMain.EndFight.EndFightResult);
             Click("matchdrawui(Clone)/continueButton");
             Require(m_game.WaitUntil(() => MainStateMachine.Instance.CurrentState is MatchMakingState && BootScene.Find("matchmakingui(Clone)/playButton") != null), "not back on the play menu");
+            // A game played, neither won nor lost.
             Assert.Equal(0, m_game.Server.Accounts.FindByLogin("player").Victories);
+            Assert.Equal(0, m_game.Server.Accounts.FindByLogin("player").Defeats);
             Assert.Empty(m_game.Exceptions);
         }
 
