@@ -575,8 +575,8 @@ namespace Pelnerix.ServerStandIn
             bool onCell = location != null && location.LocType == LocationType.CELL && location.HasCell
                 && location.Cell.X >= 0 && location.Cell.X < Columns && location.Cell.Y >= 0 && location.Cell.Y < Rows;
             if (data.IsSummon && !onCell) return CellRequired;
-            if (data.IsSummon && ObjectAt(location.Cell.X, location.Cell.Y) != null) return EmptyCellRequired;
             BoardObject target = onCell ? ObjectAt(location.Cell.X, location.Cell.Y) : null;
+            if (data.IsSummon && target != null) return EmptyCellRequired;
             if (!data.IsSummon && data.Damage > 0 && target == null) return CellRequired;
 
             int apBefore = side.Ap;
@@ -597,7 +597,7 @@ namespace Pelnerix.ServerStandIn
             else
             {
                 side.Graveyard.Add(card);
-                if (target != null && data.Damage > 0) Damage(target, side.Index, data.Damage, effects);
+                if (data.Damage > 0) Damage(target, side.Index, data.Damage, effects);
             }
             int root = NextRoot();
             SendEvents(root, viewer =>
