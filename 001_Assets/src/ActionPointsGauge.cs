@@ -85,6 +85,10 @@ public class ActionPointsGauge : MonoBehaviour
 		}
 		else
 		{
+			if (m_setApCoroutine != null)
+			{
+				StopCoroutine(m_setApCoroutine);
+			}
 			// While disabled, the gauge shows no lit points and switches instantly without
 			// transitions.
 			for (int i = 0; i < m_actionPointList.Count; i++)
