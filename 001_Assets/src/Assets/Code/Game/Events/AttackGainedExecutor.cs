@@ -78,7 +78,10 @@ namespace Assets.Code.Game.Events
 			// are skipped in that case.
 			if (OnBeforeAttackGain != null)
 			{
-				yield return OnBeforeAttackGain(evt);
+				foreach (Func<AttackGainedEvent, IEnumerator> hook in OnBeforeAttackGain.GetInvocationList())
+				{
+					yield return hook(evt);
+				}
 			}
 
 			ValueModif evtValue = evt.Value;
@@ -112,7 +115,10 @@ namespace Assets.Code.Game.Events
 
 			if (OnAfterAttackGain != null)
 			{
-				yield return OnAfterAttackGain(evt);
+				foreach (Func<AttackGainedEvent, IEnumerator> hook in OnAfterAttackGain.GetInvocationList())
+				{
+					yield return hook(evt);
+				}
 			}
 
 			yield return base.Execute(evt, parent);
