@@ -682,7 +682,7 @@ namespace Assets.Code.Game.Events
 			}
 			
 			int executionCount = Count;
-			for (int i = 0; i < executionCount; ++i)
+			for (int i = 0; i < executionCount && i < Count; ++i)
 			{
 				ExecutionGroup group = this[i];
 				// Each event coroutine decrements this counter when done. The group ends when it
