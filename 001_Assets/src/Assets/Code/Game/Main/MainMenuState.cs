@@ -181,12 +181,14 @@ namespace Assets.Code.Game.Main
         }
 
         /// <summary>
-        /// Added only when the wheel is shown, not in Enter. Each display adds the handlers again,
-        /// so repeated displays stack them.
+        /// Added only when the wheel is shown, not in Enter. Each display removes any earlier copy
+        /// first, so repeated displays do not stack them.
         /// </summary>
         void RegisterWheelEvents()
         {
+            m_ui.KrosmicWheel.OnKrosmicWheelRun -= onKrosmicWheelRun;
             m_ui.KrosmicWheel.OnKrosmicWheelRun += onKrosmicWheelRun;
+            OmgMain.PlayerProfile.OnWheelReward -= OnRunWheelEvent;
             OmgMain.PlayerProfile.OnWheelReward += OnRunWheelEvent;
         }
 
@@ -235,7 +237,7 @@ namespace Assets.Code.Game.Main
         {
             // Tutorial prompts wait while quest rewards play. onQuestRewardDisplayFinished re-runs
             // the check afterwards.
-            if (!m_questManagerUI.Running)
+            if (m_ui != null && m_questManagerUI != null && !m_questManagerUI.Running)
             {
                 InitUiFromTutorialStep();
             }
