@@ -343,7 +343,7 @@ namespace Assets.Code.Game.Main
         public void AddCustomDeck(Deck deck)
         {
             // Whether the deck exists is checked before AddCustomDeck changes the provider.
-            if (m_deckProvider.GetDeck(new DeckIdentifier(deck.Id, true)) != null)
+            if (m_deckProvider.GetDeck(new DeckIdentifier(deck.Id, true)) == null)
                 OnCustomDeckAdded.SafeInvoke(deck);
 
             m_deckProvider.AddCustomDeck(deck);
