@@ -69,6 +69,15 @@ namespace Assets.Code.Game.UI.Defy
 			m_challengeButton.onClick.AddListener(OpenChallengeWindow);
 		}
 
+		[UsedImplicitly]
+		private void OnDestroy()
+		{
+			if (MainStateMachine.Instance != null)
+			{
+				MainStateMachine.Instance.OnStateChanged -= OnStateChanged;
+			}
+		}
+
 		public void Active(bool allowChallengeUI)
 		{
 			m_active = allowChallengeUI;
@@ -168,8 +177,8 @@ namespace Assets.Code.Game.UI.Defy
 
 		private void OnStateChanged(MainStateBehaviour state)
 		{
-			// Leaving a state that allows challenges closes every open challenge UI; the popups
-			// stay in the dictionary.
+			// Leaving a state that allows challenges closes every open challenge UI and empties
+			// the dictionary.
 			if (!state.ChatOccupation.CanBeChallenged)
 			{
 				m_challengeButton.interactable = false;
@@ -179,6 +188,7 @@ namespace Assets.Code.Game.UI.Defy
 				{
 					pair.Value.Close();
 				}
+				m_challengedPopups.Clear();
 			}
 			else
 			{
