@@ -292,6 +292,7 @@ namespace Assets.Code.Game.UI.Shop
 
             if (State == OpenBoosterState.CLICK_3)
             {
+                m_autoOpen = false;
                 StartCoroutine(TriggerExplosion());
             }
 
