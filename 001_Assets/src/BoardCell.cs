@@ -234,6 +234,7 @@ public class BoardCell
 		}
 		else
 		{
+			m_heightCoroutineType = HeightAnimationType.None;
 			return false;
 		}
 	}
@@ -409,12 +410,8 @@ public class BoardCell
 	/// </summary>
 	protected void ResetHeightCoroutine()
 	{
-		// A Default type stays recorded after completion, so later Default requests still compare
-		// against it instead of a free slot.
-		if (m_heightCoroutineType != HeightAnimationType.Default)
-		{
-			m_heightCoroutineType = HeightAnimationType.None;
-		}
+		// Every type is cleared after completion, so later requests see a free slot.
+		m_heightCoroutineType = HeightAnimationType.None;
 		
 		m_heightCoroutine = null;
 	}
