@@ -26,6 +26,7 @@ public class BoardCellCircleEffect : BoardCellEffect
 		}
 		set {
 			m_parameters = (Parameters)value;
+			m_propagationDuration = 0f;
 			if (m_parameters.propagationSpeed > 0f)
 			{
 				// With speed 0 the duration stays 0 and the effect plays everywhere at once,
