@@ -88,10 +88,10 @@ public class BoardCellCrossEffect : BoardCellEffect
 
 			distFromOrigin.x = Mathf.Floor(Mathf.Abs(distFromOrigin.x));
 			distFromOrigin.y = Mathf.Floor(Mathf.Abs(distFromOrigin.y));
-			// The smaller of the two offsets beyond the half extents; inside the arms both are
-			// negative, so attenuation is sampled below 0.
-			float normalizedXYDist = Mathf.Min(distFromOrigin.x - m_halfLength, 
-			                                   distFromOrigin.y - m_halfWidth);
+			// Cells from the nearer arm's core (half extents without expand): across the arm, or
+			// beyond its tip; inside the shape it runs from 0 to expand, so attenuation from 0 to 1.
+			float normalizedXYDist = Mathf.Min(Mathf.Max(distFromOrigin.x - (m_halfLength - expand), distFromOrigin.y), 
+			                                   Mathf.Max(distFromOrigin.y - (m_halfWidth - expand), distFromOrigin.x));
 
 			// Guarded by expand > 0 to avoid dividing by zero; with no expand every cell gets the
 			// plain time curve.
