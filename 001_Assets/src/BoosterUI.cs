@@ -269,7 +269,7 @@ public class BoosterUI : BaseMenu
 	private void ChangeBooster(int index)
 	{
 		// A negative index clears the selection.
-		ItemListEvent.Types.Item item = ((index >= 0) ? m_articles[index] : null);
+		ItemListEvent.Types.Item item = ((index >= 0 && index < m_articles.Count) ? m_articles[index] : null);
 		// Picking the offer that is already selected keeps the current quantity.
 		if (item == null || m_currentItem == null || !item.Id.Equals(m_currentItem.Id))
 		{
