@@ -387,7 +387,7 @@ public class CardAnimationController : MonoBehaviour
 
         // convert t from world to newParent
         Vector3 posInParent = newParent.InverseTransformPoint(posInWorld);
-        Quaternion rotInParent = rotInWorld * Quaternion.Inverse(newParent.rotation);
+        Quaternion rotInParent = Quaternion.Inverse(newParent.rotation) * rotInWorld;
         Vector3 scaleInParent = scaleInWorld.DivBy(newParent.lossyScale);
         return new PosRotScale(posInParent, rotInParent, scaleInParent);
     }
