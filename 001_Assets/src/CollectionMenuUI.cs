@@ -90,9 +90,9 @@ public class CollectionMenuUI : BaseMenu
         // Looked up on every refresh; if the offerings toggle has no Counter child, the refresh
         // does nothing.
         var newOfferingCounter = m_offeringsToggle.transform.GetComponentInChildren<Assets.Art.UI.NewUI.Code.Common.Counter>();
-        if (newOfferingCounter != null)
+        if (newOfferingCounter != null && OmgMain.OfferingsManager != null)
         {
-            // This is not guarded against a null OfferingsManager, unlike the subscription in
+            // Guarded against a null OfferingsManager, like the subscription in
             // OnEnable.
             int newOfferingCount = OmgMain.OfferingsManager.NewlyOwnedCount();
             newOfferingCounter.SetValue(newOfferingCount);
