@@ -101,6 +101,7 @@ public class DeckCard : MonoBehaviour, IPointerClickHandler, IAssetBundleLoaderU
             // Coroutines run on GameSingleton, not this object, so disabling this object does not
             // stop them.
             GameSingleton.Instance.StopCoroutine(m_setInfoCoroutine);
+            m_setInfoCoroutine = null;
         }
     }
     #endregion
@@ -113,6 +114,7 @@ public class DeckCard : MonoBehaviour, IPointerClickHandler, IAssetBundleLoaderU
             // Stops a load still running for a previous card, so its sprite cannot overwrite the
             // new card's background.
             GameSingleton.Instance.StopCoroutine(m_setInfoCoroutine);
+            m_setInfoCoroutine = null;
         }
         m_tradingCardAsset = tradingCardAsset;
         m_nameText.text = i18n.DisplayedName(tradingCardAsset);
