@@ -71,16 +71,15 @@ public class DofusLifeView : MonoBehaviour
             yield return wait;
         }
 
-        // Steps one point at a time toward the target. The do-while always takes at least one
-        // step, so if target already equals m_life it walks away from it and never stops; callers
-        // must pass a different value.
+        // Steps one point at a time toward the target. No step is taken when target already
+        // equals m_life.
         int direction = target > m_life ? 1 : -1;
-        do
+        while (m_life != target)
         {
             m_life += direction;
             RefreshVisibility(true);
             yield return wait;
-        } while (m_life != target);
+        }
 
         // Hide only after the last step has been shown, so a count that returns to base life is
         // still seen reaching it.
