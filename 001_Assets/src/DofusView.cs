@@ -293,6 +293,14 @@ public class DofusView : BoardObject, AnimatedObject, WithLife, WithColorModifie
             }
         }
 
+        bool highlightActive = false;
+        if (null != m_targetHighlight)
+        {
+            highlightActive = m_targetHighlight.activeSelf;
+            Destroy(m_targetHighlight);
+            m_targetHighlight = null;
+        }
+
         GameObject targetHighlightPrefab = definition.targetHighlightPrefab;
         if (null != targetHighlightPrefab)
         {
@@ -308,8 +316,8 @@ public class DofusView : BoardObject, AnimatedObject, WithLife, WithColorModifie
                 }
             }
 
-            // Starts hidden; SetTargetHighlight turns it on.
-            m_targetHighlight.SetActive(false);
+            // Keeps the previous highlight state; SetTargetHighlight turns it on or off.
+            m_targetHighlight.SetActive(highlightActive);
         }
     }
 
