@@ -896,7 +896,7 @@ public class FrontGameUI : AnimatedMenu
 
         // One load at a time: a second click during the async creation would otherwise start a
         // second coroutine and register the handlers twice.
-        if (m_showHistoryCoroutine != null)
+        if (m_showHistoryCoroutine != null || m_historyUI != null)
         {
             return;
         }
@@ -1019,7 +1019,7 @@ public class FrontGameUI : AnimatedMenu
             return;
         }
 
-        if (m_showGraveyardCoroutine != null)
+        if (m_showGraveyardCoroutine != null || m_graveyardUI != null)
         {
             return;
         }
