@@ -1225,7 +1225,7 @@ public class GameSingleton : MonoBehaviour {
 		// switch, and initialization loads the main language from the new boot code.
 		if (null != m_mainLanguage) {
 			// Only one main-language reload runs at a time. A newer request stops the older one,
-			// which may already have unloaded its bundle.
+			// which may already have loaded its new bundle.
 			if (m_mainLanguageChangeCoroutine != null) {
 				StopCoroutine(m_mainLanguageChangeCoroutine);
 			}
@@ -1236,13 +1236,12 @@ public class GameSingleton : MonoBehaviour {
 
 	private static Coroutine m_mainLanguageChangeCoroutine = null;
 	private IEnumerator ChangeMainLanguage(string code) {
-		// Unload the old language.
+		// Remember the old language.
 		string currentCode = m_mainLanguage.code;
 		string currentBundleName = AssetBundleUtility.GetLanguageBundleName(currentCode);
 
-		// The old bundle and its assets are unloaded before the new one has loaded. If the new
-		// load fails, m_mainLanguage still refers to the old, unloaded data.
-		AssetBundleManager.UnloadAssetBundle(currentBundleName, forceUnload:true, unloadAssets:true);
+		// The old bundle and its assets are unloaded only after the new one has loaded. If the new
+		// load fails, m_mainLanguage still refers to the old, loaded data.
 
 		// Load the new one.
 		AssetBundleManager.SetLanguageVariant(code);
@@ -1280,6 +1279,13 @@ public class GameSingleton : MonoBehaviour {
 		// The asset is initialized before it is published, so no reader sees it half-ready.
 		mainLanguage.Initialize();
 		m_mainLanguage = mainLanguage;
+
+		if (currentBundleName != bundleName) {
+			// UnloadAssetBundle maps the name to the variant set, so the old variant is set for it.
+			AssetBundleManager.SetLanguageVariant(currentCode);
+			AssetBundleManager.UnloadAssetBundle(currentBundleName, forceUnload:true, unloadAssets:true);
+			AssetBundleManager.SetLanguageVariant(code);
+		}
 		
 		TextTranslator[] textTranslators = FindObjectsOfType<TextTranslator>();
 		int textTranslatorCount = textTranslators.Length;
