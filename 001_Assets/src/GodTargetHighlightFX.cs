@@ -55,6 +55,8 @@ public class GodTargetHighlightFX : MonoBehaviour
         {
             StopCoroutine(m_deactivation);
             m_deactivation = null;
+
+            m_loop.Play(true);
         }
     }
 
