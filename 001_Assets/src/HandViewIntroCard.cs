@@ -71,8 +71,11 @@ public class HandViewIntroCard : MonoBehaviour
         if (OnAfterIntro != null)
         {
             // Runs the handler as a nested coroutine and waits for it to finish before onComplete
-            // is called. Only the one method the Func call returns is awaited.
-            yield return StartCoroutine(OnAfterIntro(card));
+            // is called. Each subscribed handler is run in turn and awaited.
+            foreach (Func<CardView, IEnumerator> handler in OnAfterIntro.GetInvocationList())
+            {
+                yield return StartCoroutine(handler(card));
+            }
         }
         onComplete(card);
     }
