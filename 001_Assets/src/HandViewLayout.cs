@@ -147,6 +147,8 @@ public class HandViewLayout : MonoBehaviour
     {
         var card = Cards[index];
 
+        if(card == null) return;
+
         if (card.IsBeingPlayed)
         {
             return;
@@ -155,9 +157,6 @@ public class HandViewLayout : MonoBehaviour
         var basePos = GetPosition(index);
         var rotation = GetRotation(basePos);
         var scale = Scale;
-
-        // This check only takes effect after card.IsBeingPlayed has already been read above.
-        if(card == null) return;
 
         // ZPosition keeps the layout depth even when a stay-up preview pulls the card forward to
         // -20.
