@@ -56,8 +56,9 @@ public static class OmgMain
             if (!ReferenceEquals(m_playerProfile, value))
             {
                 m_playerProfile = value;
-                // The handler is subscribed again on every profile change and never removed, so
-                // after N changes it runs N times per invoke and shop handlers stack up.
+                // The handler is removed before being subscribed again, so it runs once per invoke
+                // however many times the profile changes.
+                OnPlayerProfileLoaded -= RegisterPlayerProfileEvents;
                 OnPlayerProfileLoaded += RegisterPlayerProfileEvents;
 
                 // Listeners run only when the reference actually changes, including when it
@@ -316,7 +317,7 @@ public static class OmgMain
             notifUiRef.Clear();
         }
 
-        var shopManager = PlayerProfile.HaapiShopManager;
+        var shopManager = PlayerProfile != null ? PlayerProfile.HaapiShopManager : null;
         // Profiles without a shop manager get no purchase notifications.
         if (shopManager != null)
         {
