@@ -28,9 +28,9 @@ public class OptionProperty : MonoBehaviour, IPointerEnterHandler, IPointerExitH
     {
         get
         {
-            // Only the Mobile flag is tested, so a row marked Standalone alone reports
-            // unsupported; All includes Mobile and passes.
-            return !((m_buildOption & BuildOption.Mobile) == 0);
+            // The flag matching the running platform is tested; All includes both
+            // flags and passes.
+            return !((m_buildOption & (Application.isMobilePlatform ? BuildOption.Mobile : BuildOption.Standalone)) == 0);
         }
     }
 
