@@ -94,9 +94,13 @@ namespace Pelnerix.Core.UI.VideoPlayer
 				{
 					GameSingleton.Instance.StopCoroutine(m_current);
 				}
-				// m_current is set to the Stop coroutine and Stop never clears it, so IsRunning
-				// stays true after closing.
+				// m_current is set to the Stop coroutine, which clears it when done, so IsRunning
+				// stays true until closing finishes; with no movie shown, Stop is done at once.
 				m_current = GameSingleton.Instance.StartCoroutine(Stop());
+				if(null == m_ui)
+				{
+					m_current = null;
+				}
 			}
 		}
 
@@ -151,11 +155,10 @@ namespace Pelnerix.Core.UI.VideoPlayer
 							break;
 						}
 
-						// On a playback error the coroutine ends without fading or destroying, and
-						// m_current keeps its value.
+						// On a playback error the loop ends and the movie fades out and is destroyed.
 						if(m_failed)
 						{
-							yield break;
+							break;
 						}
 
 						yield return null;
@@ -175,6 +178,7 @@ namespace Pelnerix.Core.UI.VideoPlayer
 				yield return FadeOut();
 				Destroy();
 			}
+			m_current = null;
 		}
 
 		private static IEnumerator Create(string url)
