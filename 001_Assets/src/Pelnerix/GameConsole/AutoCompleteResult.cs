@@ -37,7 +37,7 @@ namespace Pelnerix.GameConsole
             // get the shortest result beginning the same as partial
             // start by taking the first command as the best possibility
             if (commandNames.Length == 1)
-                return new AutoCompleteResult(partial);
+                return new AutoCompleteResult(commandNames[0]);
 
             // Every name is compared with the first one, and the shortest shared prefix is kept.
             // For example, "give" and "gold" give "g".
