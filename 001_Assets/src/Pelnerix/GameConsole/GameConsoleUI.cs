@@ -22,7 +22,7 @@ namespace Pelnerix.GameConsole
         #region Inspector Settings
 
         [SerializeField]
-        private Rect screenRect = new Rect(0, 1, 0, 0.5f);
+        private Rect screenRect = new Rect(0, 0, 1, 0.5f);
         [SerializeField]
         private bool ShowConsole;
 
