@@ -59,10 +59,10 @@ namespace Pelnerix.GameConsole
 
         public string FileName(string path)
         {
-            // Parts are yielded in reverse order, so the last element is the first path part that
-            // survived; with leading ".." this may not be the first segment.
+            // Parts are yielded in reverse order, so the first element is the final path part that
+            // survived.
             var fileNameIt = NormalizePathReverse(path, this.m_pathSeparator);
-            return fileNameIt.LastOrDefault();
+            return fileNameIt.FirstOrDefault();
         }
 
         public IEnumerable<string> Directories(string path)
