@@ -50,6 +50,7 @@ namespace Pelnerix.OMG.Audio
 
 			if (null != m_instance)
 			{
+				m_instance.stop(m_stopMode);
 				m_instance.release();
 			}
 		}
