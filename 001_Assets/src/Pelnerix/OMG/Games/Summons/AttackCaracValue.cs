@@ -31,6 +31,10 @@ namespace Pelnerix.OMG.Games.Summons
             else
             {
                 m_picto.sprite = m_closeCombatPicto;
+                m_alphaValue = 1;
+                var c = m_picto.color;
+                c.a = 1;
+                m_picto.color = c;
             }
         }
 
@@ -49,6 +53,10 @@ namespace Pelnerix.OMG.Games.Summons
             else
             {
                 m_picto.sprite = m_rangeCombatPicto;
+                m_alphaValue = 1;
+                var c = m_picto.color;
+                c.a = 1;
+                m_picto.color = c;
             }
         }
 
