@@ -135,7 +135,9 @@ namespace Pelnerix.OMG.Network
                 yield break;
 
             List<GameEvent> gevs = msg.EventsList.Select(e => GameEventFactory.ToGameEvent(e)).ToList();
-            m_lastGameEventId = gevs.Where(ge => ge is WithRootId).Cast<WithRootId>().Last().RootId;
+            WithRootId lastWithRootId = gevs.Where(ge => ge is WithRootId).Cast<WithRootId>().LastOrDefault();
+            if (lastWithRootId != null)
+                m_lastGameEventId = lastWithRootId.RootId;
 
             GameEventLogicExecutor.ExecuteImmediate(gevs);
 
