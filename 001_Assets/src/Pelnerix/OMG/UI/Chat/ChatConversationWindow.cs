@@ -297,6 +297,7 @@ namespace Pelnerix.OMG.UI.Chat
             m_topPlacebo.preferredHeight = 0;
             m_bottomPlacebo.preferredHeight = 0;
             m_currentDisplayedMessages.Clear();
+            m_messages.Clear();
             m_startIndex = 0;
         }
 
