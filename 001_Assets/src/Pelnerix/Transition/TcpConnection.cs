@@ -155,7 +155,7 @@ namespace Pelnerix.Transition
 
         public void Close()
         {
-            if (m_listenThread != null)
+            if (m_listenThread != null && m_listenThread != Thread.CurrentThread)
             {
                 try
                 {
