@@ -296,10 +296,7 @@ public class PilePreview : PileLayout
             cardView.transform.localPosition = Vector3.zero;
             cardView.transform.localScale = Vector3.one;
 
-            if (!viewWasCreated)
-            {
-                cardView.EnableCollider(false);
-            }
+            cardView.EnableCollider(false);
 
             RectTransform rectTransform = cardView.GetComponent<RectTransform>();
             // Shifts the card down by half its height within the slot.
