@@ -657,7 +657,10 @@ public static class PlayerPreferences
 
         PlayerPrefs.SetString(LastServerKey, m_lastServer);
         PlayerPrefs.SetString(LastLoginKey, m_lastLogin);
-        PlayerPrefs.SetString(LastPasswordKey, m_lastPassword);
+        if (m_rememberPassword || IsGuest)
+            PlayerPrefs.SetString(LastPasswordKey, m_lastPassword);
+        else
+            PlayerPrefs.DeleteKey(LastPasswordKey);
         SetBool(RememberPasswordKey, m_rememberPassword);
 
         PlayerPrefs.SetString(LastLangCodeKey, m_lastLangCode);
