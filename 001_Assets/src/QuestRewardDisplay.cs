@@ -53,9 +53,11 @@ public class QuestRewardDisplay
 
     public IEnumerator Execute(System.Action onFinished = null)
     {
-        // Nothing to claim: returns at once without disposing the frame or calling onFinished.
+        // Nothing to claim: releases the frame and finishes at once.
         if (!m_playerQuests.Any())
         {
+            Dispose();
+            onFinished.SafeInvoke();
             yield break;
         }
         m_frame.ClaimRewardFor(m_playerQuests.Select(q => q.Uuid));
