@@ -59,7 +59,7 @@ public class ScrollingText : MonoBehaviour
         {
             case ScrollState.FadeOut:
                 // Drops the leading character each step until the old text is gone.
-                m_textUI.text = m_textUI.text.Substring(1);
+                m_textUI.text = string.IsNullOrEmpty(m_textUI.text) ? string.Empty : m_textUI.text.Substring(1);
 
                 if (string.IsNullOrEmpty(m_textUI.text))
                 {
