@@ -233,6 +233,8 @@ public class SecondaryTargetSelectorRenderer : MonoBehaviour {
 		Vector3	viewDir = Camera.main.transform.forward;
 		if ( null == m_curve || force ) {
 			SetupCurve();
+			for ( int i = 0, max = m_pool.Count; i < max; ++i )
+				m_pool[i].meshRenderer.gameObject.SetActive(false);
 			Vector3	tangent = m_curve.GetTangent(1.0f);
 			Quaternion	rotation = m_settings.GetRotation(1.0f, tangent, viewDir);
 			m_arrow.transform.position = m_curve.target;
