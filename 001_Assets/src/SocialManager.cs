@@ -138,9 +138,11 @@ public class SocialManager
 
     private void CheckAchievement(Assets.Code.Game.Offerings.Offering offering)
     {
-        // Assumes every offering passed in comes from a quest. The cast throws for any other
-        // origin.
-        Quest quest = ((Assets.Code.Game.Offerings.OfferingOriginQuest)offering.Origin).Quest;
+        // Offerings whose origin is not a quest have no achievement and are skipped.
+        var questOrigin = offering.Origin as Assets.Code.Game.Offerings.OfferingOriginQuest;
+        if (questOrigin == null)
+            return;
+        Quest quest = questOrigin.Quest;
         if (quest == null)
         {
             Debug.LogError("no quest found for offering " + offering.Asset.Id);
