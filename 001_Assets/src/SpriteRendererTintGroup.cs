@@ -76,6 +76,7 @@ public class SpriteRendererTintGroup : MonoBehaviour
 
     protected void Awake()
     {
+        InitShaderIds();
         UpdateRendererList();
     }
 
