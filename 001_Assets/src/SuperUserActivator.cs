@@ -48,7 +48,7 @@ public class SuperUserActivator : MonoBehaviour
         // debug builds the activator is then enabled only for admins.
         OmgMain.OnPlayerProfileLoaded += delegate
         {
-            var reporter = GetComponentInChildren<Reporter>();
+            var reporter = GetComponentInChildren<Reporter>(true);
             reporter.UserData = "login=" + PlayerPreferences.LastLogin + " server=" + GameSingleton.CurrentServerInfo + " admin=" + OmgMain.PlayerProfile.Admin;
             if (!Debug.isDebugBuild)
             {
