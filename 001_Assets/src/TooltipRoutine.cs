@@ -81,8 +81,8 @@ public class TooltipRoutine
         tooltip.transform.localPosition = new Vector3(0, 939, 0);
 
         // Uses a fresh routine, so ForceStop on this instance does not reach this bubble, and the
-        // duration is always 8 while the withBlocker argument is not passed on.
-        yield return new TooltipRoutine().Execute(tooltip, 8, true);
+        // duration is always 8.
+        yield return new TooltipRoutine().Execute(tooltip, 8, withBlocker);
     }
 
     public IEnumerator Execute(string text, Vector3 worlPos, TooltipFactory.TooltipUISide side = TooltipFactory.TooltipUISide.Top, float duration = 8, bool withBlocker = true)
