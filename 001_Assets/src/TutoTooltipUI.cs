@@ -349,7 +349,9 @@ public class TutoTooltipUI : MonoBehaviourUI
 
         if(current != null)
         {
-            current.onClose.SafeInvoke();
+            Action previousOnClose = current.onClose;
+            current.onClose = null;
+            previousOnClose.SafeInvoke();
         }
 
         m_currentParams = new Params(message, target, position, offset, withBlocker, onClose, sortingLayer);
@@ -399,7 +401,12 @@ public class TutoTooltipUI : MonoBehaviourUI
 
     public static void CloseCurrent(bool atOnce = false)
     {
+        Params pendingParams = m_currentParams;
         m_currentParams = null;
+        if(pendingParams != null)
+        {
+            pendingParams.OnClose.SafeInvoke();
+        }
 
         if(current != null)
         {
