@@ -334,6 +334,7 @@ namespace UnityEngine
 					// Whatever is still obsolete had no matching request and leaves m_data.
 					for (int i = obsoleteMeshReferenceCount; i-- > 0;)
 					{
+						UnityEngine.Object.Destroy(m_data[m_obsoleteMeshReferences[i]].mesh);
 						m_data.Remove(m_obsoleteMeshReferences[i]);
 					}
 					m_obsoleteMeshReferences.Clear();
@@ -394,6 +395,7 @@ namespace UnityEngine
 				{
 					for (int i = obsoleteMeshReferenceCount; i-- > 0;)
 					{
+						UnityEngine.Object.Destroy(m_data[m_obsoleteMeshReferences[i]].mesh);
 						m_data.Remove(m_obsoleteMeshReferences[i]);
 					}
 					m_obsoleteMeshReferences.Clear();
