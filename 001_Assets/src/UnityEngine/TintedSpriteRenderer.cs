@@ -448,6 +448,7 @@ namespace UnityEngine
 			// hashes are rebuilt here.
 			if (m_sprite != null && this != null && isActiveAndEnabled)
 			{
+				m_pendingKey.spriteHash = m_sprite.GetHashCode();
 				m_pendingKey.colorHash = GetColorMulHash(m_color, m_colorModifier);
 				m_pendingKey.tintHash = GetColorHash(m_tint);
 
@@ -459,6 +460,8 @@ namespace UnityEngine
 				{
 					TintedSpriteMeshManager.UpdateReference(this);
 				}
+
+				SetTexture();
 			}
 		}
 	}
