@@ -120,7 +120,7 @@ namespace UnityEngine.UI
 				// Collapsing the anchors to one point makes sizeDelta the absolute size.
 				rectTransform.anchorMax = rectTransform.anchorMin;
 				rectTransform.sizeDelta = new Vector2(spriteW, spriteH);
-				rectTransform.pivot = new Vector2(m_sprite.pivot.x/spriteW, m_sprite.pivot.y/spriteH);
+				rectTransform.pivot = new Vector2(m_sprite.pivot.x/m_sprite.rect.width, m_sprite.pivot.y/m_sprite.rect.height);
 				SetAllDirty();
 			}
 		}
