@@ -116,6 +116,7 @@ namespace com.pelnerix.omg.bundle
 
 					m_error = "Failed to cache AssetBundle with name \"" + m_name + "\".";
 					m_errorType = AssetBundleLoadOperation.ErrorType.Caching;
+					bundle.Unload(true);
 					return true;
 				}
 				bundle.Unload(true);
