@@ -44,8 +44,8 @@ public class fakeParalaxOnChildren : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		// Needs the UI camera to exist before Start; m_previousLayerPosition starts at zero, so
-		// the first move measures from the origin.
+		// Needs the UI camera to exist before Start; m_previousLayerPosition starts at each layer's
+		// position, so the first move measures from where the layer was placed.
 		m_camera = GameSingleton.Instance.CameraUI.transform;
 		m_previousLayerPosition = new Vector3[m_layers.Length];
 
@@ -147,6 +147,7 @@ public class fakeParalaxOnChildren : MonoBehaviour {
 		m_layerInitialPosition = new Vector3[m_layers.Length];
 		for(int i = 0; i < m_layers.Length; i++){
 			m_layerInitialPosition[i] = m_layers[i].transform.position;
+			m_previousLayerPosition[i] = m_layers[i].transform.position;
 		}
 	}
 }
