@@ -42,12 +42,12 @@ public class i18nFormatProvider : IFormatProvider, ICustomFormatter
         split = split[1].Split('|');                                                        //{ 0 ,1, 2}
         if (split.Length == 0) return value;
         
-        //number of car
-        int nb = int.Parse(value);
-        
         //no number set -> {0} text
         if (split.Length == 1)
             return split[0].Replace("#", value);
+        
+        //number of car
+        decimal nb = Convert.ToDecimal(arg);
 
         //number or not number set -> {0} text | no {0}
         if (split.Length == 2)
