@@ -59,6 +59,24 @@ namespace Pelnerix.Tests
             }
         }
 
+        /// <summary>A guest starts the game again and is logged in to its account, with no login typed.</summary>
+        [Fact]
+        public void GuestIsLoggedInAgainAfterARestart()
+        {
+            using (var game = GameSession.Start())
+            {
+                Assert.True(game.WaitUntil(() => BootScene.Find("guestButton") != null), game.Diag());
+                Assert.True(EventSystem.SimulateClick(BootScene.Find("guestButton")));
+                ChooseNickname(game, "Guesty");
+                Assert.True(game.WaitUntil(() => TutorialMenuShown()), game.Diag());
+
+                UnityEngine.EngineLoop.Reset();
+                BootScene.CreateRootObjects();
+                Assert.True(game.WaitUntil(() => TutorialMenuShown()), game.Diag());
+                Assert.Equal("Guesty", OmgMain.PlayerProfile.NickName);
+            }
+        }
+
         /// <summary>
         /// An empty login is sent as typed; the server refuses it: the error popup shows and the login
         /// screen stays, its connect button enabled again for another try.
