@@ -33,6 +33,7 @@ public class BoardCellLineWaveEffect : BoardCellEffect
 		set
 		{
 			m_parameters = (Parameters)value;
+			m_propagationDuration = 0f;
 			if (m_parameters.propagationSpeed > 0f)
 			{
 				// Stays 0 when speed is not positive, so every cell then follows the plain time
