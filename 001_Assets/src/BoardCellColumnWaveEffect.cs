@@ -33,6 +33,7 @@ public class BoardCellColumnWaveEffect : BoardCellEffect
 		set
 		{
 			m_parameters = (Parameters)value;
+			m_propagationDuration = 0f;
 			if (m_parameters.propagationSpeed > 0f)
 			{
 				// Time for the wave to travel the full length; stays 0 when speed is not positive,
