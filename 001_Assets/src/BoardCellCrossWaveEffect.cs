@@ -34,6 +34,7 @@ public class BoardCellCrossWaveEffect : BoardCellEffect
 			m_parameters = (Parameters)value;
 			m_halfWidth = 0.5f * m_parameters.width;
 			m_halfLength = 0.5f * m_parameters.length;
+			m_propagationDuration = 0f;
 			if (m_parameters.propagationSpeed > 0f)
 			{
 				// The wave covers the longer arm, so done waits for the farther tip.
