@@ -81,7 +81,10 @@ namespace Assets.Code.Game.Events
 		{
 			if (null != OnBeforeDamage)
 			{
-				yield return OnBeforeDamage(evt);
+				foreach (System.Func<DamageEvent, IEnumerator> hook in OnBeforeDamage.GetInvocationList())
+				{
+					yield return hook(evt);
+				}
 			}
 
 			ScriptContextDamage scriptContext = GameEventLogicExecutor.ContextStack.Get<ScriptContextDamage>(evt);
@@ -145,7 +148,10 @@ namespace Assets.Code.Game.Events
 
 			if (null != OnAfterDamage)
 			{
-				yield return OnAfterDamage(evt);
+				foreach (System.Func<DamageEvent, IEnumerator> hook in OnAfterDamage.GetInvocationList())
+				{
+					yield return hook(evt);
+				}
 			}
 
 			yield return base.Execute(evt, parent);
