@@ -80,7 +80,10 @@ namespace Assets.Code.Game.Events
                 {
                     // Runs before the start position is forced, so the handlers see the object
                     // where it was.
-                    yield return OnBeforeMove(evt);
+                    foreach (Func<FightObjectMovedEvent, IEnumerator> hook in OnBeforeMove.GetInvocationList())
+                    {
+                        yield return hook(evt);
+                    }
                 }
 
                 // Force start position before script update.
@@ -114,7 +117,10 @@ namespace Assets.Code.Game.Events
 
                 if (null != OnAfterMove)
                 {
-                    yield return OnAfterMove(evt);
+                    foreach (Func<FightObjectMovedEvent, IEnumerator> hook in OnAfterMove.GetInvocationList())
+                    {
+                        yield return hook(evt);
+                    }
                 }
             }
 
