@@ -128,7 +128,10 @@ namespace Assets.Code.Game.Events
 
 			if (OnBeforeMove != null)
 			{
-				yield return OnBeforeMove(evt);
+				foreach (Func<CardMovedEvent, IEnumerator> hook in OnBeforeMove.GetInvocationList())
+				{
+					yield return hook(evt);
+				}
 			}
 
 			FightInfo fightInfo = OmgMain.FightInfo;
@@ -303,7 +306,10 @@ namespace Assets.Code.Game.Events
 
 			if (OnAfterMove != null)
 			{
-				yield return OnAfterMove(evt);
+				foreach (Func<CardMovedEvent, IEnumerator> hook in OnAfterMove.GetInvocationList())
+				{
+					yield return hook(evt);
+				}
 			}
 
 			yield return base.Execute(evt, eventParent);
