@@ -66,7 +66,10 @@ namespace Assets.Code.Game.Events
 
                 if (null != OnBeforeObjectRemoved)
                 {
-                    yield return OnBeforeObjectRemoved(evt);
+                    foreach (Func<FightObjectRemovedEvent, IEnumerator> hook in OnBeforeObjectRemoved.GetInvocationList())
+                    {
+                        yield return hook(evt);
+                    }
                 }
 
                 // Depending on the kind of FightObject we're removing, we execute a different FightObjectEventScript.
@@ -96,7 +99,10 @@ namespace Assets.Code.Game.Events
 
                 if (null != OnAfterObjectRemoved)
                 {
-                    yield return OnAfterObjectRemoved(evt);
+                    foreach (Func<FightObjectRemovedEvent, IEnumerator> hook in OnAfterObjectRemoved.GetInvocationList())
+                    {
+                        yield return hook(evt);
+                    }
                 }
             }
 
