@@ -46,7 +46,10 @@ namespace Assets.Code.Game.Events
         {
             if (OnAfterAPReserveModified != null)
             {
-                yield return OnAfterAPReserveModified(evt);
+                foreach (Func<APReserveModifiedEvent, IEnumerator> hook in OnAfterAPReserveModified.GetInvocationList())
+                {
+                    yield return hook(evt);
+                }
             }
 
             Fighter fighter = OmgMain.FightInfo.GetFighter(evt.FightObject);
