@@ -137,6 +137,24 @@ namespace Pelnerix.Tests
             Assert.Empty(m_game.Exceptions);
         }
 
+        /// <summary>The discard pile clicked again while its graveyard is closing: once closed, the graveyard opens again.</summary>
+        [Fact]
+        public void GraveyardOpensAgainAfterItsPileIsClickedWhileItCloses()
+        {
+            StartTrainingMatch();
+            MyTurn(() => false);
+            Func<bool> shown = () => BootScene.Find("graveyardui(Clone)/background") != null;
+            Click("allyDiscardPile");
+            Require(m_game.WaitUntil(shown), "no graveyard");
+            Click("graveyardui(Clone)/background");
+            Click("allyDiscardPile");
+            Require(m_game.WaitUntil(() => !shown()), "the graveyard did not close");
+            Click("allyDiscardPile");
+
+            Assert.True(m_game.WaitUntil(shown, TimeSpan.FromSeconds(5)), m_game.Diag());
+            Assert.Empty(m_game.Exceptions);
+        }
+
         void StartTrainingMatch()
         {
             m_game.LoginToMainMenu();
