@@ -423,10 +423,12 @@ public class ChatUserSelector : MonoBehaviour
         userName.gameObject.SetActive(true);
         userName.transform.SetParent(m_userNameUIContainer, false);
         userName.transform.localScale = new Vector3(1, 1, 1);
-        // Pooled items keep their earlier listeners, so clicks and hover events stack each time an
-        // item is reused.
-        userName.onClick.AddListener(() => OnUserNameUiClicked(userName));
-        userName.OnOver += OnSelectionChange;
+        // Pooled items keep their earlier listeners, so they are added only to a new item.
+        if (!isNew)
+        {
+            userName.onClick.AddListener(() => OnUserNameUiClicked(userName));
+            userName.OnOver += OnSelectionChange;
+        }
     }
 
     private void OnUserNameUiClicked(UserNameUI ui)
