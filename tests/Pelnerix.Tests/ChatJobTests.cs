@@ -1,4 +1,4 @@
-// End-to-end tests of the chat jobs (issue 11): the game booted and logged in through its UI against the
+// End-to-end tests of the chat jobs: the game booted and logged in through its UI against the
 // server stand-in, whose chat holds the stand-in friend "Friend"; the player clicks and types in the chat UI.
 using System;
 using System.Linq;

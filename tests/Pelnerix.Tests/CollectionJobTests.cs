@@ -1,4 +1,4 @@
-// End-to-end tests of the collection jobs (issue 8): the game booted and logged in as a player does,
+// End-to-end tests of the collection jobs: the game booted and logged in as a player does,
 // then the collection, crafting and recycling, deck building and deck choice driven through the UI.
 using System;
 using System.Linq;

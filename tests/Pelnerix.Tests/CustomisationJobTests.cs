@@ -1,4 +1,4 @@
-// End-to-end test of issue 26's job, from the deck choice of the running program against the server
+// End-to-end test of the customisation job, from the deck choice of the running program against the server
 // stand-in (GameSession): the customisation panel's emotes, pedestals and trophies chosen, the locked
 // pedestal given by the admin command, the choice previewed, saved and taken into the match.
 using System.Linq;

@@ -1,4 +1,4 @@
-// Test of the data loading after login (issue 7): the boot scene's own objects log in to the server
+// Test of the data loading after login: the boot scene's own objects log in to the server
 // stand-in, then GameSingleton.Initialize downloads the shipped bundles (001_Assets/data/bundles)
 // through AssetBundleManager and fills the game's dictionaries; the values must be those of the data
 // files, read here as they are shipped.

@@ -1,4 +1,4 @@
-// End-to-end test of the designers' windows (issue 27) as an admin uses them in the booted game: the card
+// End-to-end test of the designers' windows as an admin uses them in the booted game: the card
 // dropper (opened with its key, a search typed, a card picked into the collection, then in a match into the
 // hand and, with Shift, into the opponent's) and the cheat keys (its key held with a click on an empty board
 // cell plays its card there, no AP spent).

@@ -1,4 +1,4 @@
-// End-to-end test of the evolutive cards (issue 24): the game booted and logged in as a player does, the
+// End-to-end test of the evolutive cards: the game booted and logged in as a player does, the
 // collection's hints on the Infinite card then on the offerings, XP bought for the card from the collection's
 // popup until the kamas run short, the level reached giving its card and offering on their reward screens;
 // and the server stand-in's level-crossing rule.

@@ -1,4 +1,4 @@
-// End-to-end test of the fight's rules (issues 23 and 31) as a player plays them: from the main menu of the
+// End-to-end test of the fight's rules as a player plays them: from the main menu of the
 // booted game, a match against the server stand-in's opponent, won by play (summons that walk and
 // attack, spells that deal their damage; a damage spell dropped on an empty cell is refused) when the
 // opponent's last dofus breaks, lost when the opponent breaks the player's last dofus, and drawn when

@@ -1,4 +1,4 @@
-// Tests of the login (issue 7): the boot scene's own objects (GameSingleton, MainStateMachine,
+// Tests of the login: the boot scene's own objects (GameSingleton, MainStateMachine,
 // OmgServerConnection...) log in to the server stand-in on 127.0.0.1 over the real TCP session,
 // driven by the engine stand-in's frame loop.
 using System;

@@ -1,4 +1,4 @@
-// End-to-end tests of the login screen (issue 7), through GameSession: the game booted as a player starts
+// End-to-end tests of the login screen, through GameSession: the game booted as a player starts
 // it, the login typed and clicked on the login screen, up to the main menu, or for a new account the
 // nickname screen and the tutorial menu. A wrong password's refusal is in LoginTests; here the login
 // screen's own path of a refusal (an empty login field).

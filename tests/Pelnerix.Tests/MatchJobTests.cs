@@ -1,4 +1,4 @@
-// End-to-end tests of the match (issue 9) as a player plays it: from the main menu of the booted
+// End-to-end tests of the match as a player plays it: from the main menu of the booted
 // game, against the server stand-in playing the opponent. The steps share one booted session
 // (MatchSession), each step run once, in order, whichever test asks for it first.
 using System;

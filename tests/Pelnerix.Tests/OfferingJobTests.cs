@@ -1,4 +1,4 @@
-// End-to-end test of issue 25's job, from the main menu of the running program against the server
+// End-to-end test of the offerings job, from the main menu of the running program against the server
 // stand-in (GameSession): the offerings of every kind that done quests give, their reward screens, the
 // offerings tab where each is revealed and shown, and the completed offering sheet's reward; and the
 // rule that a card offering has no item of its own.

@@ -1,4 +1,4 @@
-// End-to-end tests of issue 10's jobs, from the main menu of the running program against the server
+// End-to-end tests of the shop jobs, from the main menu of the running program against the server
 // stand-in (GameSession): the shop's boosters bought and opened, a quest's reward, the wheel, the
 // offerings, the leaderboard and the real-money shop, each through the UI as a player does.
 using System;

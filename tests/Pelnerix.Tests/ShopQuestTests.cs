@@ -25,7 +25,7 @@ using Slot = Pelnerix.OMG.Games.ShopPublicProtocol.ItemListEvent.Types.ShopEntry
 namespace Pelnerix.Tests
 {
     /// <summary>
-    /// Rules under issue 10's jobs (shop, quests, wheel, rewards), through the project's classes on
+    /// Rules under the shop jobs (shop, quests, wheel, rewards), through the project's classes on
     /// the engine stand-in, with the server stand-in for data bundles and the shop's HTTP side.
     /// </summary>
     [Collection("Engine")]

@@ -1,4 +1,4 @@
-// End-to-end test of spectating (issues 11, 19): an admin, booted and logged in through the UI, watches
+// End-to-end test of spectating: an admin, booted and logged in through the UI, watches
 // the match of the player "player" from the game console (games/watch). The watched player is a
 // second client without UI on a connection of its own, playing a match against the server stand-in;
 // it is asked by the watcher and accepts.

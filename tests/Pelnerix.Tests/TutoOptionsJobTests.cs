@@ -1,4 +1,4 @@
-// The jobs of issue 12 in the running program, through the boot scene and the UI as a player runs
+// The tutorial and options jobs in the running program, through the boot scene and the UI as a player runs
 // them: the tutorial, the options, the language, the game console and the intro video.
 using System;
 using System.IO;
