@@ -148,7 +148,7 @@ public class CardCapacitiesTooltipUI : MonoBehaviour {
 
                         m_linkedCardTooltip[i].transform.SetAsLastSibling();
                         m_linkedCardTooltip[i].gameObject.SetActive(true);
-                        m_linkedCardTooltip[i].setInfo((LinkedCardCapacity)entry.Key, cardView, m_hAlignement, cardMode);
+                        m_linkedCardTooltip[i].setInfo(entry.Key, cardView, m_hAlignement, cardMode);
                     } else {
                         Debug.LogError("[CardCapacitiesTooltipUI] cannot display more than one linked card");
                     }

@@ -367,7 +367,7 @@ public class CardRttManager : MonoBehaviour
 
 			// Width follows the card's aspect ratio so the texture is not stretched.
 			float ratio = cardSize.x / cardSize.y;
-			Vector3 textureSize = new Vector2((int)(m_textureSize * ratio), (int)m_textureSize);
+			Vector3 textureSize = new Vector2((int)(m_textureSize * ratio), m_textureSize);
 			
 			// Save at half size to reduce aliasing effect, so a TextureSize of 100 means 50x50 in scene
 			float cardScale = textureSize.y / cardSize.y;

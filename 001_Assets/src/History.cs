@@ -242,7 +242,7 @@ public class History
             case GameEventData.Types.EventType.NEW_SUMMON:
                 NewSummonEvent summonEvent = ((NewSummonEvent)gameEvent);
                 FightSide sumSide = OmgMain.FightInfo.GetSide(summonEvent.OwnerFighter);
-                HistoryCardObject summon = new HistoryCardObject(sumSide.IsMine(), summonEvent.CardInstanceId, (uint)summonEvent.TradingCardId);
+                HistoryCardObject summon = new HistoryCardObject(sumSide.IsMine(), summonEvent.CardInstanceId, summonEvent.TradingCardId);
                 HistoryObject sumTriggerer = GetTriggererObject(gameEvent);
 
                 if(sumTriggerer == null)
@@ -340,7 +340,7 @@ public class History
                     return;
                 }
 
-                HistoryCardObject target = new HistoryCardObject(cardOwner.IsMine(), cardMovedEvent.Card, (uint)cardMovedEvent.TradingCard);
+                HistoryCardObject target = new HistoryCardObject(cardOwner.IsMine(), cardMovedEvent.Card, cardMovedEvent.TradingCard);
                 target.AddEffect(gameEvent);
 
                 AddEvent(new HistoryEvent(cardMovedEventTriggerer, target));

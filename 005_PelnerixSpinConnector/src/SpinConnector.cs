@@ -159,7 +159,7 @@ namespace Pelnerix.Spin.Connector
         /// </summary>
         void Network.Channel.IChannel.Write(object data)
         {
-            ((Network.Channel.ChannelBase)channel).Write(data);
+            channel.Write(data);
         }
 
         #endregion

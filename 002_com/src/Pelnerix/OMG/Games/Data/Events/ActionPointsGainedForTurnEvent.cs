@@ -42,7 +42,7 @@ namespace Pelnerix.OMG.Games.Data.Events
             // message's default value.
             if (proto.HasRelatedTradingCardId)
             {
-                m_relatedTradingCard = ((int?)proto.RelatedTradingCardId);
+                m_relatedTradingCard = proto.RelatedTradingCardId;
             }
             else
             {
@@ -50,7 +50,7 @@ namespace Pelnerix.OMG.Games.Data.Events
             }
             if (proto.HasRelatedCardInstance)
             {
-                m_relatedCardInstance = ((int?)proto.RelatedCardInstance);
+                m_relatedCardInstance = proto.RelatedCardInstance;
             }
             else
             {
@@ -58,7 +58,7 @@ namespace Pelnerix.OMG.Games.Data.Events
             }
             if (proto.HasTriggerer)
             {
-                m_triggerer = ((int?)proto.Triggerer);
+                m_triggerer = proto.Triggerer;
             }
             else
             {

@@ -24,7 +24,7 @@ namespace Pelnerix.OMG.Games.Data.Events
             // Absent ids stay null instead of taking the message's default value.
             if (proto.HasRelatedTradingCardId)
             {
-                m_relatedTradingCard = ((int?)proto.RelatedTradingCardId);
+                m_relatedTradingCard = proto.RelatedTradingCardId;
             }
             else
             {
@@ -32,7 +32,7 @@ namespace Pelnerix.OMG.Games.Data.Events
             }
             if (proto.HasRelatedCardInstance)
             {
-                m_relatedCardInstance = ((int?)proto.RelatedCardInstance);
+                m_relatedCardInstance = proto.RelatedCardInstance;
             }
             else
             {
@@ -40,7 +40,7 @@ namespace Pelnerix.OMG.Games.Data.Events
             }
             if (proto.HasTriggerer)
             {
-                m_triggerer = ((int?)proto.Triggerer);
+                m_triggerer = proto.Triggerer;
             }
             else
             {
