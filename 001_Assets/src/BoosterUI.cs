@@ -119,8 +119,8 @@ public class BoosterUI : BaseMenu
 			{
 				// The field is rewritten only when clamping changed the value, so text the player
 				// is still typing is left alone.
-				int num = Mathf.Clamp(result, 0, m_maxQuantity);
-				SetQuantity(num, num != result);
+				int clamped = Mathf.Clamp(result, 0, m_maxQuantity);
+				SetQuantity(clamped, clamped != result);
 			}
 		}
 		else
@@ -166,9 +166,9 @@ public class BoosterUI : BaseMenu
 		{
 			return m_maxQuantity;
 		}
-		int num = OmgMain.PlayerProfile.GetPurchaseQuantity((ShopEntryId)item.Id, 0);
+		int purchased = OmgMain.PlayerProfile.GetPurchaseQuantity((ShopEntryId)item.Id, 0);
 		// Remaining = limit minus the amount already bought; for example 5 - 2 = 3.
-		return (int)(item.PurchaseLimit - num);
+		return (int)(item.PurchaseLimit - purchased);
 	}
 
 	private void IncreaseQuantity()

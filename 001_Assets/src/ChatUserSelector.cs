@@ -239,10 +239,10 @@ public class ChatUserSelector : MonoBehaviour
     public void ChangeTarget(string newTargetName)
     {
         string newText = "@" + newTargetName;
-        string[] array = m_inputField.text.Split(new char[] { ':' });
+        string[] parts = m_inputField.text.Split(new char[] { ':' });
         // Replaces every occurrence of the prefix text, so the same substring in the message body
         // is replaced as well.
-        m_inputFieldPatternEnforcement.ForceInputFieldText(m_inputField.text.Replace(array[0], newText));
+        m_inputFieldPatternEnforcement.ForceInputFieldText(m_inputField.text.Replace(parts[0], newText));
         m_inputField.ActivateInputField();
         m_inputField.caretPosition = m_oldCaretPosition =  m_inputField.text.Length;
         CloseChatUserSelector();

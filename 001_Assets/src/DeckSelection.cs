@@ -135,9 +135,9 @@ public class DeckSelection : MonoBehaviour
 			m_deckPrecoSlot.setInfo(deckPreset);
 			// Custom decks are offered only once the god's preset deck is unlocked; otherwise the
 			// buy part is shown.
-			bool flag = deckProvider.IsPrecoDeckUnlocked(deckPreset.God);
-			m_deckPrecoSlot.Interactable = flag;
-			if (flag)
+			bool unlocked = deckProvider.IsPrecoDeckUnlocked(deckPreset.God);
+			m_deckPrecoSlot.Interactable = unlocked;
+			if (unlocked)
 			{
 				m_customDecksContainer.SetActive(value: true);
 				m_buyPrecoObject.SetActive(value: false);
@@ -155,21 +155,21 @@ public class DeckSelection : MonoBehaviour
 			m_deckPrecoSlot.Selected = false;
 		}
 		// Fills slots in the provider's order. If there are more custom decks than slots, the
-		// extra decks are not shown, while num keeps counting.
-		int num = 0;
-		foreach (Deck customDecksFor in deckProvider.GetCustomDecksFor(god))
+		// extra decks are not shown, while slotIndex keeps counting.
+		int slotIndex = 0;
+		foreach (Deck customDeck in deckProvider.GetCustomDecksFor(god))
 		{
-			if (num < m_deckCustomSlots.Length)
+			if (slotIndex < m_deckCustomSlots.Length)
 			{
-				m_deckCustomSlots[num].setInfo(customDecksFor);
-				m_deckCustomSlots[num].Empty = false;
-				m_deckCustomSlots[num].Selected = false;
+				m_deckCustomSlots[slotIndex].setInfo(customDeck);
+				m_deckCustomSlots[slotIndex].Empty = false;
+				m_deckCustomSlots[slotIndex].Selected = false;
 			}
-			num++;
+			slotIndex++;
 		}
-		// When the decks overflow the slots, num is already past the last slot and this loop does
+		// When the decks overflow the slots, slotIndex is already past the last slot and this loop does
 		// nothing.
-		for (int i = num; i < m_deckCustomSlots.Length; i++)
+		for (int i = slotIndex; i < m_deckCustomSlots.Length; i++)
 		{
 			m_deckCustomSlots[i].Empty = true;
 			m_deckCustomSlots[i].Selected = false;

@@ -41,8 +41,8 @@ namespace UnityEngine
 				public Pool()
 					: base(1)
 				{
-					int num = base.Capacity;
-					for (int i = 0; i < num; i++)
+					int capacity = base.Capacity;
+					for (int i = 0; i < capacity; i++)
 					{
 						Add(new RequestedMeshReference());
 					}
@@ -50,15 +50,15 @@ namespace UnityEngine
 
 				public RequestedMeshReference Get(Sprite sprite)
 				{
-					int num = base.Capacity;
-					if (m_pointer == num)
+					int capacity = base.Capacity;
+					if (m_pointer == capacity)
 					{
-						// num doubles before Capacity so the loop fills exactly the new slots.
+						// capacity doubles before Capacity so the loop fills exactly the new slots.
 						// Example: capacity 2 with pointer 2 becomes capacity 4, and entries 2 and
 						// 3 are added.
-						num *= 2;
+						capacity *= 2;
 						base.Capacity *= 2;
-						for (int i = m_pointer; i < num; i++)
+						for (int i = m_pointer; i < capacity; i++)
 						{
 							Add(new RequestedMeshReference());
 						}

@@ -50,9 +50,9 @@ namespace Assets.Code.Core
 			{
 				return;
 			}
-			float num = Time.realtimeSinceStartup - this.m_lastClean;
+			float sinceLastClean = Time.realtimeSinceStartup - this.m_lastClean;
 			// Keeps cleans at least 3 seconds apart.
-			if (num < 3f)
+			if (sinceLastClean < 3f)
 			{
 				return;
 			}

@@ -19,8 +19,8 @@ namespace Assets.Code.Core.Json
 		public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
 		{
 			// A value above uint range or a negative number fails here rather than wrapping.
-			uint num = serializer.Deserialize<uint>(reader);
-			return new CardDataId(num);
+			uint id = serializer.Deserialize<uint>(reader);
+			return new CardDataId(id);
 		}
 	}
 }

@@ -23,9 +23,9 @@ namespace Assets.Code.Core.Json
 
 		public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
 		{
-			float[] array = serializer.Deserialize<float[]>(reader);
+			float[] rgba = serializer.Deserialize<float[]>(reader);
 			// Extra array entries past the fourth are ignored.
-			return new Color(array[0], array[1], array[2], array[3]);
+			return new Color(rgba[0], rgba[1], rgba[2], rgba[3]);
 		}
 
 		public override bool CanConvert(Type objectType)

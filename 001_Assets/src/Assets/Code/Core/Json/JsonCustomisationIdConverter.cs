@@ -18,8 +18,8 @@ namespace Assets.Code.Core.Json
 		public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
 		{
 			// Reads the number straight into a uint, so out-of-range values fail on read.
-			uint num = serializer.Deserialize<uint>(reader);
-			return new CustomisationId(num);
+			uint id = serializer.Deserialize<uint>(reader);
+			return new CustomisationId(id);
 		}
 	}
 }

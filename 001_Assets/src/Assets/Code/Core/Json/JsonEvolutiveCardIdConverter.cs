@@ -17,9 +17,9 @@ namespace Assets.Code.Core.Json
 
 		public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
 		{
-			uint num = serializer.Deserialize<uint>(reader);
+			uint id = serializer.Deserialize<uint>(reader);
 			// The uint read rejects negative or oversized numbers.
-			return new EvolutiveCardId(num);
+			return new EvolutiveCardId(id);
 		}
 	}
 }

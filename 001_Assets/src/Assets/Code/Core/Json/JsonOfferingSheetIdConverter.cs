@@ -17,10 +17,10 @@ namespace Assets.Code.Core.Json
 
 		public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
 		{
-			long num = serializer.Deserialize<long>(reader);
+			long id = serializer.Deserialize<long>(reader);
 			// The cast keeps the low 32 bits, so for example 4294967297 becomes 1 and -1 becomes
 			// 4294967295.
-			return new OfferingSheetId((uint)num);
+			return new OfferingSheetId((uint)id);
 		}
 	}
 }

@@ -17,9 +17,9 @@ namespace Assets.Code.Core.Json
 
 		public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
 		{
-			uint num = serializer.Deserialize<uint>(reader);
+			uint id = serializer.Deserialize<uint>(reader);
 			// A number outside uint range fails during the read.
-			return new QuestId(num);
+			return new QuestId(id);
 		}
 	}
 }

@@ -17,9 +17,9 @@ namespace Assets.Code.Core.Json
 
 		public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
 		{
-			uint num = serializer.Deserialize<uint>(reader);
+			uint id = serializer.Deserialize<uint>(reader);
 			// Values outside uint range fail in the read.
-			return new ShopEntryId(num);
+			return new ShopEntryId(id);
 		}
 	}
 }

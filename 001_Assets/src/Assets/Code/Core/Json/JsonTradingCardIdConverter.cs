@@ -17,9 +17,9 @@ namespace Assets.Code.Core.Json
 
 		public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
 		{
-			uint num = serializer.Deserialize<uint>(reader);
+			uint id = serializer.Deserialize<uint>(reader);
 			// Negative or oversized values fail here.
-			return new TradingCardId(num);
+			return new TradingCardId(id);
 		}
 	}
 }

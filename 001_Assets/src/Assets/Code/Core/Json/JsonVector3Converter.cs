@@ -22,9 +22,9 @@ namespace Assets.Code.Core.Json
 
 		public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
 		{
-			float[] array = serializer.Deserialize<float[]>(reader);
+			float[] xyz = serializer.Deserialize<float[]>(reader);
 			// Fewer than three entries throws; extra ones are ignored.
-			return new Vector3(array[0], array[1], array[2]);
+			return new Vector3(xyz[0], xyz[1], xyz[2]);
 		}
 
 		public override bool CanConvert(Type objectType)

@@ -196,9 +196,9 @@ namespace Assets.Code.Game.Main.FightStates
 			{
 				// Pile index i is a player index; the deck count and drawing pile both use it.
 				Fighter fighter = OmgMain.FightInfo.GetFighter(i);
-				int num = this.ReconnectionMessage.PilesList[i];
-				fighter.deckCardCount = num;
-				board.GetDrawingPile(i).Fill(num);
+				int pileCount = this.ReconnectionMessage.PilesList[i];
+				fighter.deckCardCount = pileCount;
+				board.GetDrawingPile(i).Fill(pileCount);
 			}
 		}
 
