@@ -250,36 +250,34 @@ public class BoardCellCollection : MonoBehaviour
 	{
 		// Alternating columns are darkened to 90 percent to give a checkered look, still tinted by
 		// the background colour.
-		var or2 = new Color(0.9f, 0.9f, 0.9f, 1f) * backgroundColor;
-
-		var or3 = backgroundColor;
+		var darkenedColor = new Color(0.9f, 0.9f, 0.9f, 1f) * backgroundColor;
 
 		// Index of the first cell of line x in the 5-wide storage; for example line 3 starts at
 		// 15.
-		var totalLineCount = 5 * x;
-		var num1 = lineOffset + actualLineCount;
+		var firstCellIndex = 5 * x;
+		var lineEnd = lineOffset + actualLineCount;
 		// Cells outside the playable width get the blocked sprite, unless the line has no sprite
 		// at all, in which case they stay empty.
 		var transformedSprite = null == sprite ? null : m_blockedCell;
 		for (var i = 0; i < lineOffset; ++i)
 		{
-			var boardCell = m_cells[totalLineCount + i];
-			this.SetupCell(boardCell, transformedSprite, null, true, false, false, false, or3, backgroundColor);
+			var boardCell = m_cells[firstCellIndex + i];
+			this.SetupCell(boardCell, transformedSprite, null, true, false, false, false, backgroundColor, backgroundColor);
 		}
-		for (var i = lineOffset; i < num1; ++i)
+		for (var i = lineOffset; i < lineEnd; ++i)
 		{
 			// Separators are drawn on every edge between two playable cells, so the first cell has
 			// no left and the last no right separator.
-			var flag1 = i < num1 - 1;
-			var flag2 = i > lineOffset;
-			var color = i % 2 != 0 ? or2 : or3;
-			var boardCell = m_cells[totalLineCount + i];
-			this.SetupCell(boardCell, sprite, spawnIndicator, false, spawnable, flag1, flag2, color, backgroundColor);
+			var hasNextCell = i < lineEnd - 1;
+			var hasPreviousCell = i > lineOffset;
+			var color = i % 2 != 0 ? darkenedColor : backgroundColor;
+			var boardCell = m_cells[firstCellIndex + i];
+			this.SetupCell(boardCell, sprite, spawnIndicator, false, spawnable, hasNextCell, hasPreviousCell, color, backgroundColor);
 		}
-		for (var i = num1; i < 5; ++i)
+		for (var i = lineEnd; i < 5; ++i)
 		{
-			var boardCell = m_cells[totalLineCount + i];
-			this.SetupCell(boardCell, transformedSprite, null, true, false, false, false, or3, backgroundColor);
+			var boardCell = m_cells[firstCellIndex + i];
+			this.SetupCell(boardCell, transformedSprite, null, true, false, false, false, backgroundColor, backgroundColor);
 		}
 	}
 
