@@ -203,15 +203,15 @@ public class CollectionCardZoomPopupUI : AnimatedMenu
 		};
 		eventListener.onPointerExit += data => m_craftInfoDummy.SetActive(false);
 
-		EventListener eventListener2 = m_recyclableButton.gameObject.AddComponent<EventListener>();
-		eventListener2.onPointerEnter += data =>
+		EventListener recycleEventListener = m_recyclableButton.gameObject.AddComponent<EventListener>();
+		recycleEventListener.onPointerEnter += data =>
 		{
 			if (!string.IsNullOrEmpty(m_infoRecycleText.text))
 			{
 				m_recycleInfoDummy.SetActive(true);
 			}
 		};
-		eventListener2.onPointerExit += data => m_recycleInfoDummy.SetActive(false);
+		recycleEventListener.onPointerExit += data => m_recycleInfoDummy.SetActive(false);
 
 		// The hints start hidden and appear only on hover.
 		m_recycleInfoDummy.SetActive(false);

@@ -357,17 +357,17 @@ namespace UnityEngine
 					}
 				}
 
-				TintedSpriteRenderer instance2;
+				TintedSpriteRenderer pendingInstance;
 				var enumeratorInstances = m_instancesPendingChange.GetEnumerator();
 				while (enumeratorInstances.MoveNext())
 				{
-					instance2 = enumeratorInstances.Current;
+					pendingInstance = enumeratorInstances.Current;
 
 					// Every queued key now has an entry. Internal_UpdateMesh also copies
 					// pendingKey into currentKey.
-					MeshReference meshReference = m_data[instance2.pendingKey];
+					MeshReference meshReference = m_data[pendingInstance.pendingKey];
 
-					instance2.Internal_UpdateMesh(meshReference.mesh);
+					pendingInstance.Internal_UpdateMesh(meshReference.mesh);
 				}
 
 				// Pool slots keep their sprite references until Cleanup.

@@ -599,8 +599,8 @@ namespace Assets.Code.Game.Main
 				// letting the match pick up from that point.
 				if (message.ReconnectionTagsList.Contains("Match") || message.ReconnectionTagsList.Contains("MatchSoft"))
 				{
-					Pelnerix.OMG.Games.GamesCreationPublicProtocol.RecoInMatchSoftCmd message2 = Pelnerix.OMG.Games.GamesCreationPublicProtocol.RecoInMatchSoftCmd.CreateBuilder().SetLastEventRecieved(m_fightStateMachine.FightFrame.LastGameEventId).Build();
-					OmgMain.Connection.Send(message2, OmgServerConnection.GAME_SERVICE_ID, true);
+					Pelnerix.OMG.Games.GamesCreationPublicProtocol.RecoInMatchSoftCmd recoInMatchSoftCmd = Pelnerix.OMG.Games.GamesCreationPublicProtocol.RecoInMatchSoftCmd.CreateBuilder().SetLastEventRecieved(m_fightStateMachine.FightFrame.LastGameEventId).Build();
+					OmgMain.Connection.Send(recoInMatchSoftCmd, OmgServerConnection.GAME_SERVICE_ID, true);
 					return;
 				}
 			}

@@ -180,23 +180,23 @@ namespace Pelnerix.OMG.UI.Chat
             {
                 // Only ContactInvitationItemUI ranks first here. Sent invitations sort together
                 // with ordinary contacts.
-                int order = (a is ContactInvitationItemUI) ? 0 : 1;
-                int order2 = a.Offline ? 1 : 0;
-                int order3 = (b is ContactInvitationItemUI) ? 0 : 1;
-                int order4 = b.Offline ? 1 : 0;
-                if (order < order3)
+                int aInvitationOrder = (a is ContactInvitationItemUI) ? 0 : 1;
+                int aOfflineOrder = a.Offline ? 1 : 0;
+                int bInvitationOrder = (b is ContactInvitationItemUI) ? 0 : 1;
+                int bOfflineOrder = b.Offline ? 1 : 0;
+                if (aInvitationOrder < bInvitationOrder)
                 {
                     return -1;
                 }
-                if (order > order3)
+                if (aInvitationOrder > bInvitationOrder)
                 {
                     return 1;
                 }
-                if (order2 > order4)
+                if (aOfflineOrder > bOfflineOrder)
                 {
                     return 1;
                 }
-                if (order2 < order4)
+                if (aOfflineOrder < bOfflineOrder)
                 {
                     return -1;
                 }
