@@ -269,7 +269,7 @@ public class GodView : MonoBehaviour, AnimatedObject, WithCardTargetLocation, Wi
             var go = (GameObject)Instantiate(m_emote, transform);
             go.transform.localPosition = m_isMine ? m_emoteOffset : m_emoteOffsetOpponent;
             // Negative x scale mirrors the emote for the opponent's side.
-            go.transform.localScale = new Vector3(m_isMine ? 0.5f : -0.5f, 0.5f, 0.5f);
+            go.transform.localScale = new Vector3(m_isMine ? EMOTE_SCALE : -EMOTE_SCALE, EMOTE_SCALE, EMOTE_SCALE);
             go.SetActive(false);
             m_emoteInstance = go.GetComponent<Emote>();
         }

@@ -156,7 +156,7 @@ public partial class RewardUI : BaseMenu
 
 	private VictoryKamaRewardUI VictoryKamaRewardUI => m_victoryKamaRewardPath.LoadImmediate<VictoryKamaRewardUI>("ui/menus/rewardui");
 
-	private int m_maxDisplayRewards = 4;
+	private int m_maxDisplayRewards = MAX_DISPLAYED_REWARDS;
 
 	public event Action OnContinueClick;
 

@@ -52,7 +52,7 @@ namespace Assets.Code.Core
 			}
 			float sinceLastClean = Time.realtimeSinceStartup - this.m_lastClean;
 			// Keeps cleans at least 3 seconds apart.
-			if (sinceLastClean < 3f)
+			if (sinceLastClean < INTERVAL)
 			{
 				return;
 			}
