@@ -302,8 +302,8 @@ public class HistoryPreview : MonoBehaviour
 
 	private HistoryVisualEvent createVisualHistoryEvent(HistoryEvent historyEvent)
 	{
-		// Trigger events show the author's effects through a trigger visual instead of the
-		// author's own first effect visual.
+		// Trigger events show the author's own first effect visual and, over it, a trigger visual
+		// that tints the card.
 		HistoryVisualObject parentVisualObject = createVisualHistoryObject(historyEvent.Author);
 
 		if (historyEvent.EventType == HistoryEvent.Type.Trigger)
