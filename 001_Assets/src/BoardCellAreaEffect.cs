@@ -53,11 +53,11 @@ public class BoardCellAreaEffect : BoardCellEffect
 		distFromOrigin.x = Mathf.Abs(distFromOrigin.x);
 		distFromOrigin.y = Mathf.Abs(distFromOrigin.y);
 
-		// Distance in whole cells outside the half extents; the x offset is compared to half width
-		// and y to half length.
-		float x = Mathf.Ceil(distFromOrigin.y - m_halfWidth);
-		float y = Mathf.Ceil(distFromOrigin.x - m_halfLength);
-		float boardDist = Mathf.Max(x, y);
+		// Distance in whole cells outside the half extents; the y offset is compared to half width
+		// and x to half length.
+		float beyondWidth = Mathf.Ceil(distFromOrigin.y - m_halfWidth);
+		float beyondLength = Mathf.Ceil(distFromOrigin.x - m_halfLength);
+		float boardDist = Mathf.Max(beyondWidth, beyondLength);
 
 		// Cells strictly inside the rectangle are excluded, so only the band of 0 to expand rings
 		// lights.
@@ -80,9 +80,9 @@ public class BoardCellAreaEffect : BoardCellEffect
 			distFromOrigin.x = Mathf.Abs(distFromOrigin.x);
 			distFromOrigin.y = Mathf.Abs(distFromOrigin.y);
 
-			float x = Mathf.Ceil(distFromOrigin.y - m_halfWidth);
-			float y = Mathf.Ceil(distFromOrigin.x - m_halfLength);
-			float normalizedXYDist = Mathf.Max(x, y);
+			float beyondWidth = Mathf.Ceil(distFromOrigin.y - m_halfWidth);
+			float beyondLength = Mathf.Ceil(distFromOrigin.x - m_halfLength);
+			float normalizedXYDist = Mathf.Max(beyondWidth, beyondLength);
 
 			// Ring 0 samples attenuation at 0 and ring expand at 1; expand 0 skips this to avoid
 			// dividing by zero.
