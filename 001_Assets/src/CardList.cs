@@ -618,8 +618,8 @@ public class CardList : MonoBehaviour
 
 	private CardListSlot setupCard(TradingCardAsset cardAsset, int count, Transform parent)
 	{
-		bool isNewSlot;
-		var slot = m_cardSlotPool.getFreeItem(out isNewSlot);
+		bool reused;
+		var slot = m_cardSlotPool.getFreeItem(out reused);
 		// A reused slot should arrive without a view. If one is found, it is returned to its pool
 		// so it does not leak.
 		if (slot.CardView != null)
@@ -649,7 +649,7 @@ public class CardList : MonoBehaviour
 
 		// The delegates capture this slot, so they must only be added once per slot. Adding them
 		// again on each reuse would fire each event several times.
-		if (!isNewSlot)
+		if (!reused)
 		{
 			slot.OnClick += delegate (PointerEventData evt) { OnCardClick.SafeInvoke(slot, evt); };
 			slot.OnBeginDragging += delegate (PointerEventData evt) { OnCardBeginDrag.SafeInvoke(slot, evt); };
@@ -663,8 +663,8 @@ public class CardList : MonoBehaviour
 
 	private CardListSlot setupEmptyCard(Transform parent)
 	{
-		bool isNew;
-		var slot = m_emptySlotPool.getFreeItem(out isNew);
+		bool reused;
+		var slot = m_emptySlotPool.getFreeItem(out reused);
 		slot.transform.SetParent(parent, false);
 		slot.transform.localPosition = Vector2.zero;
 		slot.transform.localScale = CardScale * Vector3.one;

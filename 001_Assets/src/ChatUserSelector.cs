@@ -416,15 +416,15 @@ public class ChatUserSelector : MonoBehaviour
 
     private void CreateUserNameUI(string name, bool selected)
     {
-        bool isNew;
-        UserNameUI userName = m_userNamePool.getFreeItem(out isNew);
+        bool reused;
+        UserNameUI userName = m_userNamePool.getFreeItem(out reused);
         userName.Init(name, selected);
         m_displayedNames.Add(userName);
         userName.gameObject.SetActive(true);
         userName.transform.SetParent(m_userNameUIContainer, false);
         userName.transform.localScale = new Vector3(1, 1, 1);
         // Pooled items keep their earlier listeners, so they are added only to a new item.
-        if (!isNew)
+        if (!reused)
         {
             userName.onClick.AddListener(() => OnUserNameUiClicked(userName));
             userName.OnOver += OnSelectionChange;

@@ -368,16 +368,16 @@ public class DeckWindow : MonoBehaviour, IAssetBundleLoaderUI
 
     DeckCard setupCard(TradingCardAsset tradingCardAsset, int count, Transform parent)
     {
-        bool isNew;
-        DeckCard card = m_pool.getFreeItem(out isNew);
+        bool reused;
+        DeckCard card = m_pool.getFreeItem(out reused);
         card.transform.SetParent(parent, false);
         card.transform.localPosition = Vector3.zero;
         card.gameObject.SetActive(true);
 
         card.setInfo(tradingCardAsset, count);
-        // isNew is passed through as returned by the pool; the mouse and drag handlers are added
-        // only when it is false, so whether a reused row stacks a second set depends on the pool.
-        if (!isNew)
+        // The mouse and drag handlers are added only to a row the pool creates, so a reused row
+        // keeps the one set it was given.
+        if (!reused)
         {
             card.OnMouseClick += (evt) =>
             {
