@@ -749,10 +749,10 @@ public class CardCollectionWindowUI : BaseMenu
     {
         // The owned-card toggle only counts while it is shown. Init hides it in deck building, so
         // its value is ignored there.
-        bool ownedOnly = m_ownedCardFilter.gameObject.activeSelf && m_ownedCardFilter.isOn;
+        bool showNotOwned = m_ownedCardFilter.gameObject.activeSelf && m_ownedCardFilter.isOn;
 
         var ownedCardPredicate = new CardFilterPredicate(
-                card => ownedOnly || m_cardsCount.GetIfExists(card.Id, 0) != 0);
+                card => showNotOwned || m_cardsCount.GetIfExists(card.Id, 0) != 0);
 
         cards = cards.Where(c => m_godDropDown.Predicate(c) 
             && m_extensionDropDown.Predicate(c) 
