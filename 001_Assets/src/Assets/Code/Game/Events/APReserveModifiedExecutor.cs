@@ -46,10 +46,7 @@ namespace Assets.Code.Game.Events
         {
             if (OnAfterAPReserveModified != null)
             {
-                foreach (Func<APReserveModifiedEvent, IEnumerator> hook in OnAfterAPReserveModified.GetInvocationList())
-                {
-                    yield return hook(evt);
-                }
+                yield return RunEach(OnAfterAPReserveModified, evt);
             }
 
             Fighter fighter = OmgMain.FightInfo.GetFighter(evt.FightObject);

@@ -78,10 +78,7 @@ namespace Assets.Code.Game.Events
 			// are skipped in that case.
 			if (OnBeforeAttackGain != null)
 			{
-				foreach (Func<AttackGainedEvent, IEnumerator> hook in OnBeforeAttackGain.GetInvocationList())
-				{
-					yield return hook(evt);
-				}
+				yield return RunEach(OnBeforeAttackGain, evt);
 			}
 
 			ValueModif evtValue = evt.Value;
@@ -115,10 +112,7 @@ namespace Assets.Code.Game.Events
 
 			if (OnAfterAttackGain != null)
 			{
-				foreach (Func<AttackGainedEvent, IEnumerator> hook in OnAfterAttackGain.GetInvocationList())
-				{
-					yield return hook(evt);
-				}
+				yield return RunEach(OnAfterAttackGain, evt);
 			}
 
 			yield return base.Execute(evt, parent);

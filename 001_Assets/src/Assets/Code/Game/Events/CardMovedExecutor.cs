@@ -128,10 +128,7 @@ namespace Assets.Code.Game.Events
 
 			if (OnBeforeMove != null)
 			{
-				foreach (Func<CardMovedEvent, IEnumerator> hook in OnBeforeMove.GetInvocationList())
-				{
-					yield return hook(evt);
-				}
+				yield return RunEach(OnBeforeMove, evt);
 			}
 
 			FightInfo fightInfo = OmgMain.FightInfo;
@@ -306,10 +303,7 @@ namespace Assets.Code.Game.Events
 
 			if (OnAfterMove != null)
 			{
-				foreach (Func<CardMovedEvent, IEnumerator> hook in OnAfterMove.GetInvocationList())
-				{
-					yield return hook(evt);
-				}
+				yield return RunEach(OnAfterMove, evt);
 			}
 
 			yield return base.Execute(evt, eventParent);

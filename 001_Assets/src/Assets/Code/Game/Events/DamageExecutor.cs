@@ -81,10 +81,7 @@ namespace Assets.Code.Game.Events
 		{
 			if (null != OnBeforeDamage)
 			{
-				foreach (System.Func<DamageEvent, IEnumerator> hook in OnBeforeDamage.GetInvocationList())
-				{
-					yield return hook(evt);
-				}
+				yield return RunEach(OnBeforeDamage, evt);
 			}
 
 			ScriptContextDamage scriptContext = GameEventLogicExecutor.ContextStack.Get<ScriptContextDamage>(evt);
@@ -148,10 +145,7 @@ namespace Assets.Code.Game.Events
 
 			if (null != OnAfterDamage)
 			{
-				foreach (System.Func<DamageEvent, IEnumerator> hook in OnAfterDamage.GetInvocationList())
-				{
-					yield return hook(evt);
-				}
+				yield return RunEach(OnAfterDamage, evt);
 			}
 
 			yield return base.Execute(evt, parent);

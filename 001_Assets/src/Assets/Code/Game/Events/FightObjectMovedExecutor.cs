@@ -80,10 +80,7 @@ namespace Assets.Code.Game.Events
                 {
                     // Runs before the start position is forced, so the handlers see the object
                     // where it was.
-                    foreach (Func<FightObjectMovedEvent, IEnumerator> hook in OnBeforeMove.GetInvocationList())
-                    {
-                        yield return hook(evt);
-                    }
+                    yield return RunEach(OnBeforeMove, evt);
                 }
 
                 // Force start position before script update.
@@ -117,10 +114,7 @@ namespace Assets.Code.Game.Events
 
                 if (null != OnAfterMove)
                 {
-                    foreach (Func<FightObjectMovedEvent, IEnumerator> hook in OnAfterMove.GetInvocationList())
-                    {
-                        yield return hook(evt);
-                    }
+                    yield return RunEach(OnAfterMove, evt);
                 }
             }
 

@@ -66,10 +66,7 @@ namespace Assets.Code.Game.Events
 
                 if (null != OnBeforeObjectRemoved)
                 {
-                    foreach (Func<FightObjectRemovedEvent, IEnumerator> hook in OnBeforeObjectRemoved.GetInvocationList())
-                    {
-                        yield return hook(evt);
-                    }
+                    yield return RunEach(OnBeforeObjectRemoved, evt);
                 }
 
                 // Depending on the kind of FightObject we're removing, we execute a different FightObjectEventScript.
@@ -99,10 +96,7 @@ namespace Assets.Code.Game.Events
 
                 if (null != OnAfterObjectRemoved)
                 {
-                    foreach (Func<FightObjectRemovedEvent, IEnumerator> hook in OnAfterObjectRemoved.GetInvocationList())
-                    {
-                        yield return hook(evt);
-                    }
+                    yield return RunEach(OnAfterObjectRemoved, evt);
                 }
             }
 

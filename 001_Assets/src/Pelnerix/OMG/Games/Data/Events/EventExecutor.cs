@@ -76,6 +76,17 @@ namespace Pelnerix.OMG.Games.Data.Events
 		{
 			yield break;
 		}
+
+		/// <summary>
+		/// Runs each handler of a hook in turn, waiting for each before the next.
+		/// </summary>
+		protected static IEnumerator RunEach(System.Func<T, IEnumerator> hook, T evt)
+		{
+			foreach (System.Func<T, IEnumerator> handler in hook.GetInvocationList())
+			{
+				yield return handler(evt);
+			}
+		}
 		#endregion
 	}
 }
