@@ -42,7 +42,10 @@ namespace Pelnerix.Tests
             }
         }
 
-        /// <summary>The guest button creates a guest account over HTTP and logs in with it, with no login typed.</summary>
+        /// <summary>
+        /// The guest button creates a guest account over HTTP and logs in with it, with no login typed; the game
+        /// started again logs the guest in to the same account.
+        /// </summary>
         [Fact]
         public void GuestLoginCreatesAnAccountAndGetsTheTutorialMenu()
         {
@@ -56,19 +59,6 @@ namespace Pelnerix.Tests
                 var guest = game.Server.Accounts.All().Find(a => a.Nickname == "Guesty");
                 Assert.StartsWith("[GUEST]", guest.Login);
                 Assert.True(PlayerPreferences.IsGuest);
-            }
-        }
-
-        /// <summary>A guest starts the game again and is logged in to its account, with no login typed.</summary>
-        [Fact]
-        public void GuestIsLoggedInAgainAfterARestart()
-        {
-            using (var game = GameSession.Start())
-            {
-                Assert.True(game.WaitUntil(() => BootScene.Find("guestButton") != null), game.Diag());
-                Assert.True(EventSystem.SimulateClick(BootScene.Find("guestButton")));
-                ChooseNickname(game, "Guesty");
-                Assert.True(game.WaitUntil(() => TutorialMenuShown()), game.Diag());
 
                 UnityEngine.EngineLoop.Reset();
                 BootScene.CreateRootObjects();
