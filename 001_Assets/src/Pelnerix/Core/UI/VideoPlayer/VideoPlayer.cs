@@ -95,12 +95,8 @@ namespace Pelnerix.Core.UI.VideoPlayer
 					GameSingleton.Instance.StopCoroutine(m_current);
 				}
 				// m_current is set to the Stop coroutine, which clears it when done, so IsRunning
-				// stays true until closing finishes; with no movie shown, Stop is done at once.
-				m_current = GameSingleton.Instance.StartCoroutine(Stop());
-				if(null == m_ui)
-				{
-					m_current = null;
-				}
+				// stays true until closing finishes; with no movie shown there is nothing to stop.
+				m_current = null == m_ui ? null : GameSingleton.Instance.StartCoroutine(Stop());
 			}
 		}
 
