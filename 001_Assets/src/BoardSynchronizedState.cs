@@ -115,16 +115,22 @@ public class BoardSynchronizedState
                 {
                     var summonSynchronizedState = (SummonSynchronizedState)fightObjectSynchronizedState;
                     // Entries are dropped from the per-type list and the card-instance map before
-                    // the id map. List.Remove and Dictionary.Remove return false on a missing
-                    // entry, so duplicate queue entries pass without error.
+                    // the id map; the card-instance entry only while it still maps to this object,
+                    // not to a later one with the same card instance id. List.Remove and
+                    // Dictionary.Remove return false on a missing entry, so duplicate queue
+                    // entries pass without error.
                     m_summons.Remove(summonSynchronizedState);
-                    m_statesByCardInstanceId.Remove(summonSynchronizedState.cardInstanceId);
+                    FightObjectSynchronizedState mapped;
+                    if (m_statesByCardInstanceId.TryGetValue(summonSynchronizedState.cardInstanceId, out mapped) && mapped == summonSynchronizedState)
+                        m_statesByCardInstanceId.Remove(summonSynchronizedState.cardInstanceId);
                 }
                 else if (fightObjectSynchronizedState is AoeSynchronizedState)
                 {
                     var aoeSynchronizedState = (AoeSynchronizedState)fightObjectSynchronizedState;
                     m_aoes.Remove(aoeSynchronizedState);
-                    m_statesByCardInstanceId.Remove(aoeSynchronizedState.cardInstanceId);
+                    FightObjectSynchronizedState mapped;
+                    if (m_statesByCardInstanceId.TryGetValue(aoeSynchronizedState.cardInstanceId, out mapped) && mapped == aoeSynchronizedState)
+                        m_statesByCardInstanceId.Remove(aoeSynchronizedState.cardInstanceId);
                 }
                 m_fightObjects.Remove(fightObjectSynchronizedState.id);
             }

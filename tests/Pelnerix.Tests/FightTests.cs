@@ -224,6 +224,19 @@ namespace Pelnerix.Tests
         }
 
         [Fact]
+        public void Cleanup_KeepsTheCardLookupOfALaterSummonOfTheSameCard()
+        {
+            m_board.AddSummon(new SummonSynchronizedState(101, 20, true, new Coords(1, 2), 5));
+            var replayed = new SummonSynchronizedState(101, 22, true, new Coords(1, 3), 5);
+            m_board.AddSummon(replayed);
+
+            m_board.RemoveFightObject(20);
+            m_board.Cleanup();
+
+            Assert.Same(replayed, m_board.GetFightObjectWithCardInstanceId(5).Value);
+        }
+
+        [Fact]
         public void IsValid_PlaysARowCardAimedAtACellOnItsRowAndRefusesAnOtherTarget()
         {
             var validator = new CardTargetValidator();
