@@ -345,7 +345,7 @@ public class BoardSynchronizedState
     public IEnumerable<CardTargetLocationPlayable> GetDestroyedDofusLocations()
     {
         foreach (var s in m_dofus)
-            yield return new CardTargetCell(s.coords);
+            if (s.isDestroyed) yield return new CardTargetCell(s.coords);
     }
 
     public IEnumerable<CardTargetLocationPlayable> GetDestroyedDofusLocations(Predicate<DofusSynchronizedState> predicate)
@@ -357,7 +357,7 @@ public class BoardSynchronizedState
     public IEnumerable<CardTargetLocationPlayable> GetTargetableDestroyedDofusLocations()
     {
         foreach (var s in m_dofus)
-            yield return new CardTargetCell(s.coords);
+            if (s.isDestroyed) yield return new CardTargetCell(s.coords);
     }
 
     public IEnumerable<CardTargetLocationPlayable> GetTargetableDestroyedDofusLocations(Predicate<DofusSynchronizedState> predicate)

@@ -237,6 +237,16 @@ namespace Pelnerix.Tests
         }
 
         [Fact]
+        public void GetDestroyedDofusLocations_GivesOnlyTheBrokenDofus()
+        {
+            m_board.AddDofus(new DofusSynchronizedState(0, 30, true, new Coords(0, 1), 2));
+            m_board.AddDofus(new DofusSynchronizedState(0, 31, true, new Coords(0, 2), 2));
+            m_board.RemoveFightObject(30);
+
+            Assert.Equal(new[] { new CardTargetCell(new Coords(0, 1)) }, m_board.GetDestroyedDofusLocations().Cast<CardTargetCell>());
+        }
+
+        [Fact]
         public void IsValid_PlaysARowCardAimedAtACellOnItsRowAndRefusesAnOtherTarget()
         {
             var validator = new CardTargetValidator();
