@@ -172,6 +172,17 @@ namespace Pelnerix.Tests
             Assert.Equal(new uint[] { 105, 107, 107 }, deck.CardGuids.Select(c => c.Value).ToArray());
         }
 
+        // A saved custom deck does not stand in for a preset asked by its id.
+        [Fact]
+        public void GetDeck_finds_a_preset_after_a_custom_deck_was_saved()
+        {
+            PlayerProfile profile = Profile(0);
+            profile.AddCustomDeck(DeckOf(God.Iop, "101"));
+            Deck preset = OmgMain.DeckConfiguration.GetDeckPreset(God.Cra);
+
+            Assert.Same(preset, profile.GetDeck(new DeckIdentifier(preset.Id, false)));
+        }
+
         // Summons and spells by cost (Iop: 101 summon AP1, 102 summon AP2, 103 summon AP4, 104 spell AP2).
         [Fact]
         public void ManaCurve_counts_summons_and_spells_by_cost()

@@ -37,22 +37,13 @@ namespace Assets.Code.Game.Main
         }
 
         /// <summary>
-        /// Lookup order is custom deck by id, then the last received custom deck, then a preset by
-        /// id. This means an unknown id can return the last received deck instead of null.
+        /// Lookup order is custom deck by id, then a preset by id; an unknown id returns null.
         /// </summary>
         public Deck GetDeck(DeckIdentifier deckId)
         {
             // DeckId must be set, since its Value is read directly.
             var deckGuid = deckId.DeckId.Value;
             var res = m_customDecks.FirstOrDefault(d => d.Id.Value.Equals(deckGuid));
-            if (res != null)
-            {
-                return res;
-            }
-
-            // Before any AddCustomDeck call, m_lastReceived is still its default, so
-            // m_lastReceived.Value is read from an unset field.
-            res = m_customDecks.FirstOrDefault(d => d.Id.Value.Equals(m_lastReceived.Value));
             if (res != null)
             {
                 return res;
