@@ -343,9 +343,9 @@ public class MainMenuUI : BaseMenu
     {
         // Claimed and hidden quests are never displayed.
         Predicate<PlayerQuest> canBeDisplayed = q => q.QuestState != QuestStatus.Rewarded && !q.IsHidden();
-        // From tutorial step 34 only completed long-term quests are listed; before it, every
+        // Before tutorial step 34 only completed long-term quests are listed; from it, every
         // displayable daily quest is listed.
-        if (OmgMain.PlayerProfile.TutoStep >= TutorialStep.TutoDone)
+        if (OmgMain.PlayerProfile.TutoStep < TutorialStep.TutoDone)
         {
             var playerQuests = OmgMain.QuestManager.GetPlayerQuests(QuestType.Once);
             return playerQuests.Where(quest => canBeDisplayed(quest) && quest.QuestState == QuestStatus.Succeed).ToList();

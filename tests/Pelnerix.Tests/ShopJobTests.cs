@@ -129,25 +129,25 @@ namespace Pelnerix.Tests
         }
 
         /// <summary>
-        /// After the tutorial the menu's quest panel lists the one-off quests done: one that the admin
+        /// After the tutorial the menu's quest panel lists the daily quests: one that the admin
         /// completes from the console shows there, then is claimed (its reward shown and credited).
         /// </summary>
         [Fact]
-        public void TheQuestPanelListsADoneOneOffQuestThenItIsClaimed()
+        public void TheQuestPanelListsADailyQuestThenItIsClaimed()
         {
             using (var game = GameSession.Start())
             {
                 var account = game.Server.Accounts.FindByLogin("admin");
-                account.Quests = new Dictionary<uint, QuestRecord> { [303] = new QuestRecord { Seen = true } };
+                account.Quests = new Dictionary<uint, QuestRecord> { [301] = new QuestRecord { Seen = true } };
                 game.LoginToMainMenu("admin", "admin");
                 Click(game, "questButton");
-                Func<bool> listed = () => UnityEngine.Object.FindObjectsOfType<ChallengeUI>().Any(b => b.GetComponentInParent<MainMenuUI>() != null && b.GetComponentsInChildren<Text>().Any(t => t.text == "WIN 3 GAMES"));
+                Func<bool> listed = () => UnityEngine.Object.FindObjectsOfType<ChallengeUI>().Any(b => b.GetComponentInParent<MainMenuUI>() != null && b.GetComponentsInChildren<Text>().Any(t => t.text == "WIN A GAME"));
                 bool shown = false;
                 OmgMain.QuestManager.OnUpdateQuests += _ => shown |= listed();
-                ConsoleCommand(game, "quest/setValue 303 3");
-                Assert.True(game.WaitUntil(() => shown && GameSession.IsOpen<RewardUI>() && Shows("text  \"20 kamas\"")), game.Diag());
+                ConsoleCommand(game, "quest/setValue 301 1");
+                Assert.True(game.WaitUntil(() => shown && GameSession.IsOpen<RewardUI>() && Shows("text  \"10 kamas\"")), game.Diag());
                 Click(game, "rewardui(Clone)/continueButton");
-                Assert.True(game.WaitUntil(() => account.Quests[303].State == 3 && Shows("kamas  \"100 020\"") && !listed()), game.Diag());
+                Assert.True(game.WaitUntil(() => account.Quests[301].State == 3 && Shows("kamas  \"100 010\"") && !listed()), game.Diag());
             }
         }
 
