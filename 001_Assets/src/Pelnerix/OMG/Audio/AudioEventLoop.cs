@@ -90,7 +90,8 @@ namespace Pelnerix.OMG.Audio
 						audioManager.RegisterEventInstance(eventInstance, true);
 					}
 
-					// A second Play replaces the stored instance without stopping the first one.
+					// A second Play stops and releases the instance it replaces.
+					Stop();
 					m_instance = eventInstance;
 				}
 			}
