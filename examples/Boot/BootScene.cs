@@ -529,7 +529,7 @@ namespace Pelnerix.Boot
                         : "dofus  life " + ((DofusView)o).Life);
             }
             foreach (var console in UnityEngine.Object.FindObjectsOfType<Pelnerix.GameConsole.GameConsoleUI>())
-                if (console.gameObject.activeInHierarchy) sb.AppendLine("GameConsole").AppendLine(ConsoleText(console));
+                if (console.Activated) sb.AppendLine("GameConsole").AppendLine(ConsoleText(console));
             // The open IMGUI windows (the card dropper, the cheat keys): what their last OnGUI drew.
             foreach (var window in Windows())
             {

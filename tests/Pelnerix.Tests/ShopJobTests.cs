@@ -39,7 +39,7 @@ namespace Pelnerix.Tests
         internal static void ConsoleCommand(GameSession game, string command)
         {
             Input.SimulateKey(BootScene.ConsoleKey);
-            Assert.True(game.WaitUntil(() => UnityEngine.Object.FindObjectOfType<Pelnerix.GameConsole.GameConsoleUI>() != null), game.Diag());
+            Assert.True(game.WaitUntil(() => UnityEngine.Object.FindObjectOfType<Pelnerix.GameConsole.GameConsoleUI>().Activated), game.Diag());
             game.WaitUntil(() => false, TimeSpan.FromSeconds(0.3));
             Input.SimulateText(command);
             Input.SimulateKey(KeyCode.Return);

@@ -63,7 +63,7 @@ namespace Pelnerix.Tests
             PlayerStartsAMatch();
 
             Input.SimulateKey(BootScene.ConsoleKey);
-            Assert.True(m_game.WaitUntil(() => UnityEngine.Object.FindObjectOfType<Pelnerix.GameConsole.GameConsoleUI>() != null), m_game.Diag());
+            Assert.True(m_game.WaitUntil(() => UnityEngine.Object.FindObjectOfType<Pelnerix.GameConsole.GameConsoleUI>().Activated), m_game.Diag());
             m_game.WaitUntil(() => false, TimeSpan.FromSeconds(0.3));
             Input.SimulateText("games/watch Player");
             Input.SimulateKey(KeyCode.Return);
@@ -88,7 +88,7 @@ namespace Pelnerix.Tests
 
             // The admin closes the console and leaves with the game menu's quit-spectator button, back to the main menu.
             Input.SimulateKey(BootScene.ConsoleKey);
-            Assert.True(m_game.WaitUntil(() => UnityEngine.Object.FindObjectOfType<Pelnerix.GameConsole.GameConsoleUI>() == null), m_game.Diag());
+            Assert.True(m_game.WaitUntil(() => !UnityEngine.Object.FindObjectOfType<Pelnerix.GameConsole.GameConsoleUI>().Activated), m_game.Diag());
             Assert.True(UnityEngine.EventSystems.EventSystem.SimulateClick(BootScene.Find("gamemenuui(Clone)/quitSpectatorButton")), m_game.Diag());
             Assert.True(m_game.WaitUntil(GameSession.MainMenuOpen), m_game.Diag());
             Assert.Empty(m_game.Exceptions);

@@ -118,7 +118,7 @@ namespace Pelnerix.Tests
                 game.LoginToMainMenu("admin", "admin");
                 Func<string> shown = () => BootScene.ConsoleText(UnityEngine.Object.FindObjectOfType<Pelnerix.GameConsole.GameConsoleUI>());
                 Input.SimulateKey(BootScene.ConsoleKey);
-                Assert.True(game.WaitUntil(() => UnityEngine.Object.FindObjectOfType<Pelnerix.GameConsole.GameConsoleUI>() != null), game.Diag());
+                Assert.True(game.WaitUntil(() => UnityEngine.Object.FindObjectOfType<Pelnerix.GameConsole.GameConsoleUI>().Activated), game.Diag());
                 Pause(game);
 
                 Enter(game, "help");

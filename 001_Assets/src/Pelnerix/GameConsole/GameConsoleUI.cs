@@ -86,9 +86,6 @@ namespace Pelnerix.GameConsole
             set
             {
                 this.ShowConsole = value;
-                // Deactivating the GameObject stops Update, so the three-finger gesture cannot
-                // reopen the console. Reopening has to come from outside.
-                this.gameObject.SetActive(this.ShowConsole);
 
                 if (this.m_opened != this.ShowConsole)
                 {
@@ -180,7 +177,6 @@ namespace Pelnerix.GameConsole
             // m_opened is synchronized first, so the first Activated change is compared against
             // the serialized initial state.
             this.m_opened = this.ShowConsole;
-            this.gameObject.SetActive(this.ShowConsole);
 
             // All shell output is routed into this window's log, including output from the global
             // commands registered below.
@@ -204,6 +200,13 @@ namespace Pelnerix.GameConsole
         [UsedImplicitly]
         private void OnGUI()
         {
+            // A hidden console draws nothing; its object stays active, so Update still sees the
+            // three-finger gesture.
+            if (!this.ShowConsole)
+            {
+                return;
+            }
+
             // Styles are built lazily, because GUIStyle built-in skin names can only be resolved
             // inside OnGUI.
             if (!this.m_initStyles)
