@@ -440,10 +440,10 @@ namespace Pelnerix.OMG.Network
             // The failed attempt no longer counts as in flight. Without this reset, Reconnect
             // would return at once and the retries would stop.
             _reconnecting = false;
-            Reconnect();
-            // Cleared after Reconnect. If Reconnect fails synchronously, OnConnectionError's
-            // StopRecoCoroutine would otherwise keep a handle that is already finished.
+            // Cleared before Reconnect. If Reconnect fails synchronously, OnConnectionError stores
+            // the next retry's handle here, which must be kept so that a cancel can stop it.
             _currentRecoCoroutine = null;
+            Reconnect();
         }
 
         private void LoginStateShowPopupError(bool show)
