@@ -32,6 +32,8 @@ namespace Pelnerix.Tests
         public CollectionData()
         {
             EngineLoop.Reset();
+            // The text filter cases read the French names, whatever language an earlier test left.
+            PlayerPrefs.SetString("LastLangCode", "FR");
             string root = AppContext.BaseDirectory;
             while (!Directory.Exists(Path.Combine(root, "001_Assets"))) root = Path.GetDirectoryName(root);
             string shipped = Path.Combine(root, "001_Assets", "data", "bundles");
